@@ -1,0 +1,14 @@
+namespace Communication.Galaxie
+{
+    /// <summary>
+    /// Kinds of channel.
+    /// </summary>
+    public enum ChannelType
+    {
+        Standard,
+        Vibe,
+        Radio,
+        Mix,
+        Meta
+    }
+}

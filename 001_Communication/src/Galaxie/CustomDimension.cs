@@ -1,0 +1,11 @@
+namespace Communication.Galaxie
+{
+    /// <summary>
+    /// Item size used in layouts.
+    /// </summary>
+    public enum CustomDimension
+    {
+        Standard,
+        DoubleWidth
+    }
+}

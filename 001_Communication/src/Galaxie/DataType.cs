@@ -1,0 +1,17 @@
+namespace Communication.Galaxie
+{
+    /// <summary>
+    /// Kinds of content item.
+    /// </summary>
+    public enum DataType
+    {
+        Artist,
+        Album,
+        Track,
+        Channel,
+        ChannelFilterTag,
+        Video,
+        Related,
+        Recommendation
+    }
+}

@@ -1,0 +1,15 @@
+namespace Communication.Galaxie
+{
+    /// <summary>
+    /// Unknown (5) is separate from None (0); keep both distinct when mapping.
+    /// </summary>
+    public enum LogOnType
+    {
+        None = 0,
+        Facebook = 1,
+        UserNamePassword = 2,
+        GuestMode = 3,
+        Apple = 4,
+        Unknown = 5,
+    }
+}

@@ -1,0 +1,16 @@
+using com.cyrodor.galaxie.api.proto;
+
+namespace Communication.Galaxie.Model.Parser
+{
+    /// <summary>
+    /// Copies the criteria text and its comma-joined highlight coordinates onto the list model.
+    /// </summary>
+    internal static class RecommendationCriteria
+    {
+        public static void Parse(Galaxie.Model.RecommendationList model, GRecommendationCriteria proto)
+        {
+            model.CriteriaMessage = proto.display_string;
+            model.CriteriaHighlightCoordinates = ParserHelper.RetrieveHighlightCoordinates(proto.highlight_coordinates);
+        }
+    }
+}

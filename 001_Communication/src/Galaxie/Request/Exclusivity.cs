@@ -1,0 +1,11 @@
+namespace Communication.Galaxie.Request
+{
+    /// <summary>
+    /// Written as bits, but with no Flags attribute only None and RefreshSession exist.
+    /// </summary>
+    public enum Exclusivity
+    {
+        None = 0x0,
+        RefreshSession = 0x1,
+    }
+}

@@ -1,0 +1,15 @@
+namespace Communication.Galaxie
+{
+    /// <summary>
+    /// None is implicitly 0, so an unset field means no matcher.
+    /// </summary>
+    public enum SearchDataMatcherType
+    {
+        None,
+        ArtistWithVideo,
+        ArtistWithStation,
+        ArtistWithKaraoke,
+        VibeChannel,
+        StandardChannel
+    }
+}

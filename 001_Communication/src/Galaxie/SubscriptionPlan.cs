@@ -1,0 +1,14 @@
+namespace Communication.Galaxie
+{
+    /// <summary>
+    /// None is 0, so an unset field means no plan.
+    /// </summary>
+    public enum SubscriptionPlan
+    {
+        None = 0,
+        Guest,
+        Basic,
+        Premium,
+        PremiumTrial
+    }
+}

@@ -1,0 +1,14 @@
+namespace Communication.Segment.SegmentLogs
+{
+    /// <summary>
+    /// Implicit values, starting at 0 with Preroll.
+    /// </summary>
+    public enum AdType
+    {
+        Preroll,
+        Audio,
+        Banner,
+        Companion,
+        Interstitial
+    }
+}

@@ -1,0 +1,21 @@
+using com.cyrodor.wellelor.api.proto;
+
+namespace Communication.Wellelor.Request.Parameters
+{
+    /// <summary>
+    /// Puts the store purchase data on a subscription request.
+    /// </summary>
+    internal class AppStoreParameter
+    {
+        public string PurchaseData { get; set; }
+
+        public void FillProto(ref CreateStoreSubscriptionRequest proto)
+        {
+            // A new parameters object is assigned each call, replacing any set before.
+            proto.app_store_parameters = new GAppStoreParameters()
+            {
+                purchase_data = PurchaseData
+            };
+        }
+    }
+}

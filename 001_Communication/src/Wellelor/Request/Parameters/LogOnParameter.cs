@@ -1,0 +1,12 @@
+using com.cyrodor.wellelor.api.proto;
+
+namespace Communication.Wellelor.Request.Parameters
+{
+    /// <summary>
+    /// Each subclass fills in the parameters for one way of signing in.
+    /// </summary>
+    internal abstract class LogOnParameter
+    {
+        public abstract void FillProto(ref LoginRequest proto);
+    }
+}

@@ -1,0 +1,16 @@
+using com.cyrodor.wellelor.api.proto;
+
+namespace Communication.Wellelor.Request.Parameters
+{
+    /// <summary>
+    /// Device sign-in sends an empty parameters block, because setting the block selects this
+    /// method.
+    /// </summary>
+    internal class LogOnUserDeviceParameter : LogOnParameter
+    {
+        public override void FillProto(ref LoginRequest proto)
+        {
+            proto.user_device_login_parameters = new GUserDeviceLoginParameters();
+        }
+    }
+}

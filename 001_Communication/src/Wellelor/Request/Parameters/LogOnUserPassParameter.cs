@@ -1,0 +1,22 @@
+using com.cyrodor.wellelor.api.proto;
+
+namespace Communication.Wellelor.Request.Parameters
+{
+    /// <summary>
+    /// Signs in with an existing username and password.
+    /// </summary>
+    internal class LogOnUserPassParameter : LogOnParameter
+    {
+        public string Password { get; set; }
+        public string Username { get; set; }
+
+        public override void FillProto(ref LoginRequest proto)
+        {
+            proto.user_pass_parameters = new GUserPassLoginParameters()
+            {
+                username = Username,
+                password = Password
+            };
+        }
+    }
+}

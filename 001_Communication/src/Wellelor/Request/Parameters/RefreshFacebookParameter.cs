@@ -1,0 +1,20 @@
+using com.cyrodor.wellelor.api.proto;
+
+namespace Communication.Wellelor.Request.Parameters
+{
+    /// <summary>
+    /// Refreshes a Facebook sign-in with a new access token.
+    /// </summary>
+    internal class RefreshFacebookParameter : RefreshParameter
+    {
+        public string AccessToken { get; set; }
+
+        public override void FillProto(ref LoginRefreshRequest proto)
+        {
+            proto.facebook_parameters = new GFacebookRefreshParameters()
+            {
+                access_token = AccessToken
+            };
+        }
+    }
+}

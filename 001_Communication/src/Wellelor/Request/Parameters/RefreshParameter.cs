@@ -1,0 +1,12 @@
+using com.cyrodor.wellelor.api.proto;
+
+namespace Communication.Wellelor.Request.Parameters
+{
+    /// <summary>
+    /// Each subclass fills in the parameters for refreshing one kind of sign-in.
+    /// </summary>
+    internal abstract class RefreshParameter
+    {
+        public abstract void FillProto(ref LoginRefreshRequest proto);
+    }
+}

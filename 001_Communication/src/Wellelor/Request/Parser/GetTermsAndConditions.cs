@@ -1,0 +1,16 @@
+using Communication.Wellelor.Model;
+using com.cyrodor.wellelor.api.proto;
+
+namespace Communication.Wellelor.Request.Parser
+{
+    /// <summary>
+    /// Wraps the terms text from the response in a Content model without changing it.
+    /// </summary>
+    internal class GetTermsAndConditions : ProtoParser<GetTermsAndConditionsResponse>
+    {
+        protected override DataModel Parse(GetTermsAndConditionsResponse response)
+        {
+            return new Content() { Data = response.content };
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.IO;
+using Communication.Wellelor.Model;
+
+namespace Communication.Wellelor.Request.Parser
+{
+    /// <summary>
+    /// The response body is never read; the caller only gets an empty model.
+    /// </summary>
+    internal class LogNavigationEvent : IParser
+    {
+        public DataModel Parse(Stream serializedProto)
+        {
+            return new DataModel();
+        }
+    }
+}

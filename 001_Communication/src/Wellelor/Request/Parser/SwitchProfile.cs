@@ -1,0 +1,44 @@
+using System;
+using com.cyrodor.wellelor.api.proto;
+using Communication.Wellelor.Model;
+using Communication.Wellelor.Model.Parser;
+using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Core.API.Utils.Time;
+
+namespace Communication.Wellelor.Request.Parser
+{
+    /// <summary>
+    /// Switching profile returns the session for the new profile, parsed into a Session model.
+    /// </summary>
+    internal class SwitchProfile : ProtoParser<SwitchProfileResponse>
+    {
+        private readonly ISystemTimeProvider timeProvider;
+        private readonly IUserPreference userPreference;
+
+        /// <summary>
+        /// The user preferences are checked first here, so when both are null the exception names
+        /// userPreference.
+        /// </summary>
+        public SwitchProfile(IUserPreference userPreference, ISystemTimeProvider timeProvider)
+        {
+            if (userPreference == null)
+            {
+                throw new ArgumentNullException("userPreference");
+            }
+
+            if (timeProvider == null)
+            {
+                throw new ArgumentNullException("timeProvider");
+            }
+
+            this.userPreference = userPreference;
+            this.timeProvider = timeProvider;
+        }
+
+        protected override DataModel Parse(SwitchProfileResponse response)
+        {
+            GSession session = response.session;
+            return new Session(userPreference, timeProvider).Parse(session);
+        }
+    }
+}

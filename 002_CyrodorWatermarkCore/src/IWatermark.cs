@@ -1,0 +1,101 @@
+using System;
+
+namespace Cyrodor.Watermark.Core
+{
+    /// <summary>
+    /// Watermark Enumeration
+    /// </summary>
+    public class WatermarkEnum
+    {
+        /// <summary>
+        /// Watermark Errors
+        /// </summary>
+        public enum WatermarkError
+        {
+            /// <summary>
+            /// The none
+            /// </summary>
+            None = 0,
+
+            /// <summary>
+            /// The unknown
+            /// </summary>
+            Unknown,
+
+            /// <summary>
+            /// The initialization failed
+            /// </summary>
+            InitializationFailed,
+
+            /// <summary>
+            /// The audio recorder failed
+            /// </summary>
+            AudioRecorderFailed,
+
+            /// <summary>
+            /// The detection failed
+            /// </summary>
+            DetectionFailed,
+
+            /// <summary>
+            /// The get payload failed
+            /// </summary>
+            GetPayloadFailed,
+
+            /// <summary>
+            /// The frame detection failed
+            /// </summary>
+            FrameDetectionFailed,
+
+            /// <summary>
+            /// The reset failed
+            /// </summary>
+            ResetFailed,
+
+            /// <summary>
+            /// The permission denied
+            /// </summary>
+            PermissionDenied
+        }
+    }
+
+    /// <summary>
+    /// Watermark interface definition
+    /// </summary>
+    public interface IWatermark : IDisposable
+    {
+        /// <summary>
+        /// Gets or sets the on code found.
+        /// </summary>
+        /// <value>
+        /// The on code found.
+        /// </value>
+        Action<String, Single> OnCodeFound { set; }
+
+        /// <summary>
+        /// Gets or sets the on error.
+        /// </summary>
+        /// <value>
+        /// The on error.
+        /// </value>
+        Action<WatermarkEnum.WatermarkError> OnError { set; }
+
+        /// <summary>
+        /// Gets or sets the on volume change.
+        /// </summary>
+        /// <value>
+        /// The on volume change.
+        /// </value>
+        Action<Double> OnVolumeChange { set; }
+
+        /// <summary>
+        /// Starts the record.
+        /// </summary>
+        void StartRecord();
+
+        /// <summary>
+        /// Stops the record.
+        /// </summary>
+        void StopRecord();
+    }
+}

@@ -1,0 +1,23 @@
+namespace com.cyrodor.galaxie.api.proto
+{
+	[global::ProtoBuf.ProtoContract(Name = @"LogSessionEndResponse")]
+	[global::System.Serializable]
+	public class LogSessionEndResponse : global::ProtoBuf.IExtensible
+	{
+		private bool _response_flag;
+		
+		/// <summary>
+		/// Required, so false is written explicitly and both values always reach the client.
+		/// </summary>
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true, Name = @"response_flag", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool response_flag
+		{
+			get { return _response_flag; }
+			set { _response_flag = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+	}
+	
+}

@@ -1,0 +1,64 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Android.Text;
+using Android.Views;
+using Android.Widget;
+using Galaxie.Api.Manager;
+using Galaxie.Api.Type;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Setup;
+using Galaxie.Core.Util;
+using Java.Lang;
+using Newtonsoft.Json;
+using Stingray.UI.Device;
+using Stingray.UI.Graphic;
+using Stingray.UI.Helper;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Util;
+using Stingray.UI.Widget;
+
+using static Android.Views.ViewGroup;
+using Object = System.Object;
+using Stingray.UI.Page;
+using String = System.String;
+
+namespace Galaxie.Core.Page.Component.Slideshow
+{
+    public class SlideshowItemView : UIElementAbsoluteContainer
+    {
+        public IImageElement ImageElement {get; private set;}
+
+        public void CreateView()
+        {
+            
+            // Transparent so whatever lies behind the slideshow shows through.
+            BackgroundColor = Color.TRANSPARENT;
+            ImageElement = new Stingray.UI.Widget.ImageElement()
+            {
+                HeightMode = SizeMode.Auto,
+                HorizontalLayoutGravity = LayoutGravity.VRight | LayoutGravity.Left,
+                PaddingTop = AppInformation.Brand == Communication.Galaxie.AppBrand.Test ? 20 : 0,
+                PaddingBottom = AppInformation.Brand == Communication.Galaxie.AppBrand.Test ? 30 : 20,
+                ContentMode = ContentMode.AspectFit,
+                EnableClick = false
+            };
+
+            if (DeviceUtils.IsTablet)
+            {
+                // Tablets get a fixed width of 70% of the screen's shorter side, so the image is
+                // the same size in portrait and landscape; for example, a shorter side of 1200
+                // gives a width of 840.
+                ImageElement.Width = (int)(DefaultStyles.ScreenShorterSide * 0.7f);
+            }
+            else
+            {
+                // On phones the width follows the image content instead of the screen.
+                ImageElement.WidthMode = SizeMode.Auto;
+            }
+            
+            AddChild(ImageElement);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Cyrodor.UI.Widget;
+
+namespace Galaxie.Core.Page.Controller
+{
+    /// <summary>
+    /// Shows a legal document in an embedded web view.
+    /// </summary>
+    public interface ILegalDocumentView : IViewHolder
+    {
+        IWebViewElement WebView { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using Galaxie.Core.Page.Component;
+using Cyrodor.UI.Widget;
+
+namespace Galaxie.Core.Page.Controller
+{
+    /// <summary>
+    /// Profile selection list shown in a result container.
+    /// </summary>
+    public interface IProfileSelectionView : IViewHolder
+    {
+        IListResultContainer ListResultView { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using Galaxie.Core.Page.Component;
+using Cyrodor.UI.Widget;
+
+namespace Galaxie.Core.Page.Controller
+{
+    /// <summary>
+    /// Settings page shown in a result container.
+    /// </summary>
+    public interface ISettingsView : IViewHolder
+    {
+        IListResultContainer ListResultView { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using Cyrodor.UI.Widget;
+
+namespace Galaxie.Core.Page.Controller.LoginController
+{
+    /// <summary>
+    /// Provider sign-in shown in a web view.
+    /// </summary>
+    public interface IProviderLogOnView : IViewHolder
+    {
+        IWebViewElement WebView { get; }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Page.Model.LoginModels.PairingCodeModels;
+using Galaxie.Core.Resources;
+using Galaxie.Core.ServerLogs;
+using Galaxie.Core.UI;
+using Stingray.UI.Controller;
+using Stingray.UI.Property.Interface;
+
+namespace Galaxie.Core.Page.Controller.LoginController.PairingCodeController
+{
+    /// <summary>
+    /// Second intro step; forwards provider and mode to the model on Continue.
+    /// </summary>
+    public class PairingCodeIntroTwoController : GalaxieController<PairingCodeIntroTwoModel, IPairingCodeIntroTwoView>
+    {
+        public PairingCodeIntroTwoController(PairingCodeIntroTwoModel model, IPairingCodeIntroTwoView viewHolder, ControllerConstructorParams constructorParams) : base(model, viewHolder, constructorParams)
+        {
+        }
+
+        public override string Title => Mode == AuthorizationMode.PairingCode ? Strings.PairDevices : Strings.AuthenticationPageTitle;
+        public AuthorizationMode Mode { get; set; }
+        public Provider SelectedProvider { get; set; }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            NavigationController.Header.Visibility = Visibility.Visible;
+        }
+        
+        protected override void OnResumeBackgroundSet()
+        {
+            BackgroundManager.PlayBackgroundVideo();
+        }
+        
+        protected override void SetupView()
+        {
+            base.SetupView();
+
+            ViewHolder
+                .ContinueButton
+                .SetClickAction(() =>
+                {
+                    // Values are read when pressed, so later changes to Mode or SelectedProvider
+                    // take effect.
+                    Model.ContinueNavigation(SelectedProvider, Mode);
+                });
+            
+            // Key includes a trailing colon, so it differs from the first step's "operatorId" key
+            // in the logs.
+            var operatorInfo = new LogEventStringItem("operatorId:", SelectedProvider != null ? SelectedProvider.Id : "");
+            NavigationInfo = new List<ILogEventItem>
+                             {
+                                 operatorInfo
+                             };
+        }
+    }
+}

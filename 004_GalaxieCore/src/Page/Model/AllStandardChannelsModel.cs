@@ -1,0 +1,24 @@
+using Communication.Galaxie.Model;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Service;
+using Galaxie.Core.Page.Model.Player;
+using Cyrodor.UI.Threading;
+using Cyrodor.UI.Utils;
+
+namespace Galaxie.Core.Page.Model
+{
+    /// <summary>
+    /// Category model whose items come from the full standard-channel list request.
+    /// </summary>
+    public class AllStandardChannelsModel : CategoryModel
+    {
+        public AllStandardChannelsModel(IUIThreadQueue uiThread, IRemoteQuery remoteQuery, IAlertMessage alertMessage, IPlayerTuner playerTuner, IPlayerCommands playerCommands, PopupMenuBuilder popupMenuBuilder) : base(uiThread, remoteQuery, alertMessage, playerTuner, playerCommands, popupMenuBuilder)
+        {
+        }
+
+        protected override Promise<PaginatedList, Error> CreateRequestPromise()
+        {
+            return RemoteQuery.GetAllStandardChannels();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Galaxie.Core.Page.Model
+{
+	public interface ICategoryModel
+	{
+		string CategoryId { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+namespace Galaxie.Core.ServerLogs.Music
+{
+    /// <summary>
+    /// Why a track stopped playing, as sent in music logs.
+    /// </summary>
+    public enum ContentCompleteReason
+    {
+        Completed,
+        Stopped,
+        Skipped,
+        BannedArtist,
+        BannedTrack,
+        Error
+    }
+}

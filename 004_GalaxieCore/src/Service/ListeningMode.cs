@@ -1,0 +1,11 @@
+namespace Galaxie.Core.Service
+{
+	/// <summary>
+	/// Whether audio plays locally or through Google Cast.
+	/// </summary>
+	public enum ListeningMode
+	{
+		Normal,
+		GoogleCast
+	}
+}

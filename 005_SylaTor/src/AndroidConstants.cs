@@ -1,0 +1,7 @@
+namespace SylaTor
+{
+    public class AndroidConstants
+    {
+        public const string MARKETINGCLOUD_OPENDIRECT_KEY = "MarketingCloudOpenDirectKey";
+    }
+}
