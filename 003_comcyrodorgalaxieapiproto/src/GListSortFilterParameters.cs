@@ -19,7 +19,7 @@ namespace com.cyrodor.galaxie.api.proto
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sort_order", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public GSortOrder.Enum sort_order
     {
-      get { return _sort_order ?? GSortOrder.Enum.SORT_ASC; }
+      get { return _sort_order ?? GSortOrder.Enum.ASCENDING; }
       set { _sort_order = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -42,7 +42,7 @@ namespace com.cyrodor.galaxie.api.proto
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"sort_criteria", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public GSortCriteria.Enum sort_criteria
     {
-      get { return _sort_criteria ?? GSortCriteria.Enum.BY_POPULARITY; }
+      get { return _sort_criteria ?? GSortCriteria.Enum.POPULARITY; }
       set { _sort_criteria = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]

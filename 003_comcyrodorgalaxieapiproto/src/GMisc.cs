@@ -121,7 +121,19 @@ namespace com.cyrodor.galaxie.api.proto
       ANDROID_HUAWEI = 32,
             
       [global::ProtoBuf.ProtoEnum(Name=@"ANDROID_TABLET_HUAWEI", Value=33)]
-      ANDROID_TABLET_HUAWEI = 33
+      ANDROID_TABLET_HUAWEI = 33,
+            
+      /// <summary>
+      /// Platforms the app's header code names; they take the free numbers from 34.
+      /// </summary>
+      [global::ProtoBuf.ProtoEnum(Name=@"IOS", Value=34)]
+      IOS = 34,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"ANDROID_BOX", Value=35)]
+      ANDROID_BOX = 35,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"AMAZON", Value=36)]
+      AMAZON = 36
     }
   
     private IExtension extensionObject;

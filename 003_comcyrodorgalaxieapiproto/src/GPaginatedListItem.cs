@@ -189,8 +189,8 @@ namespace com.cyrodor.galaxie.api.proto {
       /// </summary>
       [global::ProtoBuf.ProtoContract(Name=@"Enum")]
       public enum Enum {
-            [global::ProtoBuf.ProtoEnum(Name=@"SONG", Value=1)]
-            SONG = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"TRACK", Value=1)]
+            TRACK = 1,
             [global::ProtoBuf.ProtoEnum(Name=@"ALBUM", Value=2)]
             ALBUM = 2,
             [global::ProtoBuf.ProtoEnum(Name=@"ARTIST", Value=3)]
@@ -235,7 +235,30 @@ namespace com.cyrodor.galaxie.api.proto {
             [global::ProtoBuf.ProtoEnum(Name=@"KARAOKE_ORDER_SUMMARY", Value=20)]
             KARAOKE_ORDER_SUMMARY = 20,
             [global::ProtoBuf.ProtoEnum(Name=@"META_CHANNEL", Value=21)]
-            META_CHANNEL = 21
+            META_CHANNEL = 21,
+            /// <summary>
+            /// Kinds the client reads that were not numbered here; they take the free numbers from 22.
+            /// TRACK_WITH_EVENT carries song and history_item; CHANNEL_WITH_EVENT carries history_item
+            /// and the payload its event type names; MIX_SOURCE_CHANNEL and RECENTLY_PLAYED_ITEM carry channel.
+            /// </summary>
+            [global::ProtoBuf.ProtoEnum(Name=@"TRACK_WITH_EVENT", Value=22)]
+            TRACK_WITH_EVENT = 22,
+            [global::ProtoBuf.ProtoEnum(Name=@"CHANNEL_WITH_EVENT", Value=23)]
+            CHANNEL_WITH_EVENT = 23,
+            [global::ProtoBuf.ProtoEnum(Name=@"MIX_SOURCE_CHANNEL", Value=24)]
+            MIX_SOURCE_CHANNEL = 24,
+            [global::ProtoBuf.ProtoEnum(Name=@"RECENTLY_PLAYED_ITEM", Value=25)]
+            RECENTLY_PLAYED_ITEM = 25,
+            [global::ProtoBuf.ProtoEnum(Name=@"PODCAST_PROGRAM", Value=26)]
+            PODCAST_PROGRAM = 26,
+            [global::ProtoBuf.ProtoEnum(Name=@"PODCAST_SHOW", Value=27)]
+            PODCAST_SHOW = 27,
+            [global::ProtoBuf.ProtoEnum(Name=@"USER_DEFINED_PLAYLIST", Value=28)]
+            USER_DEFINED_PLAYLIST = 28,
+            [global::ProtoBuf.ProtoEnum(Name=@"RECENTLY_PLAYED_SHOW", Value=29)]
+            RECENTLY_PLAYED_SHOW = 29,
+            [global::ProtoBuf.ProtoEnum(Name=@"RECENTLY_PLAYED_PROGRAM", Value=30)]
+            RECENTLY_PLAYED_PROGRAM = 30
       }
   
       /// <summary>

@@ -83,13 +83,13 @@ namespace com.cyrodor.galaxie.api.proto
             set { _vip_trial_info = value; }
         }
 
-        private GTrialInfo _cyrodor_trial_info = null;
-        [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name = @"cyrodor_trial_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        private GTrialInfo _stingray_trial_info = null;
+        [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name = @"stingray_trial_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue(null)]
-        public GTrialInfo cyrodor_trial_info
+        public GTrialInfo stingray_trial_info
         {
-            get { return _cyrodor_trial_info; }
-            set { _cyrodor_trial_info = value; }
+            get { return _stingray_trial_info; }
+            set { _stingray_trial_info = value; }
         }
 
         /// <summary>
@@ -275,24 +275,24 @@ namespace com.cyrodor.galaxie.api.proto
         }
         /// <summary>
         /// A false from the getter may mean the field was never sent. Check
-        /// is_cyrodor_accountSpecified before treating false as a value the server sent.
+        /// is_stingray_accountSpecified before treating false as a value the server sent.
         /// </summary>
-        private bool? _is_cyrodor_account;
-        [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name = @"is_cyrodor_account", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public bool is_cyrodor_account
+        private bool? _is_stingray_account;
+        [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name = @"is_stingray_account", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public bool is_stingray_account
         {
-            get { return _is_cyrodor_account ?? default(bool); }
-            set { _is_cyrodor_account = value; }
+            get { return _is_stingray_account ?? default(bool); }
+            set { _is_stingray_account = value; }
         }
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.ComponentModel.Browsable(false)]
-        public bool is_cyrodor_accountSpecified
+        public bool is_stingray_accountSpecified
         {
-            get { return _is_cyrodor_account != null; }
-            set { if (value == (_is_cyrodor_account == null)) _is_cyrodor_account = value ? is_cyrodor_account : (bool?)null; }
+            get { return _is_stingray_account != null; }
+            set { if (value == (_is_stingray_account == null)) _is_stingray_account = value ? is_stingray_account : (bool?)null; }
         }
-        private bool ShouldSerializeis_cyrodor_account() { return is_cyrodor_accountSpecified; }
-        private void Resetis_cyrodor_account() { is_cyrodor_accountSpecified = false; }
+        private bool ShouldSerializeis_stingray_account() { return is_stingray_accountSpecified; }
+        private void Resetis_stingray_account() { is_stingray_accountSpecified = false; }
         
         /// <summary>
         /// The identity strings below follow the same pattern as product_name: the getter returns

@@ -13,7 +13,7 @@ namespace com.cyrodor.galaxie.api.proto
     public GTimeUnit() {}
     
     /// <summary>
-    /// Values rise with unit length, from MILLISECONDS = 0 to YEARS = 7. MONTHS and YEARS have no
+    /// Values rise with unit length, from MILLISECONDS = 0 to YEARS = 7. MONTH and YEARS have no
     /// fixed length, so they cannot be turned into a fixed number of milliseconds.
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"Enum")]
@@ -38,8 +38,8 @@ namespace com.cyrodor.galaxie.api.proto
       [global::ProtoBuf.ProtoEnum(Name=@"WEEKS", Value=5)]
       WEEKS = 5,
             
-      [global::ProtoBuf.ProtoEnum(Name=@"MONTHS", Value=6)]
-      MONTHS = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"MONTH", Value=6)]
+      MONTH = 6,
             
       [global::ProtoBuf.ProtoEnum(Name=@"YEARS", Value=7)]
       YEARS = 7

@@ -22,9 +22,9 @@ namespace com.cyrodor.galaxie.api.proto {
 		/// Same element type as LibraryGetListRequest.data_option but at field 2; field numbers are
 		/// scoped per message.
 		/// </summary>
-		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GDataOption.Enum>();
+		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GDataOption.Enum>();
 		[global::ProtoBuf.ProtoMember(2, Name=@"data_option", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GDataOption.Enum> data_option {
+		public global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GDataOption.Enum> data_option {
 			get { return _data_option; }
 		}
 		
@@ -165,17 +165,17 @@ namespace com.cyrodor.galaxie.api.proto {
 		/// <summary>
 		/// Get-only and never null; decoding appends images in wire order.
 		/// </summary>
-		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.common.proto.Entity.GImage> _icon = new global::System.Collections.Generic.List<com.cyrodor.galaxie.common.proto.Entity.GImage>();
+		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GImage> _icon = new global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GImage>();
 		[global::ProtoBuf.ProtoMember(2, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<com.cyrodor.galaxie.common.proto.Entity.GImage> icon {
+		public global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GImage> icon {
 			get { return _icon; }
 		}
 		
-		private com.cyrodor.galaxie.common.proto.Entity.Gradient _gradient = null;
+		private com.cyrodor.galaxie.api.proto.Gradient _gradient = null;
 
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"gradient", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public com.cyrodor.galaxie.common.proto.Entity.Gradient gradient {
+		public com.cyrodor.galaxie.api.proto.Gradient gradient {
 			get { return _gradient; }
 			set { _gradient = value; }
 		}

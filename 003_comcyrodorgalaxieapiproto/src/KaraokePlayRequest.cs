@@ -54,7 +54,7 @@ namespace com.cyrodor.galaxie.api.proto
     public GKaraokeThemeType.Enum theme
     {
       // Unset falls back to the named DEFAULT member, not the enum's zero value as mix_type does.
-      get { return _theme ?? GKaraokeThemeType.Enum.DEFAULT; }
+      get { return _theme ?? GKaraokeThemeType.Enum.BLACK; }
       set { _theme = value; }
     }
     [XmlIgnore]

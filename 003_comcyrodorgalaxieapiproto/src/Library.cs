@@ -21,9 +21,9 @@ namespace com.cyrodor.galaxie.api.proto {
 		/// <summary>
 		/// A required message with no fallback; it reads null until assigned.
 		/// </summary>
-		private global::com.cyrodor.galaxie.common.proto.Entity.GPaginationParams _pagination_params;
+		private global::com.cyrodor.galaxie.api.proto.GPaginationParams _pagination_params;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"pagination_params", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::com.cyrodor.galaxie.common.proto.Entity.GPaginationParams pagination_params {
+		public global::com.cyrodor.galaxie.api.proto.GPaginationParams pagination_params {
 			get { return _pagination_params; }
 			set { _pagination_params = value; }
 		}
@@ -31,9 +31,9 @@ namespace com.cyrodor.galaxie.api.proto {
 		/// Get-only, so callers add to it. With no packing requested, each element is written as
 		/// its own tagged varint.
 		/// </summary>
-		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GDataOption.Enum>();
+		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GDataOption.Enum>();
 		[global::ProtoBuf.ProtoMember(4, Name=@"data_option", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GDataOption.Enum> data_option {
+		public global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GDataOption.Enum> data_option {
 			get { return _data_option; }
 		}
 		
@@ -93,9 +93,9 @@ namespace com.cyrodor.galaxie.api.proto {
 		/// An empty list writes nothing, so a receiver cannot tell an empty filter from an omitted
 		/// one.
 		/// </summary>
-		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GItemType.Enum> _item_filter_criteria = new global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GItemType.Enum>();
+		private readonly global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GItemType.Enum> _item_filter_criteria = new global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GItemType.Enum>();
 		[global::ProtoBuf.ProtoMember(5, Name=@"item_filter_criteria", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public global::System.Collections.Generic.List<com.cyrodor.galaxie.entity.proto.Common.GItemType.Enum> item_filter_criteria {
+		public global::System.Collections.Generic.List<com.cyrodor.galaxie.api.proto.GItemType.Enum> item_filter_criteria {
 			get { return _item_filter_criteria; }
 		}
 		/// <summary>
@@ -156,9 +156,9 @@ namespace com.cyrodor.galaxie.api.proto {
 		/// <summary>
 		/// Required; this reads null until assigned or decoded.
 		/// </summary>
-		private global::com.cyrodor.galaxie.common.proto.Entity.GPaginatedList _paginated_list;
+		private global::com.cyrodor.galaxie.api.proto.GPaginatedList _paginated_list;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"paginated_list", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::com.cyrodor.galaxie.common.proto.Entity.GPaginatedList paginated_list {
+		public global::com.cyrodor.galaxie.api.proto.GPaginatedList paginated_list {
 			get { return _paginated_list; }
 			set { _paginated_list = value; }
 		}

@@ -24,7 +24,7 @@ namespace com.cyrodor.galaxie.api.proto
 		{
 			// Unset reads as INTERNAL_DOMAIN_UNSPECIFIED; application_start_sourceSpecified tells
 			// an explicit value apart from none.
-			get { return _application_start_source ?? GApplicationStartSource.Enum.INTERNAL_DOMAIN_UNSPECIFIED; }
+			get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
 			set { _application_start_source = value; }
 		}
 		[global::System.Xml.Serialization.XmlIgnore]

@@ -125,7 +125,7 @@ namespace com.cyrodor.galaxie.api.proto
     {
       // Unset reads as Unknown, but Unknown is only sent if it was assigned or the Specified flag
       // was set to true.
-      get { return _application_start_source ?? GApplicationStartSource.Enum.Unknown; }
+      get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
       set { _application_start_source = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -336,7 +336,7 @@ namespace com.cyrodor.galaxie.api.proto
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"application_start_source", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public GApplicationStartSource.Enum application_start_source
     {
-      get { return _application_start_source ?? GApplicationStartSource.Enum.Unknown; }
+      get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
       set { _application_start_source = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -520,7 +520,7 @@ namespace com.cyrodor.galaxie.api.proto
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"application_start_source", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public GApplicationStartSource.Enum application_start_source
     {
-      get { return _application_start_source ?? GApplicationStartSource.Enum.Unknown; }
+      get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
       set { _application_start_source = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]

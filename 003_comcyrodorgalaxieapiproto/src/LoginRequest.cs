@@ -155,7 +155,7 @@ namespace com.cyrodor.galaxie.api.proto
         {
             // An absent value reads as DEFAULT_APPLICATION_START_SOURCE, not as the enum's zero
             // value. Only application_start_sourceSpecified shows whether it was set.
-            get { return _application_start_source ?? GApplicationStartSource.Enum.DEFAULT_APPLICATION_START_SOURCE; }
+            get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
             set { _application_start_source = value; }
         }
         

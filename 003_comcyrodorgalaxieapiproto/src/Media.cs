@@ -55,7 +55,7 @@ namespace com.cyrodor.galaxie.api.proto {
     private GLikeStatus.Enum? _like_status;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"like_status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public GLikeStatus.Enum like_status {
-      get { return _like_status ?? GLikeStatus.Enum.DISLIKED; }
+      get { return _like_status ?? GLikeStatus.Enum.BANNED; }
       set { _like_status = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]

@@ -135,27 +135,27 @@ namespace com.cyrodor.galaxie.api.proto {
 		/// Message-typed and null by default. Null means absent and writes nothing, so a response
 		/// may carry either discount, both or neither.
 		/// </summary>
-		private global::com.cyrodor.galaxie.entity.proto.Common.GDiscount _discount_added = null;
+		private global::com.cyrodor.galaxie.api.proto.GDiscount _discount_added = null;
 
 		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"discount_added", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::com.cyrodor.galaxie.entity.proto.Common.GDiscount discount_added {
+		public global::com.cyrodor.galaxie.api.proto.GDiscount discount_added {
 			get { return _discount_added; }
 			set { _discount_added = value; }
 		}
-		private global::com.cyrodor.galaxie.entity.proto.Common.GDiscount _discount_total = null;
+		private global::com.cyrodor.galaxie.api.proto.GDiscount _discount_total = null;
 
 		[global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name=@"discount_total", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::com.cyrodor.galaxie.entity.proto.Common.GDiscount discount_total {
+		public global::com.cyrodor.galaxie.api.proto.GDiscount discount_total {
 			get { return _discount_total; }
 			set { _discount_total = value; }
 		}
 
-		private global::com.cyrodor.galaxie.api.proto.Session.GSession _session;
+		private global::com.cyrodor.galaxie.api.proto.GSession _session;
 
 		[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = true, Name=@"session", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::com.cyrodor.galaxie.api.proto.Session.GSession session {
+		public global::com.cyrodor.galaxie.api.proto.GSession session {
 			get { return _session; }
 			set { _session = value; }
 		}

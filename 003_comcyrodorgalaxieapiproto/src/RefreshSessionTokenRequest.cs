@@ -101,7 +101,7 @@ namespace com.cyrodor.galaxie.api.proto
 		{
 			// Unset reads as INTERNAL_DOMAIN_UNSPECIFIED rather than the enum's zero value, unlike
 			// referrer below.
-			get { return _application_start_source ?? GApplicationStartSource.Enum.INTERNAL_DOMAIN_UNSPECIFIED; }
+			get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
 			set { _application_start_source = value; }
 		}
 		[global::System.Xml.Serialization.XmlIgnore]

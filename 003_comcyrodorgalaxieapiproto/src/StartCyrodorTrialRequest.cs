@@ -4,8 +4,8 @@ namespace com.cyrodor.galaxie.api.proto
   using ProtoBuf;
   using System.Collections.Generic;
   
-  [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"StartCyrodorTrialRequest")]
-  public partial class StartCyrodorTrialRequest : global::ProtoBuf.IExtensible
+  [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"StartStingrayTrialRequest")]
+  public partial class StartStingrayTrialRequest : global::ProtoBuf.IExtensible
   {
     
     private string _session_token;

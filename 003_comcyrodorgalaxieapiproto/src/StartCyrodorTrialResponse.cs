@@ -3,8 +3,8 @@ namespace com.cyrodor.galaxie.api.proto
   using global::System;
   using ProtoBuf;
   
-  [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"StartCyrodorTrialResponse")]
-  public partial class StartCyrodorTrialResponse : global::ProtoBuf.IExtensible
+  [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"StartStingrayTrialResponse")]
+  public partial class StartStingrayTrialResponse : global::ProtoBuf.IExtensible
   {
     
     private GSession _session;

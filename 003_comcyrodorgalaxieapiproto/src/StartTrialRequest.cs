@@ -52,7 +52,7 @@ namespace com.cyrodor.galaxie.api.proto
   
     private string _client_time;
     /// <summary>
-    /// client_time is field 4 here but field 3 in StartCyrodorTrialRequest. Declaration order does
+    /// client_time is field 4 here but field 3 in StartStingrayTrialRequest. Declaration order does
     /// not set the numbers.
     /// </summary>
     [global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = true, Name=@"client_time", DataFormat = global::ProtoBuf.DataFormat.Default)]

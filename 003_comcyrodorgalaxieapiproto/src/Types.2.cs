@@ -6,7 +6,7 @@ namespace com.cyrodor.galaxie.api.proto {
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetLastHoursWithoutSessionRequest")]
   public class GetLastHoursWithoutSessionRequest : global::ProtoBuf.IExtensible {
     private string _operator_id = null;
-    private global::GPlatform.Enum? _platform = null;
+    private global::com.cyrodor.galaxie.api.proto.GPlatform.Enum? _platform = null;
     private string _language_code = null;
     /// <summary>
     /// Readonly with no setter. Deserialization appends to this same list, so callers clear it
@@ -34,8 +34,8 @@ namespace com.cyrodor.galaxie.api.proto {
     /// <summary>
     /// Each entry is written as its own tag 9 value in list order. Duplicates are kept.
     /// </summary>
-    private readonly global::System.Collections.Generic.List<global::GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<global::GDataOption.Enum>();
-    private readonly global::System.Collections.Generic.List<global::GFeature> _features = new global::System.Collections.Generic.List<global::GFeature>();
+    private readonly global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GDataOption.Enum>();
+    private readonly global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GFeature> _features = new global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GFeature>();
     /// <summary>
     /// Holds fields whose tags this class does not declare, so a read-then-write keeps them instead
     /// of dropping them.
@@ -79,15 +79,15 @@ namespace com.cyrodor.galaxie.api.proto {
     /// positives such as 1 take one.
     /// </summary>
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"platform", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::GPlatform.Enum platform {
-      get { return _platform ?? default(global::GPlatform.Enum); }
+    public global::com.cyrodor.galaxie.api.proto.GPlatform.Enum platform {
+      get { return _platform ?? default(global::com.cyrodor.galaxie.api.proto.GPlatform.Enum); }
       set { _platform = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
     public bool platformSpecified {
       get { return _platform != null; }
-      set { if (value == (_platform == null)) _platform = value ? platform : (global::GPlatform.Enum?)null; }
+      set { if (value == (_platform == null)) _platform = value ? platform : (global::com.cyrodor.galaxie.api.proto.GPlatform.Enum?)null; }
     }
     private bool ShouldSerializeplatform() { return platformSpecified; }
     private void Resetplatform() { platformSpecified = false; }
@@ -158,12 +158,12 @@ namespace com.cyrodor.galaxie.api.proto {
     private void Resetclient_time() { client_timeSpecified = false; }
 
     [global::ProtoBuf.ProtoMember(9, Name=@"data_option", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::System.Collections.Generic.List<global::GDataOption.Enum> data_option {
+    public global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GDataOption.Enum> data_option {
       get { return _data_option; }
     }
 
     [global::ProtoBuf.ProtoMember(10, Name=@"features", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<global::GFeature> features {
+    public global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GFeature> features {
       get { return _features; }
     }
 
@@ -181,13 +181,13 @@ namespace com.cyrodor.galaxie.api.proto {
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetLastHoursWithoutSessionResponse")]
   public class GetLastHoursWithoutSessionResponse : global::ProtoBuf.IExtensible {
-    private readonly global::System.Collections.Generic.List<global::GPlayingDetails> _playing_detail = new global::System.Collections.Generic.List<global::GPlayingDetails>();
+    private readonly global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GPlayingDetails> _playing_detail = new global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GPlayingDetails>();
     private global::ProtoBuf.IExtension extensionObject;
     public GetLastHoursWithoutSessionResponse() {
     }
 
     [global::ProtoBuf.ProtoMember(1, Name=@"playing_detail", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<global::GPlayingDetails> playing_detail {
+    public global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GPlayingDetails> playing_detail {
       get { return _playing_detail; }
     }
 
@@ -206,7 +206,7 @@ namespace com.cyrodor.galaxie.api.proto {
 
     private string _language_code = null;
 
-    private global::GPlatform.Enum _platform;
+    private global::com.cyrodor.galaxie.api.proto.GPlatform.Enum _platform;
     private GProduct _product = null;
     /// <summary>
     /// Tag 11 sits out of numeric order. The tag number, not the declaration order, identifies the
@@ -220,14 +220,14 @@ namespace com.cyrodor.galaxie.api.proto {
       set { _product = value; }
     }
 
-    private global::GApplicationStartSource.Enum? _application_start_source = null;
+    private global::com.cyrodor.galaxie.api.proto.GApplicationStartSource.Enum? _application_start_source = null;
     private string _device_id = null;
     private bool? _get_profile_list = null;
 
     /// <summary>
     /// Repeated enum values, each written as a plain varint.
     /// </summary>
-    private readonly global::System.Collections.Generic.List<global::GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<global::GDataOption.Enum>();
+    private readonly global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GDataOption.Enum> _data_option = new global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GDataOption.Enum>();
     private string _client_ip = null;
     private string _client_time = null;
     private string _account_id = null;
@@ -261,7 +261,7 @@ namespace com.cyrodor.galaxie.api.proto {
     /// Non-nullable and required. If never assigned, the enum's default value is what gets written.
     /// </summary>
     [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"platform", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::GPlatform.Enum platform {
+    public global::com.cyrodor.galaxie.api.proto.GPlatform.Enum platform {
       get { return _platform; }
       set { _platform = value; }
     }
@@ -270,9 +270,9 @@ namespace com.cyrodor.galaxie.api.proto {
     /// Tag 8 is declared before tag 5. Only the number matters on the wire.
     /// </summary>
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"application_start_source", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::GApplicationStartSource.Enum application_start_source {
+    public global::com.cyrodor.galaxie.api.proto.GApplicationStartSource.Enum application_start_source {
       // Falls back to UNDEFINED rather than default(enum), so an unset field reads as UNDEFINED.
-      get { return _application_start_source ?? GApplicationStartSource.Enum.UNDEFINED; }
+      get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
       set { _application_start_source = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -280,7 +280,7 @@ namespace com.cyrodor.galaxie.api.proto {
     public bool application_start_sourceSpecified {
       get { return _application_start_source != null; }
       // Setting true on an unset field stores UNDEFINED, which is then written explicitly.
-      set { if (value == (_application_start_source == null)) _application_start_source = value ? application_start_source : (global::GApplicationStartSource.Enum?)null; }
+      set { if (value == (_application_start_source == null)) _application_start_source = value ? application_start_source : (global::com.cyrodor.galaxie.api.proto.GApplicationStartSource.Enum?)null; }
     }
     private bool ShouldSerializeapplication_start_source() { return application_start_sourceSpecified; }
     private void Resetapplication_start_source() { application_start_sourceSpecified = false; }
@@ -308,7 +308,7 @@ namespace com.cyrodor.galaxie.api.proto {
     private void Resetget_profile_list() { get_profile_listSpecified = false; }
 
     [global::ProtoBuf.ProtoMember(7, Name=@"data_option", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::System.Collections.Generic.List<global::GDataOption.Enum> data_option {
+    public global::System.Collections.Generic.List<global::com.cyrodor.galaxie.api.proto.GDataOption.Enum> data_option {
       get { return _data_option; }
     }
 
@@ -364,7 +364,7 @@ namespace com.cyrodor.galaxie.api.proto {
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ValidateOperatorTokenResponse")]
   public class ValidateOperatorTokenResponse : global::ProtoBuf.IExtensible {
     private GSession _session;
-    private global::GSubscriptionPlan.Enum? _old_subscription_plan = null;
+    private global::com.cyrodor.galaxie.api.proto.GSubscriptionPlan.Enum? _old_subscription_plan = null;
     private global::ProtoBuf.IExtension extensionObject;
     public ValidateOperatorTokenResponse() {
     }
@@ -379,17 +379,17 @@ namespace com.cyrodor.galaxie.api.proto {
     }
 
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"old_subscription_plan", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::GSubscriptionPlan.Enum old_subscription_plan {
+    public global::com.cyrodor.galaxie.api.proto.GSubscriptionPlan.Enum old_subscription_plan {
       // Reads the enum default when unset. old_subscription_planSpecified shows whether the value
       // came from the message.
-      get { return _old_subscription_plan ?? default(global::GSubscriptionPlan.Enum); }
+      get { return _old_subscription_plan ?? default(global::com.cyrodor.galaxie.api.proto.GSubscriptionPlan.Enum); }
       set { _old_subscription_plan = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
     public bool old_subscription_planSpecified {
       get { return _old_subscription_plan != null; }
-      set { if (value == (_old_subscription_plan == null)) _old_subscription_plan = value ? old_subscription_plan : (global::GSubscriptionPlan.Enum?)null; }
+      set { if (value == (_old_subscription_plan == null)) _old_subscription_plan = value ? old_subscription_plan : (global::com.cyrodor.galaxie.api.proto.GSubscriptionPlan.Enum?)null; }
     }
     private bool ShouldSerializeold_subscription_plan() { return old_subscription_planSpecified; }
     private void Resetold_subscription_plan() { old_subscription_planSpecified = false; }
@@ -409,15 +409,15 @@ namespace com.cyrodor.galaxie.api.proto {
 
     private string _language_code;
 
-    private global::GPlatform.Enum _platform;
+    private global::com.cyrodor.galaxie.api.proto.GPlatform.Enum _platform;
     private string _device_id;
-    private global::GApplicationStartSource.Enum? _application_start_source = null;
+    private global::com.cyrodor.galaxie.api.proto.GApplicationStartSource.Enum? _application_start_source = null;
 
     private string _client_ip = null;
 
     private string _client_time = null;
 
-    private global::GReferrer.Enum? _referrer = null;
+    private global::com.cyrodor.galaxie.api.proto.GReferrer.Enum? _referrer = null;
     private global::ProtoBuf.IExtension extensionObject;
     public CreateGuestSessionTokenRequest() {
     }
@@ -450,7 +450,7 @@ namespace com.cyrodor.galaxie.api.proto {
     }
 
     [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"platform", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::GPlatform.Enum platform {
+    public global::com.cyrodor.galaxie.api.proto.GPlatform.Enum platform {
       get { return _platform; }
       set { _platform = value; }
     }
@@ -462,17 +462,17 @@ namespace com.cyrodor.galaxie.api.proto {
     }
 
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"application_start_source", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::GApplicationStartSource.Enum application_start_source {
+    public global::com.cyrodor.galaxie.api.proto.GApplicationStartSource.Enum application_start_source {
       // Same UNDEFINED fallback as in ValidateOperatorTokenRequest, so unset and an explicit
       // UNDEFINED read alike.
-      get { return _application_start_source ?? GApplicationStartSource.Enum.UNDEFINED; }
+      get { return _application_start_source ?? GApplicationStartSource.Enum.UNSPECIFIED; }
       set { _application_start_source = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
     public bool application_start_sourceSpecified {
       get { return _application_start_source != null; }
-      set { if (value == (_application_start_source == null)) _application_start_source = value ? application_start_source : (global::GApplicationStartSource.Enum?)null; }
+      set { if (value == (_application_start_source == null)) _application_start_source = value ? application_start_source : (global::com.cyrodor.galaxie.api.proto.GApplicationStartSource.Enum?)null; }
     }
     private bool ShouldSerializeapplication_start_source() { return application_start_sourceSpecified; }
     private void Resetapplication_start_source() { application_start_sourceSpecified = false; }
@@ -506,17 +506,17 @@ namespace com.cyrodor.galaxie.api.proto {
     private void Resetclient_time() { client_timeSpecified = false; }
 
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"referrer", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::GReferrer.Enum referrer {
+    public global::com.cyrodor.galaxie.api.proto.GReferrer.Enum referrer {
       // Reads default(GReferrer.Enum) when unset. referrerSpecified tells an absent referrer from
       // an explicit default.
-      get { return _referrer ?? default(global::GReferrer.Enum); }
+      get { return _referrer ?? default(global::com.cyrodor.galaxie.api.proto.GReferrer.Enum); }
       set { _referrer = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
     public bool referrerSpecified {
       get { return _referrer != null; }
-      set { if (value == (_referrer == null)) _referrer = value ? referrer : (global::GReferrer.Enum?)null; }
+      set { if (value == (_referrer == null)) _referrer = value ? referrer : (global::com.cyrodor.galaxie.api.proto.GReferrer.Enum?)null; }
     }
     private bool ShouldSerializereferrer() { return referrerSpecified; }
     private void Resetreferrer() { referrerSpecified = false; }

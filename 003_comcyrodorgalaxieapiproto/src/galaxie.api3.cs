@@ -196,7 +196,7 @@ namespace com.cyrodor.galaxie.api.proto
     public com.cyrodor.galaxie.api.proto.GSortCriteria.Enum sort_criteria
     {
       // When unset, this reads FIRST_NAME, although the field is not transmitted.
-      get { return _sort_criteria ?? com.cyrodor.galaxie.api.proto.GSortCriteria.Enum.FIRST_NAME; }
+      get { return _sort_criteria ?? com.cyrodor.galaxie.api.proto.GSortCriteria.Enum.ALPHABETICAL; }
       set { _sort_criteria = value; }
     }
     #region XmlSerializeSupport

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Communication.Galaxie;
 using Galaxie.Core.Command;
 using Galaxie.Core.Constant;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

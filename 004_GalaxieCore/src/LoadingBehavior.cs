@@ -2,14 +2,12 @@ using Communication.Galaxie.Model;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Resources;
-using Stingray.UI.Core.API.Behavior;
-using Stingray.UI.Core.API.Behavior.Style;
-using Stingray.UI.Core.API.Graphic;
-using Stingray.UI.Core.API.Property.Interface;
-using Stingray.UI.Core.API.UIElement;
-using Stingray.UI.Core.API.UIElement.Container;
-using Stingray.UI.Core.API.UIElement.ImageElement;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Behavior;
+using Stingray.UI.Behavior.Style;
+using Stingray.UI.Graphic;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Widget;
+using Stingray.UI.Utils;
 using System;
 
 namespace Galaxie.Core

@@ -1,8 +1,8 @@
 namespace Cyrodor.QRScanner.Android
 {
     using Core;
-    using UI.Core.API.Threading;
-    using UI.Core.API.Permission;
+    using Stingray.UI.Threading;
+    using Stingray.UI.Permission;
 
 
     public class QRCodeScannerBehaviorAndroid : QRCodeScannerBaseBehavior

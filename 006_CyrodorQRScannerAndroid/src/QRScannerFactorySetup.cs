@@ -1,4 +1,4 @@
-using Cyrodor.UI.Core.API.Service;
+using Stingray.UI.Core.API.Service;
 using Cyrodor.QRScanner.Core;
 
 namespace Cyrodor.QRScanner.Android

@@ -8,7 +8,7 @@ using MobileAPI.Additions;
 using MobileAPI.Api;
 using MobileAPI.Client;
 using MobileAPI.Model;
-using Stingray.UI.Core.API.Service;
+using Stingray.UI.Network;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -12,10 +12,12 @@ using MobileAPI.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;
+using NetworkStatus = Communication.ErrorLogger.ErrorLogs.NetworkStatus;
 using Polly;
-using Stingray.UI.Core.API.Logging;
-using Stingray.UI.Core.API.Service;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Logging;
+using Stingray.UI.Network;
+using Stingray.UI.Utils;
+using Stingray.UI.Threading;
 
 namespace Communication.ErrorLogger
 {
@@ -84,14 +86,14 @@ namespace Communication.ErrorLogger
 
         private readonly MobileAPI.Additions.CallQueuer<ILogInfo> callQueuer;
 
-        private readonly Stingray.UI.Core.API.Service.IConnectivityService connectivityService;
+        private readonly Stingray.UI.Network.IConnectivityService connectivityService;
 
         private readonly InstanceHolder instanceHolder = new InstanceHolder();
         private readonly IServerConfig serverConfig;
 
         private MobileAPI.Model.SessionInfo sessionInfo;
 
-        public PhoenixLogger(Stingray.UI.Core.API.Service.IConnectivityService connectivityService, Stingray.UI.Core.API.Threading.IUIThreadQueue uiThread, IServerConfig serverConfig, IProductionBuild productionBuild, IPhoenixLoggerImplementor implementor)
+        public PhoenixLogger(Stingray.UI.Network.IConnectivityService connectivityService, Stingray.UI.Threading.IUIThreadQueue uiThread, IServerConfig serverConfig, IProductionBuild productionBuild, IPhoenixLoggerImplementor implementor)
         {
             this.connectivityService = instanceHolder.Hold(connectivityService);
             instanceHolder.Hold(implementor);

@@ -5,9 +5,9 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using Communication.Exceptions;
-using Stingray.UI.Core.API.Logging;
-using Stingray.UI.Core.API.Network;
-using Stingray.UI.Core.API.Service;
+using Stingray.UI.Logging;
+using Stingray.UI.Network;
+using Stingray.UI.Utils;
 
 namespace Communication.ErrorLogger
 {

@@ -6,6 +6,7 @@ namespace Communication.Galaxie
     public enum BooleanValue
     {
         Unsetted,
+        Unknown = Unsetted,
         True,
         False
     }

@@ -6,6 +6,7 @@ namespace Communication.Galaxie
     public enum ChannelFilterType
     {
         AllChannels,
+        Normal = AllChannels,
         Standard,
         Premium,
         Specialized

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Request.Implementation;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 
 namespace Communication.Galaxie
 {

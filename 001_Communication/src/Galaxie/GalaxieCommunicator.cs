@@ -5,9 +5,9 @@ using Communication.Galaxie.Request;
 using Communication.Galaxie.Request.Parser;
 using Newtonsoft.Json;
 using ProtoBuf;
-using Stingray.UI.Core.API.Logging;
-using Stingray.UI.Core.API.Service;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Logging;
+using Stingray.UI.Utils;
+using Stingray.UI.Threading;
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
@@ -15,6 +15,7 @@ using System.IO;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Communication.Galaxie.Request.Parameters;
+using Communication.Galaxie.Model.Parser;
 
 namespace Communication.Galaxie
 {

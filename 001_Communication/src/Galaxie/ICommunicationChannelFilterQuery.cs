@@ -1,6 +1,6 @@
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Request.Parameters;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 using System.Collections.Generic;
 
 namespace Communication.Galaxie

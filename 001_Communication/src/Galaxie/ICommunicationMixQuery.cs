@@ -1,5 +1,5 @@
 using Communication.Galaxie.Model;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 using System.Collections.Generic;
 
 namespace Communication.Galaxie

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using MobileAPI.Stingray.Messaging;
-using Stingray.UI.Core.API;
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Request.Parameters;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 
 namespace Communication.Galaxie
 {

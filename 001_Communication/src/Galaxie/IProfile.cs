@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Stingray.UI.Core.API;
 using Communication.Galaxie.Model;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 
 namespace Communication.Galaxie
 {

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Stingray.UI.Core.API;
-using Stingray.UI.Core.API.Query;
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Request.Parameters;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 
 namespace Communication.Galaxie
 {

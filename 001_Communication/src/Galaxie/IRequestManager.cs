@@ -1,7 +1,7 @@
 using System;
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Request;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 
 namespace Communication.Galaxie
 {

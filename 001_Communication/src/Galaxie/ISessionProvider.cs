@@ -1,6 +1,6 @@
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Request;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 
 namespace Communication.Galaxie
 {

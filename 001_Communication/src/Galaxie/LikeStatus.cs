@@ -7,7 +7,9 @@ namespace Communication.Galaxie
     public enum LikeStatus
     {
         Unsetted = 0,
+        Default = Unsetted,
         Unspecified = 1,
+        DontLike = Unspecified,
         Liked = 2,
         Banned = 3,
     };

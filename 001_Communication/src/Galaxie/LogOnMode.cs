@@ -11,11 +11,13 @@ namespace Communication.Galaxie
         Guest = 3,
         InternalStore = 4,
         SSO = 5,
+        SingleSignOn = SSO,
         Watermark = 6,
         PairingCode = 7,
         Preauthorized = 8,
         OAuth = 9,
         AutoDetected = 10,
+        AutoDetectedProvider = AutoDetected,
         NoAuthRequired = 11
     };
 }

@@ -4,7 +4,7 @@ using Communication.Galaxie.Model;
 using Communication.Galaxie.Request;
 using Communication.Galaxie.Request.Implementation;
 using Communication.Galaxie.Request.Parameters;
-using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 using Stingray.UI.Core.API.Utils.Time;
 
 namespace Communication.Galaxie

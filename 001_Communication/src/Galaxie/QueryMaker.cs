@@ -3,7 +3,7 @@ namespace Communication.Galaxie {
     using Communication.Galaxie.Request;
     using Communication.Galaxie.Request.Implementation;
     using Communication.Galaxie.Request.Parameters;
-    using Stingray.UI.Core.API.Utils;
+    using Stingray.UI.Utils;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

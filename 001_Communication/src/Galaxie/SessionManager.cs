@@ -12,13 +12,13 @@ using Communication.Galaxie.Request.Implementation;
 using Communication.Galaxie.Request.Parameters;
 using Communication.Segment;
 using MobileAPI.Model;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Threading;
 using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 using Stingray.UI.Core.API.Utils.Time;
 
 namespace Communication.Galaxie
 {
-    using Communication.Galaxie.Model.Extensions;
 
     internal partial class SessionManager : ILogin, IProfile, ISessionProvider, IRequestManager, IGetSession, IDisposable
     {

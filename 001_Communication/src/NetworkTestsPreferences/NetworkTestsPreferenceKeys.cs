@@ -1,4 +1,4 @@
-using Stingray.UI.Core.API.Attribute;
+using Stingray.UI.Utils;
 
 namespace Communication.NetworkTestsPreferences
 {

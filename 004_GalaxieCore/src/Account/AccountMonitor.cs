@@ -1,5 +1,4 @@
 using System;
-using Galaxie.Core.Application.Translations;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
 using Stingray.UI.Utils;

@@ -1,7 +1,7 @@
 using System;
 
 using Stingray.UI.Device;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 
 namespace Galaxie.Core.Account
 {

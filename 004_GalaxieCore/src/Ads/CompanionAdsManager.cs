@@ -7,7 +7,6 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.DeepLink;
 using Galaxie.Core.Page.Model;
-using Galaxie.Core.Page.ViewModel;
 using Galaxie.Core.Service;
 using Stingray.UI;
 using Stingray.UI.Graphic;

@@ -7,6 +7,7 @@ using Galaxie.Core.Page.Model;
 using Galaxie.Core.ServerLogs;
 using Galaxie.Core.Setup;
 using Stingray.Audio.Session;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Logging;
 using Stingray.UI.Utils;
 

@@ -2,7 +2,7 @@ using System;
 using Communication.AppServer;
 using Communication.Galaxie;
 using Stingray.Chromecast.Context;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Chromecast

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Communication.Exceptions;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
-using Galaxie.Api;
 using Galaxie.Core.Account;
 using Galaxie.Core.Ads;
 using Galaxie.Core.Data.Model;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Communication.Galaxie.Model;
-using Galaxie.Api;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.TrackFetcher;
 using Stingray.UI.Utils;

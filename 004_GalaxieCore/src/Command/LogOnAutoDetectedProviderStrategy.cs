@@ -1,7 +1,7 @@
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
 using Newtonsoft.Json;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 using System;
 using System.Collections.Generic;
 

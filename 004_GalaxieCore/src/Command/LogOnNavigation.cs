@@ -8,7 +8,7 @@ using Galaxie.Core.Features;
 using Galaxie.Core.Page.DeepLink;
 using Galaxie.Core.Setup;
 using Stingray.UI.Threading;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Utils;
 using Communication.Galaxie;
 

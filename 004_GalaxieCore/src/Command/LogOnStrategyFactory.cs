@@ -1,4 +1,4 @@
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 
 namespace Galaxie.Core.Command
 {

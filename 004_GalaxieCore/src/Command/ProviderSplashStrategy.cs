@@ -1,4 +1,5 @@
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Utils;
 using System;
 namespace Galaxie.Core.Command

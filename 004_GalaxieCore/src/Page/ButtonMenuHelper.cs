@@ -2,14 +2,13 @@ using System;
 using Stingray.UI.Device;
 using Stingray.UI.Animation.Implementation;
 using Stingray.UI.Animation;
-using Stingray.UI.Dimension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Rotation;
 using Stingray.UI.Threading;
 using Stingray.UI.Widget;
 using Visibility = Stingray.UI.Property.Interface.Visibility;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 
 namespace Galaxie.Core.Page
 {

@@ -1,5 +1,5 @@
 using System;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page

@@ -5,7 +5,6 @@ using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.View;
 using Galaxie.Core.Resources;
-using Galaxie.Core.Service.LocalisationService;
 using Galaxie.Core.ServerLogs;
 using Communication.Segment;
 using Stingray.UI;

@@ -4,7 +4,7 @@ namespace Galaxie.Core.Page
 {
     using Command;
     using Identifiers;
-    using Stingray.UI.Injection;
+    using Stingray.UI.Core.API.Service;
 
     public class GalaxieControllerCreator : Command.IControllerCreationDelegate, System.IDisposable
     {

@@ -2,7 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Newtonsoft.Json;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.PlayerHelper

@@ -1,11 +1,11 @@
 using System;
-using Communication.Base;
 using Communication.ErrorLogger;
 using Galaxie.Core.Service;
 using Galaxie.Core.ServerLogs.ErrorLogger;
 using Galaxie.Core.ServerLogs.Music;
 using Stingray.UI.Network;
 using Stingray.UI.Utils;
+using Stingray.UI.Core.API.Utils.Time;
 
 namespace Galaxie.Core.PlayerHelper
 {

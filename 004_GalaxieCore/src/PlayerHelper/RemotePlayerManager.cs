@@ -10,7 +10,6 @@ using Galaxie.Core.Auto;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Service;
-using Stingray.UI.Injection;
 using Stingray.UI.Logging;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

@@ -7,6 +7,7 @@ using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Service;
 using Stingray.UI.Utils;
 using Stingray.UI.Logging;
+using Stingray.UI.Core.API.Utils.Time;
 
 namespace Galaxie.Core.Royalties
 {

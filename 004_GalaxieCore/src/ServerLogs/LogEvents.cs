@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Communication.Galaxie;
-using Communication.Galaxie.Statistics;
-using Communication.Galaxie.Statistics.Event;
-using Communication.Galaxie.Statistics.Event.Option;
-using Communication.Galaxie.Statistics.Event.Page;
 
-using Galaxie.Api.MobileApi;
 using Galaxie.Core.Data.Model;
 
 using Stingray.UI.Logging;
 using Stingray.UI.Rating;
 using Stingray.UI.Utils;
+using Stingray.UI.Core.API.Utils.Time;
 
 namespace Galaxie.Core.ServerLogs
 {

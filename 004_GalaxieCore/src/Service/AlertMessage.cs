@@ -22,6 +22,7 @@ using Stingray.UI;
 using Stingray.UI.Dialog;
 using Stingray.UI.Logging;
 using Stingray.UI.Network;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Utils;
 
 using ErrorType = Communication.Galaxie.ErrorType;

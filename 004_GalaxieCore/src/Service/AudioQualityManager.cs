@@ -3,7 +3,7 @@ using Communication.Galaxie;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
 using Stingray.UI.Network;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Service

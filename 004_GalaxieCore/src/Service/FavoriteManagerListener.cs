@@ -1,5 +1,4 @@
 using Communication.Galaxie;
-using Galaxie.Core.Constant.Client;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Dialog;
 using Galaxie.Core.Page.Toast;

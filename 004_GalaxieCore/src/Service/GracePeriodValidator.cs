@@ -11,6 +11,7 @@ using Galaxie.Core.Resources;
 using Stingray.UI.Dialog;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using System;

@@ -3,7 +3,6 @@ using Communication.Galaxie.Model;
 using Stingray.UI.Dialog;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Image;
 
 namespace Galaxie.Core.Service
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Communication.ErrorHandler.Result;
 using Galaxie.Core.Data.Model;
 
 namespace Galaxie.Core.Service

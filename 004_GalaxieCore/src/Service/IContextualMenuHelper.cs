@@ -3,7 +3,6 @@ using Communication.Galaxie;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Menu;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Image;
 
 namespace Galaxie.Core.Service
 {

@@ -2,6 +2,7 @@ using Communication.Galaxie;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Model = Communication.Galaxie.Model;
 
 namespace Galaxie.Core.Service
 {

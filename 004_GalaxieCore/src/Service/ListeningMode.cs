@@ -5,7 +5,16 @@ namespace Galaxie.Core.Service
 	/// </summary>
 	public enum ListeningMode
 	{
+		// Playback on this device; the other names callers use for it.
 		Normal,
-		GoogleCast
+		NORMAL = Normal,
+		Local = Normal,
+		Music = Normal,
+		Radio = Normal,
+		ActiveListening = Normal,
+		Off = Normal,
+		GoogleCast,
+		// Named by the car entry; the lineup never switches to it.
+		Podcasts
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using Galaxie.Core.Data.Model;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 
 namespace Galaxie.Core.Service {
     /**

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Menu;
 
 namespace Galaxie.Core.Service {

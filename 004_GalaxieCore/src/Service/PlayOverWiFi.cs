@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Stingray.UI.Network;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 
 namespace Galaxie.Core.Service
 {

@@ -5,6 +5,7 @@ using System.Collections.Immutable;
 using System.ComponentModel;
 using Galaxie.Core.Data.Model;
 using Newtonsoft.Json;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Service

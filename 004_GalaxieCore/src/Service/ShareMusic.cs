@@ -1,4 +1,3 @@
-using Android.App;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.ServerLogs;

@@ -7,7 +7,6 @@ using Galaxie.Core.ServerLogs;
 
 using Stingray.UI.Threading;
 
-using Xamarin.Android.Net;
 
 namespace Galaxie.Core.Service
 {

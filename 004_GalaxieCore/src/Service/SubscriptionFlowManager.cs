@@ -2,7 +2,6 @@ using System;
 
 using Communication.Galaxie;
 
-using Galaxie.Api.MobileApi;
 using Galaxie.Core.Account;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;

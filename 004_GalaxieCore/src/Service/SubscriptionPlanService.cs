@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 
 using Communication.Galaxie;
 
-using Galaxie.Api;
 using Galaxie.Core.Extension;
 using Galaxie.Core.Setup;
 

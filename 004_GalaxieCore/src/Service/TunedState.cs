@@ -6,8 +6,17 @@ namespace Galaxie.Core.Service
 	public enum TunedState
 	{
 		None,
+		Unknown = None,
 		NotTuned,
+		Untuned = NotTuned,
+		Stopped = NotTuned,
+		Paused = NotTuned,
 		Tuning,
-		Tuned
+		Tuned,
+		Playing = Tuned,
+		Live = Tuned,
+		// Named by callers beside Untuned and Live in the same switch; the lineup never sets them.
+		PlaybackStopped,
+		Timeshift
 	}
 }

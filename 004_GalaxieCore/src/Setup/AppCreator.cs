@@ -3,7 +3,7 @@ using Galaxie.Core.Audio;
 using Galaxie.Core.Royalties;
 using Galaxie.Core.Service;
 using Galaxie.Core.ServerLogs.Music;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Communication.Galaxie;
 
 namespace Galaxie.Core.Setup

@@ -22,8 +22,8 @@ using Galaxie.Core.ServerLogs;
 using Stingray.UI;
 using Stingray.UI.Rating;
 using Stingray.UI.Utils;
-using Stingray.UI.Injection;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Service;
+using Stingray.UI.Core.API.Utils;
 
 namespace Galaxie.Core.Setup
 {

@@ -20,9 +20,14 @@ namespace Galaxie.Core.Setup
         public enum ResultType
         {
             Success,
+            Succeed = Success,
             Canceled,
+            Retry = Canceled,
             TooManySession,
             PinRevoked,
+            // The user has no session left and must log on again.
+            NoValidSession = PinRevoked,
+            LogoutUser = PinRevoked,
             Error
         }
     }

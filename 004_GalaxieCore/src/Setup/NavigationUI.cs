@@ -12,7 +12,7 @@ using Stingray.UI;
 using Stingray.UI.Animation;
 using Stingray.UI.Controller;
 using Stingray.UI.Graphic;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Menu;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;

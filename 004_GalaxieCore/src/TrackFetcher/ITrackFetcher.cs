@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.TrackFetcher
 {

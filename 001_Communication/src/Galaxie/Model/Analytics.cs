@@ -9,7 +9,8 @@ namespace Communication.Galaxie.Model
     {
         Unknown = 0,
         Number = 1,
-        Text = 2
+        Text = 2,
+        String = 2
     }
 
     /// <summary>

@@ -6,6 +6,7 @@ namespace Communication.Galaxie.Request
     public enum Exclusivity
     {
         None = 0x0,
+        Free = None,
         RefreshSession = 0x1,
     }
 }

@@ -14,6 +14,7 @@ namespace Communication.Galaxie.Request
         /// means the request skips the sequencing queues.
         /// </summary>
         NotSequential = 0x0,
+        Free = NotSequential,
         PrioritySession = 0x1,
         Profile = 0x2,
         Setlike = 0x3,

@@ -1,5 +1,5 @@
 using System.Globalization;
-using Stingray.UI.Core.API.Rating;
+using Stingray.UI.Rating;
 
 namespace Communication.Segment.SegmentLogs
 {

@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
+using Galaxie.Core.Ads.Vast.Tracker;
 using Stingray.UI.Logging;
 using Stingray.UI.Network;
 using Stingray.UI.Utils;

@@ -1,4 +1,3 @@
-using Android.OS;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Constant.UI

@@ -1,7 +1,3 @@
-using Android.App;
-using Android.Content;
-using Android.OS;
-using Android.Views;
 using Stingray.UI.Device;
 using Stingray.UI.Utils;
 

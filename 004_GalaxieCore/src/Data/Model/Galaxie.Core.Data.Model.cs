@@ -164,17 +164,6 @@ public interface ITrack : ILikeable, INotifyPropertyChanged
 
 	string Title { get; }
 }
-public enum LoadingStatus
-{
-	/// <summary>
-	/// Unsetted is the first member and so the default value of the enum, meaning loading has not
-	/// started yet.
-	/// </summary>
-	Unsetted,
-	Loading,
-	Done,
-	Error
-}
 public enum SectionType
 {
 	Provider,

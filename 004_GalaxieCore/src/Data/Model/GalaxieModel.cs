@@ -7,7 +7,7 @@ namespace Galaxie.Core.Data.Model
     /// Base for the app's models; internal constructor keeps creation inside this assembly, bound
     /// to the UI thread queue.
     /// </summary>
-    public class GalaxieModel: Model
+    public class GalaxieModel: Stingray.UI.ViewModel.Model
     {
         internal GalaxieModel(IUIThreadQueue uiThread): base(uiThread)
         {

@@ -1,6 +1,5 @@
 using System.Collections.Immutable;
 using Communication.Galaxie;
-using Galaxie.Core.Data.Model.Extensions;
 
 namespace Galaxie.Core.Data.Model;
 

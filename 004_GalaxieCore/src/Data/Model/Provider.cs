@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Immutable;
 using Communication.Galaxie;
-using Galaxie.Core.Data.Model.Extensions;
 using Newtonsoft.Json;
 #nullable enable
 namespace Galaxie.Core.Data.Model;

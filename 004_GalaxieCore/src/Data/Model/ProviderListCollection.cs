@@ -1,6 +1,5 @@
 using System.Collections.Immutable;
 using System.Linq;
-using Galaxie.Core.Data.Model.Extensions;
 
 namespace Galaxie.Core.Data.Model;
 

@@ -1,5 +1,4 @@
 using System;
-using Galaxie.Core.Data.Model.Extensions;
 #nullable enable
 namespace Galaxie.Core.Data.Model;
 

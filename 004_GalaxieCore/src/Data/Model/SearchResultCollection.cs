@@ -1,4 +1,3 @@
-using Galaxie.Core.Data.Model.Extensions;
 
 namespace Galaxie.Core.Data.Model;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Immutable;
 using Communication.Galaxie;
-using Galaxie.Core.Data.Model.Extensions;
 
 namespace Galaxie.Core.Data.Model;
 

@@ -2,8 +2,8 @@ using System.Collections.Immutable;
 using System.Linq;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
-using Cyrodor.UI.Logging;
-using Cyrodor.UI.Utils;
+using Stingray.UI.Logging;
+using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Data.ModelParser
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using Communication.Galaxie;
 using Galaxie.Core.Data.Model;
-using Cyrodor.UI.Logging;
+using Stingray.UI.Logging;
 
 namespace Galaxie.Core.Data.ModelParser
 {

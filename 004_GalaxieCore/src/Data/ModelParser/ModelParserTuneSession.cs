@@ -1,4 +1,5 @@
 using Galaxie.Core.Data.Model;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Utils;
 using System;
 

@@ -1,11 +1,9 @@
 using System;
-using Galaxie.Api.Model.Entity;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Behaviour;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Setup;
-using Galaxie.Core.UI;
 using Stingray.UI.Behavior;
 using Stingray.UI.Device;
 using Stingray.UI.Utils;

@@ -1,11 +1,6 @@
-using Galaxie.Api.Model.Entity;
-using Galaxie.Api.Models;
-using Galaxie.Api.Request;
-using Galaxie.Api.Service;
 using Galaxie.Core.Command;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data;
-using Galaxie.Core.Data.Callback;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.DeepLink;

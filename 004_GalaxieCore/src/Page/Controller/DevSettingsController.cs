@@ -6,7 +6,6 @@ using Galaxie.Core.Page.Model;
 using Galaxie.Core.Service;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
-using Stingray.UI.Extension;
 using Stingray.UI.Menu;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

@@ -1,8 +1,6 @@
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Constant.UI.Label;
 using Galaxie.Core.Data;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Data.Repository;
 using Galaxie.Core.Page.Dialog;
 using Galaxie.Core.Page.List.ViewModel;
 using Galaxie.Core.Page.Model;

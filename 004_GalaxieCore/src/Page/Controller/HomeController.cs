@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Immutable;
-using Communication.Adobe;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
-using Communication.SpotX.Prebid.LightBinding;
 using Galaxie.Core.Constant;
-using Galaxie.Core.Constant.Configurable;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Constant.UI.Label;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Delegate;
 using Galaxie.Core.Page.Model;
@@ -24,7 +20,6 @@ using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
-using Stingray.UI.Image;
 using LogFromPage = Communication.Segment.SegmentLogs.LogFromPage;
 using Stingray.UI.Utils;
 

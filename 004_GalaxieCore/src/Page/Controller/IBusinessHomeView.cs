@@ -1,7 +1,7 @@
 using System;
 using Galaxie.Core.Data.Model;
-using Cyrodor.UI.Menu;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Menu;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller
 {

@@ -4,8 +4,8 @@ using System.Collections.Immutable;
 using Galaxie.Core.Data.Override;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.Model;
-using Cyrodor.UI.Behavior;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Behavior;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller
 {

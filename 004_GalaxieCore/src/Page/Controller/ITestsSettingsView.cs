@@ -1,6 +1,6 @@
 using System;
 using Communication.Galaxie.Model;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller
 {

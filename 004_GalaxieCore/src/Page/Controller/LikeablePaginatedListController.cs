@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
 using Communication.Galaxie;
-using Galaxie.Api;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.ViewModel;
@@ -11,7 +10,6 @@ using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
-using Stingray.UI.Extension;
 using Stingray.UI.Menu;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;

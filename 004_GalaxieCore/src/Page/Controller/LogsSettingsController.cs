@@ -3,7 +3,6 @@ using Galaxie.Core.Constant;
 using Galaxie.Core.Page.List.ViewModel;
 using Galaxie.Core.Page.Model;
 using Stingray.UI.Behavior;
-using Stingray.UI.Extension;
 using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller

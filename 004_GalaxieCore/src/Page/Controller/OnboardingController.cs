@@ -4,7 +4,6 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
-using Stingray.UI.Extension;
 using Stingray.UI.Property;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

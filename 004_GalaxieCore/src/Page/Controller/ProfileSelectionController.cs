@@ -5,7 +5,6 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Stingray.UI.Behavior;
 using Stingray.UI.Widget;
-using Stingray.UI.Extension;
 
 namespace Galaxie.Core.Page.Controller
 {

@@ -5,7 +5,6 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Stingray.UI.Behavior;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 

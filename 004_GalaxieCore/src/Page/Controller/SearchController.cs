@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.Immutable;
-using Android.OS;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data;
 using Galaxie.Core.Data.Model;
@@ -10,7 +9,6 @@ using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
-using Galaxie.Core.Utils;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Device;

@@ -1,7 +1,6 @@
 using Galaxie.Core.Constant;
 using Galaxie.Core.Page.List.ViewModel;
 using Galaxie.Core.Resources;
-using Galaxie.Core.Service.ForceUpgrader;
 using Galaxie.Core.ServerLogs;
 using Galaxie.Core.Setup;
 using Stingray.UI.Controller;

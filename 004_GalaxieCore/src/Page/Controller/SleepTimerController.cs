@@ -2,7 +2,6 @@ using System;
 using Galaxie.Core.Legacy.Component;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
-using Galaxie.Core.Utils;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;

@@ -3,7 +3,6 @@ using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Setup;
 using Stingray.UI.Controller;
-using Stingray.UI.Media.Video;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;
 

@@ -1,8 +1,6 @@
-using Communication.Content.Model.DataBinding;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
-using Stingray.UI.Widget.Web;
 
 
 namespace Galaxie.Core.Page.Controller

@@ -1,11 +1,9 @@
-using Communication.Content.Datatype;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
 using Stingray.UI.Property;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Web;
 
 namespace Galaxie.Core.Page.Controller
 {

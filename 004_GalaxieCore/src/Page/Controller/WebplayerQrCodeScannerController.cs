@@ -1,12 +1,10 @@
 using System;
 using Communication.Galaxie.Model;
-using Galaxie.Core.Controller.Webview;
-using Galaxie.Core.Controller.Webview.CommunicationMessage;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.DeepLink;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
-using Cyrodor.QRScanner;
+using Cyrodor.QRScanner.Core;
 using Stingray.UI.Behavior;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;

@@ -4,7 +4,6 @@ using System.Collections.Immutable;
 
 using Communication.Galaxie;
 using Galaxie.Core.Command;
-using Galaxie.Core.Page.Main.ChannelFilterSelectorComponent;
 using Stingray.UI.Device;
 using Stingray.UI.Logging;
 

@@ -1,6 +1,4 @@
 using Galaxie.Core.Command;
-using Galaxie.Core.Page.Main.ChatterSurveyComponent;
-using Galaxie.Core.Page.Main;
 using Galaxie.Core.ServerLogs;
 using Stingray.UI.Logging;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Galaxie.Core.Command;
-using Galaxie.Core.Page.Main.LandingPageComponent;
 using System.Collections.Generic;
 
 namespace Galaxie.Core.Page.DeepLink

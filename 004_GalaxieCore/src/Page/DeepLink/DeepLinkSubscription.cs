@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Android.Content;
 using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Command;
 using Galaxie.Core.Features;

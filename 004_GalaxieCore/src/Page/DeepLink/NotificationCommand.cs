@@ -1,4 +1,3 @@
-using Android.Content;
 using Galaxie.Core.Command;
 
 namespace Galaxie.Core.Page.DeepLink

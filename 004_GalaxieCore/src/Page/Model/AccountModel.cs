@@ -20,13 +20,13 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.ServerLogs;
 using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
-using Cyrodor.Payment;
-using Cyrodor.UI.Device;
-using Cyrodor.UI.Dialog;
-using Cyrodor.UI.Logging;
-using Cyrodor.UI.Threading;
-using Cyrodor.UI.UserPreference;
-using Cyrodor.UI.Utils;
+using Stingray.Payment;
+using Stingray.UI.Device;
+using Stingray.UI.Dialog;
+using Stingray.UI.Logging;
+using Stingray.UI.Threading;
+using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -66,7 +66,7 @@ namespace Galaxie.Core.Page.Model
 
         private readonly IFeatureService featureService;
 
-        private readonly Cyrodor.Payment.IPaymentManager paymentManager;
+        private readonly Stingray.Payment.IPaymentManager paymentManager;
 
         private readonly IPlayerCommands playerCommands;
 
@@ -100,7 +100,7 @@ namespace Galaxie.Core.Page.Model
 
         private string timeLeftText;
 
-        public AccountModel(IUIThreadQueue uiThread, ICommandManager commandManager, IAccount account, IAccountManager accountManager, IPlayerCommands playerCommands, IAutoplayManager autoplayManager, ILogOnNavigation logOnNavigation, IDialogPresenter dialogPresenter, Cyrodor.Payment.IPaymentManager paymentManager, ILogEvents logEvents, IFeatureService featureService, IRemoteQuery remoteQuery, IAlertMessage alertMessage, IAdvertisingInfo advertisingInfo, ISegmentLogger segmentLogger, IUserPreference userPreference, IAppParamsProvider appParamsProvider, IAdsConsentManager adsConsentManager) : base(uiThread, account)
+        public AccountModel(IUIThreadQueue uiThread, ICommandManager commandManager, IAccount account, IAccountManager accountManager, IPlayerCommands playerCommands, IAutoplayManager autoplayManager, ILogOnNavigation logOnNavigation, IDialogPresenter dialogPresenter, Stingray.Payment.IPaymentManager paymentManager, ILogEvents logEvents, IFeatureService featureService, IRemoteQuery remoteQuery, IAlertMessage alertMessage, IAdvertisingInfo advertisingInfo, ISegmentLogger segmentLogger, IUserPreference userPreference, IAppParamsProvider appParamsProvider, IAdsConsentManager adsConsentManager) : base(uiThread, account)
         {
             this.playerCommands = InstanceHolder.Hold(playerCommands);
             this.logOnNavigation = InstanceHolder.Hold(logOnNavigation);

@@ -2,8 +2,8 @@ using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
 using Galaxie.Core.Page.Model.Player;
-using Cyrodor.UI.Threading;
-using Cyrodor.UI.Utils;
+using Stingray.UI.Threading;
+using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -7,7 +7,7 @@ using Communication.Galaxie;
 using Galaxie.Core.Features;
 using Newtonsoft.Json;
 using Stingray.UI.Device;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 

@@ -4,7 +4,6 @@ using System.Collections.Immutable;
 using System.ComponentModel;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
-using Communication.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List;
 using Galaxie.Core.Page.List.Model;

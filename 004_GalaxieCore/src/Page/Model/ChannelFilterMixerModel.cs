@@ -12,7 +12,6 @@ using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Galaxie.Core.ServerLogs;
-using Stingray.UI.Savable;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

@@ -6,7 +6,7 @@ using Galaxie.Core.Command;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.ServerLogs;
 using Galaxie.Core.Service;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using System;

@@ -3,7 +3,6 @@ using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model.Simple;
 using Galaxie.Core.Service;
-using Stingray.UI.Data;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 

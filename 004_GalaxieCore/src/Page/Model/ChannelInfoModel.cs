@@ -12,7 +12,7 @@ using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
 using Stingray.UI.Controller;
 using Stingray.UI.Device;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Menu;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.Immutable;
-using Galaxie.Api;
 using Galaxie.Core.Page.List;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.Model.Player;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
-using Galaxie.Api;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.Model.Simple;
@@ -11,6 +10,7 @@ using Galaxie.Core.Service;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Stingray.UI.Threading;
+using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Model

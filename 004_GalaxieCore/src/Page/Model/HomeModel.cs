@@ -26,10 +26,9 @@ namespace Galaxie.Core.Page.Model
     using Communication.Segment;
     using Communication.Segment.SegmentLogs;
 
-    using Galaxie.Api;
 
     using Stingray.UI.Dialog;
-    using Stingray.UI.UserPreference;
+    using Stingray.UI.Core.API.Utils;
     using Stingray.UI.Threading;
     using Stingray.UI.Utils;
     using Stingray.UI.Device;

@@ -14,7 +14,6 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Stingray.UI;
 using Stingray.UI.Dialog;
-using Stingray.UI.Extension;
 using Stingray.UI.Menu;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

@@ -4,7 +4,6 @@ using System.Globalization;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Page.Player.Model;
 using Galaxie.Core.Resources;
 using Galaxie.Core.ServerLogs;
 using Galaxie.Core.Service;

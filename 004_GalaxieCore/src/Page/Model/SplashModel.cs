@@ -15,7 +15,7 @@ using Stingray.UI;
 using Stingray.UI.Dialog;
 using Stingray.UI.Network;
 using Stingray.UI.Threading;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 using static Communication.Galaxie.AppBrand;
 using static Galaxie.Core.Setup.AppInformation;
 using static Galaxie.Core.Setup.InitSessionResult.ResultType;

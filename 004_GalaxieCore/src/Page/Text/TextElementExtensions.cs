@@ -1,5 +1,4 @@
 using Communication.Galaxie;
-using Stingray.UI.Extension;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
 using Stingray.UI.Widget.Style.Interface;

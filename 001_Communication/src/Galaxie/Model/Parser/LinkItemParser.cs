@@ -1,6 +1,5 @@
 using com.cyrodor.galaxie.api.proto;
 using Communication.Galaxie.Model;
-using AppTheme.Galaxie.Model.Rendering.Category;
 using Communication.Galaxie.Request;
 
 namespace Communication.Galaxie.Model.Parser

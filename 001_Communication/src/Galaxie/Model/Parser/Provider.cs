@@ -95,8 +95,8 @@ namespace Communication.Galaxie.Model.Parser
                 model.LogOnModes.Add(ProtobufUtil.ToGalaxieLogOnMode(logOnMode));
             }
 
-            model.IsStingray = proto.is_stingray_operator;
-            model.StingrayAccountRequired = proto.stingray_account_needed;
+            model.IsCyrodor = proto.is_stingray_operator;
+            model.CyrodorAccountRequired = proto.stingray_account_needed;
 
             // These two fields are copied only when flagged present, keeping model defaults
             // otherwise.

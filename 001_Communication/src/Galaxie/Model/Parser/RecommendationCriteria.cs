@@ -7,7 +7,7 @@ namespace Communication.Galaxie.Model.Parser
     /// </summary>
     internal static class RecommendationCriteria
     {
-        public static void Parse(Galaxie.Model.RecommendationList model, GRecommendationCriteria proto)
+        public static void Parse(Model.RecommendationList model, GRecommendationCriteria proto)
         {
             model.CriteriaMessage = proto.display_string;
             model.CriteriaHighlightCoordinates = ParserHelper.RetrieveHighlightCoordinates(proto.highlight_coordinates);

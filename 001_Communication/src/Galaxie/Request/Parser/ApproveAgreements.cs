@@ -1,10 +1,8 @@
 using System;
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Model.Parser;
-using ApiCallParserFailure = Communication.Galaxie.Request.ApiCallParserFailure;
 using GalaxieApi = com.cyrodor.galaxie.api.proto;
 using Session = Communication.Galaxie.Model.Parser.Session;
-using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
 using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Core.API.Utils.Time;
 

@@ -7,7 +7,6 @@ namespace Communication.Galaxie.Request.Parser
     using global::Communication.Galaxie.Model.Parser;
     using global::Communication.Parser;
     using GalaxieApi = com.cyrodor.galaxie.api.proto;
-    using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
 
     /// <summary>
     /// The reply's content is ignored, and every call returns the same shared empty model.

@@ -2,6 +2,7 @@ namespace Communication.Galaxie.Request.Parser
 {
 	using Communication.Galaxie.Model;
 	using Communication.Galaxie.Model.Parser;
+	using PaginatedList = Communication.Galaxie.Model.Parser.PaginatedList;
 	using Communication.Parser;
 	using GalaxieApi = com.cyrodor.galaxie.api.proto;
 

@@ -6,7 +6,6 @@ namespace Communication.Galaxie.Request.Parser
     using global::Communication.Galaxie.Model.Parser;
     using global::Communication.Parser;
     using GalaxieApi = com.cyrodor.galaxie.api.proto;
-    using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
 
     /// <summary>
     /// The contact request's reply carries nothing to keep, so one shared empty model is returned.

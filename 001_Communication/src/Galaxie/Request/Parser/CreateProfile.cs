@@ -2,6 +2,7 @@ namespace Communication.Galaxie.Request.Parser
 {
 	using Communication.Galaxie.Model;
 	using Communication.Galaxie.Model.Parser;
+	using ProfileCollection = Communication.Galaxie.Model.Parser.ProfileCollection;
 	using Communication.Parser;
 	using GalaxieApi = com.cyrodor.galaxie.api.proto;
 

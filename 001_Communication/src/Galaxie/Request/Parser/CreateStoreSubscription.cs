@@ -8,9 +8,9 @@ namespace Communication.Galaxie.Request.Parser
 {
     using global::Communication.Galaxie.Model;
     using global::Communication.Galaxie.Model.Parser;
+    using Session = Communication.Galaxie.Model.Parser.Session;
     using global::Communication.Parser;
     using GalaxieApi = com.cyrodor.galaxie.api.proto;
-    using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
     using Stingray.UI.Core.API.Utils;
 
     /// <summary>

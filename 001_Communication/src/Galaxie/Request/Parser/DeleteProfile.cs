@@ -6,9 +6,9 @@ namespace Communication.Galaxie.Request.Parser
 {
     using Communication.Galaxie.Model;
     using Communication.Galaxie.Model.Parser;
+    using Session = Communication.Galaxie.Model.Parser.Session;
     using Communication.Parser;
     using GalaxieApi = com.cyrodor.galaxie.api.proto;
-    using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
     using Stingray.UI.Core.API.Utils;
 
     /// <summary>

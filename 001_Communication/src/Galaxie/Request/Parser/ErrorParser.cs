@@ -1,18 +1,27 @@
-using Communication.Galaxie.Request;
+using System.IO;
 using com.cyrodor.galaxie.api.proto;
-using Stingray.UI.Core.API.Utils.Time;
+using ProtoBuf;
 
 namespace Communication.Galaxie.Request.Parser
 {
     using Communication.Galaxie.Model;
     using Communication.Galaxie.Model.Parser;
-    using GalaxieApi = com.cyrodor.galaxie.api.proto;
-    using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
 
     /// <summary>
-    /// This class has no members and no base type.
+    /// Reads an ErrorResponse, the body the server sends with the Protobuf-Class: ErrorResponse
+    /// header, into the Error the callers read. An invalid channel error keeps the channel ids.
     /// </summary>
     class ErrorParser
     {
+        public Error Parse(Stream serializedProto)
+        {
+            var response = Serializer.Deserialize<ErrorResponse>(serializedProto);
+            var proto = response.error;
+            if (proto.type == GError.Type.Enum.ERROR_INVALID_CHANNEL_ID)
+            {
+                return new Model.Parser.InvalidChannelError().Parse(proto);
+            }
+            return new BaseError().Parse(proto);
+        }
     }
 }

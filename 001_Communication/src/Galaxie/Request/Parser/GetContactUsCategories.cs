@@ -4,9 +4,9 @@ namespace Communication.Galaxie.Request.Parser
 {
     using Communication.Galaxie.Model;
     using Communication.Galaxie.Model.Parser;
+    using ContactUsCategory = Communication.Galaxie.Model.Parser.ContactUsCategory;
     using Communication.Parser;
     using GalaxieApi = com.cyrodor.galaxie.api.proto;
-    using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
 
     /// <summary>
     /// Builds the contact-us category collection in reply order.

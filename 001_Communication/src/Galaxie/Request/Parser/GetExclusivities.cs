@@ -4,6 +4,7 @@ namespace Communication.Galaxie.Request.Parser
 {
     using Communication.Galaxie.Model;
     using Communication.Galaxie.Model.Parser;
+    using Exclusivities = Communication.Galaxie.Model.Parser.Exclusivities;
     using Communication.Parser;
     using GalaxieApi = com.cyrodor.galaxie.api.proto;
 

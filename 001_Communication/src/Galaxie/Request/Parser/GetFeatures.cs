@@ -2,6 +2,7 @@ namespace Communication.Galaxie.Request.Parser
 {
 	using global::Communication.Galaxie.Model;
 	using global::Communication.Galaxie.Model.Parser;
+	using Feature = Communication.Galaxie.Model.Parser.Feature;
 	using global::Communication.Parser;
 	using GalaxieApi = com.cyrodor.galaxie.api.proto;
 

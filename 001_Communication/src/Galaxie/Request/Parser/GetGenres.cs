@@ -4,8 +4,8 @@ namespace Communication.Galaxie.Request.Parser
 {
     using Communication.Galaxie.Model;
     using Communication.Galaxie.Model.Parser;
+    using Genre = Communication.Galaxie.Model.Parser.Genre;
     using Communication.Parser;
-    using StingrayLog = Stingray.UI.Core.API.Utils.PerformanceAndErrorLog.ProcessLog;
     using GalaxieApi = com.cyrodor.galaxie.api.proto;
 
     /// <summary>

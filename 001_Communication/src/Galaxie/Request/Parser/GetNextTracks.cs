@@ -2,6 +2,8 @@ namespace Communication.Galaxie.Request.Parser
 {
 	using Communication.Galaxie.Model;
 	using Communication.Galaxie.Model.Parser;
+	using Channel = Communication.Galaxie.Model.Parser.Channel;
+	using FavoritesSummary = Communication.Galaxie.Model.Parser.FavoritesSummary;
 	using Communication.Parser;
 	using GalaxieApi = com.cyrodor.galaxie.api.proto;
 

@@ -3,6 +3,7 @@ namespace Communication.Galaxie.Request.Parser
 	using System.Collections.Generic;
 	using Communication.Galaxie.Model;
 	using Communication.Galaxie.Model.Parser;
+	using Provider = Communication.Galaxie.Model.Parser.Provider;
 	using Communication.Parser;
 	using GalaxieApi = com.cyrodor.galaxie.api.proto;
 

@@ -2,6 +2,7 @@ namespace Communication.Galaxie.Request.Parser
 {
 	using Communication.Galaxie.Model;
 	using Communication.Galaxie.Model.Parser;
+	using Track = Communication.Galaxie.Model.Parser.Track;
 	using Communication.Parser;
 	using GalaxieApi = com.cyrodor.galaxie.api.proto;
 

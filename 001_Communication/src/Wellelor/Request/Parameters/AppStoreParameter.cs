@@ -1,6 +1,6 @@
-using com.cyrodor.wellelor.api.proto;
+using com.cyrodor.galaxie.api.proto;
 
-namespace Communication.Wellelor.Request.Parameters
+namespace Communication.Galaxie.Request.Parameters
 {
     /// <summary>
     /// Puts the store purchase data on a subscription request.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Communication.Wellelor.Request.Parameters
+namespace Communication.Galaxie.Request.Parameters
 {
     /// <summary>
     /// One navigation event to log, with where it came from, where it went, and how long the user

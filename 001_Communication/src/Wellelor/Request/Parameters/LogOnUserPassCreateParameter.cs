@@ -1,6 +1,6 @@
-using com.cyrodor.wellelor.api.proto;
+using com.cyrodor.galaxie.api.proto;
 
-namespace Communication.Wellelor.Request.Parameters
+namespace Communication.Galaxie.Request.Parameters
 {
     /// <summary>
     /// Creates an account and signs in with it in one request, using email, username and password.

@@ -1,6 +1,6 @@
-using com.cyrodor.wellelor.api.proto;
+using com.cyrodor.galaxie.api.proto;
 
-namespace Communication.Wellelor.Request.Parameters
+namespace Communication.Galaxie.Request.Parameters
 {
     /// <summary>
     /// Signs in with an existing username and password.

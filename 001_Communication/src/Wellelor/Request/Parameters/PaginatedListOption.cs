@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Communication.Wellelor.Request.Parameters
+namespace Communication.Galaxie.Request.Parameters
 {
     /// <summary>
     /// Paging, sorting and data options for a list query.

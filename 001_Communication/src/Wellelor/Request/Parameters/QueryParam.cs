@@ -1,4 +1,4 @@
-namespace Communication.Wellelor.Request.Parameters
+namespace Communication.Galaxie.Request.Parameters
 {
     /// <summary>
     /// Names the parent item by id and type, the type of child to list, and how to page them.

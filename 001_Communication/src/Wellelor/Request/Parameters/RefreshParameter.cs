@@ -1,6 +1,6 @@
-using com.cyrodor.wellelor.api.proto;
+using com.cyrodor.galaxie.api.proto;
 
-namespace Communication.Wellelor.Request.Parameters
+namespace Communication.Galaxie.Request.Parameters
 {
     /// <summary>
     /// Each subclass fills in the parameters for refreshing one kind of sign-in.

@@ -1,7 +1,8 @@
-using Communication.Wellelor.Model;
-using com.cyrodor.wellelor.api.proto;
+using Communication.Galaxie.Model;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Parser;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// Wraps the terms text from the response in a Content model without changing it.

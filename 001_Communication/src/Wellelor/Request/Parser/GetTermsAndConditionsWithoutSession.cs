@@ -1,7 +1,8 @@
-using Communication.Wellelor.Model;
-using com.cyrodor.wellelor.api.proto;
+using Communication.Galaxie.Model;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Parser;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// Same mapping as GetTermsAndConditions, kept as its own parser for the request made without a

@@ -1,8 +1,10 @@
-using Communication.Wellelor.Model;
-using Communication.Wellelor.Model.Parser;
-using com.cyrodor.wellelor.api.proto;
+using Communication.Galaxie.Model;
+using Communication.Galaxie.Model.Parser;
+using PaginatedList = Communication.Galaxie.Model.Parser.PaginatedList;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Parser;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// The whole result is one paginated list, built by the shared PaginatedList parser.

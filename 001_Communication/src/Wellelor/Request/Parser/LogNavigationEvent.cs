@@ -1,7 +1,7 @@
 using System.IO;
-using Communication.Wellelor.Model;
+using Communication.Galaxie.Model;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// The response body is never read; the caller only gets an empty model.

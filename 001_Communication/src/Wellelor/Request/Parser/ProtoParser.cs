@@ -1,10 +1,11 @@
 using System.IO;
-using Communication.Wellelor.Model;
-using Communication.Wellelor.Model.Parser;
+using Communication.Galaxie.Model;
+using Communication.Galaxie.Model.Parser;
+using Communication.Galaxie.Request.Parser;
 using ProtoBuf;
-using Stingray.UI.Core.API.Logging;
+using Stingray.UI.Logging;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Parser
 {
     /// <summary>
     /// Base for the parsers that read a response from protobuf and then map it to a model.

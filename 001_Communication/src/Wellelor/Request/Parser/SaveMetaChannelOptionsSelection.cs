@@ -1,8 +1,9 @@
-using Communication.Wellelor.Model;
-using Communication.Wellelor.Model.Parser;
-using com.cyrodor.wellelor.api.proto;
+using Communication.Galaxie.Model;
+using Communication.Galaxie.Model.Parser;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Parser;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// The response is reduced to its meta channel info, parsed as a Channel model.

@@ -1,10 +1,11 @@
 using System;
 using System.Linq;
-using Communication.Wellelor.Model;
-using Communication.Wellelor.Model.Parser;
-using com.cyrodor.wellelor.api.proto;
+using Communication.Galaxie.Model;
+using Communication.Galaxie.Model.Parser;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Parser;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// Each part of the answer is set only when the response has it; otherwise it stays at its

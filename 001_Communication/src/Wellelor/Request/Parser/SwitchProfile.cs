@@ -1,11 +1,13 @@
 using System;
-using com.cyrodor.wellelor.api.proto;
-using Communication.Wellelor.Model;
-using Communication.Wellelor.Model.Parser;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Galaxie.Model;
+using Communication.Galaxie.Model.Parser;
+using Session = Communication.Galaxie.Model.Parser.Session;
 using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Core.API.Utils.Time;
+using Communication.Parser;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// Switching profile returns the session for the new profile, parsed into a Session model.

@@ -1,10 +1,11 @@
 using System;
 using System.Globalization;
-using Communication.Wellelor.Model;
-using Communication.Wellelor.Model.Parser;
-using com.cyrodor.wellelor.api.proto;
+using Communication.Galaxie.Model;
+using Communication.Galaxie.Model.Parser;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Parser;
 
-namespace Communication.Wellelor.Request.Parser
+namespace Communication.Galaxie.Request.Parser
 {
     /// <summary>
     /// Builds a tune session from the track lineup, the token and the skip state, plus the channel

@@ -13,7 +13,6 @@ using Stingray.UI.Widget.Style.Interface;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;
 using Galaxie.Core.Service;
-using Stingray.UI.Event;
 
 namespace Galaxie.Core.Page.Controller.ChannelFilterController
 {

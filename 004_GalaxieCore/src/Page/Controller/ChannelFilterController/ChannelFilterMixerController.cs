@@ -6,7 +6,6 @@ using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Extension.UI;
 using Galaxie.Core.Page.List.ViewModel;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;

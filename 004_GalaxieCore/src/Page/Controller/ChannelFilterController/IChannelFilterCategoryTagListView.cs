@@ -1,6 +1,6 @@
 using Galaxie.Core.Page.Component;
 using System;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller.ChannelFilterController
 {

@@ -1,5 +1,5 @@
-using Cyrodor.UI.Property.Interface;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Widget;
 using System;
 
 namespace Galaxie.Core.Page.Controller.ChannelFilterController

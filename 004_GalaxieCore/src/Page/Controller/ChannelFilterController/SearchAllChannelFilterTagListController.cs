@@ -4,7 +4,6 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Behavior;
 using Stingray.UI.Device;
-using Stingray.UI.Page;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using Galaxie.Core.Page.Model;

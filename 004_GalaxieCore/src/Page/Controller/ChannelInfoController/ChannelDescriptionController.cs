@@ -4,8 +4,6 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.DeepLink;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
-using Galaxie.Core.UI;
-using Galaxie.UI.Utils.Converter;
 using Stingray.UI.Controller;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;

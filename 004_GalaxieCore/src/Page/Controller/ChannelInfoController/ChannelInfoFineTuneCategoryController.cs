@@ -1,10 +1,3 @@
-using Android.Content;
-using Android.Content.Res;
-using Android.OS;
-using Android.Util;
-using Android.Views;
-using Android.Widget;
-using AndroidX.Core.Widget;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;

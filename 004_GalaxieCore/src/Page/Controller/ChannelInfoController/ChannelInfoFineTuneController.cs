@@ -1,7 +1,4 @@
 using System;
-using Android.OS;
-using Android.Views;
-using Android.Widget;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Constant.UI;

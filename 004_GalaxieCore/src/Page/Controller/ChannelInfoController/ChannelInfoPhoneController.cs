@@ -6,7 +6,6 @@ using Galaxie.Core.ServerLogs;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

@@ -4,8 +4,6 @@ using Galaxie.Core.Service;
 using Galaxie.Core.ServerLogs;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
-using Stingray.UI.Controller.Helper;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

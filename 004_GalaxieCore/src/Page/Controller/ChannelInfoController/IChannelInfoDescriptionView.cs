@@ -1,5 +1,5 @@
 using Galaxie.Core.Data.Model;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Widget;
 using System;
 using System.Collections.Immutable;
 

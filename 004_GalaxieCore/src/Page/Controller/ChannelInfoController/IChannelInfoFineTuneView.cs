@@ -1,5 +1,5 @@
 using Communication.Galaxie.Model;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Widget;
 using System;
 
 namespace Galaxie.Core.Page.Controller.ChannelInfoController

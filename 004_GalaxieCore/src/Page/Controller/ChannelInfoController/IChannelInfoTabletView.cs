@@ -1,4 +1,4 @@
-using Cyrodor.UI.Property.Interface;
+using Stingray.UI.Property.Interface;
 using System;
 
 namespace Galaxie.Core.Page.Controller.ChannelInfoController

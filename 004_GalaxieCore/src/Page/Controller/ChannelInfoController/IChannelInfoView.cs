@@ -1,5 +1,6 @@
 using Galaxie.Core.Data.Model;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Controller;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller.ChannelInfoController
 {

@@ -5,7 +5,6 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Behaviour;
 using Galaxie.Core.Page.Model.LoginModels;
 using Galaxie.Core.Resources;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;

@@ -10,7 +10,6 @@ using Galaxie.Core.Service;
 
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
-using Stingray.UI.Navigation;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Page.Controller.LoginController

@@ -2,7 +2,6 @@ using Galaxie.Core.Page.Model.LoginModels;
 using Galaxie.Core.Resources;
 
 using Stingray.UI.Controller;
-using Stingray.UI.Navigation;
 
 namespace Galaxie.Core.Page.Controller.LoginController
 {

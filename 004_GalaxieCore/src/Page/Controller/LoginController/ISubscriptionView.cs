@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Galaxie.Core.Page.Model.LoginModels;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller.LoginController
 {

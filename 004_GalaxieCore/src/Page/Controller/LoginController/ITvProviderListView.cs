@@ -1,5 +1,5 @@
 using Galaxie.Core.Page.Component;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller.LoginController
 {

@@ -9,7 +9,6 @@ using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Device;
 using Stingray.UI.Graphic;
-using Stingray.UI.Navigation;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 

@@ -1,16 +1,9 @@
 using System.Linq.Expressions;
-using Android.Content;
 using Communication.Galaxie;
 using Galaxie.Core.Command;
-using Galaxie.Core.Managers;
 using Galaxie.Core.Page.Model.LoginModels;
-using Galaxie.Core.Page.View.ViewLoad;
-using Galaxie.Core.Repository;
-using Galaxie.Core.RequestManager.Request.Sent;
-using Galaxie.Core.RequestManager.Request.Sent.Authentication;
 using Galaxie.Core.Resources;
 using Galaxie.Core.ServerLogs;
-using Galaxie.Core.Services;
 using Stingray.UI.Controller;
 using Stingray.UI.Utils;
 

@@ -1,6 +1,4 @@
 using System.Web;
-using Android.Content;
-using Android.OS;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Widget;
@@ -8,9 +6,6 @@ using Galaxie.Core.Command;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model.LoginModels;
 using Galaxie.Core.Resources;
-using Galaxie.Core.Widget;
-using Stingray.UI.Tracking.Action;
-using Stingray.UI.Tracking.Action.Property;
 
 namespace Galaxie.Core.Page.Controller.LoginController
 {

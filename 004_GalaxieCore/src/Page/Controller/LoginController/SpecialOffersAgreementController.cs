@@ -1,8 +1,5 @@
 using Galaxie.Core.Command;
-using Galaxie.Core.Managers;
 using Galaxie.Core.Page.Model.LoginModels;
-using Galaxie.Core.Page.View.ViewLoad;
-using Galaxie.Core.RequestManager.Request.Sent.Authentication;
 using Galaxie.Core.Resources;
 using Stingray.UI.Controller;
 

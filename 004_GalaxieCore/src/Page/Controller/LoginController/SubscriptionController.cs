@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Content;
 using Galaxie.Core.Command;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.Model.LoginModels;
-using Galaxie.Core.Page.View.ViewLoad;
-using Galaxie.Core.Repository;
-using Galaxie.Core.RequestManager.Request.Sent;
-using Galaxie.Core.RequestManager.Request.Sent.Authentication;
 using Galaxie.Core.Resources;
-using Galaxie.Core.Services;
 using Stingray.UI.Controller;
 using Stingray.UI.Utils;
 

@@ -1,14 +1,7 @@
-using Android.Content;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Managers;
 using Galaxie.Core.Page.List.ViewModel;
 using Galaxie.Core.Page.Model.LoginModels;
-using Galaxie.Core.Page.View.Layout.LoginLayout;
-using Galaxie.Core.Page.View.ViewLoad;
-using Galaxie.Core.Page.View.ViewLoad.LayoutHolder;
-using Galaxie.Core.RequestManager.Request.Sent;
 using Galaxie.Core.Resources;
-using Galaxie.Core.Widget;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Widget;

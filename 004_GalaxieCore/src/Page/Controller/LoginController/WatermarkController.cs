@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Android.OS;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model.LoginModels;
 using Galaxie.Core.Resources;
 using Galaxie.Core.ServerLogs;
-using Galaxie.Core.UI;
-using Galaxie.UI.Utils.Converter;
 using Stingray.UI.Animation;
 using Stingray.UI.Animation.Implementation;
 using Stingray.UI.Controller;

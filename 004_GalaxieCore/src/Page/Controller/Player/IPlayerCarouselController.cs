@@ -1,5 +1,5 @@
 using Galaxie.Core.Page.View.Player;
-using Cyrodor.UI.Graphic;
+using Stingray.UI.Graphic;
 using System;
 
 namespace Galaxie.Core.Page.Controller.Player

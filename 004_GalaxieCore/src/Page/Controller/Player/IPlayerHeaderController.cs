@@ -1,5 +1,5 @@
 using Galaxie.Core.Page.View.Player;
-using Cyrodor.Chromecast.Context;
+using Stingray.Chromecast.Context;
 
 namespace Galaxie.Core.Page.Controller.Player
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Communication.Galaxie;
-using Communication.Galaxie.AsyncProvider;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model.Player;

@@ -8,7 +8,6 @@ using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Page.View.Player;
 using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
-using Stingray.UI.Extension;
 using Stingray.UI.Menu;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

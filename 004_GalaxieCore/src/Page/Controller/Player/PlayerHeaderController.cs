@@ -9,7 +9,6 @@ using Galaxie.Core.Page.View.Player;
 using Galaxie.Core.Service;
 using Stingray.Chromecast.Context;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Menu;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

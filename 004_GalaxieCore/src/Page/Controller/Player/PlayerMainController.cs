@@ -6,7 +6,6 @@ using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Page.View.Player;
 using Galaxie.Core.Service;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Gesture;
 using Stingray.UI.Graphic;
 using Stingray.UI.Utils;

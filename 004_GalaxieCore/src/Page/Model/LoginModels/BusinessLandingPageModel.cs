@@ -2,7 +2,6 @@ using Galaxie.Core.Account;
 using System.Collections.Generic;
 using Galaxie.Core.Command;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Data.Model.AddOn;
 using Galaxie.Core.Page.Dialog;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Service;

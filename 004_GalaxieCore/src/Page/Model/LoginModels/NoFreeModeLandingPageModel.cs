@@ -1,7 +1,6 @@
 using Galaxie.Core.Command;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Data.Model.AddOn;
 using Stingray.UI.Threading;
 using System.Collections.Generic;
 using Communication.Galaxie;

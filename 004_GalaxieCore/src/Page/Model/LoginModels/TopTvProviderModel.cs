@@ -3,7 +3,6 @@ using Communication.Galaxie.Model;
 using Galaxie.Core.Account;
 using Galaxie.Core.Command;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Page.Analytics;
 using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

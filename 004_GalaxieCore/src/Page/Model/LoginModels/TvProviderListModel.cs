@@ -8,7 +8,6 @@ using Galaxie.Core.Account;
 using Galaxie.Core.Command;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Page.Analytics;
 using Galaxie.Core.Page.List.Model;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
-using Communication.Galaxie.Rental;
-using Communication.Galaxie.Subscription;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Account;
@@ -20,8 +18,8 @@ using Stingray.UI.Dialog;
 using Stingray.UI.Logging;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
-using Cyrodor.Watermark;
-using Cyrodor.Watermark.WatermarkEnum;
+using Stingray.UI.Core.API.Utils.Time;
+using Cyrodor.Watermark.Core;
 
 using Strings = Galaxie.Core.Resources.Strings;
 

@@ -6,7 +6,6 @@ using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
-using Galaxie.Core.Service.Model;
 using Stingray.UI.Menu;
 using Communication.Galaxie;
 

@@ -7,14 +7,13 @@ using Galaxie.Core.Page.Dialog;
 
 using Communication.Segment.SegmentLogs;
 
-using Galaxie.Core.Settings;
-using Galaxie.Core.Settings.UserPreferenceExtentions;
 
 using Newtonsoft.Json;
 
 using Stingray.UI.Utils;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Threading;
-using Stingray.UI.UserPreference;
+using Stingray.UI.Core.API.Utils;
 
 namespace Galaxie.Core.Page.Model.Player
 {

@@ -1,28 +1,27 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
-using Wellelor.Core.Constant;
-using Wellelor.Core.Data.Model;
-using Wellelor.Core.Features;
-using Wellelor.Core.Page;
-using Wellelor.Core.Page.Controller;
-using Wellelor.Core.Page.Controller.ChannelFilterController;
-using Wellelor.Core.Page.Controller.ChannelInfoController;
-using Wellelor.Core.Page.Controller.LoginController;
-using Wellelor.Core.Page.Controller.LoginController.PairingCodeController;
-using Wellelor.Core.Page.DeepLink;
-using Wellelor.Core.Page.Dialog;
-using Wellelor.Core.Page.Model;
-using Wellelor.Core.Page.Model.LoginModels;
-using Wellelor.Core.Page.Model.LoginModels.PairingCodeModels;
-using Wellelor.Core.Properties;
-using Wellelor.Core.Resources;
-using Wellelor.Core.ServerLogs;
-using Wellelor.Core.Service;
-using Wellelor.Core.Setup;
-using Wellelor.Core.utilities;
-using Communication.Wellelor;
-using Communication.Wellelor.Model;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Features;
+using Galaxie.Core.Page;
+using Galaxie.Core.Page.Controller;
+using Galaxie.Core.Page.Controller.ChannelFilterController;
+using Galaxie.Core.Page.Controller.ChannelInfoController;
+using Galaxie.Core.Page.Controller.LoginController;
+using Galaxie.Core.Page.Controller.LoginController.PairingCodeController;
+using Galaxie.Core.Page.DeepLink;
+using Galaxie.Core.Page.Dialog;
+using Galaxie.Core.Page.Model;
+using Galaxie.Core.Page.Model.LoginModels;
+using Galaxie.Core.Page.Model.LoginModels.PairingCodeModels;
+using Galaxie.Core.Resources;
+using Galaxie.Core.ServerLogs;
+using Galaxie.Core.Service;
+using Galaxie.Core.Setup;
+using Galaxie.Core.utilities;
+using Communication.Galaxie;
+using Error = Communication.Galaxie.Model.Error;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
 using Stingray.UI;
@@ -30,13 +29,13 @@ using Stingray.UI.App;
 using Stingray.UI.Controller;
 using Stingray.UI.Device;
 using Stingray.UI.Dialog;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Network;
 using Stingray.UI.Rating;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 
-namespace Wellelor.Core.Command
+namespace Galaxie.Core.Command
 {
     public class CommandManager : ICommandManager, IDisposable
     {
@@ -1531,7 +1530,7 @@ namespace Wellelor.Core.Command
             });
         }
 
-        private void PushControllerAnimated(IWellelorController controller)
+        private void PushControllerAnimated(IGalaxieController controller)
         {
             EffectiveNavigationController.Push(controller, true);
         }
@@ -1540,7 +1539,7 @@ namespace Wellelor.Core.Command
         /// Makes sure a page opened from settings sits under a SettingsController. The check looks
         /// only at the default stack, not the effective one.
         /// </summary>
-        private void PushControllerToSettings(IWellelorController controller)
+        private void PushControllerToSettings(IGalaxieController controller)
         {
             if (!DefaultNavigationController.IsAlreadyInStack(typeof(SettingsController)))
             {
@@ -1586,7 +1585,7 @@ namespace Wellelor.Core.Command
         {
         }
 
-        private IWellelorController CreatePairingCodeController(Provider provider, AuthorizationMode mode)
+        private IGalaxieController CreatePairingCodeController(Provider provider, AuthorizationMode mode)
         {
             var pairingCodeOneController =
                 CreateControllerDelegate.CreateController<PairingCodeIntroOneController>(Screens.PAGE_PAIRING_1);

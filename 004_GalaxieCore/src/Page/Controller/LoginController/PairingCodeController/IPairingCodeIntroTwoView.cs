@@ -1,4 +1,4 @@
-using Cyrodor.UI.Widget;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller.LoginController.PairingCodeController
 {

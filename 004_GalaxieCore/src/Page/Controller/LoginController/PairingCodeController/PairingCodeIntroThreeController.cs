@@ -4,7 +4,6 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model.LoginModels.PairingCodeModels;
 using Galaxie.Core.Resources;
 using Galaxie.Core.ServerLogs;
-using Galaxie.Core.UI;
 using Stingray.UI.Controller;
 using Stingray.UI.Property.Interface;
 

@@ -3,8 +3,6 @@ using Communication.Segment;
 using Galaxie.Core.Command;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Page.FlowManager;
-using Galaxie.Core.Page.FlowManager.Flows;
 using Galaxie.Core.Page.Model.Player;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

@@ -2,27 +2,27 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
-using Wellelor.Core.Command;
-using Wellelor.Core.Data.Model;
-using Wellelor.Core.Data.Override;
-using Wellelor.Core.Features;
-using Wellelor.Core.Page.Model.Player;
-using Wellelor.Core.Resources;
-using Wellelor.Core.Service;
-using Wellelor.Core.Setup;
-using Wellelor.Core.utilities;
-using Wellelor.Core.Account;
+using Galaxie.Core.Command;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Data.Override;
+using Galaxie.Core.Features;
+using Galaxie.Core.Page.Model.Player;
+using Galaxie.Core.Resources;
+using Galaxie.Core.Service;
+using Galaxie.Core.Setup;
+using Galaxie.Core.utilities;
+using Galaxie.Core.Account;
 using Stingray.UI;
 using Stingray.UI.Device;
 using Stingray.UI.Dialog;
 using Stingray.UI.Logging;
 using Stingray.UI.Rating;
 using Stingray.UI.Threading;
-using Stingray.UI.UserPreference;
-using Communication.Wellelor.Model;
+using Stingray.UI.Core.API.Utils;
+using Communication.Galaxie.Model;
 using Communication.Segment;
 
-namespace Wellelor.Core.Page.Model
+namespace Galaxie.Core.Page.Model
 {
     public class DevSettingsModel : LoadModel
     {
@@ -365,7 +365,7 @@ namespace Wellelor.Core.Page.Model
 
         public void TemporarilyInvalidateSubscription()
         {
-            ((Wellelor.Core.Data.Model.Account) account).TemporarilyInvalidateSubscription();
+            ((Galaxie.Core.Data.Model.Account) account).TemporarilyInvalidateSubscription();
         }
 
         public void UpdateEditTextValue(DevSettingsEditText id, String value)

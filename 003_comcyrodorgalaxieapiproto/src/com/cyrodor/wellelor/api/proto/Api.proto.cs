@@ -1,4 +1,4 @@
-namespace com.cyrodor.wellelor.api.proto
+namespace com.cyrodor.galaxie.api.proto
 {
   /// <summary>
   /// These are the session token, the tuned playlist token and the options, all of them required.

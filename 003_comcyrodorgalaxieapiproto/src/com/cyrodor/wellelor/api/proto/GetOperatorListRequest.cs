@@ -1,4 +1,4 @@
-namespace com.cyrodor.wellelor.api.proto
+namespace com.cyrodor.galaxie.api.proto
 {
   /// <summary>
   /// Request for the provider list. Only platform and language_code are required; every other field

@@ -1,4 +1,4 @@
-namespace com.cyrodor.wellelor.api.proto {
+namespace com.cyrodor.galaxie.api.proto {
   /// <summary>
   /// Reply to a karaoke play request. Every scalar field is optional and tracked through a nullable
   /// field, so the reply can report exactly which values the server sent.

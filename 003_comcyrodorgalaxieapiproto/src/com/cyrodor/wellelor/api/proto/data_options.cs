@@ -1,7 +1,7 @@
 #pragma warning disable CS1591, CS0612, NS1591, NS1612, NS1613
 #region Designer generated code
 using ProtoBuf;
-namespace com.cyrodor.wellelor.api.proto
+namespace com.cyrodor.galaxie.api.proto
 {
 /// <summary>
 /// The class has no fields of its own and only scopes its nested Enum. Serializing an instance
@@ -513,11 +513,17 @@ public class GDataOption : global::ProtoBuf.IExtensible
     CHANNEL_DEBUG_SEARCH_SCORE = 172,
             
     /// <summary>
-    /// The highest value in use is 173. A C# enum accepts duplicate values, but a duplicate would
+    /// The highest value in use was 173 (PROFILE_INFO below takes 174). A C# enum accepts duplicate values, but a duplicate would
     /// make the number map back to more than one name, so every Value here must stay unique.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"KARAOKE_GET_ALL_PLAY_LINKS", Value=173)]
-    KARAOKE_GET_ALL_PLAY_LINKS = 173
+    KARAOKE_GET_ALL_PLAY_LINKS = 173,
+            
+    /// <summary>
+    /// Asks for the profile list in the session; the client sends it on profile and agreement calls.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"PROFILE_INFO", Value=174)]
+    PROFILE_INFO = 174
   }
 
 }

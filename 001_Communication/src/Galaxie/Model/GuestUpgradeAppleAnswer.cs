@@ -1,0 +1,12 @@
+namespace Communication.Galaxie.Model
+{
+    /// <summary>
+    /// Answer to upgrading a guest account with an Apple sign-in: the new session and what the
+    /// server did with the account.
+    /// </summary>
+    public class GuestUpgradeAppleAnswer : DataModel
+    {
+        public Session Session { get; set; }
+        public string AccountAction { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Communication.Galaxie.Model
+{
+    /// <summary>
+    /// The product ids the store sells.
+    /// </summary>
+    public class StoreAvailableProducts : DataModel
+    {
+        public IList<string> NonSubscriptionProductIds { get; set; } = new List<string>();
+        public IList<string> SubscriptionProductIds { get; set; } = new List<string>();
+    }
+}

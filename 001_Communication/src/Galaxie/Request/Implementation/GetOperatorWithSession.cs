@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using GalaxieApi = com.cyrodor.galaxie.api.proto;
+
+namespace Communication.Galaxie.Request.Implementation
+{
+    /// <summary>
+    /// Asks for the provider of the session.
+    /// </summary>
+    internal class GetOperatorWithSession : BaseRequest
+    {
+        public virtual IEnumerable<DataOption> DataOptions { private get; set; }
+
+        public override Exclusivity Exclusivity => Request.Exclusivity.None;
+
+        public override string Path => "GetOperatorWithSession";
+
+        public override SequentialType SequentialType => Request.SequentialType.NotSequential;
+
+        public override ProtoBuf.IExtensible GetData()
+        {
+            var proto = new GalaxieApi.GetOperatorWithSessionRequest
+            {
+                session_token = Token
+            };
+            if (DataOptions != null)
+            {
+                foreach (var option in DataOptions)
+                {
+                    proto.data_option.Add(ProtobufUtil.ToProtoDataOption(option));
+                }
+            }
+            return proto;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using GalaxieApi = com.cyrodor.galaxie.api.proto;
+
+namespace Communication.Galaxie.Request.Implementation
+{
+    /// <summary>
+    /// Turns the guest account into a permanent one; the answer carries the new session.
+    /// </summary>
+    internal class GuestUpgradeToUserPassRequest : BaseRequest
+    {
+        public virtual string UserName { private get; set; }
+        public virtual string Password { private get; set; }
+        public virtual IEnumerable<string> SupportedFeatures { private get; set; }
+        public virtual string MobileNetworkName { private get; set; }
+
+        public override Exclusivity Exclusivity => Request.Exclusivity.None;
+
+        public override string Path => "GuestUpgradeToUserPass";
+
+        public override SequentialType SequentialType => Request.SequentialType.Session;
+
+        public override ProtoBuf.IExtensible GetData()
+        {
+            var proto = new GalaxieApi.GuestUpgradeToUserPassRequest
+            {
+                session_token = Token,
+                user_name = UserName,
+                password = Password,
+                get_profile_list = true
+            };
+            if (!string.IsNullOrEmpty(MobileNetworkName))
+            {
+                proto.mobile_network_name = MobileNetworkName;
+            }
+            proto.data_option.Add(GalaxieApi.GDataOption.Enum.PROFILE_INFO);
+            proto.features.AddRange(ProtobufUtil.ToProtoFeatures(SupportedFeatures));
+            return proto;
+        }
+    }
+}

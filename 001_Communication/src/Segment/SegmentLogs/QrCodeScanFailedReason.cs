@@ -1,0 +1,10 @@
+namespace Communication.Segment.SegmentLogs
+{
+    /// <summary>
+    /// Why a QR code scan failed.
+    /// </summary>
+    public enum QrCodeScanFailedReason
+    {
+        Unknown
+    }
+}

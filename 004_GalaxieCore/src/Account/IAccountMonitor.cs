@@ -1,0 +1,10 @@
+using System;
+
+namespace Galaxie.Core.Account
+{
+    public interface IAccountMonitor
+    {
+        event Action<AccountStatus> StatusChanged;
+        AccountStatus AccountStatus { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Galaxie.Core.Account
+{
+    public interface IGuestID
+    {
+        string GetId();
+        void ResetId();
+    }
+}

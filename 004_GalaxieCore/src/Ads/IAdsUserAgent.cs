@@ -1,0 +1,7 @@
+namespace Galaxie.Core.Ads
+{
+    public interface IAdsUserAgent
+    {
+        string UserAgent { get; }
+    }
+}

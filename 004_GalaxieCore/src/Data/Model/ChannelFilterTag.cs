@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+
+namespace Galaxie.Core.Data.Model
+{
+    /// <summary>
+    /// A channel filter tag (vibe); tags form a tree through their children.
+    /// </summary>
+    public class ChannelFilterTag : DataModelExtension
+    {
+        private string name;
+        public string Name
+        {
+            get => name;
+            internal set
+            {
+                if (value == name) { return; }
+                name = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        private string nameHighlightCoordinates;
+        public string NameHighlightCoordinates
+        {
+            get => nameHighlightCoordinates;
+            internal set
+            {
+                if (value == nameHighlightCoordinates) { return; }
+                nameHighlightCoordinates = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        private string id;
+        public string Id
+        {
+            get => id;
+            internal set
+            {
+                if (value == id) { return; }
+                id = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        private string parentId;
+        public string ParentId
+        {
+            get => parentId;
+            internal set
+            {
+                if (value == parentId) { return; }
+                parentId = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        private ImageData imageData;
+        public ImageData ImageData
+        {
+            get => imageData;
+            internal set
+            {
+                if (Equals(value, imageData)) { return; }
+                imageData = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        private readonly List<ChannelFilterTag> children = new List<ChannelFilterTag>();
+
+        public IReadOnlyCollection<ChannelFilterTag> Children => children;
+
+        internal List<ChannelFilterTag> GetChildren()
+        {
+            return children;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Galaxie.Core.Page.Controller.Player;
+using Galaxie.Core.Page.Model;
+using Galaxie.Core.Page.Model.Player;
+using Stingray.UI.Core.API.Service;
+
+namespace Galaxie.Core.Setup
+{
+	public static partial class FactorySetupCore
+	{
+		/// <summary>
+		/// The player: tuning, its state and the models and controllers of its parts.
+		/// </summary>
+		static partial void RegisterPlayer(IContainer container)
+		{
+			container.Register<IPlayerTuner, PlayerTuner>(Scope.Singleton);
+			container.Register<IPlayerState, PlayerState>(Scope.Singleton);
+			container.Register<IPlayerInfo, PlayerInfo>(Scope.Singleton);
+			container.Register<ISkipCounter, SkipCounter>(Scope.Singleton);
+			container.Register<IPlayerCommands, PlayerCommands>(Scope.Singleton);
+			container.Register<IPlayerControlsModel, PlayerControlsModel>(Scope.Singleton);
+			container.Register<IPlayerCarouselModel, PlayerCarouselModel>(Scope.Singleton);
+			container.Register<IAutoplayManager, AutoplayManager>(Scope.Singleton);
+
+			container.Register<IPlayerMainModel, PlayerMainModel>(Scope.Singleton);
+			container.Register<IPlayerHeaderModel, PlayerHeaderModel>(Scope.Singleton);
+			container.Register<IPlayerCoverOverlayModel, PlayerCoverOverlayModel>(Scope.Singleton);
+			container.Register<IPlayerProviderModel, PlayerProviderModel>(Scope.Singleton);
+			container.Register<ISmartTunerModel, SmartTunerModel>(Scope.Singleton);
+
+			container.Register<IPlayerMainController, PlayerMainController>(Scope.Singleton);
+			container.Register<IPlayerCarouselController, PlayerCarouselController>(Scope.Singleton);
+			container.Register<IPlayerControlsController, PlayerControlsController>(Scope.Singleton);
+			container.Register<IPlayerCoverOverlayController, PlayerCoverOverlayController>(Scope.Singleton);
+			container.Register<IPlayerHeaderController, PlayerHeaderController>(Scope.Singleton);
+			container.Register<IPlayerProviderController, PlayerProviderController>(Scope.Singleton);
+			container.Register<ISmartTunerController, SmartTunerController>(Scope.Singleton);
+		}
+	}
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Communication.Galaxie;
+using Galaxie.Core.Account;
+using Galaxie.Core.Features;
+using Galaxie.Core.Page.Model;
+using Galaxie.Core.Service;
+using Stingray.UI.Utils;
+using Error = Communication.Galaxie.Model.Error;
+using Feature = Galaxie.Core.Data.Model.Feature;
+
+namespace Galaxie.Core.Setup
+{
+	/// <summary>
+	/// Starts the user session: a stored session is refreshed, otherwise a guest session is opened.
+	/// Then the server features for this session are loaded into the feature service. A running or
+	/// successful init is shared by every caller until Reset; a failed one is dropped so the next
+	/// call starts again.
+	/// </summary>
+	internal class GalaxieSessionInitializer : IGalaxieSessionInitializer, IWellelorSessionInitializer
+	{
+		public const string REFRESH_FROM = "InitSession";
+
+		private readonly IAccountManager accountManager;
+		private readonly IAppSettings appSettings;
+		private readonly IFeatureService featureService;
+		private readonly IGetSession getSession;
+		private readonly IRemoteQuery remoteQuery;
+		private readonly object sync = new object();
+		private Task<InitSessionResult> currentInit;
+
+		public GalaxieSessionInitializer(IAccountManager accountManager, IGetSession getSession, IRemoteQuery remoteQuery,
+			IFeatureService featureService, IAppSettings appSettings)
+		{
+			this.accountManager = accountManager ?? throw new ArgumentNullException(nameof(accountManager));
+			this.getSession = getSession ?? throw new ArgumentNullException(nameof(getSession));
+			this.remoteQuery = remoteQuery ?? throw new ArgumentNullException(nameof(remoteQuery));
+			this.featureService = featureService ?? throw new ArgumentNullException(nameof(featureService));
+			this.appSettings = appSettings ?? throw new ArgumentNullException(nameof(appSettings));
+		}
+
+		public Task<InitSessionResult> InitGalaxieSession()
+		{
+			lock (sync)
+			{
+				if (currentInit == null)
+					currentInit = RunInit();
+				return currentInit;
+			}
+		}
+
+		public Task<InitSessionResult> InitWellelorSession()
+		{
+			return InitGalaxieSession();
+		}
+
+		public void Reset()
+		{
+			lock (sync)
+			{
+				currentInit = null;
+			}
+		}
+
+		private async Task<InitSessionResult> RunInit()
+		{
+			var result = await OpenSession();
+			if (result.Result == InitSessionResult.ResultType.Success)
+				result = await LoadFeatures();
+
+			if (result.Result != InitSessionResult.ResultType.Success)
+				Reset();
+			return result;
+		}
+
+		/// <summary>
+		/// A stored session that the server no longer knows falls back to a guest log-on.
+		/// </summary>
+		private async Task<InitSessionResult> OpenSession()
+		{
+			if (getSession.IsSessionValid)
+			{
+				var refresh = await Await(accountManager.RefreshSession(REFRESH_FROM));
+				if (refresh.Result != InitSessionResult.ResultType.Error || refresh.Error?.ErrorType != ErrorType.NoValidSession)
+					return refresh;
+			}
+			return await Await(accountManager.GuestModeLogOn());
+		}
+
+		private async Task<InitSessionResult> LoadFeatures()
+		{
+			var completion = new TaskCompletionSource<InitSessionResult>();
+			var promise = remoteQuery.GetFeatures(appSettings.IPAddress, appSettings.SimCarrierName);
+			promise.OnThen += (List<Feature> features) =>
+			{
+				featureService.UpdateFeatures(features);
+				completion.TrySetResult(new InitSessionResult(InitSessionResult.ResultType.Success));
+			};
+			promise.OnOtherwise += error => completion.TrySetResult(ToResult(error));
+			promise.OnAlways += () => completion.TrySetResult(new InitSessionResult(InitSessionResult.ResultType.Canceled));
+			return await completion.Task;
+		}
+
+		private static Task<InitSessionResult> Await(Promise<StingrayVoid, Error> promise)
+		{
+			var completion = new TaskCompletionSource<InitSessionResult>();
+			promise.OnThen += _ => completion.TrySetResult(new InitSessionResult(InitSessionResult.ResultType.Success));
+			promise.OnOtherwise += error => completion.TrySetResult(ToResult(error));
+			// A promise that ends with neither result was canceled.
+			promise.OnAlways += () => completion.TrySetResult(new InitSessionResult(InitSessionResult.ResultType.Canceled));
+			return completion.Task;
+		}
+
+		private static InitSessionResult ToResult(Error error)
+		{
+			switch (error?.ErrorType)
+			{
+				case ErrorType.Canceled:
+				case ErrorType.WasCanceled:
+					return new InitSessionResult(InitSessionResult.ResultType.Canceled, error);
+				case ErrorType.TooManyOpenSessions:
+					return new InitSessionResult(InitSessionResult.ResultType.TooManySession, error);
+				default:
+					return new InitSessionResult(InitSessionResult.ResultType.Error, error);
+			}
+		}
+	}
+}

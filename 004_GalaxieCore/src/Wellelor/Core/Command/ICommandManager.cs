@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using Communication.Galaxie;
+using Error = Communication.Galaxie.Model.Error;
+using Communication.Segment.SegmentLogs;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Page.DeepLink;
+using Galaxie.Core.Page.Model;
+using Galaxie.Core.Service;
+using Stingray.UI.Utils;
+
+namespace Galaxie.Core.Command
+{
+    /// <summary>
+    /// Navigation and app-level commands, implemented by <see cref="CommandManager"/>.
+    /// </summary>
+    public interface ICommandManager
+    {
+        void ExecuteQRCode(string code, DeepLinkActionType expectedActionType);
+        void GoBackFromChannelFilterSelector();
+        void GoBackToMainPage();
+        void GoBackToSpecialOffersAgreement();
+        void GoBackToSplashPage();
+        void GoBackToTopTvProvider();
+        void GoToCommunicationPreferenceCommand(string url);
+        void GoToDeleteAccount(string url);
+        void GoToExternalLink(string url, Action onFailAction = null);
+        void GoToIosManageSubscription();
+        void GoToStore();
+        void NavigateBack();
+        void NavigateBackToChannelFilterMixer(IImmutableList<ChannelFilterTag> filterTags, ChannelFilterType channelFilterType);
+        void NavigateToAbout();
+        void NavigateToAccount();
+        void NavigateToAllStandardChannels(string title);
+        void NavigateToAudioPlayer();
+        void NavigateToAudioQualitySelection();
+        void NavigateToAuthenticationSelection();
+        void NavigateToAuthenticationSuccess(AuthorizationMode authorizationMode);
+        void NavigateToAutomaticAuthorization(Provider provider);
+        void NavigateToAutomaticShutdown();
+        void NavigateToBrowseRadio(Section section);
+        void NavigateToCategory(Category category);
+        void NavigateToCategory(string pageTitle, string id);
+        void NavigateToChannelFilterCategory(ChannelFilterCategoryTagListModel model, ChannelFilterType channelFilterType);
+        void NavigateToChannelFilterCategory(ChannelFilterCategory category, ChannelFilterType channelFilterType);
+        void NavigateToChannelFilterCategory(string categoryId, ChannelFilterType channelFilterType);
+        void NavigateToChannelFilterMixer(IImmutableList<ChannelFilterTag> filterTags, ChannelFilterType channelFilterType);
+        void NavigateToChannelFilterMixer(IImmutableList<string> filterTagIds, ChannelFilterType channelFilterType);
+        void NavigateToChannelFilterSelector(ChannelFilterType channelFilterType);
+        void NavigateToChannelFilterSelector(string categoryId, ChannelFilterType channelFilterType);
+        void NavigateToChannelFilterSelector(IImmutableList<ChannelFilterTag> filterTags, ChannelFilterTag editTag, ChannelFilterType channelFilterType);
+        void NavigateToChannelInfo(string channelId, bool fromPlayer, int initialPagePosition = 0);
+        void NavigateToContactUs(ContactUsGoBackPage goBackPage);
+        void NavigateToContactUsInfo(ContactUsGoBackPage goBackPage);
+        void NavigateToCreateAccount(bool isFromDeepLink);
+        void NavigateToCreateAccountSuggestion();
+        void NavigateToDevSettings();
+        void NavigateToEditChannelMix(Channel mix);
+        void NavigateToEULA();
+        void NavigateToEulaAgreement();
+        void NavigateToExclusivities();
+        void NavigateToFineTuneCategory(MetaChannelOptionSelectionHelper optionSelectionData);
+        void NavigateToFineTuneInChannelInfo(bool fromPlayer, Channel channel);
+        void NavigateToHistoryDetail(string activityTitle, string tuneEventDetailId);
+        void NavigateToHome();
+        void NavigateToLandingPage(bool asRoot = true);
+        void NavigateToLikeableList(string pageId, LikeableListContext listContext, string contextName, DataType dataType, LikeStatus likeStatus);
+        void NavigateToLogOn();
+        void NavigateToLogsSettings();
+        void NavigateToMostPopular();
+        void NavigateToMyChannels();
+        void NavigateToMyHistory();
+        void NavigateToNewReleases();
+        void NavigateToPaginatedChannelList(string name, string itemId);
+        void NavigateToPairingCodeDetect(Provider provider, AuthorizationMode mode);
+        void NavigateToPairingCodeIntroOne(Provider provider, AuthorizationMode mode);
+        void NavigateToPairingCodeIntroThree(Provider provider, AuthorizationMode mode);
+        void NavigateToPairingCodeIntroTwo(Provider provider, AuthorizationMode mode);
+        void NavigateToPermanentProfileSelection();
+        void NavigateToPostponeAuthentication(Provider provider);
+        void NavigateToAutoDetectedProviderAvailable();
+        void NavigateToPrivacy();
+        void NavigateToProfileSelection();
+        void NavigateToProviderFilter();
+        void NavigateToProviderLogOn(Provider provider);
+        void NavigateToProviderSplashPage(ProviderSplashScreen providerSplashScreen);
+        void NavigateToRecommendations();
+        void NavigateToRecommendationViewMore(IList<Channel> channels, string reason);
+        void NavigateToSearch(string searchText = "");
+        void NavigateToSettings();
+        void NavigateToSleepTimer(bool fromPlayerOverlay);
+        void NavigateToSpecialOffersAgreement();
+        void NavigateToSplashPage();
+        void NavigateToSubscription(bool canSelectProvider, UpgradeFrom upgradeFrom, string deeplinkFrom = "", string productId = "");
+        void NavigateToSubscriptionSuggestion();
+        void NavigateToTestsSettings();
+        void NavigateToTopTvProvider();
+        void NavigateToViewAllArtist(PaginatedList paginatedList);
+        void NavigateToViewAllChannel(PaginatedList paginatedList, string name);
+        void NavigateToViewAllChannel(Func<Promise<PaginatedList, Error>> requestAction, string name);
+        void NavigateToViewAllChannelFilterTag(PaginatedList paginatedList);
+        void NavigateToWatermark(Provider provider);
+        void NavigateToWebplayerQRCodeScanner();
+        void NavigateToChannelFilterSelectorFromOnboarding();
+        void NavigateToChannelFilterCategoryFromOnboarding(ChannelFilterCategoryTagListModel model);
+        void NavigateToChannelFilterMixerFromOnboarding(ImmutableList<ChannelFilterTag> filterTags);
+        void RestartApp();
+        void NavigateToChatterSurvey(int surveyId);
+        void NavigateToOnboarding();
+    }
+}

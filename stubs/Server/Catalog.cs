@@ -1,0 +1,140 @@
+// Stands in for the backend's music catalog: genres, channels, songs, home pages, operators,
+// contact-us categories, legal texts and seed users, read from the JSON files under Data/.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+
+namespace Server
+{
+    public class SongData
+    {
+        public string Id { get; set; }
+        public string Title { get; set; }
+        public string Artist { get; set; }
+        public string ArtistId { get; set; }
+        public string Album { get; set; }
+        public string AlbumId { get; set; }
+        public int Duration { get; set; }
+        public string Link { get; set; }
+    }
+
+    public class GenreData
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+        public string VibeCode { get; set; }
+        public string Image { get; set; }
+    }
+
+    public class ChannelData
+    {
+        public string Id { get; set; }
+        public int Number { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public string GenreId { get; set; }
+        public string Image { get; set; }
+        public List<string> Lists { get; set; } = new List<string>();
+        public List<string> Songs { get; set; } = new List<string>();
+    }
+
+    public class PageItemData
+    {
+        public string Id { get; set; }
+        public string Label { get; set; }
+        public string SubLabel { get; set; }
+        public string Url { get; set; }
+        public string Image { get; set; }
+    }
+
+    public class SectionData
+    {
+        public string Id { get; set; }
+        public string Label { get; set; }
+        public string ItemType { get; set; }
+        public string LinkLabel { get; set; }
+        public string Url { get; set; }
+        public List<string> Channels { get; set; } = new List<string>();
+        public List<PageItemData> Items { get; set; } = new List<PageItemData>();
+    }
+
+    public class PageData
+    {
+        public string Label { get; set; }
+        public List<SectionData> Sections { get; set; } = new List<SectionData>();
+    }
+
+    public class OperatorData
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+        public string Logo { get; set; }
+        public string Background { get; set; }
+        public List<string> PairingCodes { get; set; } = new List<string>();
+        public List<string> NetworkNames { get; set; } = new List<string>();
+    }
+
+    public class ContactUsCategoryData
+    {
+        public string Key { get; set; }
+        public string Text { get; set; }
+    }
+
+    public class LegalData
+    {
+        public string Terms { get; set; }
+        public string Privacy { get; set; }
+    }
+
+    public class UserData
+    {
+        public string Email { get; set; }
+        public string Password { get; set; }
+    }
+
+    public class Catalog
+    {
+        public List<SongData> Songs { get; private set; }
+        public List<GenreData> Genres { get; private set; }
+        public List<ChannelData> Channels { get; private set; }
+        public Dictionary<string, PageData> Pages { get; private set; }
+        public List<OperatorData> Operators { get; private set; }
+        public List<ContactUsCategoryData> ContactUsCategories { get; private set; }
+        public LegalData Legal { get; private set; }
+        public List<UserData> Users { get; private set; }
+
+        public static Catalog Load(string dataDir)
+        {
+            return new Catalog
+            {
+                Songs = Read<List<SongData>>(dataDir, "songs.json"),
+                Genres = Read<List<GenreData>>(dataDir, "genres.json"),
+                Channels = Read<List<ChannelData>>(dataDir, "channels.json"),
+                Pages = Read<Dictionary<string, PageData>>(dataDir, "pages.json"),
+                Operators = Read<List<OperatorData>>(dataDir, "operators.json"),
+                ContactUsCategories = Read<List<ContactUsCategoryData>>(dataDir, "contact_us.json"),
+                Legal = Read<LegalData>(dataDir, "legal.json"),
+                Users = Read<List<UserData>>(dataDir, "users.json")
+            };
+        }
+
+        private static T Read<T>(string dataDir, string file)
+        {
+            var options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
+            return JsonSerializer.Deserialize<T>(File.ReadAllText(Path.Combine(dataDir, file)), options);
+        }
+
+        public SongData Song(string id) => Songs.FirstOrDefault(s => s.Id == id);
+
+        public ChannelData Channel(string id) => Channels.FirstOrDefault(c => c.Id == id);
+
+        public GenreData Genre(string id) => Genres.FirstOrDefault(g => g.Id == id);
+
+        public OperatorData Operator(string id) => Operators.FirstOrDefault(o => o.Id == id);
+
+        public OperatorData OperatorByPairingCode(string code) =>
+            Operators.FirstOrDefault(o => o.PairingCodes.Contains(code));
+    }
+}

@@ -1,0 +1,70 @@
+// Stands in for the backend's TV-provider calls: the provider list, one provider, the account's
+// provider and providers detected from the mobile network name.
+using System.Collections.Generic;
+using System.Linq;
+using com.cyrodor.galaxie.api.proto;
+
+namespace Server
+{
+    public partial class Handlers
+    {
+        private GOperator BuildOperator(OperatorData op)
+        {
+            var gOperator = new GOperator
+            {
+                id = op.Id,
+                name = op.Name,
+                genre_count = Catalog.Genres.Count,
+                channel_count = Catalog.Channels.Count,
+                service_available = true,
+                visible = true
+            };
+            gOperator.logo.Add(BuildImage(op.Logo));
+            gOperator.operator_backgrounds.Add(BuildImage(op.Background));
+            gOperator.language.Add("en");
+            gOperator.login_mode.Add(GLoginMode.Enum.PAIRING_CODE);
+            if (op.NetworkNames.Count > 0)
+            {
+                gOperator.login_mode.Add(GLoginMode.Enum.AUTODETECTED);
+            }
+
+            return gOperator;
+        }
+
+        private GetOperatorListResponse BuildOperatorList(IEnumerable<OperatorData> operators)
+        {
+            var response = new GetOperatorListResponse();
+            foreach (var op in operators)
+            {
+                response.@operator.Add(BuildOperator(op));
+            }
+
+            response.top_operator_id.AddRange(response.@operator.Take(2).Select(o => o.id));
+            return response;
+        }
+
+        public GetOperatorListResponse GetOperatorList(GetOperatorListRequest request) =>
+            BuildOperatorList(Catalog.Operators);
+
+        /// <summary>
+        /// Providers whose mobile network carries the given name.
+        /// </summary>
+        public GetOperatorListResponse GetAutoDetectedOperators(GetAutoDetectedOperatorsRequest request) =>
+            BuildOperatorList(Catalog.Operators.Where(o => !string.IsNullOrEmpty(request.mobile_network_name)
+                && o.NetworkNames.Contains(request.mobile_network_name)));
+
+        public GetOperatorResponse GetOperator(GetOperatorRequest request)
+        {
+            var op = Catalog.Operator(request.operator_id)
+                ?? throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "Unknown provider " + request.operator_id);
+            return new GetOperatorResponse { @operator = BuildOperator(op) };
+        }
+
+        public GetOperatorResponse GetOperatorWithSession(GetOperatorWithSessionRequest request)
+        {
+            var op = Catalog.Operator(Session.Account.OperatorId)
+                ?? throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "The account has no provider");
+            return new GetOperatorResponse { @operator = BuildOperator(op) };
+        }
+    }
+}

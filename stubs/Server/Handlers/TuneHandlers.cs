@@ -1,0 +1,255 @@
+// Stands in for the backend's playback calls: tuning a channel (or a mix) gives its songs in
+// order, next-track calls continue from the position the client sends, skips are counted against
+// the free plan's limit, and every tune is written to the profile's history.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.cyrodor.galaxie.api.proto;
+
+namespace Server
+{
+    public partial class Handlers
+    {
+        public const int DefaultNextCount = 3;
+
+        /// <summary>
+        /// The songs played on a channel, in order, without those the profile blocked (song or
+        /// artist). A mix takes its channels' songs in turn.
+        /// </summary>
+        private List<SongData> SongsOf(string channelId)
+        {
+            List<string> ids;
+            if (channelId.StartsWith(MixPrefix))
+            {
+                var channels = FindMix(channelId).ChannelIds.Select(FindChannel).ToList();
+                ids = new List<string>();
+                for (var i = 0; i < channels.Max(c => c.Songs.Count); i++)
+                {
+                    ids.AddRange(channels.Where(c => i < c.Songs.Count).Select(c => c.Songs[i]).Where(id => !ids.Contains(id)));
+                }
+            }
+            else
+            {
+                ids = FindChannel(channelId).Songs;
+            }
+
+            var profile = Profile;
+            return ids.Select(Catalog.Song).Where(s => s != null
+                && !IsBanned(profile, GLikeableType.Enum.SONG, s.Id)
+                && !IsBanned(profile, GLikeableType.Enum.ARTIST, s.ArtistId)).ToList();
+        }
+
+        private static bool IsBanned(Profile profile, GLikeableType.Enum type, string id) =>
+            profile.Likes.TryGetValue(LikeKey((int)type, id), out var like) && like.Status == (int)GLikeStatus.Enum.BANNED;
+
+        /// <summary>
+        /// Positions count from 1 and go on past the end of the channel, which starts over.
+        /// </summary>
+        private GPlaylistItem BuildPlaylistItem(TuneSession tune, int position, DateTime startTime)
+        {
+            var song = Catalog.Song(tune.SongIds[(position - 1) % tune.SongIds.Count]);
+            var item = new GPlaylistItem
+            {
+                song = BuildSong(song),
+                start_time = Time(startTime),
+                song_link = song.Link,
+                song_position = position.ToString()
+            };
+            return item;
+        }
+
+        private GPlaylist BuildPlaylist(TuneSession tune, int first, int previousCount, int nextCount)
+        {
+            var playlist = new GPlaylist();
+            var start = DateTime.UtcNow;
+            var previousStart = start;
+            for (var position = first - 1; position >= Math.Max(1, first - previousCount); position--)
+            {
+                previousStart = previousStart.AddSeconds(-Catalog.Song(tune.SongIds[(position - 1) % tune.SongIds.Count]).Duration);
+                playlist.previous_item.Insert(0, BuildPlaylistItem(tune, position, previousStart));
+            }
+
+            for (var position = first; position < first + nextCount; position++)
+            {
+                playlist.item.Add(BuildPlaylistItem(tune, position, start));
+                start = start.AddSeconds(Catalog.Song(tune.SongIds[(position - 1) % tune.SongIds.Count]).Duration);
+                if (position > tune.LastPosition)
+                {
+                    tune.LastPosition = position;
+                    tune.History.SongIds.Add(tune.SongIds[(position - 1) % tune.SongIds.Count]);
+                }
+            }
+
+            tune.History.End = start;
+            return playlist;
+        }
+
+        private int? SkipsLeft(TuneSession tune)
+        {
+            if (IsPremium(Session.Account))
+            {
+                return null;
+            }
+
+            var since = DateTime.UtcNow.AddMinutes(-SkipWindowMinutes);
+            return Math.Max(0, FreeSkipsPerHour - SkipsOf(tune.ChannelId).Count(s => s > since));
+        }
+
+        private List<DateTime> SkipsOf(string channelId)
+        {
+            if (!Profile.Skips.TryGetValue(channelId, out var skips))
+            {
+                skips = new List<DateTime>();
+                Profile.Skips[channelId] = skips;
+            }
+
+            return skips;
+        }
+
+        public TuneStationResponse TuneStation(TuneStationRequest request)
+        {
+            var songs = SongsOf(request.channel_id);
+            if (songs.Count < 2)
+            {
+                throw Error(GError.Type.Enum.ERROR_NOT_ENOUGH_CONTENT_TO_PLAY_CHANNEL, "Not enough songs left to play");
+            }
+
+            var history = new HistoryEntry
+            {
+                Id = store.NewId("tune"),
+                EventType = (int)(request.channel_id.StartsWith(MixPrefix) ? GEventType.Enum.TUNE_MIX_STATION : GEventType.Enum.TUNE_STATION),
+                ChannelId = request.channel_id,
+                Start = DateTime.UtcNow
+            };
+            Profile.History.Add(history);
+            var tune = new TuneSession
+            {
+                Token = Store.NewToken(),
+                Account = Session.Account,
+                ProfileId = Session.ProfileId,
+                ChannelId = request.channel_id,
+                History = history
+            };
+            tune.SongIds.AddRange(songs.Select(s => s.Id));
+            store.TuneSessions[tune.Token] = tune;
+
+            var response = new TuneStationResponse
+            {
+                tuned_token = tune.Token,
+                playlist = BuildPlaylist(tune, 1, 0, request.num_next_items > 0 ? request.num_next_items : DefaultNextCount),
+                channel = request.channel_id.StartsWith(MixPrefix) ? BuildMixChannel(FindMix(request.channel_id)) : BuildChannel(FindChannel(request.channel_id))
+            };
+            var skipsLeft = SkipsLeft(tune);
+            if (skipsLeft.HasValue)
+            {
+                response.num_skips_left = skipsLeft.Value;
+            }
+
+            return response;
+        }
+
+        public GetNextSongsResponse GetNextSongs(GetNextSongsRequest request)
+        {
+            if (!store.TuneSessions.TryGetValue(request.tuned_token ?? "", out var tune) || tune.Account != Session.Account)
+            {
+                throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "Unknown tune session");
+            }
+
+            if (!int.TryParse(request.song_position, out var position) || position < 1 || position > tune.LastPosition)
+            {
+                throw Error(GError.Type.Enum.ERROR_SONG_POSITION_NOT_FOUND, "Unknown song position " + request.song_position);
+            }
+
+            if (request.action == GNextSongAction.Enum.SKIP)
+            {
+                var skipsLeft = SkipsLeft(tune);
+                if (skipsLeft == 0)
+                {
+                    throw Error(GError.Type.Enum.ERROR_REACHED_SKIP_LIMIT, "No skips left on this channel for now");
+                }
+
+                SkipsOf(tune.ChannelId).Add(DateTime.UtcNow);
+            }
+
+            var response = new GetNextSongsResponse
+            {
+                tuned_token = tune.Token,
+                playlist = BuildPlaylist(tune, position, request.num_previous_items,
+                    request.num_next_items > 0 ? request.num_next_items : DefaultNextCount),
+                profile_favorites_summary = BuildFavoritesSummary(Profile)
+            };
+            var left = SkipsLeft(tune);
+            if (left.HasValue)
+            {
+                response.num_skips_left = left.Value;
+            }
+
+            return response;
+        }
+
+        public LogPlayEventsResponse LogPlayEvents(LogPlayEventsRequest request)
+        {
+            store.EventLogs.Add("play events from " + Session.Account.Id);
+            return new LogPlayEventsResponse();
+        }
+
+        public LogNavigationEventResponse LogNavigationEvent(LogNavigationEventRequest request)
+        {
+            store.EventLogs.Add("navigation events from " + Session.Account.Id);
+            return new LogNavigationEventResponse();
+        }
+
+        private IEnumerable<HistoryEntry> HistoryOf(GetProfileTuneHistoryRequest request)
+        {
+            IEnumerable<HistoryEntry> entries = Profile.History.OrderByDescending(h => h.Start);
+            if (request.event_type_filter.Count > 0)
+            {
+                entries = entries.Where(h => request.event_type_filter.Contains((GEventType.Enum)h.EventType));
+            }
+
+            if (!string.IsNullOrEmpty(request.channel_id))
+            {
+                entries = entries.Where(h => h.ChannelId == request.channel_id);
+            }
+
+            if (request.filter_empty_details)
+            {
+                entries = entries.Where(h => h.SongIds.Count > 0);
+            }
+
+            if (request.unique_tunes)
+            {
+                entries = entries.GroupBy(h => h.ChannelId).Select(g => g.First());
+            }
+
+            return entries;
+        }
+
+        public GetProfileTuneHistoryResponse GetProfileTuneHistory(GetProfileTuneHistoryRequest request)
+        {
+            var items = HistoryOf(request).Select(h => new GPaginatedListItem
+            {
+                type = GPaginatedListItem.Type.Enum.CHANNEL_WITH_EVENT,
+                history_item = new GHistoryItem
+                {
+                    event_type = GEventType.Enum.TUNE_STATION,
+                    start_time = Time(h.Start),
+                    end_time = Time(h.End),
+                    tune_event_detail_unique_id = h.Id,
+                    unique_event_type_id = h.ChannelId,
+                    detail_count = h.SongIds.Count
+                },
+                channel = h.ChannelId.StartsWith(MixPrefix) ? BuildMixChannel(FindMix(h.ChannelId)) : BuildChannel(FindChannel(h.ChannelId))
+            });
+            return new GetProfileTuneHistoryResponse { list = Paged("tune-history", items, request.param) };
+        }
+
+        public GetProfileTuneHistoryDetailResponse GetProfileTuneHistoryDetail(GetProfileTuneHistoryDetailRequest request)
+        {
+            var entry = Profile.History.FirstOrDefault(h => h.Id == request.tune_event_detail_uniqueId)
+                ?? throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "Unknown history entry");
+            var items = entry.SongIds.Select(id => SongItem(Catalog.Song(id)));
+            return new GetProfileTuneHistoryDetailResponse { list = Paged("tune-history-" + entry.Id, items, request.param) };
+        }
+    }
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+using Galaxie.Core.Ads;
+using Galaxie.Core.Ads.Vast;
+using Galaxie.Core.Ads.Vast.Tracker;
+using Galaxie.Core.Resources;
+using Stingray.UI.Network;
+using Xunit;
+
+namespace Core.Tests
+{
+	/// <summary>
+	/// Audio ads: the VAST parser reading ad documents (inline ads, wrapper chains, documents
+	/// without an ad); and the app's string table.
+	/// </summary>
+	public class MediaTests
+	{
+		private const string InlineAd =
+			"<VAST version=\"4.0\" xmlns=\"http://www.iab.com/VAST\"><Ad id=\"1\"><InLine>" +
+			"<Error><![CDATA[http://ads.test/error?code=[ERRORCODE]]]></Error>" +
+			"<Impression><![CDATA[http://ads.test/impression]]></Impression>" +
+			"<Creatives><Creative><Linear><Duration>00:00:30</Duration>" +
+			"<TrackingEvents><Tracking event=\"start\">\n  http://ads.test/start  \n</Tracking>" +
+			"<Tracking event=\"complete\">http://ads.test/complete</Tracking></TrackingEvents>" +
+			"<MediaFiles>" +
+			"<MediaFile id=\"m4\" delivery=\"progressive\" type=\"audio/mp4\" bitrate=\"64\">http://ads.test/ad.m4a</MediaFile>" +
+			"<MediaFile id=\"mp3\" delivery=\"progressive\" type=\"audio/mpeg\" bitrate=\"128\">http://ads.test/ad.mp3</MediaFile>" +
+			"</MediaFiles></Linear>" +
+			"<CompanionAds>" +
+			"<Companion width=\"728\" height=\"90\"><StaticResource>http://ads.test/wide.png</StaticResource></Companion>" +
+			"<Companion width=\"300\" height=\"250\"><StaticResource>http://ads.test/box.png</StaticResource>" +
+			"<TrackingEvents><Tracking event=\"creativeView\">http://ads.test/view</Tracking></TrackingEvents>" +
+			"<CompanionClickThrough>http://ads.test/click</CompanionClickThrough></Companion>" +
+			"</CompanionAds></Creative></Creatives></InLine></Ad></VAST>";
+
+		private const string WrapperAd =
+			"<VAST version=\"4.0\"><Ad><Wrapper>" +
+			"<Impression>http://ads.test/wrapper-impression</Impression>" +
+			"<VASTAdTagURI>http://ads.test/inline.xml</VASTAdTagURI>" +
+			"<Creatives><Creative><Linear><TrackingEvents>" +
+			"<Tracking event=\"midpoint\">http://ads.test/wrapper-mid</Tracking>" +
+			"</TrackingEvents></Linear></Creative></Creatives></Wrapper></Ad></VAST>";
+
+		[Fact]
+		public async Task InlineAdGivesPreferredMediaFileDurationTrackingAndSquarestCompanion()
+		{
+			VastAd ad = await Parse("http://ads.test/inline.xml", ("http://ads.test/inline.xml", InlineAd));
+
+			Assert.Equal(0, ad.ErrorCode);
+			Assert.Equal("http://ads.test/ad.mp3", ad.MediaFile.Value);
+			Assert.Equal("audio/mpeg", ad.MediaFile.Type);
+			Assert.Equal(128, ad.MediaFile.Bitrate);
+			Assert.Equal(TimeSpan.FromSeconds(30), ad.Duration);
+
+			AdTracking tracking = Assert.Single(ad.AdTrackingList);
+			Assert.Equal(new[] { "http://ads.test/impression" }, tracking.Impression);
+			Assert.Equal(new[] { "http://ads.test/start" }, tracking.EventLink[(int)AdTrackingEvent.Start]);
+			Assert.Equal(new[] { "http://ads.test/complete" }, tracking.EventLink[(int)AdTrackingEvent.Completed]);
+
+			Assert.Equal(300, ad.CompanionAdInfo.Width);
+			Assert.Equal("http://ads.test/box.png", ad.CompanionAdInfo.StaticResource);
+			Assert.Equal("http://ads.test/view", ad.CompanionAdInfo.TrackingEventUrl);
+		}
+
+		[Fact]
+		public async Task WrapperIsFollowedAndItsTrackingComesOnTopOfTheInlineOne()
+		{
+			VastAd ad = await Parse("http://ads.test/wrapper.xml",
+				("http://ads.test/wrapper.xml", WrapperAd), ("http://ads.test/inline.xml", InlineAd));
+
+			Assert.Equal(0, ad.ErrorCode);
+			Assert.Equal("http://ads.test/ad.mp3", ad.MediaFile.Value);
+			Assert.Equal(2, ad.AdTrackingList.Count);
+			AdTracking wrapper = ad.AdTrackingList.Peek();
+			Assert.Equal(new[] { "http://ads.test/wrapper-impression" }, wrapper.Impression);
+			Assert.Equal(new[] { "http://ads.test/wrapper-mid" }, wrapper.EventLink[(int)AdTrackingEvent.MidPoint]);
+		}
+
+		[Fact]
+		public async Task DocumentWithoutAdOrUnreachableGivesNoAdError303()
+		{
+			VastAd empty = await Parse("http://ads.test/empty.xml", ("http://ads.test/empty.xml", "<VAST version=\"4.0\"/>"));
+			VastAd missing = await Parse("http://ads.test/missing.xml");
+
+			Assert.Equal(303, empty.ErrorCode);
+			Assert.Null(empty.MediaFile);
+			Assert.Equal(303, missing.ErrorCode);
+		}
+
+		[Fact]
+		public async Task InlineAdWithoutLinearCreativeGivesError403()
+		{
+			string companionOnly = InlineAd.Remove(InlineAd.IndexOf("<Linear>", StringComparison.Ordinal),
+				InlineAd.IndexOf("<CompanionAds>", StringComparison.Ordinal) - InlineAd.IndexOf("<Linear>", StringComparison.Ordinal));
+
+			VastAd ad = await Parse("http://ads.test/inline.xml", ("http://ads.test/inline.xml", companionOnly));
+
+			Assert.Null(ad.MediaFile);
+			Assert.Equal(403, ad.ErrorCode);
+		}
+
+		[Fact]
+		public async Task WrapperThatPointsToItselfStopsAfterFiveRedirects()
+		{
+			var server = new FakeHttp(("http://ads.test/loop.xml", WrapperAd.Replace("http://ads.test/inline.xml", "http://ads.test/loop.xml")));
+			using var parser = new VastParser(new SameMacro(), server);
+
+			VastAd ad = await parser.TryParse("http://ads.test/loop.xml", CancellationToken.None);
+
+			Assert.Equal(303, ad.ErrorCode);
+			Assert.Equal(6, server.Requests);
+		}
+
+		[Fact]
+		public void StringsAreReadFromTheEmbeddedResourceAndFormatWithTheirArguments()
+		{
+			Assert.Equal("en", Strings.LanguageCode);
+			Assert.Equal("Added to My Channels", string.Format(Strings.ToastChannelLiked, Strings.MyChannelsTitle));
+			Assert.Equal("Free for 3 periods, then $4.99",
+				string.Format(Strings.SubscribeTitleTextWithIntroductoryPriceFreeAndCycles, 3, "$4.99"));
+		}
+
+		private static async Task<VastAd> Parse(string url, params (string Url, string Body)[] documents)
+		{
+			using var parser = new VastParser(new SameMacro(), new FakeHttp(documents));
+			return await parser.TryParse(url, CancellationToken.None);
+		}
+
+		private sealed class SameMacro : IAdsMacroService
+		{
+			public string ApplyMacro(string value) => value;
+
+			public void Dispose()
+			{
+			}
+		}
+
+		/// <summary>
+		/// Answers GET requests from a fixed set of documents, 404 for any other URL.
+		/// </summary>
+		private sealed class FakeHttp : HttpMessageHandler, IHttpClientFactory, IHttpClientReusableHolder
+		{
+			private readonly Dictionary<string, string> documents;
+
+			public FakeHttp(params (string Url, string Body)[] documents)
+			{
+				this.documents = documents.ToDictionary(d => d.Url, d => d.Body);
+			}
+
+			public int Requests { get; private set; }
+
+			public void SetupClient<TKey>(DefaultHttpClientSetup setup)
+			{
+			}
+
+			public IHttpClientReusableHolder CreateReusableHolder<TKey>() => this;
+
+			public HttpClient GetHttpClient() => new HttpClient(this, false);
+
+			public void ReplaceClient(HttpClient brokenClient)
+			{
+			}
+
+			protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+			{
+				Requests++;
+				return Task.FromResult(documents.TryGetValue(request.RequestUri.ToString(), out var body)
+					? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(body) }
+					: new HttpResponseMessage(HttpStatusCode.NotFound));
+			}
+		}
+	}
+}
