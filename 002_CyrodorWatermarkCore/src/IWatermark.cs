@@ -16,46 +16,55 @@ namespace Cyrodor.Watermark.Core
             /// The none
             /// </summary>
             None = 0,
+            NONE = None,
 
             /// <summary>
             /// The unknown
             /// </summary>
             Unknown,
+            GENERIC_ERROR = Unknown,
 
             /// <summary>
             /// The initialization failed
             /// </summary>
             InitializationFailed,
+            CONFIG_DETECT_FAIL = InitializationFailed,
 
             /// <summary>
             /// The audio recorder failed
             /// </summary>
             AudioRecorderFailed,
+            ILLEGAL_STATE = AudioRecorderFailed,
 
             /// <summary>
             /// The detection failed
             /// </summary>
             DetectionFailed,
+            DETECT_CALLBACK_METHOD_FAIL = DetectionFailed,
 
             /// <summary>
             /// The get payload failed
             /// </summary>
             GetPayloadFailed,
+            AUDIO_LIBRARY_ERROR = GetPayloadFailed,
 
             /// <summary>
             /// The frame detection failed
             /// </summary>
             FrameDetectionFailed,
+            CHECK_PAYLOAD_FAIL = FrameDetectionFailed,
 
             /// <summary>
             /// The reset failed
             /// </summary>
             ResetFailed,
+            STOP_DETECT_FAIL = ResetFailed,
 
             /// <summary>
             /// The permission denied
             /// </summary>
-            PermissionDenied
+            PermissionDenied,
+            MicrophonePermissionDenied = PermissionDenied
         }
     }
 

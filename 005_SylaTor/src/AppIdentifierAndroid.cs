@@ -3,7 +3,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Wellelor.Core.utilities;
+using Galaxie.Core.utilities;
 using Stingray.UI.Android.API;
 
 namespace SylaTor

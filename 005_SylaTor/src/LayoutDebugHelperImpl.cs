@@ -5,10 +5,10 @@ using Android.Content.Res;
 using Android.Runtime;
 using Android.Views;
 using SylaTor.Legacy;
-using Wellelor.Core.Page.Component;
-using Wellelor.Core.Service;
-using Stingray.UI.Core.API.Property.Interface;
-using Stingray.UI.Core.API.Service;
+using Galaxie.Core.Page.Component;
+using Galaxie.Core.Service;
+using Stingray.UI.Property.Interface;
+using ILayerService = Stingray.UI.Widget.ILayerService;
 
 namespace SylaTor
 {

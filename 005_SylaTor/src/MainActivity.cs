@@ -29,9 +29,7 @@ using Galaxie.Core.Page.DeepLink;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Service;
-using Galaxie.Core.Service.Requestor;
 using Galaxie.Core.Setup;
-using Galaxie.Core.Translation;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
@@ -43,12 +41,15 @@ using Stingray.UI.Android.API.Permission;
 using Stingray.UI.Android.API.Service;
 using Stingray.UI.Android.API.Views;
 using Stingray.UI.Core.API;
-using Stingray.UI.Core.API.Component;
-using Stingray.UI.Core.API.Connectivity;
-using Stingray.UI.Core.API.Controller;
-using Stingray.UI.Core.API.Dialog;
-using Stingray.UI.Core.API.Logging;
+using DeviceOrientation = Stingray.UI.Device.DeviceOrientation;
+using DeviceUtils = Stingray.UI.Device.DeviceUtils;
+using Stingray.UI.Controller;
+using Stingray.UI.Dialog;
+using Stingray.UI.Logging;
 using Stingray.UI.Core.API.Service;
+using Stingray.UI.Widget;
+using Stingray.UI.Network;
+using Stingray.UI.Rotation;
 using Stingray.UI.Core.API.Utils;
 using System;
 using System.Collections.Generic;
@@ -461,7 +462,7 @@ namespace SylaTor
 
         private ISmartTunerManager GetSmartTuner()
         {
-            return ((GalaxieApplication) Application).Container.GetService<ISmartTunerManager>();
+            return ((WellelorApplication) Application).Container.GetService<ISmartTunerManager>();
         }
 
         private void CreateBackgroundView()

@@ -4,49 +4,44 @@ using Android.Content.Res;
 using SylaTor.Ads;
 using SylaTor.Behaviour;
 using SylaTor.Facebook;
-using SylaTor.Facebook.View;
 using SylaTor.Legacy;
 using SylaTor.MarketingCloud;
 using SylaTor.utilities;
 using SylaTor.viewcomponents;
-using SylaTor.viewcontrollers;
-using Wellelor.Core.Ads;
-using Wellelor.Core.Auto;
-using Wellelor.Core.Command;
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Legacy.Component;
-using Wellelor.Core.Page;
-using Wellelor.Core.Page.Behaviour;
-using Wellelor.Core.Page.Component;
-using Wellelor.Core.Setup;
-using Wellelor.Core.Resources;
-using Wellelor.Core.Service;
-using Wellelor.Core.utilities;
+using Galaxie.Core.Ads;
+using Galaxie.Core.Auto;
+using Galaxie.Core.Command;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Legacy.Component;
+using Galaxie.Core.Page;
+using Galaxie.Core.Page.Behaviour;
+using Galaxie.Core.Page.Component;
+using Galaxie.Core.Setup;
+using Galaxie.Core.Resources;
+using Galaxie.Core.Service;
+using Galaxie.Core.utilities;
 using Stingray.Chromecast.Android.API.Factory;
 using Stingray.UI.Android.API;
 using Stingray.UI.Android.API.Component.Factory;
 using Stingray.UI.Android.API.Factory;
-using Stingray.UI.Core.API.Factory;
+using Stingray.UI.Factory;
 using Stingray.UI.Core.API.List.Selector;
 using Stingray.UI.Core.API.Service;
-using Stingray.UI.Core.API.ViewController;
 using Android.OS;
 using Android.Views;
 using AndroidX.ConstraintLayout.Widget;
-using Communication.Wellelor;
+using Communication.Galaxie;
 using Communication.Service;
 using Communication.Segment;
 using SylaTor.MediaSessionStingray;
-using Wellelor.Core.Page.Component.AutoView;
-using Wellelor.Core.Page.View.OnboardingPageViews;
+using Galaxie.Core.Page.View.OnboardingPageViews;
 using Stingray.Audio.Android.Factory;
 using Stingray.Payment.Android;
 using Cyrodor.QRScanner.Android;
-using Stingray.UI.Core.API.Logging;
+using Stingray.UI.Logging;
 using Stingray.Video.Android;
 using Cyrodor.Watermark.Android;
 using Cyrodor.Watermark.Core;
-using ControlContainer = Stingray.UI.Android.View.ViewComponent.ControlContainer;
 
 namespace SylaTor
 {
@@ -57,7 +52,7 @@ namespace SylaTor
 		/// setups run next, and this platform's registrations come last so they can replace earlier
 		/// ones.
 		/// </summary>
-		public static void Setup(IContainer container, Communication.Wellelor.IProductionBuild productionBuild, IAppParamsProvider appParams)
+		public static void Setup(IContainer container, Communication.Galaxie.IProductionBuild productionBuild, IAppParamsProvider appParams)
 		{
 			ComponentImplementorFactory.Instance = new ComponentImplementorFactoryImp(container);
 			InitCulture();

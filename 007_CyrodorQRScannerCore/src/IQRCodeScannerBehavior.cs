@@ -1,6 +1,6 @@
 using System;
-using Stingray.UI.Core.API.Behavior;
-using Stingray.UI.Core.API.UIElement.Container;
+using Stingray.UI.Behavior;
+using Stingray.UI.Widget;
 
 namespace Cyrodor.QRScanner.Core
 {

@@ -1,9 +1,8 @@
-using Stingray.UI.Core.API.Behavior;
-using Stingray.UI.Core.API.Event;
-using Stingray.UI.Core.API.Permission;
-using Stingray.UI.Core.API.UIElement.Container;
-using Stingray.UI.Core.API.Utils;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Behavior;
+using Stingray.UI.Permission;
+using Stingray.UI.Widget;
+using Stingray.UI.Utils;
+using Stingray.UI.Threading;
 using System;
 using System.ComponentModel;
 

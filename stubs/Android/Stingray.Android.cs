@@ -121,12 +121,12 @@ namespace Stingray.UI.Android.API.Permission
 
     /// <summary>
     /// Asks the user for a runtime permission through the current activity; the answer comes back through
-    /// the activity's OnRequestPermissionsResult. Granted permissions are remembered.
+    /// the activity's OnRequestPermissionsResult. Granted permissions are remembered for the app's run.
     /// </summary>
     public class AndroidRequestPermission : Stingray.UI.Permission.IRequestPermission
     {
         private const int RequestCodeBase = 2400;
-        private static readonly HashSet<string> granted = new HashSet<string>();
+        private readonly HashSet<string> granted = new HashSet<string>();
         private readonly Stingray.UI.Android.API.Service.IActivityService activityService;
 
         public AndroidRequestPermission(Stingray.UI.Android.API.Service.IActivityService activityService)
@@ -410,7 +410,7 @@ namespace Stingray.UI.Android.Service
     /// <summary>Builds the playback notification from the media session's metadata and state, with its buttons.</summary>
     public class MediaNotificationManager
     {
-        public const string ChannelId = "stingrayMusic";
+        public const string ChannelId = "music";
 
         private readonly global::Android.App.Service service;
 
@@ -655,10 +655,11 @@ namespace Stingray.Audio.Android.Player
             {
                 var ended = queue[0];
                 isPlaying = false;
-                currentTime = TimeSpan.Zero;
                 if (!(LoopEnabled && queue.Count == 1))
                     queue = queue.RemoveAt(0);
                 Ended?.Invoke(this, ended);
+                currentTime = TimeSpan.Zero;
+                Changed(nameof(CurrentTime));
                 Changed(nameof(CurrentDuration));
                 if (!queue.IsEmpty)
                     Play();
@@ -903,11 +904,12 @@ namespace Stingray.UI.Android.API.Factory
     public static class FactorySetup
     {
         /// <summary>
-        /// Registers the Android side of the UI framework: the UI thread queue (the main looper's), the
-        /// activity service and monitor, and runtime permissions.
+        /// Registers the UI framework's services, then the Android side of it: the UI thread queue (the main
+        /// looper's), the activity service and monitor, and runtime permissions.
         /// </summary>
         public static void Setup(IContainer container)
         {
+            Stingray.UI.Factory.FrameworkUISetup.Setup(container);
             container.Register<IUIThreadQueue>(() => Looper.MainLooper.Queue, Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Service.IActivityService, Stingray.UI.Android.API.Service.ActivityService>(Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Monitor.IActivityMonitor, Stingray.UI.Android.API.Monitor.ActivityMonitor>(Scope.Singleton);

@@ -366,15 +366,16 @@ namespace Stingray.UI.Utils
 		void Reset();
 	}
 
+	/// <summary>Measures the display time on the clock.</summary>
 	public class DisplayTimeKeeper : IDisplayTimeKeeper
 	{
 		private readonly Func<DateTime> now;
 		private DateTime shownAt;
 
-		public DisplayTimeKeeper(Func<DateTime> now = null)
+		public DisplayTimeKeeper(Stingray.UI.Core.API.Utils.Time.ISystemTimeProvider clock = null)
 		{
-			this.now = now ?? (() => DateTime.UtcNow);
-			shownAt = this.now();
+			now = clock != null ? clock.UtcNow : () => DateTime.UtcNow;
+			shownAt = now();
 		}
 
 		public TimeSpan DisplayTime { get; private set; }

@@ -154,6 +154,15 @@ namespace Stingray.UI.Widget
 		{
 		}
 
+		/// <summary>A container whose platform part is of the given implementor type (there is none here).</summary>
+		public ConstraintContainer(Type implementorType, UIElementStyle style)
+			: this(style)
+		{
+			ImplementorType = implementorType;
+		}
+
+		public Type ImplementorType { get; }
+
 		public IReadOnlyList<Constraint> Constraints => constraints;
 
 		public override void RemoveChild(IUIElement child)
@@ -188,10 +197,10 @@ namespace Stingray.UI.Widget
 		}
 
 		/// <summary>Ties a side of the element to a side of the target (null: the container).</summary>
-		public void Connect(IUIElement element, ConstraintSide side, INativeProperty target, ConstraintSide targetSide, int margin = 0)
+		public void Connect(IUIElement from, ConstraintSide fromSide, INativeProperty to, ConstraintSide toSide, int margin = 0)
 		{
-			Clear(element, side);
-			constraints.Add(new Constraint { Element = element, Side = side, Target = target, TargetSide = targetSide, Margin = margin });
+			Clear(from, fromSide);
+			constraints.Add(new Constraint { Element = from, Side = fromSide, Target = to, TargetSide = toSide, Margin = margin });
 		}
 
 		public void Clear(IUIElement element, ConstraintSide side)
@@ -330,8 +339,12 @@ namespace Stingray.UI.Widget
 	{
 	}
 
+	public interface IMultilineStackElement : IUIElementContainer
+	{
+	}
+
 	/// <summary>Lays its children in lines.</summary>
-	public class MultilineStackElement : UIElementContainer
+	public class MultilineStackElement : UIElementContainer, IMultilineStackElement
 	{
 		public int InteritemSpacing { get; set; }
 		public int LineSpacing { get; set; }

@@ -22,11 +22,11 @@ namespace Stingray.UI.ViewModel
 	{
 		protected Model(IUIThreadQueue uiThread)
 		{
-			UIThreadQueue = uiThread;
+			UIThread = uiThread;
 			InstanceHolder = new InstanceHolder();
 		}
 
-		protected IUIThreadQueue UIThreadQueue { get; }
+		protected IUIThreadQueue UIThread { get; }
 		protected InstanceHolder InstanceHolder { get; }
 		public bool IsDisposed { get; private set; }
 
@@ -39,8 +39,8 @@ namespace Stingray.UI.ViewModel
 			if (!EnableCommand || IsDisposed)
 				return false;
 			EnableCommand = false;
-			if (UIThreadQueue != null)
-				UIThreadQueue.Post(ResetEnableCommandIfAlive);
+			if (UIThread != null)
+				UIThread.Post(ResetEnableCommandIfAlive);
 			else
 				ResetEnableCommand();
 			return true;
@@ -55,17 +55,6 @@ namespace Stingray.UI.ViewModel
 		protected virtual void ResetEnableCommand()
 		{
 			EnableCommand = true;
-		}
-
-		/// <summary>Runs the action on the UI thread (after the delay, in ms).</summary>
-		protected void UIThread(Action action, int delayMillis = 0)
-		{
-			if (UIThreadQueue == null)
-				action();
-			else if (delayMillis > 0)
-				UIThreadQueue.PostDelayed(action, delayMillis);
-			else
-				UIThreadQueue.Call(action);
 		}
 
 		public virtual void OnCreate()
@@ -190,6 +179,7 @@ namespace Stingray.UI.Widget
 		public string Title { get; set; }
 		public IUIElement LeftNavigationItem { get; set; }
 		public IUIElement RightNavigationItem { get; set; }
+		public IUIElement CenterNavigationItem { get; set; }
 	}
 
 	/// <summary>The header of the main layer: a back button on the left, a title, an element on the right.</summary>
@@ -435,30 +425,44 @@ namespace Stingray.UI.Controller
 	{
 		IList<IController> Controllers { get; }
 		IController TopController { get; }
-		IUIElementContainer ViewContainer { get; set; }
 		HeaderElement Header { get; set; }
+		IUIElementContainer ViewContainer { get; set; }
 		event EventHandler<OnNavigationEventArgs> OnNavigate;
-		void Push(IController controller, bool animated = true);
-		bool PushUnique(IController controller, bool animated = true, bool popToExisting = false);
-		void PushLimitInstances(IController controller, int maxInstances, bool animated = true);
-		void Insert(IController controller, int index);
-		void SetRoot(IController controller, AnimationDirection direction = AnimationDirection.Slide);
-		void Pop(bool animated = true);
-		bool PopTo(Type controllerType, bool animated = true, bool inclusive = false);
-		bool PopToSafe(Type controllerType, bool animated = true);
-		bool PopToSafe(bool animated = true);
-		void PopToRoot(bool animated = true);
+		void Insert<T>(int insertIndexFromTopOfStack) where T : class, IController;
+		void Insert<T>(T controller, int insertIndexFromTopOfStack) where T : class, IController;
 		bool IsAlreadyInStack(Type controllerType);
-
-		/// <summary>Back key: the top page first, then a pop. False when there was nothing to go back to.</summary>
-		bool GoBack();
+		bool IsAlreadyInStack<T>() where T : class, IController;
+		bool NavigateBack();
+		void Pop(bool animated = true);
+		bool PopTo<T>(bool animated = true, bool removeDestinationFromStack = false) where T : class, IController;
+		bool PopTo(Type controllerType, bool animated = true, bool excludeDest = false);
+		void PopToRoot(bool animated = true);
+		bool PopToSafe<T>(bool animated = true, bool removeDestinationFromStack = false) where T : class, IController;
+		bool PopToSafe(Type controllerType, bool animated = true, bool excludeDest = false);
+		void Push<T>(bool animated = true) where T : class, IController;
+		void Push(IController controller, bool animated = true);
+		void PushLimitInstances<T>(int numberOfAllowedInstancesInStack, bool animated = true) where T : class, IController;
+		void PushLimitInstances(IController controller, int numberOfAllowedInstancesInStack, bool animated = true);
+		void PushUnique<T>(bool animated = true, bool replaceAnimated = false) where T : class, IController;
+		void PushUnique(IController controller, bool animated = true, bool replaceAnimated = false);
+		void SetRoot<T>(AnimationDirection direction = AnimationDirection.Slide) where T : class, IController;
+		void SetRoot(IController controller, AnimationDirection direction = AnimationDirection.Slide);
 	}
 
-	/// <summary>A stack of pages; the top page's view is the only child of the view container.</summary>
+	/// <summary>
+	/// A stack of pages; the top page's view is the only page view in the view container, and the header shows the top
+	/// page's header components. Pages given by type are made through the service locator.
+	/// </summary>
 	public class StingrayNavigationController : IStingrayNavigationController
 	{
 		private readonly List<IController> controllers = new List<IController>();
+		private readonly Func<Type, IController> create;
 		private DateTime topShownAt = DateTime.UtcNow;
+
+		public StingrayNavigationController(Func<Type, IController> create = null)
+		{
+			this.create = create ?? (type => (IController)Stingray.UI.Core.API.Service.ServiceLocator.Container.GetService(type));
+		}
 
 		public IList<IController> Controllers => controllers;
 		public IController TopController => controllers.LastOrDefault();
@@ -466,68 +470,85 @@ namespace Stingray.UI.Controller
 		public HeaderElement Header { get; set; }
 		public event EventHandler<OnNavigationEventArgs> OnNavigate;
 
+		private T Create<T>() where T : class, IController => (T)create(typeof(T));
+
+		public void Push<T>(bool animated = true) where T : class, IController => Push(Create<T>(), animated);
+
 		public void Push(IController controller, bool animated = true)
 		{
 			var from = TopController;
 			Prepare(controller);
+			Hide(from);
 			controllers.Add(controller);
-			Show(from, controller);
+			Show(controller, from);
 		}
 
-		/// <summary>Pushes the page unless one of its type is already stacked (then pops back to it when asked).</summary>
-		public bool PushUnique(IController controller, bool animated = true, bool popToExisting = false)
+		public void PushUnique<T>(bool animated = true, bool replaceAnimated = false) where T : class, IController => PushUnique(Create<T>(), animated, replaceAnimated);
+
+		/// <summary>Pushes the page after taking any page of the same type out of the stack.</summary>
+		public void PushUnique(IController controller, bool animated = true, bool replaceAnimated = false)
 		{
-			if (IsAlreadyInStack(controller.GetType()))
-			{
-				if (popToExisting)
-					PopTo(controller.GetType(), animated);
-				controller.Dispose();
-				return false;
-			}
+			RemoveFromStack(c => c.GetType() == controller.GetType() && c != controller, int.MaxValue);
 			Push(controller, animated);
-			return true;
 		}
 
-		/// <summary>Pushes the page after removing the oldest stacked pages of its type beyond the limit.</summary>
-		public void PushLimitInstances(IController controller, int maxInstances, bool animated = true)
+		public void PushLimitInstances<T>(int numberOfAllowedInstancesInStack, bool animated = true) where T : class, IController
+			=> PushLimitInstances(Create<T>(), numberOfAllowedInstancesInStack, animated);
+
+		/// <summary>Pushes the page after taking out the oldest stacked pages of its type beyond the limit.</summary>
+		public void PushLimitInstances(IController controller, int numberOfAllowedInstancesInStack, bool animated = true)
 		{
-			var same = controllers.Where(c => c.GetType() == controller.GetType()).ToList();
-			while (same.Count >= Math.Max(maxInstances, 1))
+			int same = controllers.Count(c => c.GetType() == controller.GetType());
+			int excess = same - Math.Max(numberOfAllowedInstancesInStack, 1) + 1;
+			if (excess > 0)
+				RemoveFromStack(c => c.GetType() == controller.GetType(), excess);
+			Push(controller, animated);
+		}
+
+		private void RemoveFromStack(Func<IController, bool> match, int count)
+		{
+			foreach (var old in controllers.Where(match).Take(count).ToList())
 			{
-				var old = same[0];
-				same.RemoveAt(0);
 				bool wasTop = old == TopController;
-				controllers.Remove(old);
 				if (wasTop)
 					Hide(old);
+				controllers.Remove(old);
 				old.Dispose();
+				if (wasTop && TopController != null)
+					Show(TopController, old);
 			}
-			Push(controller, animated);
 		}
 
-		public void Insert(IController controller, int index)
+		public void Insert<T>(int insertIndexFromTopOfStack) where T : class, IController => Insert(Create<T>(), insertIndexFromTopOfStack);
+
+		/// <summary>Puts the page under the top ones (0: on top).</summary>
+		public void Insert<T>(T controller, int insertIndexFromTopOfStack) where T : class, IController
 		{
-			Prepare(controller);
-			index = Math.Min(Math.Max(index, 0), controllers.Count);
-			if (index == controllers.Count)
+			int index = controllers.Count - Math.Max(insertIndexFromTopOfStack, 0);
+			if (index >= controllers.Count)
 			{
 				Push(controller, false);
 				return;
 			}
-			controllers.Insert(index, controller);
+			Prepare(controller);
+			controllers.Insert(Math.Max(index, 0), controller);
 		}
+
+		public void SetRoot<T>(AnimationDirection direction = AnimationDirection.Slide) where T : class, IController => SetRoot(Create<T>(), direction);
 
 		public void SetRoot(IController controller, AnimationDirection direction = AnimationDirection.Slide)
 		{
 			var from = TopController;
-			if (from != null)
-				Hide(from);
-			foreach (var old in controllers.ToList())
-				old.Dispose();
-			controllers.Clear();
 			Prepare(controller);
+			Hide(from);
+			foreach (var old in controllers.ToList())
+			{
+				if (old != controller)
+					old.Dispose();
+			}
+			controllers.Clear();
 			controllers.Add(controller);
-			Show(null, controller, from);
+			Show(controller, from);
 		}
 
 		public void Pop(bool animated = true)
@@ -535,19 +556,40 @@ namespace Stingray.UI.Controller
 			if (controllers.Count == 0)
 				return;
 			var top = TopController;
-			controllers.RemoveAt(controllers.Count - 1);
 			Hide(top);
+			controllers.RemoveAt(controllers.Count - 1);
 			top.Dispose();
 			if (TopController != null)
-				Show(null, TopController, top);
+				Show(TopController, top);
 		}
 
-		public bool PopTo(Type controllerType, bool animated = true, bool inclusive = false)
+		public bool NavigateBack()
+		{
+			if (controllers.Count < 2)
+				return false;
+			Pop();
+			return true;
+		}
+
+		/// <summary>The back key: the top page may handle it; otherwise the top page is popped.</summary>
+		public bool GoBack()
+		{
+			var top = TopController;
+			if (top == null)
+				return false;
+			return top.OnBackPressed() || NavigateBack();
+		}
+
+		public bool PopTo<T>(bool animated = true, bool removeDestinationFromStack = false) where T : class, IController
+			=> PopTo(typeof(T), animated, removeDestinationFromStack);
+
+		/// <summary>Pops down to the last page of the type (and that page too with excludeDest). False when there is none.</summary>
+		public bool PopTo(Type controllerType, bool animated = true, bool excludeDest = false)
 		{
 			int index = controllers.FindLastIndex(c => controllerType.IsInstanceOfType(c));
 			if (index < 0)
 				return false;
-			int keep = inclusive ? index : index + 1;
+			int keep = excludeDest ? index : index + 1;
 			if (keep >= controllers.Count)
 				return true;
 			var top = TopController;
@@ -558,19 +600,20 @@ namespace Stingray.UI.Controller
 				removed.Dispose();
 			}
 			if (TopController != null)
-				Show(null, TopController, top);
+				Show(TopController, top);
 			return true;
 		}
 
-		public bool PopToSafe(Type controllerType, bool animated = true) => PopTo(controllerType, animated);
+		public bool PopToSafe<T>(bool animated = true, bool removeDestinationFromStack = false) where T : class, IController
+			=> PopToSafe(typeof(T), animated, removeDestinationFromStack);
 
-		/// <summary>Pops one page if there is one under it.</summary>
-		public bool PopToSafe(bool animated = true)
+		/// <summary>As PopTo, but never empties the stack.</summary>
+		public bool PopToSafe(Type controllerType, bool animated = true, bool excludeDest = false)
 		{
-			if (controllers.Count < 2)
+			int index = controllers.FindLastIndex(c => controllerType.IsInstanceOfType(c));
+			if (index < 0 || (excludeDest && index == 0))
 				return false;
-			Pop(animated);
-			return true;
+			return PopTo(controllerType, animated, excludeDest);
 		}
 
 		public void PopToRoot(bool animated = true)
@@ -581,18 +624,7 @@ namespace Stingray.UI.Controller
 
 		public bool IsAlreadyInStack(Type controllerType) => controllers.Any(c => controllerType.IsInstanceOfType(c));
 
-		public bool GoBack()
-		{
-			var top = TopController;
-			if (top == null)
-				return false;
-			if (top.OnBackPressed())
-				return true;
-			if (controllers.Count < 2)
-				return false;
-			Pop();
-			return true;
-		}
+		public bool IsAlreadyInStack<T>() where T : class, IController => IsAlreadyInStack(typeof(T));
 
 		private void Prepare(IController controller)
 		{
@@ -611,11 +643,8 @@ namespace Stingray.UI.Controller
 				ViewContainer?.RemoveChild(controller.View);
 		}
 
-		private void Show(IController hidden, IController controller, IController navigatedFrom = null)
+		private void Show(IController controller, IController from)
 		{
-			if (hidden != null)
-				Hide(hidden);
-			var from = hidden ?? navigatedFrom;
 			if (ViewContainer != null && controller.View != null)
 				ViewContainer.AddChild(controller.View);
 			UpdateHeader(controller);
@@ -632,6 +661,7 @@ namespace Stingray.UI.Controller
 				return;
 			var components = (controller as IHasHeaderComponents)?.HeaderComponents;
 			Header.SetTitle(components?.Title ?? controller.Title);
+			HeaderElement.BackButton.SetClickAction(() => GoBack());
 			Header.SetLeftElement(components?.LeftNavigationItem ?? (controllers.Count > 1 ? HeaderElement.BackButton : null));
 			Header.SetRightElement(components?.RightNavigationItem);
 		}

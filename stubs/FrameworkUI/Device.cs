@@ -89,7 +89,7 @@ namespace Stingray.UI.Rotation
 	/// <summary>Keeps the screen configuration the host reports, and tells listeners when it turns.</summary>
 	public class RotationService : IRotationService
 	{
-		public RotationService(int screenWidth, int screenHeight)
+		public RotationService(int screenWidth = 1080, int screenHeight = 1920)
 		{
 			DeviceConfig = new DeviceConfig
 			{

@@ -162,8 +162,14 @@ namespace Stingray.UI.Dialog
 		}
 	}
 
+	/// <summary>Anything that builds a dialog.</summary>
+	public abstract class DialogBuilder
+	{
+		public abstract IDialog Build();
+	}
+
 	/// <summary>Collects a dialog's parts; Build makes the dialog.</summary>
-	public abstract class DialogBuilder<TBuilder> where TBuilder : DialogBuilder<TBuilder>
+	public abstract class DialogBuilder<TBuilder> : DialogBuilder where TBuilder : DialogBuilder<TBuilder>
 	{
 		protected string title;
 		protected string message;
@@ -215,7 +221,7 @@ namespace Stingray.UI.Dialog
 			return (TBuilder)this;
 		}
 
-		public virtual IDialog Build() => new Dialog(title, message, buttons, isDismissible, cancelAction, textField, content);
+		public override IDialog Build() => new Dialog(title, message, buttons, isDismissible, cancelAction, textField, content);
 	}
 
 	/// <summary>A dialog in the app's style.</summary>
@@ -274,8 +280,15 @@ namespace Stingray.UI.Dialog
 	}
 
 	/// <summary>A dialog in the platform's own style.</summary>
-	public class SystemDialogBuilder : DialogBuilder<SystemDialogBuilder>
+	public class SystemDialogBuilder : StyledDialogBuilder
 	{
+		public new SystemDialogBuilder SetTitle(string value) => (SystemDialogBuilder)base.SetTitle(value);
+
+		public new SystemDialogBuilder SetMessage(string value) => (SystemDialogBuilder)base.SetMessage(value);
+
+		public new SystemDialogBuilder AddButton(DialogButton button) => (SystemDialogBuilder)base.AddButton(button);
+
+		public new SystemDialogBuilder SetIsDismissible(bool isDismissible) => (SystemDialogBuilder)base.SetIsDismissible(isDismissible);
 	}
 
 	/// <summary>A dialog whose body is the caller's element.</summary>

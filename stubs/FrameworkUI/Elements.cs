@@ -173,6 +173,9 @@ namespace Stingray.UI.Widget
 		/// <summary>Constant used as a size meaning "as the constraints say".</summary>
 		public const int MATCH_CONSTRAINT = 0;
 
+		/// <summary>Constant used as a size meaning "as wide/high as the container".</summary>
+		public const int CONSTRAINT_FILL_PARENT = -1;
+
 		private Action clickAction;
 		private float x;
 		private float y;
@@ -293,6 +296,9 @@ namespace Stingray.UI.Widget
 
 		public IAnchor ToAnchor() => new ElementAnchor(this);
 
+		/// <summary>An anchor on a part of this element (the rectangle is in the element's coordinates).</summary>
+		public IAnchor ToAnchorSubset(Rectangle subset) => new ElementAnchor(this) { Subset = subset };
+
 		/// <summary>Converts a point of this element to the coordinates of another element (positions are the X/Y the code set).</summary>
 		public Point ConvertPointToView(Point point, IUIElement view)
 		{
@@ -343,6 +349,7 @@ namespace Stingray.UI.Widget
 	public class ElementAnchor : IAnchor
 	{
 		public IUIElement Element { get; }
+		public Rectangle Subset { get; set; }
 
 		public ElementAnchor(IUIElement element)
 		{
@@ -439,7 +446,7 @@ namespace Stingray.UI.Widget
 		void CopyTextStyleTo(AttributedText attributedText);
 	}
 
-	public class TextElement : UIElement, ITextElement
+	public class TextElement : UIElement, ITextElement, ITextFormat
 	{
 		public static new TextElementStyle Style { get; } = new TextElementStyle();
 
@@ -483,6 +490,7 @@ namespace Stingray.UI.Widget
 		public virtual int Lines { get; set; }
 		public virtual bool AdjustFontSizeToWidth { get; set; }
 		public virtual float MinimumScalingFactor { get; set; }
+		public int LineBreakPosition { get; set; } = -1;
 
 		/// <summary>Text whose given parts get the attributes; the rest keeps this element's style.</summary>
 		public AttributedText MakeAttributedText(string fullText, string[] parts, ITextAttributes attributes)
@@ -569,20 +577,51 @@ namespace Stingray.UI.Widget
 		public void ApplyStyle(UIElementStyle style) => style?.ApplyTo(this);
 	}
 
-	/// <summary>A picture, from the app's resources or from a URL.</summary>
+	/// <summary>A picture, from the app's resources or from a URL, with the effects asked for (each call changes it).</summary>
 	public class Image
 	{
 		public string Resource { get; private set; }
 		public string Url { get; private set; }
 
+		/// <summary>Blur radius asked for (0: none).</summary>
+		public int BlurRadius { get; private set; }
+
+		/// <summary>Fade-in time asked for when the picture appears (ms).</summary>
+		public int FadeInDuration { get; private set; }
+
+		/// <summary>Whether the previous picture stays until this one is loaded.</summary>
+		public bool KeepsPrevious { get; private set; }
+
+		public float SaturationFactor { get; private set; } = 1f;
+
 		public static Image FromResource(string name) => new Image { Resource = name };
 
 		public static Image FromUrl(string url) => new Image { Url = url };
 
-		/// <summary>Blur radius asked for (0: none).</summary>
-		public int BlurRadius { get; private set; }
+		public Image Blur(int radius)
+		{
+			BlurRadius = radius;
+			return this;
+		}
 
-		public Image Blur(int radius) => new Image { Resource = Resource, Url = Url, BlurRadius = radius };
+		public Image FadeIn(int durationMillis)
+		{
+			FadeInDuration = durationMillis;
+			return this;
+		}
+
+		public Image KeepPrevious(bool keep)
+		{
+			KeepsPrevious = keep;
+			return this;
+		}
+
+		/// <summary>Saturation: the first factor is the one used here (the second is a platform variant).</summary>
+		public Image Saturation(float factor, float platformFactor)
+		{
+			SaturationFactor = factor;
+			return this;
+		}
 
 		/// <summary>Calls back once the picture is loaded; nothing is fetched here, so it reports success at once.</summary>
 		public void OnLoadFinished(Action<bool> callback) => callback?.Invoke(true);
@@ -762,7 +801,7 @@ namespace Stingray.UI.Widget
 	public interface IToggleElement : IUIElement
 	{
 		bool Checked { get; set; }
-		event Action<bool> OnChange;
+		Action<bool> OnChange { get; set; }
 		void Toggle();
 	}
 
@@ -783,7 +822,8 @@ namespace Stingray.UI.Widget
 		public Color TrackBorderColor { get; set; }
 		public Color TrackOffBorderColor { get; set; }
 
-		public event Action<bool> OnChange;
+		/// <summary>Called with the new state after a flip.</summary>
+		public Action<bool> OnChange { get; set; }
 
 		public void Toggle()
 		{

@@ -10,7 +10,7 @@ namespace Stingray.UI.Property.Interface
 		// size of the content
 		WrapContent = 1, WRAP_CONTENT = 1, Wrap = 1, WRAP = 1, FitContent = 1, Content = 1, Auto = 1, AUTO = 1,
 		UsesIntrinsicSize = 1, Intrinsic = 1, MatchChildren = 1, SPECIFIED_BY_CHILDREN = 1, WrapParent = 1,
-		COMPACT = 1, NoSizeConstraint = 1, Stack = 1, Balanced = 1, CENTER = 1,
+		COMPACT = 1, NoSizeConstraint = 1, Stack = 1, Balanced = 1, CENTER = 1, MatchContent = 1,
 		// size given by Width / Height
 		Exact = 2, Absolute = 2, Fixed = 2, Constant = 2, Raw = 2, UsesKnownSize = 2, SPECIFIED_BY_INITIAL_VALUE = 2, Manual = 2,
 		// size given by the constraints

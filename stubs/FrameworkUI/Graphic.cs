@@ -163,4 +163,9 @@ namespace Stingray.UI.Graphic
 
 		public bool IsPointInside(Point point) => point != null && point.X >= Left && point.X <= Right && point.Y >= Top && point.Y <= Bottom;
 	}
+
+	public static class AreaExtensions
+	{
+		public static bool IsPointInside(this Rectangle rectangle, Point point) => rectangle != null && rectangle.IsPointInside(point);
+	}
 }

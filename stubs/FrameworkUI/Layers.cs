@@ -81,7 +81,7 @@ namespace Stingray.UI.Widget
 			layers.Insert(0, new KeyValuePair<string, IUIForegroundWindow>(MainLayerName, mainWindow));
 		}
 
-		/// <summary>Adds a layer on top; it starts hidden until shown or given children.</summary>
+		/// <summary>Adds a layer on top of the others.</summary>
 		public void AddLayer(string name, IUIForegroundWindow window)
 		{
 			layers.RemoveAll(l => l.Key == name);

@@ -27,7 +27,12 @@ namespace Stingray.UI.Widget
 		SLOW = 1,
 	}
 
-	public interface ICellModel : IDisposable
+	/// <summary>An item a list model holds.</summary>
+	public interface IListItemData
+	{
+	}
+
+	public interface ICellModel : IListItemData, IDisposable
 	{
 		string Id { get; }
 		int ItemType { get; }
@@ -147,6 +152,9 @@ namespace Stingray.UI.Widget
 		protected Binding Binding { get; private set; }
 		public object Item { get; private set; }
 
+		/// <summary>The item the cell shows.</summary>
+		protected object CellModel => Item;
+
 		public void Bind(object item)
 		{
 			if (!created)
@@ -192,9 +200,18 @@ namespace Stingray.UI.Widget
 		}
 	}
 
+	/// <summary>A cell that shows when it is the selected one.</summary>
+	public interface IHighlightableCell
+	{
+		void OnCellSelection();
+		void OnCellDeselection();
+	}
+
 	public interface IListAdapter
 	{
 		ITextElement EmptyElement { get; set; }
+		bool HighlightSelection { get; set; }
+		int InitialHighlightPosition { get; set; }
 		ICellController CreateCell(ICellModel item);
 		float GetCellHeight(ICellModel item);
 	}
@@ -231,6 +248,12 @@ namespace Stingray.UI.Widget
 
 		/// <summary>Replaces the rows by one cell per item.</summary>
 		void SetItems(IEnumerable<ICellModel> items);
+
+		/// <summary>Called when the list is scrolled to its last row.</summary>
+		Action OnScrolledToEnd { get; set; }
+
+		/// <summary>Scrolls to the last row, as a user would to see more.</summary>
+		void ScrollToEnd();
 	}
 
 	/// <summary>A vertical list of cells.</summary>
@@ -245,6 +268,9 @@ namespace Stingray.UI.Widget
 		public int SeparatorInsetRight { get; private set; }
 		public IListAdapter Adapter { get; private set; }
 		public IReadOnlyList<ICellController> Cells => cells;
+		public Action OnScrolledToEnd { get; set; }
+
+		public void ScrollToEnd() => OnScrolledToEnd?.Invoke();
 
 		public void SetSeparatorInset(int left, int right = 0)
 		{
@@ -255,6 +281,20 @@ namespace Stingray.UI.Widget
 		public void SetAdapter(IListAdapter adapter)
 		{
 			Adapter = adapter;
+		}
+
+		/// <summary>The highlighted row (-1: none); only when the adapter highlights the selection.</summary>
+		public int SelectedPosition { get; private set; } = -1;
+
+		private void Select(int position)
+		{
+			if (Adapter == null || !Adapter.HighlightSelection || position == SelectedPosition)
+				return;
+			if (SelectedPosition >= 0 && SelectedPosition < cells.Count)
+				(cells[SelectedPosition] as IHighlightableCell)?.OnCellDeselection();
+			SelectedPosition = position;
+			if (position >= 0 && position < cells.Count)
+				(cells[position] as IHighlightableCell)?.OnCellSelection();
 		}
 
 		public void SetItems(IEnumerable<ICellModel> items)
@@ -279,11 +319,19 @@ namespace Stingray.UI.Widget
 					if (height > 0)
 						view.Height = (int)height;
 				}
+				int position = cells.Count;
 				if (item is CellModel cellModel && cellModel.PrimaryAction != null && !view.IsClickable)
-					view.SetClickAction(() => cellModel.PrimaryAction(cellModel));
+					view.SetClickAction(() =>
+					{
+						Select(position);
+						cellModel.PrimaryAction(cellModel);
+					});
 				cells.Add(cell);
 				AddChild(view);
 			}
+			int previous = SelectedPosition;
+			SelectedPosition = -1;
+			Select(previous >= 0 ? previous : Adapter?.InitialHighlightPosition ?? -1);
 			if (Adapter?.EmptyElement != null)
 				Adapter.EmptyElement.Visibility = list.Count == 0 ? Visibility.Visible : Visibility.Gone;
 		}
@@ -294,15 +342,30 @@ namespace Stingray.UI.Widget
 		bool EnablePaging { get; set; }
 	}
 
-	/// <summary>Keeps a list element showing the model's ItemList.</summary>
+	/// <summary>
+	/// Keeps a list element showing the model's ItemList. With paging on, scrolling to the end asks the model for its next
+	/// page (its GetNextPage action, when HasNextPage).
+	/// </summary>
 	public class ListBehavior : IListBehavior, IDisposable
 	{
 		private readonly IListElement list;
+		private Binding binding;
 
 		public ListBehavior(IListElement list, IListAdapter adapter)
 		{
 			this.list = list;
 			list.SetAdapter(adapter);
+			list.OnScrolledToEnd = OnScrolledToEnd;
+		}
+
+		private void OnScrolledToEnd()
+		{
+			object model = binding?.BindingSource;
+			if (!EnablePaging || model == null)
+				return;
+			var type = model.GetType();
+			if (type.GetProperty("HasNextPage")?.GetValue(model) is true)
+				(type.GetProperty("GetNextPage")?.GetValue(model) as Action)?.Invoke();
 		}
 
 		public bool EnablePaging { get; set; }
@@ -312,6 +375,7 @@ namespace Stingray.UI.Widget
 
 		public void DoBinding(Binding bindingView)
 		{
+			binding = bindingView;
 			bindingView.Bind<IEnumerable>("ItemList", (old, items) => Update(items));
 		}
 
@@ -343,6 +407,7 @@ namespace Stingray.UI.Widget
 
 		public void Dispose()
 		{
+			list.OnScrolledToEnd = null;
 			list.SetItems(null);
 		}
 	}

@@ -20,6 +20,13 @@ namespace Stingray.UI.Widget.Style.Interface
 		void SetTextColorForState(Color color, ControlElementState state);
 	}
 
+	/// <summary>Text layout details of a text element.</summary>
+	public interface ITextFormat
+	{
+		/// <summary>Where a line break is placed in the text (-1: none).</summary>
+		int LineBreakPosition { get; set; }
+	}
+
 	public interface IListStyle
 	{
 		Color SeparatorColor { get; set; }

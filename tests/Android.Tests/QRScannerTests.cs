@@ -33,7 +33,7 @@ namespace Android.Tests
             Assert.Null(await scan);
         }
 
-        private static void ShowCode(BarcodeFormat format, string text)
+        internal static void ShowCode(BarcodeFormat format, string text)
         {
             var matrix = new MultiFormatWriter().encode(text, format, 300, 300);
             var pixels = new byte[matrix.Width * matrix.Height];

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
+using Communication.AppServer;
 using Communication.ErrorLogger;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
@@ -14,6 +15,7 @@ using Communication.Galaxie.TrackRequest;
 using Communication.Segment;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.Hosting;
+using MobileAPI.Model;
 using Stingray.UI.Core.API.Service;
 using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Core.API.Utils.Time;
@@ -32,6 +34,7 @@ namespace Communication.Tests
     {
         public const string ApiHost = "vip-api.musicservice.example";
         public const string LoggerHost = "logger-stage.example";
+        public const string BatchLogHost = "music-mobile-api-prod.musicservice.example";
 
         private readonly WebApplication server;
         private readonly CancellationTokenSource loop = new CancellationTokenSource();
@@ -44,7 +47,7 @@ namespace Communication.Tests
             server.Start();
             Store = store;
             Environment.SetEnvironmentVariable(HttpClientFactory.HostMapVariable,
-                ApiHost + "=http://127.0.0.1:" + port + ";" + LoggerHost + "=http://127.0.0.1:" + port);
+                string.Join(";", new[] { ApiHost, LoggerHost, BatchLogHost }.Select(host => host + "=http://127.0.0.1:" + port)));
 
             var time = new SystemTimeProvider();
             UiThread = new UIThreadQueue(time);
@@ -64,6 +67,7 @@ namespace Communication.Tests
                 communicator, Errors, new SegmentUserMonitor(SegmentLogger));
             Queries = new QueryMaker(Sessions, Sessions, Config);
             Tracks = new TrackRequestFactory(Sessions, time);
+            AppServer = new AppServerFactory(Config, new TestHeaders(), Sessions, PhoenixLogger, new ConnectivityService());
         }
 
         public global::Server.Store Store { get; }
@@ -76,6 +80,7 @@ namespace Communication.Tests
         public SessionManager Sessions { get; }
         public QueryMaker Queries { get; }
         public TrackRequestFactory Tracks { get; }
+        public AppServerFactory AppServer { get; }
 
         public static async Task<T> Wait<T>(Promise<T, Error> promise)
         {
@@ -135,6 +140,11 @@ namespace Communication.Tests
         public string Product => "music";
         public string SimCarrier => "";
         public IEnumerable<string> SupportedFeatures => new[] { "VIBE" };
+    }
+
+    internal sealed class TestHeaders : IAppServerHeaders
+    {
+        public HeaderInfo HeaderInfo => new HeaderInfo(appBuild: "1", appClientApp: "tests", devicePlatform: "ANDROID");
     }
 
     internal sealed class RecordingErrorNotifier : IErrorNotifier

@@ -1,12 +1,14 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Communication.AppServer.ServerLogs;
 using Communication.ErrorLogger.ErrorLogs;
 using Communication.Exceptions;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Communication.Galaxie.Request.Parameters;
 using Communication.Segment.SegmentLogs;
+using MobileAPI.Api;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -130,6 +132,24 @@ namespace Communication.Tests
             Assert.Contains("language_code", log);
             Assert.DoesNotContain("secret", log);
             Assert.DoesNotContain("demo@example.com", log);
+        }
+    
+
+        [Fact]
+        public async Task TheBatchLogPostsQueuedEventsToItsServer()
+        {
+            await Backend.Wait(backend.Sessions.LogOnUserDevice());
+            var api = backend.AppServer.GetApi<IBatchLogDataLakeApiWithQueue, BatchLogDataLakeApi>();
+
+            api.QueueLog(new LogAppOpened(true, false, "music://channel/101"));
+            await ((BatchLogDataLakeApi)api).CallQueuer.SendPendingAsync();
+
+            lock (backend.Store.Sync)
+            {
+                var batch = Assert.Single(backend.Store.BatchLogs);
+                Assert.Contains("app_opened", batch);
+                Assert.Contains("music://channel/101", batch);
+            }
         }
     }
 }

@@ -8,7 +8,9 @@ using System.Threading.Tasks;
 using Galaxie.Core.Ads;
 using Galaxie.Core.Ads.Vast;
 using Galaxie.Core.Ads.Vast.Tracker;
+using Galaxie.Core.Cast;
 using Galaxie.Core.Resources;
+using Stingray.Chromecast.Context;
 using Stingray.UI.Network;
 using Xunit;
 
@@ -16,7 +18,7 @@ namespace Core.Tests
 {
 	/// <summary>
 	/// Audio ads: the VAST parser reading ad documents (inline ads, wrapper chains, documents
-	/// without an ad); and the app's string table.
+	/// without an ad); choosing a cast device; and the app's string table.
 	/// </summary>
 	public class MediaTests
 	{
@@ -125,10 +127,106 @@ namespace Core.Tests
 				string.Format(Strings.SubscribeTitleTextWithIntroductoryPriceFreeAndCycles, 3, "$4.99"));
 		}
 
+		[Fact]
+		public void CastDeviceAskedForDuringASessionIsConnectedWhenThatSessionEnds()
+		{
+			var router = new FakeCastRouter(Device("tv"), Device("kitchen"));
+			using var manager = new CastDeviceManager(router);
+
+			manager.Connect("tv");
+			router.SessionStarted();
+			manager.Connect("kitchen");
+
+			Assert.Equal(new[] { "tv" }, router.Connected);
+			Assert.Equal(CastState.Connected, manager.CastState);
+
+			router.SessionEnded();
+
+			Assert.Equal(new[] { "tv", "kitchen" }, router.Connected);
+			Assert.Equal(CastState.Connecting, manager.CastState);
+			Assert.Equal("kitchen", manager.SelectedDevice.Id);
+		}
+
+		[Fact]
+		public void FailedCastSessionClearsTheSelection()
+		{
+			var router = new FakeCastRouter(Device("tv"));
+			using var manager = new CastDeviceManager(router);
+
+			manager.Connect("tv");
+			router.SessionFailed();
+
+			Assert.Null(manager.SelectedDevice);
+			Assert.Equal(CastState.NotConnected, manager.CastState);
+		}
+
+		[Fact]
+		public void CastDeviceUpdateKeepsItsPlaceAndRemovalDropsIt()
+		{
+			var router = new FakeCastRouter(Device("tv"), Device("kitchen"));
+			using var manager = new CastDeviceManager(router);
+
+			router.Update(new CastDeviceItem { Id = "tv", Name = "Living room" });
+			router.Add(Device("car"));
+			router.Remove(Device("kitchen"));
+
+			Assert.Equal(new[] { "tv", "car" }, manager.Devices.Select(d => d.Id));
+			Assert.Equal("Living room", manager.Devices[0].Name);
+			Assert.Equal(1, manager.GetDeviceIndex("car"));
+			Assert.Equal(-1, manager.GetDeviceIndex("kitchen"));
+		}
+
 		private static async Task<VastAd> Parse(string url, params (string Url, string Body)[] documents)
 		{
 			using var parser = new VastParser(new SameMacro(), new FakeHttp(documents));
 			return await parser.TryParse(url, CancellationToken.None);
+		}
+
+		private static CastDeviceItem Device(string id) => new CastDeviceItem { Id = id, Name = id };
+
+		/// <summary>
+		/// Cast routes known from the start; the test raises the route and session events.
+		/// </summary>
+		private sealed class FakeCastRouter : IChromecastManager
+		{
+			private readonly CastDeviceItem[] devices;
+
+			public FakeCastRouter(params CastDeviceItem[] devices)
+			{
+				this.devices = devices;
+			}
+
+			public event Action<CastDeviceItem> OnDeviceAdded;
+			public event Action<CastDeviceItem> OnDeviceRemoved;
+			public event Action<CastDeviceItem> OnDeviceUpdated;
+			public event Action OnSessionEnded;
+			public event Action OnSessionStarted;
+			public event Action OnSessionStartedFailed;
+
+			public List<string> Connected { get; } = new List<string>();
+
+			public void Add(CastDeviceItem device) => OnDeviceAdded?.Invoke(device);
+			public void Remove(CastDeviceItem device) => OnDeviceRemoved?.Invoke(device);
+			public void Update(CastDeviceItem device) => OnDeviceUpdated?.Invoke(device);
+			public void SessionEnded() => OnSessionEnded?.Invoke();
+			public void SessionStarted() => OnSessionStarted?.Invoke();
+			public void SessionFailed() => OnSessionStartedFailed?.Invoke();
+
+			public void Connect(string routeId) => Connected.Add(routeId);
+
+			public void Disconnect()
+			{
+			}
+
+			public IList<CastDeviceItem> GetChromecastDevices() => devices.ToList();
+
+			public void StartDiscovery()
+			{
+			}
+
+			public void StopDiscovery()
+			{
+			}
 		}
 
 		private sealed class SameMacro : IAdsMacroService

@@ -7,6 +7,13 @@ namespace Communication.Galaxie
     {
         Normal,
         High,
-        Ultra
+        Ultra,
+        AacHigh = 3,
+        AacMax = 4,
+        AacRegular = 5,
+        Automatic = 6,
+        M3u8Aac64Kbps = 7,
+        Maxiumum = 8,
+        Regular = 9
     }
 } 

@@ -9,6 +9,13 @@ namespace Communication.Galaxie
         Normal = AllChannels,
         Standard,
         Premium,
-        Specialized
+        Specialized,
+        All = 4,
+        Channel = 5,
+        Lineup = 6,
+        Music = 7,
+        Regular = 8,
+        Vibe = 9,
+        VibeTagFilter = 10
     }
 }

@@ -9,6 +9,17 @@ namespace Communication.Galaxie
         Vibe,
         Radio,
         Mix,
-        Meta
+        Meta,
+        Basic = 5,
+        FlagShip = 6,
+        HLS = 7,
+        Premium = 8,
+        Program = 9,
+        Provider = 10,
+        PublicityBanner = 11,
+        Specialized = 12,
+        TUNER = 13,
+        UserMix = 14,
+        Video = 15
     }
 }

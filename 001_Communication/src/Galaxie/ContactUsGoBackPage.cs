@@ -7,6 +7,11 @@ namespace Communication.Galaxie
     {
         SpecialOffersAgreement,
         MainPage,
-        GoBack
+        GoBack,
+        AppRatingFeedback = 3,
+        FeedbackMenu = 4,
+        Menu = 5,
+        Private = 6,
+        Signup = 7
     }
 }

@@ -6,6 +6,7 @@ namespace Communication.Galaxie
     public enum CustomDimension
     {
         Standard,
-        DoubleWidth
+        DoubleWidth,
+        ImageFullScreen = 2
     }
 }

@@ -12,6 +12,16 @@ namespace Communication.Galaxie
         ChannelFilterTag,
         Video,
         Related,
-        Recommendation
+        Recommendation,
+        CHANNEL = Channel,
+        CHANNELS = 8,
+        Channel5Cell = 9,
+        Class1Cell = 10,
+        DataTypeArtist = 11,
+        DataTypeChannel = 12,
+        DataTypeVibeTag = 13,
+        RecommendationList = 14,
+        Song = 15,
+        Track2Cell = 16
     }
 }

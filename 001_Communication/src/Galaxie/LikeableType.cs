@@ -9,6 +9,7 @@ namespace Communication.Galaxie
         Channel = 1,
         Track = 2,
         Concert = 3,
-        Karaoke = 4
+        Karaoke = 4,
+        Song = 5
     };
 }

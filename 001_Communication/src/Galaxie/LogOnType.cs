@@ -11,5 +11,11 @@ namespace Communication.Galaxie
         GuestMode = 3,
         Apple = 4,
         Unknown = 5,
+        DuospaceSso = 6,
+        Google = 7,
+        Invalid = 8,
+        LogOnWithCredentials = 9,
+        Operator = 10,
+        PASSWORDLESS = 11
     }
 }

@@ -9,6 +9,8 @@ namespace Communication.Galaxie
         SpecialOffers,
         Sd3RdPartyNewAndOffers,
         TkcNewsletter,
-        TkcSpecialOffers
+        TkcSpecialOffers,
+        CommercialEmail = 5,
+        CsEmail = 6
     }
 }

@@ -22,6 +22,11 @@ namespace Communication.Galaxie
         /// comment.
         /// </summary>
         SkipNotPlayed,  // track was skipped (NotPlayed because skipped within first 3 seconds, does not decrement hourly or daily limits)
-        SmartTune,      // Used for channel definitions set to use SMARTTUNE_STARTS. This will pull tracks based on channel id and supplied songId
+        SmartTune,      // Used for channel definitions set to use SMARTTUNE_STARTS. This will pull tracks based on channel id and supplied songId,
+        None = 8,
+        PlayError = 9,
+        RateSkip = 10,
+        RateSkipArtist = 11,
+        RateSkipSong = 12
     };
 }

@@ -34,5 +34,11 @@ namespace Communication.Galaxie
         WebBusiness = 25,
         Osecloud = 26,
         KaraokeApi = 27,
+        IOS = 28,
+        Ios = IOS,
+        ThirdPlatform = 30,
+        TvBox = 31,
+        WindowsPhone = 32,
+        WindowsTablet = 33
     }
 }

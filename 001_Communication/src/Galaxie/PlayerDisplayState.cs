@@ -7,6 +7,25 @@ namespace Communication.Galaxie
     {
         Invisible = 0,
         Minimized,
-        Maximized
+        Maximized,
+        BottomBarView = 3,
+        Calibration = 4,
+        Collapsed = 5,
+        Destroyed = 6,
+        DisplayedWithAudioPlayer = 7,
+        Expanded = 8,
+        FullScreen = 9,
+        FullScreenAudioPlayer = 10,
+        Hidden = 11,
+        MAXIMIZED = Maximized,
+        NoPlayer = 12,
+        None = 13,
+        NormalMedia = 14,
+        Nothing = 15,
+        OpenDefault = 16,
+        OpenFullScreen = 17,
+        PICTURE_IN_APP = 18,
+        PlayerView = 19,
+        Unknown = 20
     }
 }

@@ -7,6 +7,9 @@ namespace Communication.Galaxie
     {
         Played = 0,
         Stopped,
-        Completed
+        Completed,
+        Play = 3,
+        PlayOrStop = 4,
+        Stop = 5
     }
 }

@@ -10,6 +10,11 @@ namespace Communication.Galaxie
         ArtistWithStation,
         ArtistWithKaraoke,
         VibeChannel,
-        StandardChannel
+        StandardChannel,
+        Name = 6,
+        PREFIX = 7,
+        SearchDataMatcherTypeArtistName = 8,
+        SearchDataMatcherTypeStandardChannelName = 9,
+        SearchDataMatcherTypeVibeChannelName = 10
     }
 }

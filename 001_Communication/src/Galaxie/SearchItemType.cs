@@ -11,6 +11,11 @@ namespace Communication.Galaxie
         Concert,
         Channel,
         ChannelFilterTag,
-        MetaChannel
+        MetaChannel,
+        CATEGORIES = 7,
+        SearchItemTypeArtist = 8,
+        SearchItemTypeChannel = 9,
+        SearchItemTypePremiumChannel = 10,
+        SearchItemTypeVibeTag = 11
     }
 }

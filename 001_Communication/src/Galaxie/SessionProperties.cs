@@ -26,6 +26,13 @@ namespace Communication.Galaxie
         RedeemPromotionCodeSuggested = 0x800,
         SelectFileFormatRequired = 0x1000,
         HasFreeBandwidthPlan = 0x2000,
-        HasValidStingrayEmail = 0x4000
+        HasValidStingrayEmail = 0x4000,
+        NO_STARTS = 0x8000,
+        NeedsAuthentication = 0x10000,
+        NeedsEulaAgreement = 0x20000,
+        NeedsSpecialOffersAgreement = 0x40000,
+        PROPERTY_SUPPORT_USER = 0x80000,
+        PermanentId = 0x100000,
+        Provider = 0x200000
     }
 }

@@ -9,6 +9,10 @@ namespace Communication.Galaxie
         Guest,
         Basic,
         Premium,
-        PremiumTrial
+        PremiumTrial,
+        Enterprise = 5,
+        Free = 6,
+        NONE = None,
+        Paid = 8
     }
 }

@@ -6,6 +6,8 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
 using Galaxie.Core.Resources;
 using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
+using Album = Galaxie.Core.Data.Model.Album;
+using Track = Galaxie.Core.Data.Model.Track;
 
 namespace Galaxie.Core.Ads
 {

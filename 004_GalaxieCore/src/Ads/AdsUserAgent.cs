@@ -36,8 +36,8 @@ namespace Galaxie.Core.Ads
         {
             var userAgent = appParams.AppBrand switch
             {
-                AppBrand.MUSIC => "brand_music_mobile",
-                AppBrand.BUSINESS => "brand_business_mobile",
+                AppBrand.Music => "brand_music_mobile",
+                AppBrand.Business => "brand_business_mobile",
                 _ => "unknown"
             };
 

@@ -13,6 +13,7 @@ using Galaxie.Core.Setup;
 using Stingray.UI.Logging;
 using Stingray.UI.Utils;
 using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Ads
 {

@@ -106,7 +106,7 @@ namespace Galaxie.Core.Auto
         {
             // Only accounts with the exclusivity flag get the Exclusivities entry in the channels
             // section.
-            bool hasExclusivities = this.account.SessionProperties.HasFlag(SessionProperties.galaxie_exclusivity);
+            bool hasExclusivities = this.account.SessionProperties.HasFlag(SessionProperties.HasExclusivityAvailable);
             this.carModel = new CarModel(hasExclusivities);
         }
 

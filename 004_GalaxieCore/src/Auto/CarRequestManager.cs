@@ -9,6 +9,10 @@ using Galaxie.Core.Service;
 using Galaxie.Core.ServerLogs;
 using Stingray.UI.Logging;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using ChannelFilterCategoryCollection = Galaxie.Core.Data.Model.ChannelFilterCategoryCollection;
+using ChannelFilterTag = Galaxie.Core.Data.Model.ChannelFilterTag;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Auto
 {
@@ -40,7 +44,7 @@ namespace Galaxie.Core.Auto
             var promise = new Promise<IList<CarItem>, Error>();
 
             // A null argument asks for the categories without a filter.
-            var filers = this.channelFilterQuery.GetChannelFilterCategoryTags(null);
+            var filers = this.channelFilterQuery.GetChannelFilterCategoryTags(null, ChannelFilterType.Regular);
             filers.OnThen += (collection) =>
             {
                 // The cache is replaced on each successful load, so later lookups use the newest
@@ -123,7 +127,7 @@ namespace Galaxie.Core.Auto
                     // are requested.
                     channelFilterManager.SetTags(tags);
                     
-                    var filters = this.channelFilterQuery.GetFilteredChannels(strings);
+                    var filters = this.channelFilterQuery.GetFilteredChannels(strings, ChannelFilterType.Regular);
                     filters.OnThen += collection =>
                     {
                         promise.Fulfill(CarDataConverter.ConvertFilteredChannelsItems(mediaID, collection));

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Android.Gms.Cast;
 using AndroidX.MediaRouter.Media;
 using Stingray.Chromecast.Context;
+using Stingray.UI.Android.API.Service;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Cast

@@ -24,6 +24,10 @@ using Stingray.UI.Dialog;
 using Stingray.UI.Logging;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using Track = Galaxie.Core.Data.Model.Track;
+using TrackLineup = Galaxie.Core.Data.Model.TrackLineup;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.Chromecast
 {

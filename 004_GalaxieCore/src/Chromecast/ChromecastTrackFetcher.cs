@@ -5,6 +5,8 @@ using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.TrackFetcher;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.Chromecast
 {

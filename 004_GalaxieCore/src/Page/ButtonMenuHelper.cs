@@ -120,7 +120,7 @@ namespace Galaxie.Core.Page
 		public void OnRotation(object sender, OnRotationEventArgs rotationEventArgs)
 		{
 
-			if (DeviceUtils.Platform == Device.Platform.Android)
+			if (DeviceUtils.Platform == Platform.Android)
 			{
 				// On Android, rotation event is raised before updating the width and height of button container  layout params
 				// so wait 1/4 second to get the correct screen width

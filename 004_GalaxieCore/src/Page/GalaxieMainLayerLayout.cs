@@ -14,7 +14,7 @@ namespace Galaxie.Core.Page
                 Images.ButtonBackArrowPressed
             )
             {
-                BackgroundColor = UI.Colors.DeepBlack,
+                BackgroundColor = Constant.UI.Colors.DeepBlack,
                 WidthMode = SizeMode.MatchParent
             };
             // BackButton is reached through the type, so this label applies wherever

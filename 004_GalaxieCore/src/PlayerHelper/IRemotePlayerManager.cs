@@ -7,6 +7,8 @@ using Galaxie.Core.Data.Model;
 using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Service;
 using System.Threading.Tasks;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.PlayerHelper
 {

@@ -233,11 +233,11 @@ namespace Galaxie.Core.PlayerHelper
 		{
 			switch (audioQuality)
 			{
-				case AudioQuality.AacHigh:
+				case AudioQuality.High:
 					return Strings.HighQualityLabel;
-				case AudioQuality.AacMax:
+				case AudioQuality.Ultra:
 					return Strings.MaximumQualityLabel;
-				case AudioQuality.AacRegular:
+				case AudioQuality.Normal:
 					return Strings.RegularQualityLabel;
 				default:
 					// Only the three AAC qualities have labels; any other value throws here.

@@ -17,6 +17,8 @@ using Galaxie.Core.Data.Model;
 using Device = Stingray.UI.Device;
 using Galaxie.Core.Features;
 using Galaxie.Core.Resources;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.PlayerHelper
 {

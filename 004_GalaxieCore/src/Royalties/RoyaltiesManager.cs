@@ -8,6 +8,7 @@ using Galaxie.Core.Service;
 using Stingray.UI.Utils;
 using Stingray.UI.Logging;
 using Stingray.UI.Core.API.Utils.Time;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.Royalties
 {

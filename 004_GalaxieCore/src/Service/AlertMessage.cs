@@ -68,7 +68,7 @@ public class AlertMessage : IAlertMessage, IDisposable
 
 
     public AlertMessage(
-        Galaxie.Core.Data.Model.IAccount account,
+        global::Galaxie.Core.Data.Model.IAccount account,
         ICommandManager commandManager,
         IProfileManager profileManager,
         IDialogPresenter dialogPresenter,

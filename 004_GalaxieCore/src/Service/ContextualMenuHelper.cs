@@ -3,7 +3,6 @@ using Galaxie.Core.Data.Model;
 using Stingray.UI.Menu;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 using System;
 using System.Collections.Generic;
 

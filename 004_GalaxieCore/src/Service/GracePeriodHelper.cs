@@ -5,6 +5,7 @@ using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Account;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Utils;
+using Provider = Galaxie.Core.Data.Model.Provider;
 
 
 namespace Galaxie.Core.Service

@@ -4,6 +4,8 @@ using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Utils;
+using ChannelFilterCategoryCollection = Galaxie.Core.Data.Model.ChannelFilterCategoryCollection;
+using FilteredChannelCollection = Galaxie.Core.Data.Model.FilteredChannelCollection;
 
 namespace Galaxie.Core.Service
 {

@@ -6,6 +6,7 @@ using Communication.Segment;
 using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Service
 {

@@ -1,6 +1,7 @@
 using System;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Service
 {

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using ChannelMix = Galaxie.Core.Data.Model.ChannelMix;
 
 namespace Galaxie.Core.Service
 {

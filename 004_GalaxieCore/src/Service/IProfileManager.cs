@@ -2,6 +2,7 @@ using System;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Utils;
+using ProfileCollection = Galaxie.Core.Data.Model.ProfileCollection;
 
 namespace Galaxie.Core.Service
 {

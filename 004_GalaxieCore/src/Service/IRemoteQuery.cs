@@ -5,6 +5,22 @@ using Communication.Galaxie.Model;
 using Communication.Galaxie.Request.Parameters;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Utils;
+using CarouselImageItem = Galaxie.Core.Data.Model.CarouselImageItem;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using ContactUsCategory = Galaxie.Core.Data.Model.ContactUsCategory;
+using Content = Galaxie.Core.Data.Model.Content;
+using Exclusivities = Galaxie.Core.Data.Model.Exclusivities;
+using Feature = Galaxie.Core.Data.Model.Feature;
+using Genre = Galaxie.Core.Data.Model.Genre;
+using PageCollection = Galaxie.Core.Data.Model.PageCollection;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
+using Provider = Galaxie.Core.Data.Model.Provider;
+using ProviderListCollection = Galaxie.Core.Data.Model.ProviderListCollection;
+using SearchResultCollection = Galaxie.Core.Data.Model.SearchResultCollection;
+using SectionItemList = Galaxie.Core.Data.Model.SectionItemList;
+using ServerInfo = Galaxie.Core.Data.Model.ServerInfo;
+using SkipLimitConfiguration = Galaxie.Core.Data.Model.SkipLimitConfiguration;
+using Track = Galaxie.Core.Data.Model.Track;
 
 namespace Galaxie.Core.Service
 {

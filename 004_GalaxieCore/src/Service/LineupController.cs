@@ -5,6 +5,9 @@ using Galaxie.Core.TrackFetcher;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using TrackLineup = Galaxie.Core.Data.Model.TrackLineup;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.Service
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Service {
     public class MetaChannelManager : IMetaChannelManager, IDisposable {

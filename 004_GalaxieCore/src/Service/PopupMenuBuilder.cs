@@ -15,6 +15,9 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Globalization;
 using System.Linq;
+using Artist = Galaxie.Core.Data.Model.Artist;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using UserProfile = Galaxie.Core.Data.Model.UserProfile;
 
 
 namespace Galaxie.Core.Service

@@ -15,6 +15,7 @@ using Communication.Galaxie.Model;
 
 using IAccount = Communication.Galaxie.IProfile;
 using ProfileCollection = Galaxie.Core.Data.Model.ProfileCollection;
+using UserProfile = Galaxie.Core.Data.Model.UserProfile;
 
 
 namespace Galaxie.Core.Service

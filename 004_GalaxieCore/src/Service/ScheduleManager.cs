@@ -30,13 +30,13 @@ namespace Galaxie.Core.Service
             // never miss a key.
             scheduleDictionary = new ConcurrentDictionary<DayOfWeek, List<TimeSpan>>
         {
-            {DayOfWeek.Monday, new List<TimeSpan>()},
-            {DayOfWeek.Tuesday, new List<TimeSpan>()},
-            {DayOfWeek.Wednesday, new List<TimeSpan>()},
-            {DayOfWeek.Thursday, new List<TimeSpan>()},
-            {DayOfWeek.Friday, new List<TimeSpan>()},
-            {DayOfWeek.Saturday, new List<TimeSpan>()},
-            {DayOfWeek.Sunday, new List<TimeSpan>()}
+            [DayOfWeek.Monday] = new List<TimeSpan>(),
+            [DayOfWeek.Tuesday] = new List<TimeSpan>(),
+            [DayOfWeek.Wednesday] = new List<TimeSpan>(),
+            [DayOfWeek.Thursday] = new List<TimeSpan>(),
+            [DayOfWeek.Friday] = new List<TimeSpan>(),
+            [DayOfWeek.Saturday] = new List<TimeSpan>(),
+            [DayOfWeek.Sunday] = new List<TimeSpan>(),
             };
 
             profileManager.Profiles.PropertyChanged += ProfilesOnPropertyChanged;

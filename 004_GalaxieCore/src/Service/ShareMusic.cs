@@ -10,6 +10,7 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Service
 {

@@ -24,6 +24,7 @@ using Stingray.UI.Rating;
 using Stingray.UI.Utils;
 using Stingray.UI.Core.API.Service;
 using Stingray.UI.Core.API.Utils;
+using UserProfile = Galaxie.Core.Data.Model.UserProfile;
 
 namespace Galaxie.Core.Setup
 {

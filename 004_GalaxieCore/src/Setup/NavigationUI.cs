@@ -17,7 +17,6 @@ using Stingray.UI.Menu;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Loader;
 using Strings = Galaxie.Core.Resources.Strings;
 
 

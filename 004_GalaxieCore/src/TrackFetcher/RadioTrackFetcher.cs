@@ -74,18 +74,18 @@ namespace Galaxie.Core.TrackFetcher
             var album = new Album(new Dictionary<DataOption, ImageData>
             {
                 {
-                    DataOption.AlbumArtLarge,
+                    DataOption.AlbumCoverLarge,
                     new ImageData
                     {
-                        Id = DataOption.AlbumArtLarge, 
+                        Id = DataOption.AlbumCoverLarge, 
                         Uri = url
                     }
                 },
                 {
-                    DataOption.AlbumArtSmall,
+                    DataOption.AlbumCoverSmall,
                     new ImageData
                     {
-                        Id = DataOption.AlbumArtSmall, 
+                        Id = DataOption.AlbumCoverSmall, 
                         Uri = url
                     }
                 }

@@ -6,7 +6,7 @@ using Google.Ads.Identifier;
 using Java.IO;
 using Java.Lang;
 using Stingray.UI.Android.API;
-using Stingray.UI.Core.API.Logging;
+using Stingray.UI.Logging;
 using Communication.Service;
 using Exception = Java.Lang.Exception;
 
@@ -41,6 +41,11 @@ namespace SylaTor.Ads
         public bool AdsTrackingEnabled => adInfo != null && !adInfo.IsLimitAdTrackingEnabled;
         public bool AppTrackingAuthorized => true;
         public TrackingStatus AppTrackingStatus => TrackingStatus.Authorized;
+        /// <summary>
+        /// Android has no per-vendor identifier, so there is none to send; the receipt and
+        /// Appsflyer parameters accept it null.
+        /// </summary>
+        public string VendorId => null;
 
         /// <summary>
         /// Resolves to false when the lookup failed, so callers can tell "no id" apart from "still

@@ -10,8 +10,8 @@ using Galaxie.Core.Service;
 using Java.Lang;
 using Stingray.UI.Android.API;
 using Stingray.UI.Android.API.Monitor;
-using Stingray.UI.Core.API.Logging;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Logging;
+using Stingray.UI.Threading;
 using Com.Google.Ads.Interactivemedia.V3.Api;
 
 namespace SylaTor.Ads

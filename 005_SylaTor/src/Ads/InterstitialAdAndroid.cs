@@ -4,8 +4,8 @@ using Android.Gms.Ads;
 using Android.Gms.Ads.DoubleClick;
 using Galaxie.Core.Ads;
 using Stingray.UI.Android.API;
-using Stingray.UI.Core.API.Property.Interface.Implementor;
-using Stingray.UI.Core.API.Service;
+using Stingray.UI.Property.Interface.Implementor;
+using Stingray.UI.Utils;
 
 namespace SylaTor.Ads
 {

@@ -1,8 +1,8 @@
 using System;
 using AndroidX.RecyclerView.Widget;
 using Galaxie.Core.Page.Behaviour;
-using Cyrodor.UI.Android.API.Utils;
-using Cyrodor.UI.Core.API.UIElement;
+using Stingray.UI.Android.API.Utils;
+using Stingray.UI.Widget;
 
 namespace SylaTor.Behaviour
 {

@@ -1,6 +1,6 @@
 using System;
 using Com.Facebook;
-using Stingray.UI.Core.API.Logging;
+using Stingray.UI.Logging;
 
 namespace SylaTor.Facebook
 {

@@ -3,9 +3,7 @@ using Android.App;
 using Android.Views;
 using Galaxie.Core.Legacy.UIElement;
 using Stingray.UI.Android.API.Service;
-using Stingray.UI.Core.API.UIElement;
-using Stingray.UI.Core.API.UIElement.Container;
-using Stingray.UI.Core.API.View;
+using Stingray.UI.Widget;
 
 namespace SylaTor.Legacy
 {
@@ -30,8 +28,8 @@ namespace SylaTor.Legacy
 		{
 			var container = new UIElementAbsoluteContainer
 			{
-				WidthMode = Stingray.UI.Core.API.Property.Interface.SizeMode.Fill,
-				HeightMode = Stingray.UI.Core.API.Property.Interface.SizeMode.Fill
+				WidthMode = Stingray.UI.Property.Interface.SizeMode.Fill,
+				HeightMode = Stingray.UI.Property.Interface.SizeMode.Fill
 			};
 
 			if (LayoutId != 0)
@@ -44,8 +42,8 @@ namespace SylaTor.Legacy
 				if (View.Parent is null)
 					container.AddChild(new UICustomElement(View)
 					{
-						WidthMode = Stingray.UI.Core.API.Property.Interface.SizeMode.Fill,
-						HeightMode = Stingray.UI.Core.API.Property.Interface.SizeMode.Fill
+						WidthMode = Stingray.UI.Property.Interface.SizeMode.Fill,
+						HeightMode = Stingray.UI.Property.Interface.SizeMode.Fill
 					});
 			}
 

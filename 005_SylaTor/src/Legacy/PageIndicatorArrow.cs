@@ -9,9 +9,8 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using Stingray.UI.Core.API.Header;
 using Stingray.UI.Core.API.List.Selector;
-using Stingray.UI.Core.API.UIElement;
+using Stingray.UI.Widget;
 using Stingray.UI.Android.API.Extension;
 using Android.Views.Animations;
 using Stingray.UI.Android.API;
@@ -22,7 +21,7 @@ namespace SylaTor.Legacy
 	/// Triangular arrow drawn next to the selected cell. When the selection moves, it reparents
 	/// into the new cell and slides from the old position.
 	/// </summary>
-	public class PageIndicatorArrow : View, IPageIndicator, IRectAnimation
+	public class PageIndicatorArrow : View, IPageIndicator, IRectAnimation, IArrowSelector
 	{
 		int arrowHeight;
 		int arrowWidth;
@@ -137,7 +136,7 @@ namespace SylaTor.Legacy
 			}
 		}
 
-		public void SetArrowColor(Stingray.UI.Core.API.Graphic.Color arrowColor)
+		public void SetArrowColor(Stingray.UI.Graphic.Color arrowColor)
 		{
 			this.Color = arrowColor.ToNative();
 		}

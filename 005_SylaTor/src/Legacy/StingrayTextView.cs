@@ -5,7 +5,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Galaxie.Core.Legacy.Component;
-using Stingray.UI.Core.API.Property.Interface;
+using Stingray.UI.Property.Interface;
 
 namespace SylaTor.Legacy
 {

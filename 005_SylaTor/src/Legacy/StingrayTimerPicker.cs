@@ -3,13 +3,11 @@ using Android.App;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using AndroidX.AppCompat.App;
 using AndroidX.AppCompat.View;
-using AndroidX.AppCompat.Widget;
 using Galaxie.Core.Legacy.Component;
 using Stingray.UI.Android.API.Component;
 using Stingray.UI.Android.API.Service;
-using Stingray.UI.Core.API.Property.Interface;
+using Stingray.UI.Property.Interface;
 using Color = Android.Graphics.Color;
 
 namespace SylaTor.Legacy

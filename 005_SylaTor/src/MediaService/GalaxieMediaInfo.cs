@@ -1,10 +1,8 @@
-using SylaTor.ExternalServices.Analytics;
 using Galaxie.Core;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.PlayerHelper;
 using Galaxie.Core.Service;
-using Stingray.Audio.Android.Services.Stream;
 using System;
 
 namespace SylaTor.MediaService

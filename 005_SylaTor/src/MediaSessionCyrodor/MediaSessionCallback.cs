@@ -7,7 +7,7 @@ using Galaxie.Core.PlayerHelper;
 using Galaxie.Core.Service;
 using LikeStatus = Communication.Galaxie.LikeStatus;
 
-namespace SylaTor.MediaSessionCyrodor
+namespace SylaTor.MediaSessionStingray
 {
     /// <summary>
     /// A class to handle MediaSession requests.
@@ -25,8 +25,8 @@ namespace SylaTor.MediaSessionCyrodor
         /// <summary>
         /// The instance holder.
         /// </summary>
-        private readonly Cyrodor.UI.Core.API.Service.InstanceHolder instanceHolder =
-            new Cyrodor.UI.Core.API.Service.InstanceHolder();
+        private readonly Stingray.UI.Utils.InstanceHolder instanceHolder =
+            new Stingray.UI.Utils.InstanceHolder();
 
         /// <summary>
         /// The remote player manager instance.

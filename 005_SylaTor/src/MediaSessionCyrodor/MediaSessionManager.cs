@@ -6,12 +6,12 @@ using Galaxie.Core.Ads;
 using Galaxie.Core.PlayerHelper;
 using Galaxie.Core.Service;
 using Java.Lang;
-using Cyrodor.Audio.Android.Session;
-using Cyrodor.UI.Android.API;
-using Cyrodor.UI.Core.API.Service;
+using Stingray.Audio.Android.Session;
+using Stingray.UI.Android.API;
+using Stingray.UI.Utils;
 using LikeStatus = Communication.Galaxie.LikeStatus;
 
-namespace SylaTor.MediaSessionCyrodor
+namespace SylaTor.MediaSessionStingray
 {
     /// <inheritdoc cref="IMediaSessionManager" />
     public class MediaSessionManager : IMediaSessionManager, IDisposable

@@ -8,8 +8,8 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.PlayerHelper;
 using Galaxie.Core.Service;
 using Stingray.Audio.Android.Session;
-using Stingray.UI.Core.API.Logging;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Logging;
+using Stingray.UI.Threading;
 using System.Linq;
 using System.Threading.Tasks;
 using Communication.Galaxie;
@@ -17,7 +17,7 @@ using FFImageLoading.Drawables;
 using SylaTor.utilities;
 using Galaxie.Core.Resources;
 using Stingray.UI.Android.API.Utils;
-using Stingray.UI.Core.API.Service;
+using Stingray.UI.Utils;
 
 namespace SylaTor.MediaSessionStingray
 {

@@ -4,12 +4,13 @@ using Android.Content.Res;
 using Android.Graphics.Drawables;
 using Android.Widget;
 using Stingray.UI.Android.API.Utils;
-using Stingray.UI.Core.API.Property.Interface;
-using Stingray.UI.Core.API.Service;
+using Stingray.UI.Property.Interface;
+using ILayerService = Stingray.UI.Widget.ILayerService;
+using IAppBackgroundManager = Stingray.UI.Utils.IAppBackgroundManager;
 using Stingray.UI.Core.API.Utils;
 using Stingray.Video.Core;
 using FFImageLoading.Drawables;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Threading;
 using Communication.Galaxie;
 using SylaTor.utilities;
 using Galaxie.Core.Page;
@@ -297,7 +298,7 @@ namespace SylaTor.model
                     BackgroundImageView?.SetImageDrawable(transitDrawable);
                     BackgroundImageView?.SetScaleType(ImageView.ScaleType.CenterCrop);
                     transitDrawable.CrossFadeEnabled = true;
-                    transitDrawable.StartTransition(Stingray.UI.Core.API.Controller.AnimationSettings.TransitionDurationMS);
+                    transitDrawable.StartTransition(Stingray.UI.Animation.AnimationSettings.TransitionDurationMS);
                 }
             }
             else

@@ -2,7 +2,7 @@ using System;
 using Android.Content.Res;
 using Galaxie.Core.Auto;
 using Stingray.UI.Android.API;
-using Stingray.UI.Core.API.Service;
+using Stingray.UI.Utils;
 
 namespace SylaTor.utilities
 {

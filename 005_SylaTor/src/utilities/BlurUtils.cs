@@ -2,7 +2,7 @@ using System;
 using Android.Graphics;
 using Android.Renderscripts;
 using Stingray.UI.Android.API.Utils;
-using Stingray.UI.Core.API.Logging;
+using Stingray.UI.Logging;
 using BitmapConfig = Android.Graphics.Bitmap.Config;
 
 namespace SylaTor.utilities

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using Android.Views;
 using Android.Views.Animations;
-using Stingray.UI.Core.API.Logging;
+using Stingray.UI.Logging;
 
 namespace SylaTor.utilities
 {

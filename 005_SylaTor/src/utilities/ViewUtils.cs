@@ -6,10 +6,9 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using AndroidX.Core.Content;
 using Android.OS;
-using Android.Telephony;
 using Galaxie.Core.Data.Model;
 using Communication.Galaxie;
-using Stingray.UI.Core.API.Logging;
+using Stingray.UI.Logging;
 
 namespace SylaTor.utilities
 {
@@ -92,7 +91,7 @@ namespace SylaTor.utilities
 		{
 			Uri? result = null;
 
-			if (channel?.Icons is Galaxie.Core.Data.Model.Resource resource)
+			if (channel?.Icons is Galaxie.Core.Data.Model.ImageResource resource)
 			{
 				var kvp = resource.Images.FirstOrDefault(entry => entry.Key == desiredCoverSize && entry.Value is not null);
 				if (kvp.Value is not null)

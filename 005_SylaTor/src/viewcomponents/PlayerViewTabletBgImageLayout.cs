@@ -7,10 +7,9 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using FFImageLoading.Drawables;
-using Java.Interop;
 using Stingray.UI.Android.API.Views;
 using Stingray.UI.Android.API.Utils;
-using Stingray.UI.Core.API.Threading;
+using Stingray.UI.Threading;
 using Galaxie.Core.Data.Model;
 using SylaTor.utilities;
 using Stingray.UI.Core.API.Service;
@@ -27,7 +26,7 @@ namespace SylaTor.viewcomponents
         private readonly object imageLock = new object();
         private readonly BitmapLoader loader = new BitmapLoader();
 
-        private GalaxieApplication application;
+        private WellelorApplication application;
         private uint currentBgToken;
         private Channel currentChannel;
         private Task<SelfDisposingBitmapDrawable> currentLoaderTask;
@@ -47,7 +46,7 @@ namespace SylaTor.viewcomponents
 
         public void Initialize()
         {
-            application = (GalaxieApplication) Context.ApplicationContext;
+            application = (WellelorApplication) Context.ApplicationContext;
             defaultPlayerBg =
                 BitmapFactory.DecodeResource(Resources, Resource.Drawable.playerbg_store);
             SetDefaultBg();

@@ -24,7 +24,7 @@ namespace SylaTor.viewcomponents
     /// Channel tile that can add a coloured heart glyph after the title and draw a menu icon over
     /// the top-right of the text area.
     /// </summary>
-    public class SectionChannelItemAndroid : SectionItemAndroid, Core.Page.Component.ISectionChannelItemProperty
+    public class SectionChannelItemAndroid : SectionItemAndroid, Galaxie.Core.Page.Component.ISectionChannelItemProperty
     {
         private bool isLiked;
         private Point menuIconPosition;
@@ -180,7 +180,7 @@ namespace SylaTor.viewcomponents
             MENU_ICON.SetAlpha(128);
             MENU_ICON.SetBounds(0, 0, MENU_ICON.IntrinsicWidth, MENU_ICON.IntrinsicHeight);
 
-            Stingray.UI.Core.API.Graphic.Font titleFont = Fonts.ICONS.WithSize(FontDimensions.MEDIUM_FONT_SIZE);
+            Stingray.UI.Graphic.Font titleFont = Fonts.ICONS.WithSize(FontDimensions.MEDIUM_FONT_SIZE);
             SPAN_FONT = new CustomFontSpan(titleFont.FontFamily, titleFont.ToNative());
 
             HEART_COLOR = new ForegroundColorSpan(Colors.RedHeartColor.ToNative());
@@ -232,9 +232,9 @@ namespace SylaTor.viewcomponents
     /// Section header: the title is on the left, and an optional right-aligned "view more" text is
     /// followed by an arrow.
     /// </summary>
-    public class SectionTitleAndroid : global::Android.Views.View, Core.Page.Component.ISectionTitleProperty
+    public class SectionTitleAndroid : global::Android.Views.View, Galaxie.Core.Page.Component.ISectionTitleProperty
     {
-        public Stingray.UI.Core.API.UIElement.IUIElement Element { get; set; }
+        public Stingray.UI.Widget.IUIElement Element { get; set; }
 
         private bool showViewMore;
         public bool ShowViewMore
@@ -375,7 +375,7 @@ namespace SylaTor.viewcomponents
         static SectionTitleAndroid()
         {
             SPACING_MORE_ARROW = Stingray.UI.Android.API.Utils.AndroidUtils.ConvertDpToPixels(5);
-            TITLE_FONT_SIZE = Stingray.UI.Core.API.Utils.DeviceUtils.IsTablet ? 32 : 24;
+            TITLE_FONT_SIZE = Stingray.UI.Device.DeviceUtils.IsTablet ? 32 : 24;
             var titleFont = Galaxie.Core.Constant.UI.Fonts.LIGHT.WithSize(TITLE_FONT_SIZE);
             TITLE_PAINT = new TextPaint()
             {
@@ -410,11 +410,11 @@ namespace SylaTor.viewcomponents
     /// below it, and an optional badge in the top-left corner. Taps are routed by their vertical
     /// position.
     /// </summary>
-    public class SectionItemAndroid : global::Android.Views.View, Core.Page.Component.ISectionItemProperty
+    public class SectionItemAndroid : global::Android.Views.View, Galaxie.Core.Page.Component.ISectionItemProperty
     {
-        public Stingray.UI.Core.API.UIElement.IUIElement Element { get; set; }
+        public Stingray.UI.Widget.IUIElement Element { get; set; }
 
-        public Stingray.UI.Core.API.Structure.Rectangle AnchorSubset { get; private set; }
+        public Stingray.UI.Graphic.Rectangle AnchorSubset { get; private set; }
 
         private string badgeImage;
         public string BadgeImage
@@ -813,7 +813,7 @@ namespace SylaTor.viewcomponents
             var top = AndroidUtils.ConvertPixelsToDp(TextOffset);
             var right = AndroidUtils.ConvertPixelsToDp(imageWidth);
             var bottom = AndroidUtils.ConvertPixelsToDp(layout.Height);
-            AnchorSubset = new Stingray.UI.Core.API.Structure.Rectangle(left, top, right, bottom);
+            AnchorSubset = new Stingray.UI.Graphic.Rectangle(left, top, right, bottom);
         }
 
         private int footerOffset;
@@ -823,7 +823,7 @@ namespace SylaTor.viewcomponents
         private bool isDisposed;
 
         private readonly object imageLock = new object();
-        private readonly Stingray.UI.Core.API.Threading.IUIThreadQueue uiThread = ServiceLocator.GetService<Stingray.UI.Core.API.Threading.IUIThreadQueue>();
+        private readonly Stingray.UI.Threading.IUIThreadQueue uiThread = ServiceLocator.GetService<Stingray.UI.Threading.IUIThreadQueue>();
         private readonly BitmapLoader bitmapLoader = new BitmapLoader();
         private StaticLayout layout;
         private int realImageHeight;

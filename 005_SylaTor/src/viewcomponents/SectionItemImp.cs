@@ -1,6 +1,6 @@
 using Galaxie.Core.Page.Component;
-using Stingray.UI.Core.API.Property.Interface;
-using Stingray.UI.Core.API.Property.Interface.Implementor;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Property.Interface.Implementor;
 using System;
 
 namespace SylaTor.viewcomponents

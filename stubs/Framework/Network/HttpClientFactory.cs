@@ -121,9 +121,14 @@ namespace Stingray.UI.Network
 		}
 	}
 
-	/// <summary>Sends requests for mapped host names to the mapped address, keeping path and query.</summary>
+	/// <summary>
+	/// Sends requests for mapped host names to the mapped address, keeping path and query; the name asked for goes in
+	/// the X-Original-Host header.
+	/// </summary>
 	public class HostMapHandler : DelegatingHandler
 	{
+		public const string OriginalHostHeader = "X-Original-Host";
+
 		private readonly IReadOnlyDictionary<string, Uri> map;
 
 		public HostMapHandler(HttpMessageHandler inner) : this(inner, Environment.GetEnvironmentVariable(HttpClientFactory.HostMapVariable))
@@ -168,7 +173,7 @@ namespace Stingray.UI.Network
 			if (!ReferenceEquals(mapped, original) && mapped != original)
 			{
 				request.RequestUri = mapped;
-				request.Headers.Host = original.IsDefaultPort ? original.Host : original.Host + ":" + original.Port;
+				request.Headers.TryAddWithoutValidation(OriginalHostHeader, original.IsDefaultPort ? original.Host : original.Host + ":" + original.Port);
 			}
 			return base.SendAsync(request, cancellationToken);
 		}

@@ -1,6 +1,6 @@
 // Stands in for the maker's framework service container (Stingray.UI.Core.API.Service: ServiceLocator, IContainer,
-// SimpleContainer, SimpleContainerOptions, Scope): registrations by type, singletons, and concrete types built through
-// their constructors from the registered services.
+// SimpleContainer, SimpleContainerOptions, Scope, GetService<T> on an IServiceProvider): registrations by type, singletons,
+// and concrete types built through their constructors from the registered services.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -196,6 +196,17 @@ namespace Stingray.UI.Core.API.Service
 		{
 			var container = Container ?? throw new InvalidOperationException("No container has been created.");
 			return container.GetService<T>();
+		}
+	}
+
+	public static class ServiceProviderExtensions
+	{
+		/// <summary>Typed lookup on any IServiceProvider; a container throws when the type is missing, as its own GetService does.</summary>
+		public static T GetService<T>(this IServiceProvider provider)
+		{
+			if (provider is IContainer container)
+				return container.GetService<T>();
+			return (T)provider.GetService(typeof(T));
 		}
 	}
 }

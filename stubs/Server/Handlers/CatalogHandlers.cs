@@ -331,7 +331,8 @@ namespace Server
         }
 
         /// <summary>
-        /// One list per kind (channels, artists, songs) of the names containing the search text.
+        /// One list per asked kind (channels, artists, songs; all three when none is asked), in
+        /// the asked order, of the names containing the search text.
         /// </summary>
         public SearchMetadataResponse SearchMetadata(SearchMetadataRequest request)
         {
@@ -342,15 +343,32 @@ namespace Server
             }
 
             bool Matches(string name) => name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
-            var channels = Catalog.Channels.Where(c => Matches(c.Name)).OrderBy(c => c.Number).Select(c => ChannelItem(BuildChannel(c)));
-            var artists = Catalog.Songs.Where(s => Matches(s.Artist)).GroupBy(s => s.ArtistId)
-                .Select(g => ArtistItem(g.Key, g.First().Artist));
-            var songs = Catalog.Songs.Where(s => Matches(s.Title)).Select(SongItem);
-
+            var kinds = request.asset_type.Count > 0
+                ? request.asset_type
+                : new List<GSearchAssetType.Enum> { GSearchAssetType.Enum.CHANNEL, GSearchAssetType.Enum.ARTIST, GSearchAssetType.Enum.SONG };
             var response = new SearchMetadataResponse();
-            response.list.Add(Paged("search-channels", channels, request.param));
-            response.list.Add(Paged("search-artists", artists, request.param));
-            response.list.Add(Paged("search-songs", songs, request.param));
+            foreach (var kind in kinds)
+            {
+                IEnumerable<GPaginatedListItem> items;
+                switch (kind)
+                {
+                    case GSearchAssetType.Enum.CHANNEL:
+                        items = Catalog.Channels.Where(c => Matches(c.Name)).OrderBy(c => c.Number).Select(c => ChannelItem(BuildChannel(c)));
+                        break;
+                    case GSearchAssetType.Enum.ARTIST:
+                        items = Catalog.Songs.Where(s => Matches(s.Artist)).GroupBy(s => s.ArtistId).Select(g => ArtistItem(g.Key, g.First().Artist));
+                        break;
+                    case GSearchAssetType.Enum.SONG:
+                        items = Catalog.Songs.Where(s => Matches(s.Title)).Select(SongItem);
+                        break;
+                    default:
+                        items = Enumerable.Empty<GPaginatedListItem>();
+                        break;
+                }
+
+                response.list.Add(Paged("search-" + kind, items, request.param));
+            }
+
             return response;
         }
 

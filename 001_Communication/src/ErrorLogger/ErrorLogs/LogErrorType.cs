@@ -16,6 +16,7 @@ namespace Communication.ErrorLogger.ErrorLogs
         ServerErrorResponse,
         StingrayMediaBrowserServiceOnLoadChildren,
         MobileApiException,
-        WebRequestException
+        WebRequestException,
+        LogError = 11
     }
 }

@@ -1,7 +1,8 @@
 namespace Communication.Galaxie.Model
 {
     /// <summary>
-    /// Base of every answer the parsers return; an empty DataModel is the answer to requests whose body is not read.
+    /// Base of every answer the parsers return; an empty DataModel is the answer to requests whose
+    /// body is not read.
     /// </summary>
     public class DataModel
     {

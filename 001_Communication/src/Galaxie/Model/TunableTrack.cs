@@ -3,7 +3,8 @@ using System.Collections.Generic;
 namespace Communication.Galaxie.Model
 {
     /// <summary>
-    /// A track of a lineup, with its link, its position in the channel and the messages played before it.
+    /// A track of a lineup, with its link, its position in the channel and the messages played
+    /// before it.
     /// </summary>
     public class TunableTrack : Track
     {

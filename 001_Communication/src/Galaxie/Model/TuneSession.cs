@@ -1,7 +1,8 @@
 namespace Communication.Galaxie.Model
 {
     /// <summary>
-    /// The state of a tuned channel: its lineup, its token and its skip allowance (-1 skips means unknown).
+    /// The state of a tuned channel: its lineup, its token and its skip allowance (-1 skips means
+    /// unknown).
     /// </summary>
     public class TuneSession : DataModel
     {

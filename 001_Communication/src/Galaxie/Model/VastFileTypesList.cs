@@ -9,6 +9,10 @@ namespace Communication.Galaxie.Model
         Normal = 0,
         Empty = 1,
         InvalidTag = 2,
-        InvalidContent = 3
+        InvalidContent = 3,
+        Default = 4,
+        InvalidContentFile = 5,
+        InvalidTagFile = 6,
+        Unknown = 7
     }
 }

@@ -9,6 +9,9 @@ namespace Communication.Segment.SegmentLogs
         Audio,
         Banner,
         Companion,
-        Interstitial
+        Interstitial,
+        PREROLL = Preroll,
+        COMPANION = Companion,
+        INTERSTITIAL = Interstitial
     }
 }

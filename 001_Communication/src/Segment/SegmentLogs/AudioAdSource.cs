@@ -7,6 +7,9 @@ namespace Communication.Segment.SegmentLogs
     {
         Messaging,
         Dfp,
-        Fallback
+        Fallback,
+        DFP_API = 3,
+        MOCK = 4,
+        UNKNOWN_AUDIO_AD_SOURCE = 5
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Net.Http;
 using Communication.Segment;
+using SegmentLogs = Communication.Segment.SegmentLogs;
 using Galaxie.Core.Ads.Vast;
 using Galaxie.Core.Ads.Vast.Tracker;
 using Stingray.UI.Logging;

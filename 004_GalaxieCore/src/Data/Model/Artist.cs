@@ -103,7 +103,7 @@ namespace Galaxie.Core.Data.Model
         {
             foreach (var dataOption in dataOptions)
             {
-                if (dataOption == DataOption.ArtistLikeStatus && LikeStatus == LikeStatus.NotAvailable)
+                if (dataOption == DataOption.ArtistLikeStatus && LikeStatus == LikeStatus.Unsetted)
                     return false;
             }
             return true;

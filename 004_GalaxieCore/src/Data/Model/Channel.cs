@@ -251,7 +251,7 @@ namespace Galaxie.Core.Data.Model
                         isUpToDate = !string.IsNullOrEmpty(GenreId);
                         break;
                     case DataOption.ChannelLikeStatus:
-                        isUpToDate = LikeStatus != LikeStatus.NotAvailable;
+                        isUpToDate = LikeStatus != LikeStatus.Unsetted;
                         break;
                     case DataOption.ChannelIsSmartEnabled:
                         isUpToDate = IsSmart != BooleanValue.Unknown;

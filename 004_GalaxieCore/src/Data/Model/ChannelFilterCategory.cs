@@ -1,12 +1,13 @@
 using System.Collections.Immutable;
 using Communication.Galaxie;
+using Galaxie.Core.Service;
 
 namespace Galaxie.Core.Data.Model
 {
     /// <summary>
     /// A category of channel filter tags, with its images by size.
     /// </summary>
-    public class ChannelFilterCategory : DataModelExtension
+    public class ChannelFilterCategory : DataModelExtension, IChannelFilterTagManager
     {
         private string name;
         public string Name
@@ -44,8 +45,8 @@ namespace Galaxie.Core.Data.Model
             }
         }
 
-        private string tagCode;
-        public string TagCode
+        private TagCode tagCode;
+        public TagCode TagCode
         {
             get => tagCode;
             internal set
@@ -68,16 +69,32 @@ namespace Galaxie.Core.Data.Model
             }
         }
 
-        private IImmutableList<ChannelFilterTag> channelFilterTags = ImmutableList<ChannelFilterTag>.Empty;
+        private readonly ChannelFilterTagManager tagManager = new ChannelFilterTagManager { ChannelFilterTags = ImmutableList<ChannelFilterTag>.Empty };
+
+        /// <summary>
+        /// The tags shown for this category: the top-level tags, with the children of each expanded
+        /// tag right after it.
+        /// </summary>
         public IImmutableList<ChannelFilterTag> ChannelFilterTags
         {
-            get => channelFilterTags;
-            internal set
+            get => tagManager.ChannelFilterTags;
+            set
             {
-                if (Equals(value, channelFilterTags)) { return; }
-                channelFilterTags = value;
+                if (Equals(value, tagManager.ChannelFilterTags)) { return; }
+                tagManager.ChannelFilterTags = value;
                 NotifyPropertyChanged();
             }
+        }
+
+        public bool IsExpanded(ChannelFilterTag channelFilterTag)
+        {
+            return tagManager.IsExpanded(channelFilterTag);
+        }
+
+        public void ToggleChannelFilterTagChildren(ChannelFilterTag channelFilterTag)
+        {
+            tagManager.ToggleChannelFilterTagChildren(channelFilterTag);
+            NotifyPropertyChanged(nameof(ChannelFilterTags));
         }
     }
 }

@@ -67,9 +67,24 @@ namespace Galaxie.Core.Data.Model
             }
         }
 
+        private bool isExpanded;
+        /// <summary>
+        /// Whether the tag's children are shown under it.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get => isExpanded;
+            set
+            {
+                if (value == isExpanded) { return; }
+                isExpanded = value;
+                NotifyPropertyChanged();
+            }
+        }
+
         private readonly List<ChannelFilterTag> children = new List<ChannelFilterTag>();
 
-        public IReadOnlyCollection<ChannelFilterTag> Children => children;
+        public IReadOnlyList<ChannelFilterTag> Children => children;
 
         internal List<ChannelFilterTag> GetChildren()
         {

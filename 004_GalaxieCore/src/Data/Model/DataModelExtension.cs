@@ -50,6 +50,14 @@ namespace Galaxie.Core.Data.Model
             return true;
         }
 
+        /// <summary>
+        /// Raises the change of a model this one wraps as its own.
+        /// </summary>
+        protected void ForwardNotifyPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            NotifyPropertyChanged(e.PropertyName);
+        }
+
         protected void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
         {
             if (editMode)

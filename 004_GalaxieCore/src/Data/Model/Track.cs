@@ -168,7 +168,7 @@ namespace Galaxie.Core.Data.Model
         {
             foreach (var dataOption in dataOptions)
             {
-                if (dataOption == DataOption.TrackLikeStatus && LikeStatus == LikeStatus.NotAvailable)
+                if (dataOption == DataOption.TrackLikeStatus && LikeStatus == LikeStatus.Unsetted)
                     return false;
             }
             return true;

@@ -80,6 +80,21 @@ namespace Galaxie.Core.Data.Model
             }
         }
 
+        private bool? isCurrentProfile;
+        /// <summary>
+        /// Set by the profile list parser on the session's current profile; null until known.
+        /// </summary>
+        public bool? IsCurrentProfile
+        {
+            get => isCurrentProfile;
+            internal set
+            {
+                if (value == isCurrentProfile) { return; }
+                isCurrentProfile = value;
+                NotifyPropertyChanged();
+            }
+        }
+
         StorableType IStorable.StorableType => StorableType.Profile;
     }
 }

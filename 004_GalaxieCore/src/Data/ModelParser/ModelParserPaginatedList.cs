@@ -3,6 +3,7 @@ using System.Collections.Immutable;
 using System.Linq;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
+using PaginatedListItem = Galaxie.Core.Data.Model.PaginatedListItem;
 
 namespace Galaxie.Core.Data.ModelParser
 {

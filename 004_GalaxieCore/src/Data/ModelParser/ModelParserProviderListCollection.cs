@@ -6,6 +6,7 @@ using Galaxie.Core.Data.Model;
 namespace Galaxie.Core.Data.ModelParser
 {
     using Communication.Galaxie.Model;
+    using Provider = Galaxie.Core.Data.Model.Provider;
 
 
 

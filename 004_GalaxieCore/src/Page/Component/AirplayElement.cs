@@ -1,4 +1,3 @@
-using Stingray.UI.Constant;
 using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Component

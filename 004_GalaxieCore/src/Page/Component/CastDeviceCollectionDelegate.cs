@@ -2,11 +2,10 @@ using System;
 using System.Collections.Immutable;
 using Galaxie.Core.Cast;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Repository.Asset;
-using MobileAPI.UserAction.List;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
+using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.Component
 {

@@ -3,22 +3,16 @@ using System.Collections.Immutable;
 using System.ComponentModel;
 using Galaxie.Core.Cast;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Page.Interface;
-using Galaxie.Core.Repository.Asset;
-using Galaxie.Core.Repository.Manager;
 using Galaxie.Core.Resources;
-using MobileAPI.Interface;
 using Stingray.Chromecast.Context;
 using Stingray.UI.Device;
 using Stingray.UI.Dialog;
-using Stingray.UI.Property;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
 using Stingray.UI.Widget.Style.Interface;
-using Stingray.UI.Widget.StyleFacet;
 
 namespace Galaxie.Core.Page.Component
 {

@@ -1,8 +1,7 @@
-using Stingray.UI.Core.API.UIElement;
-using Stingray.UI.Core.API.Dialog;
-using Stingray.UI.Core.API.Property.Interface;
+using Stingray.UI.Widget;
+using Stingray.UI.Dialog;
+using Stingray.UI.Property.Interface;
 using Galaxie.Core.Constant.UI;
-using Stingray.UI.Core.API.Component;
 
 namespace Galaxie.Core.Page.Component
 {

@@ -1,9 +1,7 @@
-using Stingray.UI.Core.API.Component;
-using Stingray.UI.Core.API.Property.Interface;
-using Stingray.UI.Core.API.UIElement;
-using Stingray.UI.Core.API.UIElement.Container;
-using Stingray.UI.Core.API.Style;
-using Stingray.UI.Core.API.Style.Interface;
+using Stingray.UI.Widget;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Widget.Style;
+using Stingray.UI.Widget.Style.Interface;
 using Galaxie.Core.Constant.UI;
 using Stingray.UI.Core.API.Utils;
 
@@ -67,7 +65,7 @@ namespace Galaxie.Core.Page.Component
                 WidthMode = SizeMode.Match,
                 HeightMode = SizeMode.Wrap,
                 Font = Fonts.BOLD.WithSize(FontDimensions.XXXLARGE_FONT_SIZE),
-                TextColor = Stingray.UI.Core.API.Graphic.Color.WHITE,
+                TextColor = Stingray.UI.Graphic.Color.WHITE,
                 TextAlignment = TextAlignment.CenterHorizontalVertical
             };
             constraint.AddChild(Title);
@@ -77,7 +75,7 @@ namespace Galaxie.Core.Page.Component
                 WidthMode = SizeMode.Match,
                 HeightMode = SizeMode.Wrap,
                 Font = Fonts.LIGHT.WithSize(FontDimensions.MEDIUM_FONT_SIZE),
-                TextColor = Stingray.UI.Core.API.Graphic.Color.WHITE,
+                TextColor = Stingray.UI.Graphic.Color.WHITE,
                 TextAlignment = TextAlignment.CenterHorizontalVertical
             };
             constraint.AddChild(Message);
@@ -107,13 +105,13 @@ namespace Galaxie.Core.Page.Component
                 AdjustFontSizeToWidth = true,
                 MinimumScalingFactor = 0.75f,
                 Text = Resources.Strings.ErrorDetails,
-                TextColor = Stingray.UI.Core.API.Graphic.Color.LIGHT_GRAY,
+                TextColor = Stingray.UI.Graphic.Color.LIGHT_GRAY,
                 HorizontalLayoutGravity = LayoutGravity.CenterHorizontal,
                 Visibility = Visibility.Invisible
             };
             // Transparent in both states, so pressing shows no background highlight.
-            MoreDetailsButton.SetBackgroundColorForState(Stingray.UI.Core.API.Graphic.Color.TRANSPARENT, ControlElementState.Normal);
-            MoreDetailsButton.SetBackgroundColorForState(Stingray.UI.Core.API.Graphic.Color.TRANSPARENT, ControlElementState.Highlighted);
+            MoreDetailsButton.SetBackgroundColorForState(Stingray.UI.Graphic.Color.TRANSPARENT, ControlElementState.Normal);
+            MoreDetailsButton.SetBackgroundColorForState(Stingray.UI.Graphic.Color.TRANSPARENT, ControlElementState.Highlighted);
             constraint.AddChild(MoreDetailsButton);
 
             // Constraints are cloned from the container after all children are added; elements

@@ -55,6 +55,19 @@ public interface IBannerAdProperty
 
 	void ShowAd();
 }
+/// <summary>
+/// Banner ad element placed in a page; BannerAdElement forwards the ad calls to its platform
+/// implementor.
+/// </summary>
+public interface IBannerAdElement : IUIElement, IBannerAdProperty, IDisposable
+{
+}
+/// <summary>
+/// Platform part of a banner ad, made for a BannerAdElement by the implementor factory.
+/// </summary>
+public interface IBannerAdPropertyImp : Stingray.UI.Property.Interface.Implementor.IPropertyImplementor, IBannerAdProperty, IDisposable
+{
+}
 public interface ICastDevicesPopup
 {
 	bool IsPaused { get; set; }
@@ -128,6 +141,13 @@ public interface IListResultContainer : IUIElementContainer, IUIElement, IUIElem
 
 	IListElement ResultList { get; }
 }
+/// <summary>
+/// Says whether the device currently has a local network, which cast discovery needs.
+/// </summary>
+public interface ILocalNetworkAvailability
+{
+	System.Threading.Tasks.Task<bool> Check();
+}
 public interface ISectionChannelItemProperty : ISectionItemProperty
 {
 	bool IsLiked { get; set; }
@@ -153,9 +173,15 @@ public interface ISectionItemProperty
 
 	Action NameAction { get; set; }
 }
+public interface ISectionItemElement : IUIElement, ISectionItemProperty
+{
+}
 public interface ISectionItemPropertyImp : Stingray.UI.Property.Interface.Implementor.IPropertyImplementor, IDisposable
 {
 	T GetNativeInterface<T>() where T : class;
+}
+public interface ISectionTitleElement : IUIElement, ISectionTitleProperty
+{
 }
 public interface ISectionTitleProperty
 {

@@ -2,9 +2,10 @@ using System;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Command;
-using Stingray.UI.Core.API.Dialog;
-using Stingray.UI.Core.API.UIElement;
+using Stingray.UI.Dialog;
+using Stingray.UI.Widget;
 using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Device;
 
 namespace Galaxie.Core.Page.Component
 {

@@ -78,7 +78,7 @@ namespace Galaxie.Core.Page.Component
                 HorizontalLayoutGravity = LayoutGravity.Center
             };
             container.AddChild(animation);
-            animation.LoadAnimation(Constant.UI.Images.ErrorMessageAnimation + ".json");
+            animation.LoadAnimation(Images.ErrorMessageAnimation + ".json");
             // Loops for as long as the view exists; nothing shown here stops it.
             animation.StartAnimation(loop: true);
 

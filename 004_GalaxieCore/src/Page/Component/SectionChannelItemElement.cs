@@ -1,9 +1,8 @@
 using Communication.Galaxie;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Setup;
-using Galaxie.Core.Update;
 using Stingray.UI.Factory;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;

@@ -3,7 +3,6 @@ using System.Linq;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Toast;
 using Galaxie.Core.Service;
-using Galaxie.Core.Util;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;

@@ -6,6 +6,7 @@ using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
 using Stingray.UI.Widget.Style.Interface;
+using Stingray.UI.Property.Interface;
 using Strings = Galaxie.Core.Resources.Strings;
 
 namespace Galaxie.Core.Page.Component

@@ -92,7 +92,7 @@ namespace Galaxie.Core.Page.Controller
 			if (DeviceUtils.IsTablet)
 				View.BackgroundColor = Theme == CellTheme.Dark ? Colors.Black : Colors.White;
 			else
-				Background = Theme == CellTheme.Dark ? Background.Default : Background.White;
+				Background = Theme == CellTheme.Dark ? Background.Dark : Background.White;
 		}
 	}
 }

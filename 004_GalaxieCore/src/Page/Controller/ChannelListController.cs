@@ -14,6 +14,8 @@ using Stingray.UI.Device;
 using Stingray.UI.Menu;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Controller
 {
@@ -215,7 +217,7 @@ namespace Galaxie.Core.Page.Controller
             }
             else
             {
-                Background = Theme == CellTheme.Dark ? Background.Black : Background.White;
+                Background = Theme == CellTheme.Dark ? Background.Dark : Background.White;
             }
         }
     }

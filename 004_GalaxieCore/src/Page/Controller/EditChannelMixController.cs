@@ -15,7 +15,6 @@ using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
 using Galaxie.Core.Service;
-using LogFromPage = Communication.Segment.SegmentLogs.LogFromPage;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Page.Controller

@@ -9,7 +9,6 @@ using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Widget;
 using Stingray.UI.Dialog;
-using LogFromPage = Communication.Segment.SegmentLogs.LogFromPage;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Page.Controller

@@ -33,7 +33,9 @@ public enum AccountCommand
 	CreateAccount,
 	LogIn,
 	Delete,
-	AdsConsent
+	AdsConsent,
+	ChangeProfileType,
+	ManageCyrodorAccount
 }
 public enum ChannelListType
 {

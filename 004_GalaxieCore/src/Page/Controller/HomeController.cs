@@ -20,7 +20,6 @@ using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
-using LogFromPage = Communication.Segment.SegmentLogs.LogFromPage;
 using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Page.Controller

@@ -138,10 +138,10 @@ namespace Galaxie.Core.Page.Controller
 			ICellController cellView = null;
 			switch (data.ItemType)
 			{
-				case SearchDataType.SearchHeader:
+				case GalaxieListItemType.SearchHeader:
 					cellView = cellControllerFactory.CreateCellController<SearchHeaderCellController>();
 					break;
-				case SearchDataType.ArtistSearchResult:
+				case GalaxieListItemType.ArtistSearchResult:
 					cellView = cellControllerFactory.CreateCellController<SearchArtistCellController>();
 					((SearchArtistCellController)cellView).AccessoryElementAction = (artist, anchor) =>
                     {
@@ -150,7 +150,7 @@ namespace Galaxie.Core.Page.Controller
 						contextualMenuHelper.ShowGenericPopupMenuWithLikeableHeader(menuOptions, artist.Name, artist.LikeStatus, anchor);
                     };
 					break;
-				case SearchDataType.ChannelSearchResult:
+				case GalaxieListItemType.ChannelSearchResult:
 					cellView = cellControllerFactory.CreateCellController<SearchChannelCellController>();
 					((SearchChannelCellController)cellView).AccessoryElementAction = (Channel channel, IAnchor element) =>
                     {
@@ -158,7 +158,7 @@ namespace Galaxie.Core.Page.Controller
 						contextualMenuHelper.OnChannelOptionButtonClicked(popupMenuBuilder.GetChannelMenuOptions(channel, true, null, c => Model.PlayChannel(c), Model.StopChannel, ChannelMenuFrom.Search), channel, element);
                     };
 					break;
-				case SearchDataType.ChannelFilter:
+				case GalaxieListItemType.VibeTagSearchResult:
 					cellView = cellControllerFactory.CreateCellController<SearchChannelFilterCellController>();
 					break;
 			}
@@ -176,16 +176,16 @@ namespace Galaxie.Core.Page.Controller
 			float height = 0;
 			switch (data.ItemType)
 			{
-				case SearchDataType.SearchHeader:
+				case GalaxieListItemType.SearchHeader:
 					height = dp90 - 45;
 					break;
-				case SearchDataType.ArtistSearchResult:
+				case GalaxieListItemType.ArtistSearchResult:
 					height = dp90 - 40;
 					break;
-				case SearchDataType.ChannelSearchResult:
+				case GalaxieListItemType.ChannelSearchResult:
 					height = dp90 - 40;
 					break;
-				case SearchDataType.ChannelFilter:
+				case GalaxieListItemType.VibeTagSearchResult:
 					height = dp90 - 40;
 					break;
 			}

@@ -10,6 +10,7 @@ using Stingray.UI.Widget;
 using System;
 using System.Collections.Generic;
 using Stingray.UI.Behavior;
+using Galaxie.Core.Page.Model;
 using SettingsModel = Galaxie.Core.Page.Model.SettingsModel;
 
 namespace Galaxie.Core.Page.Controller

@@ -5,6 +5,7 @@ using Galaxie.Core.Setup;
 using Stingray.UI.Controller;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.Controller
 {

@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Manager;
 using Galaxie.Core.Page.Component;
-using Galaxie.Core.Page.Component.Item;
 using Galaxie.Core.Page.View.HomeSectionViews;
-using Stingray.UI.Injection;
-using Stingray.UI.Property;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Rotation;
 using Stingray.UI.Widget;
 using System.Linq;
-using Galaxie.Core.Page.View.HomeSectionViews.ItemElement;
-using GameType = Galaxie.Api.Network.Constant.GameType;
 
 namespace Galaxie.Core.Page.Delegate
 {

@@ -1,7 +1,6 @@
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Component;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Menu;
 using System;

@@ -1,7 +1,6 @@
 using Galaxie.Core.Command;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.View.HomeSectionViews;
-using Stingray.UI.Event;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using System;

@@ -1,15 +1,12 @@
+using Stingray.UI.Core.API.Utils.Time;
 using System;
-using Android.Runtime;
 using System.Collections.Generic;
-using Android.Views;
-using AndroidX.RecyclerView.Widget;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.View.HomeSectionViews;
 using Galaxie.Core.Command;
 using Galaxie.Core.Page.Controller;
-using Stingray.UI.Extension;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Logging;
 using Stingray.UI.Menu;
 using Stingray.UI.Widget;
@@ -19,9 +16,7 @@ using SectionType = Galaxie.Core.Data.Model.SectionType;
 using Stingray.UI.Utils;
 using Communication.Galaxie;
 using Galaxie.Core.Page.Component;
-using Stingray.UI.Core;
 using Stingray.UI.Device;
-using Stingray.UI.Net;
 
 namespace Galaxie.Core.Page.Delegate
 {

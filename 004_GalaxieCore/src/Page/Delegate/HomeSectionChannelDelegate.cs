@@ -1,11 +1,9 @@
-using Android.Views;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Component;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
 using System;
 using Galaxie.Core.Data.Model;
-using Stingray.UI.Extension;
 using Stingray.UI.Menu;
 using Stingray.UI.Property.Interface;
 

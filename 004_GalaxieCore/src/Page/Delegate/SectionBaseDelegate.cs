@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Immutable;
-using Galaxie.Api;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

@@ -2,7 +2,6 @@ using System;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Resources;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style.Interface.Implementor;

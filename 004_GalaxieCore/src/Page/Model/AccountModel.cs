@@ -32,6 +32,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Threading.Tasks;
+using Provider = Galaxie.Core.Data.Model.Provider;
 
 namespace Galaxie.Core.Page.Model
 {
@@ -610,10 +611,10 @@ namespace Galaxie.Core.Page.Model
             else
             {
                 commandVisibility[(int)AccountCommand.ManageCyrodorAccount] =
-                    Account.Provider.CanSelectOtherProvider || Account.Provider.CyrodorAccountRequired;
-                commandVisibility[(int)AccountCommand.DeleteAccount] = !string.IsNullOrWhiteSpace(Account.Email);
+                    Account.Provider.CanSelectOtherProvider || Account.Provider.StingrayAccountRequired;
+                commandVisibility[(int)AccountCommand.Delete] = !string.IsNullOrWhiteSpace(Account.Email);
             }
-            commandVisibility[(int)AccountCommand.CmpChangeConsent] =
+            commandVisibility[(int)AccountCommand.AdsConsent] =
                 adsConsentManager.CanChangeConsent;
 
             var subscriptionAvailable = featureService.GetFeature<SubscriptionAvailableFeature>().FeatureEnabled;
@@ -623,13 +624,13 @@ namespace Galaxie.Core.Page.Model
             {
                 commandVisibility[(int)AccountCommand.Subscribe] = subscriptionAvailable;
                 commandVisibility[(int)AccountCommand.CreateAccount] = subscriptionAvailable;
-                commandVisibility[(int)AccountCommand.Logon] = !subscriptionAvailable;
+                commandVisibility[(int)AccountCommand.LogIn] = !subscriptionAvailable;
                 CommandVisibility = commandVisibility;
                 return;
             }
 
             commandVisibility[(int)AccountCommand.PairDevice] = CanPairDevice();
-            commandVisibility[(int)AccountCommand.RestoreSubscription] =
+            commandVisibility[(int)AccountCommand.Restore] =
                 subscriptionType == SubscriptionType.Trial;
             commandVisibility[(int)AccountCommand.Authorize] =
                 subscriptionType == SubscriptionType.Expired;
@@ -641,13 +642,13 @@ namespace Galaxie.Core.Page.Model
                 case SubscriptionType.GalaxieDirect:
                 case SubscriptionType.Google:
                 case SubscriptionType.WebSubscription:
-                    commandVisibility[(int)AccountCommand.Logon] = Account.IsExpired;
+                    commandVisibility[(int)AccountCommand.LogIn] = Account.IsExpired;
                     break;
                 case SubscriptionType.Operator:
-                    commandVisibility[(int)AccountCommand.Logon] = Account.Provider.CanSelectOtherProvider;
+                    commandVisibility[(int)AccountCommand.LogIn] = Account.Provider.CanSelectOtherProvider;
                     break;
                 default:
-                    commandVisibility[(int)AccountCommand.Logon] = Account.IsCyrodorAccount;
+                    commandVisibility[(int)AccountCommand.LogIn] = Account.IsStingrayAccount;
                     break;
             }
 
@@ -656,7 +657,7 @@ namespace Galaxie.Core.Page.Model
             if (Account.IsExpired || subscriptionType == SubscriptionType.Expired)
             {
                 commandVisibility[(int)AccountCommand.Subscribe] = subscriptionAvailable;
-                commandVisibility[(int)AccountCommand.Upgrade] = subscriptionAvailable;
+                commandVisibility[(int)AccountCommand.UpgradeAccount] = subscriptionAvailable;
             }
 
             // This runs after the block above, so an active store subscription overrides it and
@@ -664,7 +665,7 @@ namespace Galaxie.Core.Page.Model
             if (IsStorePurchaseAccount() && !Account.IsExpired)
             {
                 commandVisibility[(int)AccountCommand.Subscribe] = false;
-                commandVisibility[(int)AccountCommand.Upgrade] = false;
+                commandVisibility[(int)AccountCommand.UpgradeAccount] = false;
                 commandVisibility[(int)AccountCommand.ManageSubscription] = true;
             }
             // The subscribe button is emphasized only for store subscriptions that have lapsed.

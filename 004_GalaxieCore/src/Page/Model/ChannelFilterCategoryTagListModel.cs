@@ -13,6 +13,9 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using ListModel = Galaxie.Core.Data.Model.ListModel<Stingray.UI.Widget.ICellModel>;
+using ChannelFilterCategory = Galaxie.Core.Data.Model.ChannelFilterCategory;
+using ChannelFilterCategoryCollection = Galaxie.Core.Data.Model.ChannelFilterCategoryCollection;
+using ChannelFilterTag = Galaxie.Core.Data.Model.ChannelFilterTag;
 
 namespace Galaxie.Core.Page.Model
 {

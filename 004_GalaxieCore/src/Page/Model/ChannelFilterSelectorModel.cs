@@ -13,6 +13,9 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
+using ChannelFilterCategory = Galaxie.Core.Data.Model.ChannelFilterCategory;
+using ChannelFilterCategoryCollection = Galaxie.Core.Data.Model.ChannelFilterCategoryCollection;
+using ChannelFilterTag = Galaxie.Core.Data.Model.ChannelFilterTag;
 
 namespace Galaxie.Core.Page.Model {
     /// <summary>
@@ -91,6 +94,13 @@ namespace Galaxie.Core.Page.Model {
         /// With no tags left there is nothing to mix, so this leaves the selector instead of
         /// opening the mixer with an empty list.
         /// </summary>
+        /// <summary>
+        /// Back without a choice: the mixer gets the tags it had.
+        /// </summary>
+        public void NavigateBack() {
+            NavigateBack(desiredTags?.ToImmutableList());
+        }
+
         public void NavigateBack(IImmutableList<ChannelFilterTag> filterTags) {
             Status = LoadingStatus.Done;
             if (filterTags == null || filterTags.Count == 0) {

@@ -21,6 +21,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.ComponentModel;
 using System.Linq;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Page.Model {
     /// <summary>
@@ -261,8 +262,8 @@ namespace Galaxie.Core.Page.Model {
 
                     // Every page added above implements IChannelInfoPageController; the cast
                     // throws if a controller that does not is added.
-                    foreach (IChannelInfoPageController controller in this.pages.Cast<IChannelInfoPageController>()) {
-                        controller.Channel = Channel;
+                    foreach (IChannelInfoPageController pageController in this.pages.Cast<IChannelInfoPageController>()) {
+                        pageController.Channel = Channel;
                     }
 
                     // Pages are published after every page has its channel, and Status becomes

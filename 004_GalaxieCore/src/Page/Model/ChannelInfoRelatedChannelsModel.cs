@@ -4,6 +4,8 @@ using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -8,6 +8,8 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using System.Collections.Generic;
+using Genre = Galaxie.Core.Data.Model.Genre;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -11,6 +11,7 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using System.Collections.Immutable;
 using System.Linq;
+using ContactUsCategory = Galaxie.Core.Data.Model.ContactUsCategory;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -172,10 +172,10 @@ namespace Galaxie.Core.Page.Model
                 // Other action types are ignored.
                 switch (mixEventArgs.ActionType)
                 {
-                    case ActionTypeOnMix.Add:
+                    case ActionTypeOnMix.AddToMix:
                         AddToCellsList(mixEventArgs.Channel);
                         break;
-                    case ActionTypeOnMix.Remove:
+                    case ActionTypeOnMix.RemoveFromMix:
                         RemoveFromCellsList(mixEventArgs.Channel);
                         break;
                 }

@@ -10,6 +10,8 @@ using Stingray.UI.Widget;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Galaxie.Core.Data.Model;
+using Exclusivities = Galaxie.Core.Data.Model.Exclusivities;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Model
 {
@@ -105,7 +107,7 @@ namespace Galaxie.Core.Page.Model
 
                     foreach (var channel in exclusivity.Collection)
                     {
-                        listOfCells.Add(CreateCellModel(channel));
+                        listOfCells.Add((ICellModel)CreateCellModel(channel));
                     }
                 }
             }

@@ -7,11 +7,14 @@ using Galaxie.Core.Page.Dialog;
 using Galaxie.Core.Resources;
 using Galaxie.Core.ServerLogs;
 using Galaxie.Core.Service;
+using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Stingray.UI.Controller;
 using Stingray.UI.Dialog;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using DialogIconHelper = Galaxie.Core.Page.Dialog.DialogIconHelper;
+using DialogIconType = Galaxie.Core.Page.Dialog.DialogIconType;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -12,6 +12,9 @@ using Communication.Galaxie.Model;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
+using PaginatedListItem = Galaxie.Core.Data.Model.PaginatedListItem;
+using Track = Galaxie.Core.Data.Model.Track;
 
 namespace Galaxie.Core.Page.Model
 {

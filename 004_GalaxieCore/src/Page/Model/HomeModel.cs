@@ -33,6 +33,13 @@ namespace Galaxie.Core.Page.Model
     using Stingray.UI.Utils;
     using Stingray.UI.Device;
     using Stingray.UI.Logging;
+    using Channel = Galaxie.Core.Data.Model.Channel;
+    using PageCollection = Galaxie.Core.Data.Model.PageCollection;
+    using Provider = Galaxie.Core.Data.Model.Provider;
+    using Section = Galaxie.Core.Data.Model.Section;
+    using SectionItem = Galaxie.Core.Data.Model.SectionItem;
+    using SectionItemList = Galaxie.Core.Data.Model.SectionItemList;
+    using SectionType = Galaxie.Core.Data.Model.SectionType;
 
 
     public class HomeModel : RetryModel, IProvider

@@ -5,6 +5,7 @@ using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using System.Globalization;
+using Content = Galaxie.Core.Data.Model.Content;
 
 namespace Galaxie.Core.Page.Model
 {

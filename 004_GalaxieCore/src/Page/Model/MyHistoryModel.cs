@@ -15,6 +15,8 @@ namespace Galaxie.Core.Page.Model
   /// </summary>
   public class MyHistoryModel : PseudoCategoryModel
   {
+    private readonly IAccount account;
+
     #region Constructor
 
     public MyHistoryModel(IUIThreadQueue uiThread, IRemoteQuery remoteQuery, IAccount account, IAlertMessage alertMessage, IPlayerTuner playerTuner, IPlayerCommands playerCommands, 

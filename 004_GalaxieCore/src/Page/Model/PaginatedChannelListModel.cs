@@ -4,6 +4,7 @@ using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Communication.Galaxie.Model;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -11,6 +11,8 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.ViewModel;
 using Stingray.UI.Widget;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
+using PaginatedListItem = Galaxie.Core.Data.Model.PaginatedListItem;
 
 namespace Galaxie.Core.Page.Model
 {

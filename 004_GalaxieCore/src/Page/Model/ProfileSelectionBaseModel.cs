@@ -6,6 +6,8 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
+using ProfileCollection = Galaxie.Core.Data.Model.ProfileCollection;
+using UserProfile = Galaxie.Core.Data.Model.UserProfile;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -18,6 +18,8 @@ using Stingray.UI.Menu;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
+using ProfileCollection = Galaxie.Core.Data.Model.ProfileCollection;
+using UserProfile = Galaxie.Core.Data.Model.UserProfile;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -6,6 +6,7 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Model
 {
@@ -15,6 +16,12 @@ namespace Galaxie.Core.Page.Model
     /// </summary>
     public class PseudoCategoryModel : CategoryModel
     {
+        /// <summary>Pseudo-category ids, as PseudoGenreNames knows them.</summary>
+        public const string MOST_POPULAR = "MostPopular";
+        public const string MY_CHANNELS = "MyChannels";
+        public const string MY_HISTORY = "MyHistory";
+        public const string NEW_CHANNELS = "NewChannels";
+
         private Promise<PseudoGenre, Error> promise;
 
         public PseudoCategoryModel(IUIThreadQueue uiThread, IRemoteQuery remoteQuery, IAlertMessage alertMessage,

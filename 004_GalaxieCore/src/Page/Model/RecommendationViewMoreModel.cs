@@ -8,6 +8,8 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Model
 {

@@ -15,6 +15,9 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using Math = System.Math;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
+using PaginatedListItem = Galaxie.Core.Data.Model.PaginatedListItem;
+using RecommendationList = Galaxie.Core.Data.Model.RecommendationList;
 
 namespace Galaxie.Core.Page.Model
 {
@@ -78,7 +81,7 @@ namespace Galaxie.Core.Page.Model
                     {
                         var recommendation = recommendationList.Collection[i];
 
-                        tmpList.Add(CreateCellModel(recommendation.Channel));
+                        tmpList.Add((ICellModel)CreateCellModel(recommendation.Channel));
                     }
 
                     if (recommendationList.Collection.Count > MAX_DISPLAYED_ITEMS)

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Immutable;
+using Communication.Galaxie;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Command;
 using Galaxie.Core.Service;
@@ -54,7 +55,7 @@ namespace Galaxie.Core.Page.Model
         {
             // The mixer receives a single-element list, so it opens with exactly the tapped tag
             // selected.
-            commandManager.NavigateToChannelFilterMixer(ImmutableList.Create(channelFilterTag));
+            commandManager.NavigateToChannelFilterMixer(ImmutableList.Create(channelFilterTag), ChannelFilterType.All);
         }
 
         protected override bool CellModelDataIsTheSameAsData(

@@ -23,6 +23,12 @@ namespace Galaxie.Core.Page.Model
     using Stingray.UI.Threading;
     using Stingray.UI.Utils;
     using Stingray.UI.Widget;
+    using Artist = Galaxie.Core.Data.Model.Artist;
+    using Channel = Galaxie.Core.Data.Model.Channel;
+    using ChannelFilterTag = Galaxie.Core.Data.Model.ChannelFilterTag;
+    using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
+    using PaginatedListItem = Galaxie.Core.Data.Model.PaginatedListItem;
+    using SearchResultCollection = Galaxie.Core.Data.Model.SearchResultCollection;
 
     /// <summary>
     /// This model manages the search state.
@@ -214,7 +220,7 @@ namespace Galaxie.Core.Page.Model
         public void PlayChannel(Channel channel)
         {
             // This uses a different source label from TuneStation, which passes "page_search".
-            playerTuner.TuneChannel(channel, "Search");
+            playerTuner.TuneChannel(channel, "Search", true);
         }
 
         /// <summary>
@@ -303,7 +309,7 @@ namespace Galaxie.Core.Page.Model
             {
                 Status = LoadingStatus.Done;
                 // Both a null list and an empty list count as an empty result.
-                SearchState = (ItemList == null || ItemList.Count == 0) ? SearchResultState.EmptyState : SearchResultState.ResultState;
+                SearchState = (ItemList == null || ItemList.Count == 0) ? SearchResultState.NoResults : SearchResultState.ShowList;
             }
         }
 
@@ -376,7 +382,7 @@ namespace Galaxie.Core.Page.Model
         /// <param name="channel">The channel to play.</param>
         private void TuneStation(Channel channel)
         {
-            playerTuner.TuneChannel(channel, "page_search");
+            playerTuner.TuneChannel(channel, "page_search", true);
             // The selection callback runs after tuning, and only for channels chosen from the
             // results.
             OnClick?.Invoke();
@@ -889,7 +895,8 @@ namespace Galaxie.Core.Page.Model
                     },
                     GalaxieListItemType.SearchHeader,
                     showViewAll,
-                    type);
+                    type,
+                    paginatedList);
 
                 headerModel.HeaderMessage = Resources.Strings.ViewAll;
                 return headerModel;

@@ -21,6 +21,7 @@ using Stingray.UI.Dialog;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
+using UserProfile = Galaxie.Core.Data.Model.UserProfile;
 
 namespace Galaxie.Core.Page.Model
 {
@@ -163,7 +164,7 @@ namespace Galaxie.Core.Page.Model
                 Status = LoadingStatus.Loading;
                 if (accountManager.UserPreferenceCenter == null)
                 {
-                    var pm = remoteQuery.GetUserPreferenceCenterUri();
+                    var pm = remoteQuery.GetUserPreferenceCenterUri(null);
                     pm.OnThen += OnUriLoaded;
                     pm.OnOtherwise += OnPromiseError;
                 }
@@ -337,7 +338,7 @@ namespace Galaxie.Core.Page.Model
 
         private void CreateSettingsItems()
         {
-            globalHeader = GalaxieListItemDataFactory.CreateCustomItemData(Strings.SettingsGlobalHeader);
+            globalHeader = GalaxieListItemDataFactory.CreateCustomItemData(Strings.SettingsGlobalHeader, SettingsDataType.Header);
             globalHeader.PrimaryAction = action => { };
             accountManagement = GalaxieListItemDataFactory.CreateSettingsListItemData(Strings.SettingsAccountManagement, 
                 GoToAccountCommand, 21, Images.IconSettingsAccount);
@@ -360,7 +361,7 @@ namespace Galaxie.Core.Page.Model
             audioQualityItem = GalaxieListItemDataFactory.CreateSettingsListItemData(Strings.SettingsAudioQuality,
                 ChangeAudioQualityCommand, 21, Images.IconSettingsAudioQuality);
             audioQualityItem.Id = AUDIO_QUALITY;
-            profileOptionHeader = GalaxieListItemDataFactory.CreateCustomItemData(Strings.ProfileOptionsLabel);
+            profileOptionHeader = GalaxieListItemDataFactory.CreateCustomItemData(Strings.ProfileOptionsLabel, SettingsDataType.Header);
             profileOptionHeader.PrimaryAction = action => { };
             currentProfileItem = GalaxieListItemDataFactory.CreateSettingsListItemData(Strings.CurrentProfileLabel, ChangeProfileCommand,
                 21, Images.IconSettingsProfile);
@@ -372,7 +373,7 @@ namespace Galaxie.Core.Page.Model
             smartTunerDisplayLabelItem = GalaxieListItemDataFactory.CreateSettingsCheckBoxListItemData(Strings.SmartTunerDisplay,
                 value => { SmartTunerDisplay = !SmartTunerDisplay; }, 23, SmartTunerDisplay, true, Images.IconSettingsChannelTuner);
             smartTunerDisplayLabelItem.Id = SMART_TUNER_DISPLAY;
-            communicationPreferencesHeader = GalaxieListItemDataFactory.CreateCustomItemData(Strings.CommunicationPreferencesHeader);
+            communicationPreferencesHeader = GalaxieListItemDataFactory.CreateCustomItemData(Strings.CommunicationPreferencesHeader, SettingsDataType.Header);
             communicationPreferencesHeader.PrimaryAction = action => { };
             communicationPreferences = GalaxieListItemDataFactory.CreateSettingsListItemData(Strings.CommunicationPreferenceText, 
                 obj => { GetUserPreferenceUri(); }, 22, Images.IconSettingsCommunication);
@@ -407,7 +408,7 @@ namespace Galaxie.Core.Page.Model
         
         private void GoToSleepTimerCommand(object sender)
         {
-            commandManager.NavigateToSleepTimer();
+            commandManager.NavigateToSleepTimer(false);
         }
 
         private void GoToWebPLayerQrCodeScannerCommand(object sender)

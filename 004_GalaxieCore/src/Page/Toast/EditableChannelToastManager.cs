@@ -4,7 +4,7 @@ using Communication.Galaxie;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Service;
-using Cyrodor.UI.Utils;
+using Stingray.UI.Utils;
 
 namespace Galaxie.Core.Page.Toast
 {

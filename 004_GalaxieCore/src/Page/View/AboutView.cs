@@ -3,8 +3,8 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller;
 using Galaxie.Core.Resources;
 using Stingray.UI.Device;
-using Stingray.UI.View;
 using Stingray.UI.Widget;
+using Stingray.UI.Property.Interface;
 
 namespace Galaxie.Core.Page.View;
 

@@ -7,9 +7,9 @@ using Stingray.UI;
 using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
 using Stingray.UI.Dialog;
-using Stingray.UI.View;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
+using Stingray.UI.Property.Interface;
 
 namespace Galaxie.Core.Page.View;
 

@@ -9,7 +9,6 @@ using Galaxie.Core.Service;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
-using Stingray.UI.Widget.Style.ButtonSetting;
 using Styles = Stingray.UI.Widget.Style;
 using Sizes = Stingray.UI.Property.Interface;
 using Fonts = Galaxie.Core.Constant.UI.Fonts;

@@ -43,7 +43,7 @@ namespace Galaxie.Core.Page.View
                     };
                     ProviderSectionView providerSection = (ProviderSectionView)sectionView;
                     providerSection.CreateView();
-                    providerSection.SetVisibility(section);
+                    providerSection.SetVisibility(section, isGuestMode: false, isFreeMode: false);
                     break;
                 case SectionType.HeroBanner:
                     sectionView = new HeroBannerView

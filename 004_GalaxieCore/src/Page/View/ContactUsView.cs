@@ -5,10 +5,10 @@ using Galaxie.Core.Resources;
 using Galaxie.Core.Setup;
 using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
+using Stingray.UI.Widget.Style.Interface;
 using Orientation = Stingray.UI.Property.Interface.Orientation;
 using SizeMode = Stingray.UI.Property.Interface.SizeMode;
 

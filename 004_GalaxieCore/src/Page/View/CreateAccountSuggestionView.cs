@@ -6,6 +6,7 @@ using Galaxie.Core.Resources;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
+using Stingray.UI.Widget.Style.Interface;
 using Orientation = Stingray.UI.Property.Interface.Orientation;
 using SizeMode = Stingray.UI.Property.Interface.SizeMode;
 

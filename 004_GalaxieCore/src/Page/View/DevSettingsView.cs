@@ -1,4 +1,3 @@
-using Android.Views.InputMethods;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Override;
 using Galaxie.Core.Features;

@@ -1,6 +1,5 @@
 using System;
 using Galaxie.Core.Page.Component;
-using Stingray.UI.Widget.Event;
 using Galaxie.Core.Page.Controller;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

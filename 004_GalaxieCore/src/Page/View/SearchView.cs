@@ -4,6 +4,7 @@ using Communication.Galaxie;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Setup;
 using Stingray.UI.Graphic;
+using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

@@ -1,10 +1,7 @@
-using Android.Graphics;
 using Stingray.UI.Graphic;
-using Stingray.UI.Language.Interface;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
-using Stingray.UI.Widget.Util;
 
 namespace Galaxie.Core.Page.View
 {

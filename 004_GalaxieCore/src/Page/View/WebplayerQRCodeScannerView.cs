@@ -2,7 +2,6 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller;
 using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using System;

@@ -10,6 +10,9 @@ namespace Galaxie.Core.ServerLogs.Music
         Skipped,
         BannedArtist,
         BannedTrack,
-        Error
+        Error,
+        // Read by the ad completion mapping in MusicLogManager; ToContentCompleteReason never gives them.
+        Thumb,
+        PoorConnection
     }
 }

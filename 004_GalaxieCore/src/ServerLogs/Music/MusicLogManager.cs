@@ -10,6 +10,8 @@ using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Galaxie.Core.ServerLogs.Music
 {

@@ -10,6 +10,8 @@ using Galaxie.Core.Page.Dialog;
 using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using TrackLineup = Galaxie.Core.Data.Model.TrackLineup;
 
 namespace Galaxie.Core.Page.Model.Player
 {

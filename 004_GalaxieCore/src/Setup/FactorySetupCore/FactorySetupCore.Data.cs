@@ -1,5 +1,6 @@
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Data.ModelParser;
+using Galaxie.Core.Data.Override;
 using Galaxie.Core.Features;
 using Galaxie.Core.Service;
 using Stingray.UI.Core.API.Service;
@@ -20,6 +21,8 @@ namespace Galaxie.Core.Setup
 			container.Register<IDataStorage, DataStorage>(Scope.Singleton);
 			container.Register<ILikeableStatusStore, LikeableStatusStore>(Scope.Singleton);
 			container.Register<IModelParserFactory, ModelParserFactory>(Scope.Singleton);
+			container.Register<OverrideManager, OverrideManager>(Scope.Singleton);
+			container.Register<AppConfig, AppConfig>(Scope.Singleton);
 
 			container.Register<ModelParserAccount, ModelParserAccount>(Scope.Singleton);
 			container.Register<ModelParserAlbum, ModelParserAlbum>(Scope.Singleton);

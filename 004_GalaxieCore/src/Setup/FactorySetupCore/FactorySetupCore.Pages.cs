@@ -6,6 +6,7 @@ using Galaxie.Core.Page.Controller.LoginController;
 using Galaxie.Core.Page.Controller.LoginController.PairingCodeController;
 using Galaxie.Core.Page.Dialog;
 using Galaxie.Core.Page.List.ViewModel;
+using Galaxie.Core.Page.Model.Simple;
 using Galaxie.Core.Page.View;
 using Galaxie.Core.Page.View.Cells;
 using Galaxie.Core.Page.View.ChannelFilterViews;
@@ -78,6 +79,7 @@ namespace Galaxie.Core.Setup
 			container.Register<IWatermarkView, WatermarkView>();
 			container.Register<IWebPlayerQRCodeScannerView, WebplayerQRCodeScannerView>();
 
+			container.Register<ICompactModelFactory, CompactModelFactory>(Scope.Singleton);
 			container.Register<ICastDevicesPopup, CastDevicesPopup>();
 			container.Register<IFacebookLoginManager, FacebookLoginManager>(Scope.Singleton);
 			container.Register<ILimitedFeatureDialog, LimitedFeatureDialog>();

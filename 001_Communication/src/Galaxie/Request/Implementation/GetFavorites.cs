@@ -5,7 +5,8 @@ using GalaxieApi = com.cyrodor.galaxie.api.proto;
 namespace Communication.Galaxie.Request.Implementation
 {
     /// <summary>
-    /// Asks for a page of the liked or banned items of the given types, for one channel when ChannelId is not empty.
+    /// Asks for a page of the liked or banned items of the given types, for one channel when
+    /// ChannelId is not empty.
     /// </summary>
     internal class GetFavorites : BaseRequest
     {

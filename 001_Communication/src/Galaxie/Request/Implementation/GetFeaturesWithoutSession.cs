@@ -4,7 +4,7 @@ namespace Communication.Galaxie.Request.Implementation
 {
     /// <summary>
     /// Asks for the features available before a session exists. The request message has no
-    /// field for the client IP and network name yet, so they are not sent.
+    /// field for the client IP and network name, so they are not sent.
     /// </summary>
     internal class GetFeaturesWithoutSession : BaseRequest
     {

@@ -4,7 +4,8 @@ using GalaxieApi = com.cyrodor.galaxie.api.proto;
 namespace Communication.Galaxie.Request.Implementation
 {
     /// <summary>
-    /// Links the account to a provider with a watermark heard by the device. The answer is the new session.
+    /// Links the account to a provider with a watermark heard by the device. The answer is the new
+    /// session.
     /// </summary>
     internal class LinkAccountByWatermark : BaseRequest
     {

@@ -4,7 +4,8 @@ using GalaxieApi = com.cyrodor.galaxie.api.proto;
 namespace Communication.Galaxie.Request.Implementation
 {
     /// <summary>
-    /// Tells the server a session ended and how long it lasted. CurrentTime and EventTime are sent only when set, for a late report.
+    /// Tells the server a session ended and how long it lasted. CurrentTime and EventTime are sent
+    /// only when set, for a late report.
     /// </summary>
     internal class LogSessionEnd : BaseRequest
     {

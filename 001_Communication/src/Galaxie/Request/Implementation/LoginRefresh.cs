@@ -5,7 +5,8 @@ using GalaxieApi = com.cyrodor.galaxie.api.proto;
 namespace Communication.Galaxie.Request.Implementation
 {
     /// <summary>
-    /// Refreshes the session of OldToken; only one refresh is pending at a time. The answer is the new session.
+    /// Refreshes the session of OldToken; only one refresh is pending at a time. The answer is the
+    /// new session.
     /// </summary>
     internal class LoginRefresh : BaseRequest
     {

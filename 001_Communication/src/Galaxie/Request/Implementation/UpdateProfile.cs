@@ -5,7 +5,8 @@ using GalaxieApi = com.cyrodor.galaxie.api.proto;
 namespace Communication.Galaxie.Request.Implementation
 {
     /// <summary>
-    /// Renames a profile or changes its settings; an empty name or null settings leave them as they are.
+    /// Renames a profile or changes its settings; an empty name or null settings leave them as they
+    /// are.
     /// </summary>
     internal class UpdateProfile : BaseRequest
     {

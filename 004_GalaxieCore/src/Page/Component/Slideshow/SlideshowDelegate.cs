@@ -1,4 +1,3 @@
-using Stingray.UI.Property;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using System;

@@ -1,27 +1,13 @@
-using Android.App;
-using Android.Content.PM;
-using Android.OS;
-using Android.Text;
-using Android.Views;
-using Android.Widget;
-using Galaxie.Api.Manager;
-using Galaxie.Api.Type;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Setup;
-using Galaxie.Core.Util;
-using Java.Lang;
 using Newtonsoft.Json;
 using Stingray.UI.Device;
 using Stingray.UI.Graphic;
-using Stingray.UI.Helper;
 using Stingray.UI.Property.Interface;
-using Stingray.UI.Util;
 using Stingray.UI.Widget;
 
-using static Android.Views.ViewGroup;
 using Object = System.Object;
-using Stingray.UI.Page;
 using String = System.String;
 
 namespace Galaxie.Core.Page.Component.Slideshow

@@ -4,6 +4,7 @@ using System.Collections.Immutable;
 using System.Linq;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
+using Galaxie.Core.Constant;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.ViewModel;
@@ -19,6 +20,8 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using ChannelFilterTag = Galaxie.Core.Data.Model.ChannelFilterTag;
 
 namespace Galaxie.Core.Page.Controller.ChannelFilterController
 {

@@ -1,5 +1,6 @@
 using System;
 using Communication.Galaxie.Model;
+using Galaxie.Core.Constant;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Behavior;
@@ -9,6 +10,7 @@ using Stingray.UI.Widget;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Page.List.ViewModel;
+using PaginatedList = Galaxie.Core.Data.Model.PaginatedList;
 
 namespace Galaxie.Core.Page.Controller.ChannelFilterController
 {

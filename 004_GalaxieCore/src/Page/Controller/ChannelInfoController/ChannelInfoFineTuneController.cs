@@ -12,6 +12,7 @@ using Stingray.UI.Controller;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Page.Controller.ChannelInfoController
 {

@@ -73,7 +73,7 @@ namespace Galaxie.Core.Page.Controller.ChannelInfoController
                 PaddingLeft = 12,
                 PaddingRight = 12
             };
-            channelOptionsButton.SetClickAction((o, args) =>
+            channelOptionsButton.SetClickAction(() =>
             {
                 contextualMenuHelper.OnChannelOptionButtonClicked(Model.GetChannelInfoMenuOptions(), Model.Channel, channelOptionsButton.ToAnchor(), true);
             });
@@ -206,12 +206,12 @@ namespace Galaxie.Core.Page.Controller.ChannelInfoController
 
                 // itemViewType equals position, so this picks the page at that position and drives
                 // it straight to its resumed state before its view is handed out.
-                IController controller = this.controller.Model.Pages[itemViewType];
-                controller.CreateView();
-                controller.Resume();
-                controller.ResumeTransitionComplete();
+                IController pageController = this.controller.Model.Pages[itemViewType];
+                pageController.CreateView();
+                pageController.Resume();
+                pageController.ResumeTransitionComplete();
 
-                return controller.View;
+                return pageController.View;
             }
 
             /// <summary>

@@ -93,7 +93,7 @@ namespace Galaxie.Core.Page.Controller.ChannelInfoController
                 PaddingLeft = 12,
                 PaddingRight = 12
             };
-            channelOptionsButton.SetClickAction((o, args) =>
+            channelOptionsButton.SetClickAction(() =>
             {
                 contextualMenuHelper.OnChannelOptionButtonClicked(Model.GetChannelInfoMenuOptions(), Model.Channel, channelOptionsButton.ToAnchor(), true);
             });

@@ -145,8 +145,8 @@ namespace Galaxie.Core.Page.Controller.LoginController
                 string boldText = Model.SubscriptionInfoText.Substring(Model.BoldStartIndex, Model.BoldLength);
                 var attributeStyle = new TextAttributes
                 {
-                    TextColor = UI.Colors.White, 
-                    Font = UI.Fonts.BOLD.WithSize(UI.FontDimensions.LARGE_FONT_SIZE)
+                    TextColor = Constant.UI.Colors.White, 
+                    Font = Constant.UI.Fonts.BOLD.WithSize(Constant.UI.FontDimensions.LARGE_FONT_SIZE)
                 };
 
                 // The bold part is passed as text, not as a range, so styling follows that text's

@@ -2,6 +2,7 @@ using System;
 
 using Galaxie.Core.Page.Behaviour;
 using Galaxie.Core.Page.List.ViewModel;
+using Galaxie.Core.Page.Model;
 using Galaxie.Core.Page.Model.LoginModels;
 using Galaxie.Core.Resources;
 

@@ -10,7 +10,6 @@ using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
-using ListViewHolder = Stingray.UI.Widget.ListViewHolder;
 using Strings = Galaxie.Core.Resources.Strings;
 
 namespace Galaxie.Core.Page.Controller.LoginController

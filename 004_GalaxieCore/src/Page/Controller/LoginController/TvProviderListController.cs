@@ -5,7 +5,6 @@ using Galaxie.Core.Resources;
 using Stingray.UI.Behavior;
 using Stingray.UI.Controller;
 using Stingray.UI.Widget;
-using ListViewHolder = Stingray.UI.Widget.ListViewHolder;
 using Strings = Galaxie.Core.Resources.Strings;
 
 namespace Galaxie.Core.Page.Controller.LoginController

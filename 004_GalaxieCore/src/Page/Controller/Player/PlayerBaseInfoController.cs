@@ -6,6 +6,7 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Page.View.Player;
 using Stingray.UI.Utils;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Page.Controller.Player
 {

@@ -158,7 +158,7 @@ namespace Galaxie.Core.Page.Controller.Player {
 
             // Fills the carousel from the current lineup before subscribing, so the first update
             // does not wait for a model event.
-            UpdateQueuedTracks(this.model.CreateQueuedTracks(this.model.TrackLineup, this.model.TunedState));
+            UpdateQueuedTracks(this.model.CreateQueuedTracks(this.model.TrackLineup, this.model.TunedState, false));
 
             this.model.TunedStateChanged += OnTunedStateChanged;
             this.model.UpdateQueuedTracks += UpdateQueuedTracks;
@@ -179,7 +179,7 @@ namespace Galaxie.Core.Page.Controller.Player {
         }
 
         private void OnPlayerLoadingStatusChanged() {
-            this.view.ShowPlayerLoader(this.model.PlayerLoadingStatus == Data.Model.LoadingStatus.Loading);
+            this.view.ShowPlayerLoader(this.model.PlayerLoadingStatus == LoadingStatus.Loading);
         }
 
         private void OnTunedStateChanged(TunedState tunedState) {

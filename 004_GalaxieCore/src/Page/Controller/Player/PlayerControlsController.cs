@@ -150,7 +150,7 @@ namespace Galaxie.Core.Page.Controller.Player {
         private void OnPlayButtonChanged() {
             // START means the button offers Play, so nothing is playing and casting is paused.
             // Every other state shows Stop and resumes casting.
-            if (this.model.PlayButtonState == ButtonState.START) {
+            if (this.model.PlayButtonState == PlayButtonState.Play) {
                 this.view.ShowPlay();
                 this.castDevicesPopup.IsPaused = true;
             }
@@ -161,7 +161,7 @@ namespace Galaxie.Core.Page.Controller.Player {
         }
 
         private void OnPlayButtonClicked() {
-            if (this.model.PlayButtonState == ButtonState.START) {
+            if (this.model.PlayButtonState == PlayButtonState.Play) {
                 this.model.Play();
             }
             else {

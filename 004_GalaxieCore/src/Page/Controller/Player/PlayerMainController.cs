@@ -509,10 +509,15 @@ namespace Galaxie.Core.Page.Controller.Player
 		}
 
 
+		private void OnBannerAdsChanged(bool hasBannerAds)
+		{
+			playerView.ChangeBannerAdVisibility(hasBannerAds);
+		}
+
 		private void OnUpdateCurrentTrack()
 		{
 			var uri = GetAlbumCoverUri(model.CurrentTrack);
-			playerView.UpdateBackgroundImage(uri);
+			playerView.UpdateBackgroundImage(uri, true);
 		}
 
 

@@ -6,7 +6,6 @@ using Galaxie.Core.Page.Model.Simple;
 using Galaxie.Core.Page.View.Cells;
 using Stingray.UI.Menu;
 using Stingray.UI.Utils;
-using Stingray.UI.Extension;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style.Interface;
 

@@ -1,7 +1,6 @@
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.View.Cells;
-using Stingray.UI.Property;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style.Interface;
 

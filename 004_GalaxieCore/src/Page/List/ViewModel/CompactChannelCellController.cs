@@ -2,8 +2,7 @@ using System.ComponentModel;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.Model;
 using Stingray.UI.Utils;
-using Stingray.UI.Extension;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Threading;
 
 namespace Galaxie.Core.Page.List.ViewModel;

@@ -1,13 +1,8 @@
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Constant.UI.RoleFont;
-using Galaxie.Core.Interactor.UI;
 using Galaxie.Core.Page.View.Cells;
-using Stingray.UI.Extension;
-using Stingray.UI.Graphic.Interface;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.List.ViewModel

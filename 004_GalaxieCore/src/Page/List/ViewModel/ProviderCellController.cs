@@ -1,15 +1,9 @@
 using System.ComponentModel;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Constant.UI.RoleFont;
-using Galaxie.Core.Interactor;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.View.Cells;
-using Galaxie.Core.Service.Authentication;
-using Stingray.UI.Constant;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 
 namespace Galaxie.Core.Page.List.ViewModel
 {

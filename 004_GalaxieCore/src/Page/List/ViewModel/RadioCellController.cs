@@ -7,7 +7,6 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.View.Cells;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
-using Stingray.UI.Constant;
 using Galaxie.Core.Page.List.Model;
 
 namespace Galaxie.Core.Page.List.ViewModel
@@ -39,7 +38,7 @@ namespace Galaxie.Core.Page.List.ViewModel
         #region -----  Module - Fields -----
 
         private readonly IRadioCellView radioCellView = new RadioCellView();
-        private readonly IUIThreadQueue uiThread      = Stingray.UI.Injection.ServiceLocator.GetService<IUIThreadQueue>();
+        private readonly IUIThreadQueue uiThread      = Stingray.UI.Core.API.Service.ServiceLocator.GetService<IUIThreadQueue>();
 
         #endregion
 

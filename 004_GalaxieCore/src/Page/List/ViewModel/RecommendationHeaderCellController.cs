@@ -1,13 +1,9 @@
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Constant.UI.RoleFont;
-using Stingray.UI.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.View.Cells;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.List.ViewModel

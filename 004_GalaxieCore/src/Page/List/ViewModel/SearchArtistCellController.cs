@@ -4,7 +4,6 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model.Simple;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.View.Cells;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
 

@@ -1,14 +1,10 @@
 using System.ComponentModel;
-using Galaxie.Core.Constant.UI.RoleFont;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.Model.Simple;
 using Galaxie.Core.Page.View.Cells;
-using Stingray.UI.Constant;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 using Color = Galaxie.Core.Constant.UI.Colors;
 
 namespace Galaxie.Core.Page.List.ViewModel

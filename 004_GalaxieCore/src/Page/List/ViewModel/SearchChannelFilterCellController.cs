@@ -3,10 +3,7 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.View.Cells;
-using Stingray.UI.Constant;
-using Stingray.UI.Extension;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.List.ViewModel

@@ -1,16 +1,11 @@
 using System;
-using Galaxie.Core.Constant.UI.RoleFont;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Page.View.Cells;
-using Galaxie.Core.Service.Authentication;
-using Stingray.UI.Constant;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 using Stingray.UI.Widget.Style.Interface;
 using Color = Galaxie.Core.Constant.UI.Colors;
 

@@ -1,13 +1,10 @@
 using System;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Constant.UI.RoleFont;
 using Galaxie.Core.Page.List.Model;
 using Galaxie.Core.Page.View.Cells;
-using Galaxie.Core.Service.Authentication;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Interface;
 using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.List.ViewModel

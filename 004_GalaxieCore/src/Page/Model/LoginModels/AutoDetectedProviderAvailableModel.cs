@@ -185,7 +185,7 @@ namespace Galaxie.Core.Page.Model.LoginModels
                 PreAuthorizedOffer offer;
                 // Only the offer under the free unlocked-device data option is used; TryGetValue
                 // leaves offer null when that key is absent.
-                AutoDetectedProvider.PreauthorizedOffersWithDetails.TryGetValue(Communication.Galaxie.Constant.DataOption.WCFDataOptionDeviceUnlockedFree, out offer);
+                AutoDetectedProvider.PreauthorizedOffersWithDetails.TryGetValue(Communication.Galaxie.DataOption.PreauthorizedOfferLarge, out offer);
                 if (offer != null)
                 {
                     ButtonYes = offer.ButtonYes;

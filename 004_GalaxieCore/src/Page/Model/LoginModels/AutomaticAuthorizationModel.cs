@@ -133,7 +133,7 @@ namespace Galaxie.Core.Page.Model.LoginModels
             if (logOnNavigation.SelectedProvider?.PreauthorizedOffersWithDetails != null)
             {
                 PreAuthorizedOffer offer;
-                logOnNavigation.SelectedProvider.PreauthorizedOffersWithDetails.TryGetValue(Communication.Galaxie.Constant.DataOption.WCFDataOptionDeviceUnlockedFree, out offer);
+                logOnNavigation.SelectedProvider.PreauthorizedOffersWithDetails.TryGetValue(Communication.Galaxie.DataOption.PreauthorizedOfferLarge, out offer);
                 if (offer != null)
                 {
                     ButtonYes = offer.ButtonYes;

@@ -12,6 +12,7 @@ using Stingray.UI.Dialog;
 using Stingray.UI.Logging;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using CarouselImageItem = Galaxie.Core.Data.Model.CarouselImageItem;
 
 namespace Galaxie.Core.Page.Model.LoginModels
 {

@@ -13,6 +13,7 @@ using Stingray.UI.Dialog;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Controller;
+using DialogIconType = Galaxie.Core.Page.Dialog.DialogIconType;
 
 namespace Galaxie.Core.Page.Model.LoginModels
 {

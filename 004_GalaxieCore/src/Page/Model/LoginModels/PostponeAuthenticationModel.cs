@@ -134,8 +134,8 @@ namespace Galaxie.Core.Page.Model.LoginModels
       
             // Loading is cleared in the final callback whatever the outcome. Navigation continues
             // only on success.
-            gracePeriodHelper.StartGracePeriodHelper(provider: SelectedProvider, successCallback: logOnNavigation.ContinueLogOnNavigation,
-                                                     cancelCallback: null, finalCallback: () => Status = LoadingStatus.Done);
+            gracePeriodHelper.StartGracePeriodHelper(provider: SelectedProvider, successAction: logOnNavigation.ContinueLogOnNavigation,
+                                                     errorAction: null, alwaysAction: () => Status = LoadingStatus.Done);
         }
     }
 }

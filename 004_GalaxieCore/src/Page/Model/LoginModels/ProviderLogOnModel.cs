@@ -165,7 +165,7 @@ namespace Galaxie.Core.Page.Model.LoginModels
             // Only one link request may be pending; an earlier one is cancelled before a new one
             // starts.
             promise?.Cancel();
-            promise = accountManager.LinkWithSSO(operatorId: operatorId, operatorToken: operatorToken);
+            promise = accountManager.LinkWithSSO(providerId: operatorId, token: operatorToken);
        
             promise.OnThen += delegate
             {

@@ -53,7 +53,7 @@ namespace Galaxie.Core.Page.Model.LoginModels
                     MailingList = MailingListType.CommercialEmail
                 };
 
-                sendPromise = accountManager.SendMarketingPreferences(customerAdvisorEmailInfo, commercialEmailInfo);
+                sendPromise = accountManager.SendMarketingPreferences(new[] { customerAdvisorEmailInfo, commercialEmailInfo });
 
                 // Success keeps the Loading status, because navigation takes over. Only an error
                 // clears it.

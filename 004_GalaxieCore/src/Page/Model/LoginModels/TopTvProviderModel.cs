@@ -6,6 +6,8 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
+using Provider = Galaxie.Core.Data.Model.Provider;
+using ProviderListCollection = Galaxie.Core.Data.Model.ProviderListCollection;
 
 
 namespace Galaxie.Core.Page.Model.LoginModels

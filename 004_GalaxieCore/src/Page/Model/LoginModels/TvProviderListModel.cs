@@ -12,6 +12,8 @@ using Galaxie.Core.Page.List.Model;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
+using Provider = Galaxie.Core.Data.Model.Provider;
+using ProviderListCollection = Galaxie.Core.Data.Model.ProviderListCollection;
 
 
 namespace Galaxie.Core.Page.Model.LoginModels

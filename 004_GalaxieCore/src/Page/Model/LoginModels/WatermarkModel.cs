@@ -20,6 +20,7 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Core.API.Utils.Time;
 using Cyrodor.Watermark.Core;
+using static Cyrodor.Watermark.Core.WatermarkEnum;
 
 using Strings = Galaxie.Core.Resources.Strings;
 

@@ -14,6 +14,8 @@ using Stingray.UI.Threading;
 using Communication.Segment;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
+using ChannelFilterCategoryCollection = Galaxie.Core.Data.Model.ChannelFilterCategoryCollection;
+using ChannelFilterTag = Galaxie.Core.Data.Model.ChannelFilterTag;
 
 namespace Galaxie.Core.Page.Model.Onboarding
 {
@@ -125,7 +127,7 @@ namespace Galaxie.Core.Page.Model.Onboarding
                 case OnboardingCommand.Skip:
                     // The skip event records the screen the user left from, so the position must
                     // still index a page here.
-                    segmentLogger.Track(new SegmentLogs.LogOnboardingSkipped(OnboardingPages[currentPosition].ScreenId));
+                    segmentLogger.Track(new Communication.Segment.SegmentLogs.LogOnboardingSkipped(OnboardingPages[currentPosition].ScreenId));
                     CompleteOnboarding();
                     break;
             }
@@ -304,7 +306,7 @@ namespace Galaxie.Core.Page.Model.Onboarding
 
         private void GotoChannelFilters()
         {
-            segmentLogger.Track(new SegmentLogs.LogOnboardingFilterTagSelected("VIEW_ALL"));
+            segmentLogger.Track(new Communication.Segment.SegmentLogs.LogOnboardingFilterTagSelected("VIEW_ALL"));
             
             commandManager.NavigateToChannelFilterSelectorFromOnboarding();
         }
@@ -312,14 +314,14 @@ namespace Galaxie.Core.Page.Model.Onboarding
         private void GotoSelectedFilterCategory(ChannelFilterCategoryTagListModel listModel)
         {
             // DataSource can be null here, so a null id is logged.
-            segmentLogger.Track(new SegmentLogs.LogOnboardingFilterCategorySelected(listModel.DataSource?.Id));
+            segmentLogger.Track(new Communication.Segment.SegmentLogs.LogOnboardingFilterCategorySelected(listModel.DataSource?.Id));
             
             commandManager.NavigateToChannelFilterCategoryFromOnboarding(listModel);
         }
 
         private void GotoSelectedFilterTag(ChannelFilterTag tag)
         {
-            segmentLogger.Track(new SegmentLogs.LogOnboardingFilterTagSelected(tag.Id));
+            segmentLogger.Track(new Communication.Segment.SegmentLogs.LogOnboardingFilterTagSelected(tag.Id));
             
             commandManager.NavigateToChannelFilterMixerFromOnboarding(new List<ChannelFilterTag>
             {
@@ -365,7 +367,7 @@ namespace Galaxie.Core.Page.Model.Onboarding
         /// </summary>
         private void PromiseFail(Error error)
         {
-            segmentLogger.Track(new SegmentLogs.LogOnboardingLoadFailed());
+            segmentLogger.Track(new Communication.Segment.SegmentLogs.LogOnboardingLoadFailed());
             
             CompleteOnboarding();
         }

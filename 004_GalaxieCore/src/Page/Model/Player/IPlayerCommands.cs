@@ -5,6 +5,7 @@ using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Communication.Galaxie;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Page.Model.Player
 {

@@ -8,6 +8,8 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
 using Stingray.UI.Menu;
 using Communication.Galaxie;
+using Artist = Galaxie.Core.Data.Model.Artist;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Page.Model.Player
 {

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using Communication.Galaxie.Model;
 using System.Threading.Tasks;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Page.Model.Player
 {

@@ -129,6 +129,16 @@ namespace Galaxie.Core.Page.Model.Player
             TunedStateChanged(tunedState);
         }
 
+        /// <summary>
+        /// The name/details cycle restarts on the channel name whenever another channel is tuned.
+        /// </summary>
+        private void DoBindings()
+        {
+            var binding = new Binding(this);
+            binding.Bind(nameof(Channel), UpdateTimerState);
+            instanceHolder.Hold(binding);
+        }
+
         private void StartTimer()
         {
             // The cycle only runs in bottom bar view with a tuned channel; otherwise no repost

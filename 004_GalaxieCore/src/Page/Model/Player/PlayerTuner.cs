@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.ComponentModel;
 using System.Threading.Tasks;
+using Channel = Galaxie.Core.Data.Model.Channel;
 
 namespace Galaxie.Core.Page.Model.Player
 {

@@ -2,6 +2,7 @@ using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Stingray.UI.Threading;
 using Galaxie.Core.Data.Model;
+using Artist = Galaxie.Core.Data.Model.Artist;
 
 namespace Galaxie.Core.Page.Model.Simple
 {

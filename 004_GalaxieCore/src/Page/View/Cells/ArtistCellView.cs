@@ -1,7 +1,6 @@
 using Communication.Galaxie;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.List.ViewModel;
 using Galaxie.Core.Page.List.ViewModel;
 using Galaxie.Core.Page.Text;
 using Galaxie.Core.Resources;

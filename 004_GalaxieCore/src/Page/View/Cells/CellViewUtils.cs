@@ -1,6 +1,5 @@
 using Galaxie.Core.Constant.UI;
 using Stingray.UI.Device;
-using Galaxie.Core.Content.Tools;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 

@@ -2,6 +2,7 @@ using Stingray.UI.Widget;
 using Galaxie.Core.Page.List.ViewModel;
 using Stingray.UI.Widget.Style.Interface;
 using Galaxie.Core.Constant;
+using Stingray.UI.Property.Interface;
 using UI = Galaxie.Core.Constant.UI;
 
 namespace Galaxie.Core.Page.View.Cells

@@ -5,7 +5,6 @@ using Stingray.UI.Widget.Style.Interface;
 using Stingray.UI.Property.Interface;
 using Galaxie.Core.Constant;
 using UI = Galaxie.Core.Constant.UI;
-using MobileAPI.Resources;
 
 namespace Galaxie.Core.Page.View.Cells
 {

@@ -1,4 +1,3 @@
-using Stingray.UI.Constants;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

@@ -7,7 +7,6 @@ using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.List.ViewModel;
 using Galaxie.Core.Page.Text;
 using Galaxie.Core.Resources;
-using Stingray.UI.Constants;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

@@ -1,18 +1,12 @@
 using Galaxie.Core.Page.Controller.ChannelFilterController;
-using Galaxie.Core.Page.View.ChannelFilterViews.Interface;
 using Stingray.UI.Widget;
 using System;
 using Galaxie.Core.Constant.UI;
-using IView = Stingray.UI.Widget.IView;
 using Stingray.UI.Graphic;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Resources;
 using Stingray.UI.Device;
-using Galaxie.Core.Page.Extension;
-using Galaxie.Core.Page.Behavior.Extension;
-using Galaxie.Core.Page.Behavior;
 using Stingray.UI.Behavior.Style;
-using Stingray.UI.Extension;
 using Stingray.UI.Widget.Style;
 using Stingray.UI.Property.Interface;
 

@@ -2,14 +2,12 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Page.Controller;
 using Galaxie.Core.Page.Controller.ChannelFilterController;
-using Galaxie.Core.Page.View.ChannelFilterViews.Interface;
 using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style.Interface;
-using IView = Stingray.UI.Widget.IView;
 
 namespace Galaxie.Core.Page.View.ChannelFilterViews
 {

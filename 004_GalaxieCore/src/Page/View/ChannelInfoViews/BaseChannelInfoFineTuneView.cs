@@ -1,4 +1,5 @@
-using Stingray.UI.Injection;
+using System.Collections.Generic;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Widget;
 using UIElementContainer = Stingray.UI.Widget.UIElementContainer;
 using Color = Stingray.UI.Graphic.Color;
@@ -6,7 +7,8 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
 using Stingray.UI.Widget.Style.Interface;
-using Font = Stingray.UI.Graphic.Font.Interface.Font;
+using Stingray.UI.Property.Interface;
+using Font = Stingray.UI.Graphic.Font;
 
 namespace Galaxie.Core.Page.View.ChannelInfoViews;
 

@@ -17,7 +17,7 @@ namespace Galaxie.Core.Page.View.ChannelInfoViews
     /// Fills a scrolling panel with a channel's picture, header, filter tags, description and
     /// curator.
     /// </summary>
-    public class ChannelInfoDescriptionView : ChannelInfoController.IChannelInfoDescriptionView, IViewHolder, IDisposable
+    public class ChannelInfoDescriptionView : Controller.ChannelInfoController.IChannelInfoDescriptionView, IViewHolder, IDisposable
     {
         const int LIST_PADDING = 20;
         const float SCREEN_RATIO = .5f;

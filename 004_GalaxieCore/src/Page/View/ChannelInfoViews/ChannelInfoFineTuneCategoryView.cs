@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Galaxie.Api.Constants;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller.ChannelInfoController;
 using Galaxie.Core.Resources;

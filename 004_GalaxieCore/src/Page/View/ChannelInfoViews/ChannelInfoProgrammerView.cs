@@ -2,16 +2,14 @@ using System;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
 using Stingray.UI.Widget.Style.Interface;
-using Image = Galaxie.Core.Constant.UI.Image;
 
 namespace Galaxie.Core.Page.View.ChannelInfoViews
 {
-    public class ChannelInfoProgrammerView : ChannelInfoController.IChannelProgrammerView, IViewHolder, IDisposable
+    public class ChannelInfoProgrammerView : Controller.ChannelInfoController.IChannelProgrammerView, IViewHolder, IDisposable
     {
 
         private const int LIST_PADDING = 20;

@@ -6,7 +6,7 @@ using Galaxie.Core.Page.Text;
 using Galaxie.Core.Page.View;
 using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Rotation;
 using Stingray.UI.Widget;

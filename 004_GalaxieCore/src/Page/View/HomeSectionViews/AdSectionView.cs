@@ -3,7 +3,6 @@ using Stingray.UI.Widget.Style;
 using Galaxie.Core.Ads;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.Component;
-using Stingray.UI.Widget.Instrumentation;
 
 
 namespace Galaxie.Core.Page.View.HomeSectionViews {
@@ -19,8 +18,8 @@ public class AdSectionView : UIElementAbsoluteContainer, ISectionView
 
     public AdSectionView()
     {
-        bannerAdsManager = Stingray.UI.Injection.ServiceLocator.GetService<IBannerAdsManager>();
-        homepageAdsFeature = Stingray.UI.Injection.ServiceLocator.GetService<IFeatureService>().GetFeature<HomepageAdsFeature>();
+        bannerAdsManager = Stingray.UI.Core.API.Service.ServiceLocator.GetService<IBannerAdsManager>();
+        homepageAdsFeature = Stingray.UI.Core.API.Service.ServiceLocator.GetService<IFeatureService>().GetFeature<HomepageAdsFeature>();
     }
 
     public int Position { get; set; }

@@ -4,7 +4,6 @@ using Galaxie.Core.Constant;
 using Galaxie.Core.Page.Delegate;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Instrumentation;
 using Galaxie.Core.Constant.UI;
 
 namespace Galaxie.Core.Page.View.HomeSectionViews {

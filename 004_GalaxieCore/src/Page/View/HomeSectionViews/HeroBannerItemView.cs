@@ -1,7 +1,6 @@
 using Galaxie.Core.Constant.UI;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Instrumentation;
 
 namespace Galaxie.Core.Page.View.HomeSectionViews {
 /// <summary>

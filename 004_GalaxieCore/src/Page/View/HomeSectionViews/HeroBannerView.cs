@@ -5,8 +5,7 @@ using Galaxie.Core.Constant.UI;
 using Stingray.UI.Threading;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Instrumentation;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 
 namespace Galaxie.Core.Page.View.HomeSectionViews {
 /// <summary>

@@ -3,7 +3,6 @@ using Galaxie.Core.Page.Component;
 using Galaxie.Core.Constant.UI;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Instrumentation;
 
 namespace Galaxie.Core.Page.View.HomeSectionViews {
 /// <summary>

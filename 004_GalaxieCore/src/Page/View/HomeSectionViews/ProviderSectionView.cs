@@ -1,10 +1,11 @@
+using System;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.Controller;
 using Stingray.UI.Device;
 using Stingray.UI.Graphic;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style.Interface;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Constant.UI.Overflow;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Page.Controller;
 using Galaxie.Core.Page.Controller.LoginController;

@@ -9,7 +9,6 @@ using Galaxie.Core.Resources;
 
 using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;

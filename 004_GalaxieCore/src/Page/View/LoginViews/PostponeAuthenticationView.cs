@@ -1,10 +1,10 @@
 using Galaxie.Core.Constant.UI;
+using Stingray.UI.Behavior.Style;
 using Galaxie.Core.Page.Controller.LoginController;
 using Galaxie.Core.Resources;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using View = Android.Views.View;
 
 namespace Galaxie.Core.Page.View.LoginViews
 {
@@ -25,7 +25,7 @@ namespace Galaxie.Core.Page.View.LoginViews
 
         public ITextElement SeparatorText { get; private set; }
 
-        protected override LoadingStyle LoaderStyle { get; } = LoadingStyle.WhiteLoaderOnBlackBackground;
+        protected override ILoadingBehaviourStyle LoaderStyle { get; } = LoadingStyle.WhiteLoaderOnBlackBackground;
 
         protected override void CreateViewContent()
         {

@@ -1,4 +1,5 @@
 using Galaxie.Core.Constant.UI;
+using Stingray.UI.Behavior.Style;
 using Galaxie.Core.Page.Controller.LoginController;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
@@ -13,7 +14,7 @@ namespace Galaxie.Core.Page.View.LoginViews
     {
         public IWebViewElement WebView { get; private set; }
 
-        protected override LoadingStyle LoaderStyle { get; } = LoadingStyle.WhiteLoaderOnBlackBackground;
+        protected override ILoadingBehaviourStyle LoaderStyle { get; } = LoadingStyle.WhiteLoaderOnBlackBackground;
 
         protected override void CreateViewContent()
         {

@@ -1,11 +1,10 @@
 using System.Globalization;
 using Galaxie.Core.Constant.UI;
+using Stingray.UI.Behavior.Style;
 using Galaxie.Core.Page.Controller.LoginController;
 using Galaxie.Core.Resources;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using View = Android.Views.View;
 
 namespace Galaxie.Core.Page.View.LoginViews
 {
@@ -20,7 +19,7 @@ namespace Galaxie.Core.Page.View.LoginViews
 
         public IButtonElement SpecialOffersYesButton { get; private set; }
 
-        protected override LoadingStyle LoaderStyle { get; } = LoadingStyle.WhiteLoaderOnBlackBackground;
+        protected override ILoadingBehaviourStyle LoaderStyle { get; } = LoadingStyle.WhiteLoaderOnBlackBackground;
 
         protected override void CreateViewContent()
         {

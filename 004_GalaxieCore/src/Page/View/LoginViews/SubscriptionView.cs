@@ -4,11 +4,10 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller.LoginController;
 using Galaxie.Core.Page.Model.LoginModels;
 using Galaxie.Core.Resources;
-using Cyrodor.UI.Behavior.Style;
-using Cyrodor.UI.Device;
-using Cyrodor.UI.Graphic.Shape;
-using Cyrodor.UI.Property.Interface;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Behavior.Style;
+using Stingray.UI.Device;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.View.LoginViews
 {

@@ -1,10 +1,10 @@
 using Galaxie.Core.Constant.UI;
 
-using Cyrodor.UI.Behavior.Style;
-using Cyrodor.UI.Device;
-using Cyrodor.UI.Graphic;
-using Cyrodor.UI.Property.Interface;
-using Cyrodor.UI.Widget;
+using Stingray.UI.Behavior.Style;
+using Stingray.UI.Device;
+using Stingray.UI.Graphic;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Widget;
 
 namespace Galaxie.Core.Page.View.LoginViews
 {
@@ -22,10 +22,10 @@ namespace Galaxie.Core.Page.View.LoginViews
         IUIElementContainer gridContainer;
         protected override ILoadingBehaviourStyle LoaderStyle { get; } = Constant.UI.LoadingStyle.WhiteLoaderOnBlackOpaqueBackground;
 
-        public Widget.IButtonElement AllProvidersButton { get; private set; }
-        public Widget.IButtonElement[] ProviderButtons { get; private set; }
-        public Widget.IUIElementContainer[] ProviderContainers { get; private set; }
-        public Widget.IImageElement[] ProviderImages { get; private set; }
+        public IButtonElement AllProvidersButton { get; private set; }
+        public IButtonElement[] ProviderButtons { get; private set; }
+        public IUIElementContainer[] ProviderContainers { get; private set; }
+        public IImageElement[] ProviderImages { get; private set; }
 
         protected override void CreateViewContent()
         {

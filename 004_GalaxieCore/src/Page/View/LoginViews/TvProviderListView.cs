@@ -1,10 +1,8 @@
-using Android.App;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Page.Controller.LoginController;
 using Galaxie.Core.Resources;
 using Stingray.UI.Behavior.Style;
-using Stingray.UI.Container;
 using Stingray.UI.Device;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;

@@ -2,11 +2,9 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller.LoginController;
 using Galaxie.Core.Resources;
 using Stingray.UI.Behavior.Style;
-using Stingray.UI.Container;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Animation;
 
 namespace Galaxie.Core.Page.View.LoginViews
 {

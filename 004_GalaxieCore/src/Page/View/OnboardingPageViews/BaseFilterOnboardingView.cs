@@ -1,7 +1,6 @@
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Model.Onboarding;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

@@ -2,7 +2,7 @@ using System;
 using Galaxie.Core.Ads;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
-using Stingray.UI.Injection;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Threading;
 using Stingray.UI.Widget;
 using Visibility = Stingray.UI.Property.Interface.Visibility;

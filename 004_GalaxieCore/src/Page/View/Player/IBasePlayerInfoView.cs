@@ -1,5 +1,4 @@
 using System;
-using Communication.Galaxie.Model.Stats;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Widget;

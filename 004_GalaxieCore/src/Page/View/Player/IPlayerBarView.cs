@@ -1,10 +1,7 @@
 using System;
-using Galaxie.Core.Data.LyricSynchro;
 using Galaxie.Core.Data.Model;
-using Stingray.UI.Property.Implementation;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style.Interface;
-using Communication.Galaxie.Model.Stats;
 using Galaxie.Core.Service;
 
 

@@ -1,5 +1,4 @@
 using System;
-using Galaxie.Core.Data.LyricSynchro;
 using Galaxie.Core.Data.Model;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

@@ -1,6 +1,5 @@
 using System;
 using Galaxie.Core.Data.Model;
-using Communication.Galaxie.Model.Stats;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Service;

@@ -2,8 +2,6 @@ using System;
 using Galaxie.Core.Constant;
 using Communication.Segment.SegmentLogs;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Image;
-using Stingray.UI.Widget.Button;
 
 namespace Galaxie.Core.Page.View.Player
 {

@@ -203,10 +203,10 @@ namespace Galaxie.Core.Page.View.Player
 			// changed.
 			constrains.Clone( containerView );
 
-			constrains.ConstrainWidth( seekBarElement, CONSTRAINT_FILL_PARENT );
-			constrains.ConstrainWidth( TrackAlbumElement, CONSTRAINT_FILL_PARENT );
-			constrains.ConstrainWidth( TrackArtistElement, CONSTRAINT_FILL_PARENT );
-			constrains.ConstrainWidth( TrackTitleElement, CONSTRAINT_FILL_PARENT );
+			constrains.ConstrainWidth( seekBarElement, UIElement.CONSTRAINT_FILL_PARENT );
+			constrains.ConstrainWidth( TrackAlbumElement, UIElement.CONSTRAINT_FILL_PARENT );
+			constrains.ConstrainWidth( TrackArtistElement, UIElement.CONSTRAINT_FILL_PARENT );
+			constrains.ConstrainWidth( TrackTitleElement, UIElement.CONSTRAINT_FILL_PARENT );
 
 			//Button
 			constrains.Connect( overlayButton, ConstraintSide.Right, null, ConstraintSide.Right );

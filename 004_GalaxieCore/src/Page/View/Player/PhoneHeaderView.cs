@@ -1,24 +1,18 @@
 using Stingray.Chromecast.Context;
 using System;
 using Communication.Galaxie;
-using Galaxie.Api;
 using Galaxie.Core.Constant.UI;
-using Galaxie.Core.Data;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Page.Text;
 using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
-using Galaxie.Core.Util.Pages;
-using Stingray.Misc;
 using Stingray.UI.Animation;
 using Stingray.UI.Animation.Implementation;
 using Stingray.UI.Graphic;
-using Stingray.UI.Property;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
-using Stingray.UI.Widget.Style.Implementation;
 using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.View.Player

@@ -1,7 +1,6 @@
 using System;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Resources;
-using Stingray.UI.Property;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;

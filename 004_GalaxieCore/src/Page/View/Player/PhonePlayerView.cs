@@ -8,7 +8,6 @@ using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
 using Stingray.UI.Device;
 using Stingray.UI.Graphic;
-using Stingray.UI.Graphic.Interface;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Threading;
 using Stingray.UI.Utils;
@@ -180,6 +179,12 @@ public class PhonePlayerView : BasePlayerView
         }
 
         base.Dispose(disposing);
+    }
+
+    protected override void SetBannerAdVisibility(bool visible)
+    {
+        // The phone layout keeps one bottom guideline, so only the banner itself is shown or hidden.
+        bannerAdElement.Visibility = visible ? Visibility.Visible : Visibility.Gone;
     }
 
     protected override void SetBannerAdVisibleInApp(PlayerDisplayState playerDisplayState)

@@ -5,7 +5,6 @@ using Galaxie.Core.Constant;
 using Galaxie.Core.Resources;
 using Galaxie.Core.Setup;
 using Stingray.UI.Graphic;
-using Stingray.UI.Property.Action.Interface;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style.Interface;

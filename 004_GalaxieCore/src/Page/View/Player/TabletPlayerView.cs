@@ -4,7 +4,6 @@ using Galaxie.Core.Ads;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
-using Galaxie.Core.Logger;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Page.Text;
 using Galaxie.Core.Resources;
@@ -18,6 +17,7 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
+using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.View.Player
 {

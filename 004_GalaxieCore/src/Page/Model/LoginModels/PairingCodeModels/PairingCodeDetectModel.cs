@@ -49,7 +49,7 @@ namespace Galaxie.Core.Page.Model.LoginModels.PairingCodeModels
 
             // Assumes the log-on flow still holds a selected provider; its Id is read with no null
             // check.
-            SegmentLogger.Track(new SegmentLogs.LogOperatorAuthorizationFailed(operatorAuthorizationType, error.ErrorType.ToString(),
+            SegmentLogger.Track(new Communication.Segment.SegmentLogs.LogOperatorAuthorizationFailed(operatorAuthorizationType, error.ErrorType.ToString(),
                 error.Message, logOnNavigation.SelectedProvider.Id));
         }
 
@@ -59,7 +59,7 @@ namespace Galaxie.Core.Page.Model.LoginModels.PairingCodeModels
                 ? OperatorAuthorizationType.PairingCode
                 : OperatorAuthorizationType.PairingCodeWithoutProximity;
 
-            SegmentLogger.Track(new SegmentLogs.LogOperatorAuthorizationCompleted(operatorAuthorizationType));
+            SegmentLogger.Track(new Communication.Segment.SegmentLogs.LogOperatorAuthorizationCompleted(operatorAuthorizationType));
             // Mode is passed on so the success screen knows which pairing path completed.
             commandManager.NavigateToAuthenticationSuccess(Mode);
         }

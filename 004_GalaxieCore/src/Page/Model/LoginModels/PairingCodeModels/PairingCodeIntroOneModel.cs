@@ -7,6 +7,7 @@ using Galaxie.Core.Page.Model.Player;
 using Stingray.UI.Utils;
 using Stingray.UI.Widget;
 using Stingray.UI.Threading;
+using Provider = Galaxie.Core.Data.Model.Provider;
 
 
 namespace Galaxie.Core.Page.Model.LoginModels.PairingCodeModels

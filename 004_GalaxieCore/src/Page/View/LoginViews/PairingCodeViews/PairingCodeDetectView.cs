@@ -5,9 +5,7 @@ using Galaxie.Core.Page.Controller.LoginController.PairingCodeController;
 using Galaxie.Core.Resources;
 
 using Stingray.UI.Behavior.Style;
-using Stingray.UI.Container;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;

@@ -2,10 +2,8 @@ using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller.LoginController.PairingCodeController;
 using Galaxie.Core.Resources;
 using System.Globalization;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Galaxie.Core.Constant.UI;
 using ButtonStyle = Galaxie.Core.Constant.UI.ButtonStyle;
 
 namespace Galaxie.Core.Page.View.LoginViews.PairingCodeViews {

@@ -2,7 +2,6 @@ using System.Globalization;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller.LoginController.PairingCodeController;
 using Galaxie.Core.Resources;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Colors = Galaxie.Core.Constant.UI.Colors;

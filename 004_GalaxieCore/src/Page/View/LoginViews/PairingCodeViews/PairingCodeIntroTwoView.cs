@@ -1,7 +1,6 @@
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Controller.LoginController.PairingCodeController;
 using Galaxie.Core.Resources;
-using Stingray.UI.Extension;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using System.Globalization;

@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Wellelor.Core.Ads;
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Resources;
+using Galaxie.Core.Ads;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Resources;
 using Stingray.UI;
 using Stingray.UI.Factory;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 
-namespace Wellelor.Core.Page.Component
+namespace Galaxie.Core.Page.Component
 {
     /// <summary>
     /// Banner container that forwards type, size and ad lifecycle calls to a platform implementor

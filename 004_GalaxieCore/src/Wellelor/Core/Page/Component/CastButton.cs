@@ -2,7 +2,7 @@ using Stingray.Chromecast.Context;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 
-namespace Wellelor.Core.Page.Component
+namespace Galaxie.Core.Page.Component
 {
     /// <summary>
     /// Fixed 55 by 55 cast button showing a static icon, or a looping animation while a session

@@ -1,6 +1,6 @@
 using System;
 
-namespace Wellelor.Core.Page.Component
+namespace Galaxie.Core.Page.Component
 {
     public class SegmentedControlItem
     {

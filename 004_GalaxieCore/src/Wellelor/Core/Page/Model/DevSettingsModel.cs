@@ -21,6 +21,7 @@ using Stingray.UI.Threading;
 using Stingray.UI.Core.API.Utils;
 using Communication.Galaxie.Model;
 using Communication.Segment;
+using ProviderListCollection = Galaxie.Core.Data.Model.ProviderListCollection;
 
 namespace Galaxie.Core.Page.Model
 {
@@ -298,6 +299,15 @@ namespace Galaxie.Core.Page.Model
         public void RefreshSession()
         {
             accountManager.RefreshSession("Dev Setting Refresh");
+        }
+
+        /// <summary>
+        /// The app rating counters as shown on the dev settings page.
+        /// </summary>
+        public string GetAppRatingPointsText()
+        {
+            var info = appRatingService.GetAppRatingInfo();
+            return $"App rating points: {info?.NumberOfPoints ?? 0}, launches: {info?.NumberOfLaunches ?? 0}, attempts: {info?.NumberOfAttempts ?? 0}";
         }
 
         public void ResetAppRating()

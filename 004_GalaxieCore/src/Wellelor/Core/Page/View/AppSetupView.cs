@@ -1,14 +1,12 @@
-using Communication.Wellelor;
+using Communication.Galaxie;
 
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Page.Controller;
-using Wellelor.Core.Resources;
-using Wellelor.Core.Setup;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Page.Controller;
+using Galaxie.Core.Resources;
+using Galaxie.Core.Setup;
 
-using Stingray.Payment.Constant;
 using Stingray.UI.Device;
 using Stingray.UI.Graphic;
-using Stingray.UI.Property;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
@@ -17,7 +15,7 @@ using Stingray.UI.Widget.Style.Interface;
 using static Stingray.UI.Widget.ContentMode;
 using static Stingray.UI.Widget.Image;
 
-namespace Wellelor.Core.Page.View
+namespace Galaxie.Core.Page.View
 {
     /// <summary>
     /// Startup screen that shows only the brand logo, laid out according to the brand and whether

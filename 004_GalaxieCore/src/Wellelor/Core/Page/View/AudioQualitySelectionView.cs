@@ -1,14 +1,11 @@
-using Communication.Wellelor;
+using Communication.Galaxie;
 
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Page.Controller;
-using Wellelor.Core.Resources;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Page.Controller;
+using Galaxie.Core.Resources;
 
-using Stingray.Payment.Constant;
 using Stingray.UI.Device;
-using Stingray.UI.Extension;
 using Stingray.UI.Graphic;
-using Stingray.UI.Property;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
 using Stingray.UI.Widget.Style;
@@ -19,7 +16,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Globalization;
 
-namespace Wellelor.Core.Page.View
+namespace Galaxie.Core.Page.View
 {
     /// <summary>
     /// Settings screen with a Wi-Fi-only toggle and two three-way quality selectors, one for Wi-Fi

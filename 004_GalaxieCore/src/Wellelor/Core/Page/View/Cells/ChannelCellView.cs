@@ -1,15 +1,14 @@
-using Wellelor.Core.Constant;
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Data.Model;
-using Wellelor.Core.Page.List.ViewModel;
-using Wellelor.Core.Page.Text;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Page.List.ViewModel;
+using Galaxie.Core.Page.Text;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Android;
 using Stingray.UI.Widget.Style.Interface;
 
-namespace Wellelor.Core.Page.View.Cells
+namespace Galaxie.Core.Page.View.Cells
 {
     /// <summary>
     /// Channel row: cover on the left with a badge pinned over its top-left corner, then a vertical

@@ -1,15 +1,12 @@
-using Android.Graphics;
-using Android.Text;
 
-using Wellelor.Core.Constant;
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Page.List.ViewModel;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Page.List.ViewModel;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Android;
 using Stingray.UI.Widget.Style.Interface;
 
-namespace Wellelor.Core.Page.View.Cells
+namespace Galaxie.Core.Page.View.Cells
 {
     /// <summary>
     /// Filter row: label at the left and a down arrow at the right edge.

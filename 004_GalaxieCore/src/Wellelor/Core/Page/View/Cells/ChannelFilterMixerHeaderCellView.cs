@@ -1,11 +1,10 @@
-using Wellelor.Core.Constant;
-using Wellelor.Core.Page.List.ViewModel;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Page.List.ViewModel;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Android;
 
-namespace Wellelor.Core.Page.View.Cells
+namespace Galaxie.Core.Page.View.Cells
 {
     /// <summary>
     /// Full-width colored band with centered white bold text; darker gray on tablet, lighter gray

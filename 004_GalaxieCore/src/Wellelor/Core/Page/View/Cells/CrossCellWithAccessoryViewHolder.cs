@@ -1,9 +1,8 @@
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Android;
-using Wellelor.Core.Page.List.ViewModel;
+using Galaxie.Core.Page.List.ViewModel;
 using System;
 
-namespace Wellelor.Core.Page.View.Cells
+namespace Galaxie.Core.Page.View.Cells
 {
     /// <summary>
     /// Base for rows with a tappable accessory; subclasses call CreateAccessoryItem before wiring

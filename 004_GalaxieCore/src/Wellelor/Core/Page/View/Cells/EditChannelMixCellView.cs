@@ -1,9 +1,8 @@
-using Wellelor.Core.Constant;
-using Wellelor.Core.Page.List.ViewModel;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Page.List.ViewModel;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Android;
 
-namespace Wellelor.Core.Page.View.Cells
+namespace Galaxie.Core.Page.View.Cells
 {
     /// <summary>
     /// Channel row whose accessory is a minus button that fills the row height, replacing the menu

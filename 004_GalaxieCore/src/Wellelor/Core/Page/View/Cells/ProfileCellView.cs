@@ -1,14 +1,10 @@
-using Android.Graphics;
-using Android.Text;
-using Android.Views;
 
-using Wellelor.Core.Constant;
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Page.List.ViewModel;
+using Galaxie.Core.Constant;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Page.List.ViewModel;
 using Stingray.UI.Widget;
-using Stingray.UI.Widget.Android;
 
-namespace Wellelor.Core.Page.View.Cells
+namespace Galaxie.Core.Page.View.Cells
 {
     /// <summary>
     /// Profile row: checkmark, name, then a menu accessory at the right edge.

@@ -1,11 +1,11 @@
-using Wellelor.Core.Constant.UI;
-using Wellelor.Core.Page.Text;
-using Cyrodor.UI.Property.Interface;
-using Cyrodor.UI.Widget;
-using Cyrodor.UI.Widget.Style;
-using Cyrodor.UI.Widget.Style.Interface;
+using Galaxie.Core.Constant.UI;
+using Galaxie.Core.Page.Text;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Widget;
+using Stingray.UI.Widget.Style;
+using Stingray.UI.Widget.Style.Interface;
 
-namespace Wellelor.Core.Page.View.Player
+namespace Galaxie.Core.Page.View.Player
 {
     /// <summary>
     /// Tablet header for a carousel cover: track, artist and album stacked in three single-line
@@ -89,8 +89,8 @@ namespace Wellelor.Core.Page.View.Player
             {
                 WidthMode = SizeMode.MatchParent,
                 HeightMode = SizeMode.Intrinsic,
-                Font = Cyrodor.UI.Graphic.Font.MakeSystemFont(
-                    Cyrodor.UI.Graphic.FontType.Normal,
+                Font = Stingray.UI.Graphic.Font.MakeSystemFont(
+                    Stingray.UI.Graphic.FontType.Normal,
                     FontDimensions.MEDIUM_FONT_SIZE
                 ),
                 TextColor = Colors.WhiteAlpha50,

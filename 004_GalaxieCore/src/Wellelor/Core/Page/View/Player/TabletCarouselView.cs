@@ -1,14 +1,14 @@
 using System;
-using Wellelor.Core.Constant.UI;
-using Cyrodor.UI.Animation;
-using Cyrodor.UI.Animation.Implementation;
-using Cyrodor.UI.Graphic;
-using Cyrodor.UI.Property.Interface;
-using Cyrodor.UI.Rotation;
-using Cyrodor.UI.Widget;
-using Cyrodor.UI.Widget.Style.Interface;
+using Galaxie.Core.Constant.UI;
+using Stingray.UI.Animation;
+using Stingray.UI.Animation.Implementation;
+using Stingray.UI.Graphic;
+using Stingray.UI.Property.Interface;
+using Stingray.UI.Rotation;
+using Stingray.UI.Widget;
+using Stingray.UI.Widget.Style.Interface;
 
-namespace Wellelor.Core.Page.View.Player
+namespace Galaxie.Core.Page.View.Player
 {
     /// <summary>
     /// Tablet carousel of four covers whose sizes and positions come from precomputed landscape and
@@ -86,8 +86,8 @@ namespace Wellelor.Core.Page.View.Player
                 // In landscape only the current cover shows its options button. In portrait every
                 // button stays visible.
                 track.OverlayButton.Visibility = isCurrent || !IsLandscape
-                    ? Cyrodor.UI.Property.Interface.Visibility.Visible
-                    : Cyrodor.UI.Property.Interface.Visibility.Hidden;
+                    ? Stingray.UI.Property.Interface.Visibility.Visible
+                    : Stingray.UI.Property.Interface.Visibility.Hidden;
 
                 if (!isCurrent)
                 {
@@ -108,7 +108,7 @@ namespace Wellelor.Core.Page.View.Player
         }
 
         public override void SetCurrentTrackDurationVisibility(
-            Cyrodor.UI.Property.Interface.Visibility visibility
+            Stingray.UI.Property.Interface.Visibility visibility
         )
         {
         }
@@ -171,7 +171,7 @@ namespace Wellelor.Core.Page.View.Player
             // ResetElements shows it again.
             if (IsLandscape)
             {
-                GetCarouselTrack(CarouselTrackPosition.Current).OverlayButton.Visibility = Cyrodor.UI.Property.Interface.Visibility.Hidden;
+                GetCarouselTrack(CarouselTrackPosition.Current).OverlayButton.Visibility = Stingray.UI.Property.Interface.Visibility.Hidden;
             }
         }
 
@@ -214,7 +214,7 @@ namespace Wellelor.Core.Page.View.Player
             CarouselContainer.AddChild(CoverOverlayContainer);
             // ResetCarousel runs last, because it positions the overlay and loader that must
             // already be created.
-            CoverOverlayContainer.Visibility = Cyrodor.UI.Property.Interface.Visibility.Hidden;
+            CoverOverlayContainer.Visibility = Stingray.UI.Property.Interface.Visibility.Hidden;
             ResetCarousel();
 
             return CarouselContainer;
@@ -292,11 +292,11 @@ namespace Wellelor.Core.Page.View.Player
                     track.CoverContainer.Y = CurrentValues.YValues[i + 1];
                 }
 
-                GetCarouselTrack(CarouselTrackPosition.Previous).OverlayButton.Visibility = Cyrodor.UI.Property.Interface.Visibility.Hidden;
-                GetCarouselTrack(CarouselTrackPosition.Current).OverlayButton.Visibility = Cyrodor.UI.Property.Interface.Visibility.Visible;
+                GetCarouselTrack(CarouselTrackPosition.Previous).OverlayButton.Visibility = Stingray.UI.Property.Interface.Visibility.Hidden;
+                GetCarouselTrack(CarouselTrackPosition.Current).OverlayButton.Visibility = Stingray.UI.Property.Interface.Visibility.Visible;
             }
 
-            CoverOverlayContainer.Visibility = Cyrodor.UI.Property.Interface.Visibility.Hidden;
+            CoverOverlayContainer.Visibility = Stingray.UI.Property.Interface.Visibility.Hidden;
         }
 
         private CarouselValues CurrentValues => IsLandscape ? landscapeValues : portraitValues;
@@ -384,7 +384,7 @@ namespace Wellelor.Core.Page.View.Player
             {
                 WidthMode = SizeMode.ParentSide,
                 HeightMode = SizeMode.MatchParent,
-                Visibility = Cyrodor.UI.Property.Interface.Visibility.Hidden,
+                Visibility = Stingray.UI.Property.Interface.Visibility.Hidden,
                 HorizontalLayoutGravity = LayoutGravity.Left,
             };
 
@@ -404,7 +404,7 @@ namespace Wellelor.Core.Page.View.Player
                 WidthMode = SizeMode.MatchParent,
                 Height = CurrentCoverSide,
                 ContentMode = ContentMode.ScaleAspectFit,
-                AccessibilityType = Cyrodor.UI.Property.Interface.ImportantForAccessibility.Yes,
+                AccessibilityType = Stingray.UI.Property.Interface.ImportantForAccessibility.Yes,
                 AccessibilityLabel = Resources.Strings.AccessibilityPlayerAlbumCover,
             };
 

@@ -1,0 +1,19 @@
+namespace Communication.Segment.SegmentLogs
+{
+    /// <summary>
+    /// A tag was removed from the channel filter.
+    /// </summary>
+    public class LogChannelFilterRemovedTag : SegmentLog
+    {
+        private const string EVENT_NAME = "Channel Filter Removed Tag";
+        private const string PROPERTY_TAG_ID = "tag_id";
+        private const string PROPERTY_TAG_POSITION = "tag_position";
+
+        public LogChannelFilterRemovedTag(string tagId, int tagPosition)
+        {
+            Name = EVENT_NAME;
+            Properties.Add(new SegmentLogStringProperty(PROPERTY_TAG_ID, tagId));
+            Properties.Add(new SegmentLogIntProperty(PROPERTY_TAG_POSITION, tagPosition));
+        }
+    }
+}
