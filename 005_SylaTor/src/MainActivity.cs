@@ -17,6 +17,7 @@ using Communication.Galaxie;
 using Communication.Segment;
 using SylaTor.MediaService;
 using SylaTor.utilities;
+using SylaTor.model;
 using Galaxie.Core.Ads;
 using Galaxie.Core.Chromecast;
 using Galaxie.Core.Command;

@@ -6,6 +6,7 @@ using SylaTor.Behaviour;
 using SylaTor.Facebook;
 using SylaTor.Legacy;
 using SylaTor.MarketingCloud;
+using SylaTor.model;
 using SylaTor.utilities;
 using SylaTor.viewcomponents;
 using Galaxie.Core.Ads;

@@ -17,6 +17,7 @@ using Android.Content.Res;
 using Com.Stingray.Musicnativebindingandroidlib;
 using FFImageLoading;
 using SylaTor.MediaService;
+using Stingray.UI.Android.Service;
 using Galaxie.Core;
 using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Resources;

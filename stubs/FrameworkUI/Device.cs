@@ -30,9 +30,11 @@ namespace Stingray.UI.Device
 			}
 		}
 
-		/// <summary>Runs the action for the current platform.</summary>
-		public static void OnPlatform(Action ios, Action android, Action windows = null)
+		/// <summary>Runs the action for the current platform (callers name them ios/android or iOSBody/androidBody).</summary>
+		public static void OnPlatform(Action ios = null, Action android = null, Action windows = null, Action iOSBody = null, Action androidBody = null)
 		{
+			ios ??= iOSBody;
+			android ??= androidBody;
 			switch (Platform)
 			{
 				case Platform.iOS:

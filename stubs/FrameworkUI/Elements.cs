@@ -133,7 +133,6 @@ namespace Stingray.UI.Widget
 		IUIElementContainer Parent { get; }
 		Rectangle Frame { get; }
 		object NativeElement { get; }
-		bool IsDisposed { get; }
 
 		/// <summary>True when the element and all its parents are visible.</summary>
 		bool IsShown { get; }
@@ -442,7 +441,7 @@ namespace Stingray.UI.Widget
 		int Lines { get; set; }
 		bool AdjustFontSizeToWidth { get; set; }
 		float MinimumScalingFactor { get; set; }
-		AttributedText MakeAttributedText(string text, string[] parts, ITextAttributes attributes);
+		AttributedText MakeAttributedText(string format, string[] texts, ITextAttributes attributes);
 		void CopyTextStyleTo(AttributedText attributedText);
 	}
 
@@ -493,17 +492,17 @@ namespace Stingray.UI.Widget
 		public int LineBreakPosition { get; set; } = -1;
 
 		/// <summary>Text whose given parts get the attributes; the rest keeps this element's style.</summary>
-		public AttributedText MakeAttributedText(string fullText, string[] parts, ITextAttributes attributes)
+		public AttributedText MakeAttributedText(string format, string[] texts, ITextAttributes attributes)
 		{
-			var result = new AttributedText(fullText);
+			var result = new AttributedText(format);
 			CopyTextStyleTo(result);
-			if (fullText != null && parts != null)
+			if (format != null && texts != null)
 			{
-				foreach (string part in parts)
+				foreach (string part in texts)
 				{
 					if (string.IsNullOrEmpty(part))
 						continue;
-					int index = fullText.IndexOf(part, StringComparison.Ordinal);
+					int index = format.IndexOf(part, StringComparison.Ordinal);
 					if (index >= 0)
 						result.AddAttribute(new Range(index, part.Length), attributes);
 				}

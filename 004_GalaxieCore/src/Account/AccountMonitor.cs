@@ -1,4 +1,6 @@
 using System;
+using SubsA000_SubscriptionPlan = Communication.Galaxie.SubscriptionPlan;
+using SubsA000_SubscriptionType = Communication.Galaxie.SubscriptionType;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Service;
 using Stingray.UI.Utils;

@@ -233,11 +233,11 @@ namespace Galaxie.Core.PlayerHelper
 		{
 			switch (audioQuality)
 			{
-				case AudioQuality.High:
+				case AudioQuality.AacHigh:
 					return Strings.HighQualityLabel;
-				case AudioQuality.Ultra:
+				case AudioQuality.AacMax:
 					return Strings.MaximumQualityLabel;
-				case AudioQuality.Normal:
+				case AudioQuality.AacRegular:
 					return Strings.RegularQualityLabel;
 				default:
 					// Only the three AAC qualities have labels; any other value throws here.

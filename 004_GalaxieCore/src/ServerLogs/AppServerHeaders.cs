@@ -60,7 +60,7 @@ namespace Galaxie.Core.ServerLogs
                     switch (platformType)
                     {
                         case PlatformType.Android:      return com.cyrodor.galaxie.api.proto.GPlatform.Enum.ANDROID;
-                        case PlatformType.Iphone:        return com.cyrodor.galaxie.api.proto.GPlatform.Enum.IOS;
+                        case PlatformType.Ios:          return com.cyrodor.galaxie.api.proto.GPlatform.Enum.IOS;
                         case PlatformType.TvBox:        return com.cyrodor.galaxie.api.proto.GPlatform.Enum.ANDROID_BOX;
                         case PlatformType.ThirdPlatform:return com.cyrodor.galaxie.api.proto.GPlatform.Enum.AMAZON;
                         default:                        throw new ArgumentException("Unexpected platformType=" + platformType);

@@ -74,18 +74,18 @@ namespace Galaxie.Core.TrackFetcher
             var album = new Album(new Dictionary<DataOption, ImageData>
             {
                 {
-                    DataOption.AlbumCoverLarge,
+                    DataOption.AlbumArtLarge,
                     new ImageData
                     {
-                        Id = DataOption.AlbumCoverLarge, 
+                        Id = DataOption.AlbumArtLarge, 
                         Uri = url
                     }
                 },
                 {
-                    DataOption.AlbumCoverSmall,
+                    DataOption.AlbumArtSmall,
                     new ImageData
                     {
-                        Id = DataOption.AlbumCoverSmall, 
+                        Id = DataOption.AlbumArtSmall, 
                         Uri = url
                     }
                 }

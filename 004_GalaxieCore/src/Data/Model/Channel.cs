@@ -55,8 +55,14 @@ namespace Galaxie.Core.Data.Model
                 if (value == isSmart) { return; }
                 isSmart = value;
                 NotifyPropertyChanged();
+                NotifyPropertyChanged(nameof(SmartState));
             }
         }
+
+        /// <summary>
+        /// Smart when the server marks the channel smart; linear otherwise, including unknown.
+        /// </summary>
+        public ChannelSmartState SmartState => IsSmart == BooleanValue.True ? ChannelSmartState.Smart : ChannelSmartState.Linear;
 
         private ChannelType channelType;
         public ChannelType ChannelType

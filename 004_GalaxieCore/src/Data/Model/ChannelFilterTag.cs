@@ -86,6 +86,8 @@ namespace Galaxie.Core.Data.Model
 
         public IReadOnlyList<ChannelFilterTag> Children => children;
 
+        public bool HasChildren => children.Count > 0;
+
         internal List<ChannelFilterTag> GetChildren()
         {
             return children;

@@ -4,9 +4,9 @@ using Stingray.UI.Threading;
 namespace Galaxie.Core.Data.Model
 {
     /// <summary>
-    /// A loadable model that exposes a list of items to a list view.
+    /// A loadable, retryable model that exposes a list of items to a list view.
     /// </summary>
-    public abstract class ListModel<T> : LoadModel
+    public abstract class ListModel<T> : RetryModel
     {
         private IImmutableList<T> itemList;
 
@@ -21,7 +21,7 @@ namespace Galaxie.Core.Data.Model
         public virtual IImmutableList<T> ItemList
         {
             get => itemList;
-            set
+            protected set
             {
                 if (ReferenceEquals(value, itemList)) { return; }
                 itemList = value;

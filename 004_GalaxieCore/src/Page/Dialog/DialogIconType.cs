@@ -53,6 +53,14 @@ namespace Galaxie.Core.Page.Dialog
         WarningMicrophone,
         BusinessLogin,
 
-        AppRating
+        AppRating,
+
+        /// <summary>
+        /// Other names some callers use for the icons above; they carry the same values, so they
+        /// show the same icons.
+        /// </summary>
+        WarningAndroid = WarningGooglePlay,
+        MicrophonePermission = WarningMicrophone,
+        DotsAndArrowHorizontal = WarningWatermark
     }
 }

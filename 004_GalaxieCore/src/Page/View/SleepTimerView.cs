@@ -183,7 +183,7 @@ namespace Galaxie.Core.Page.View
                 HorizontalLayoutGravity = LayoutGravity.LEFT,
                 TextColor = Constant.UI.Colors.StingrayBlue,
                 Font = Constant.UI.Fonts.NORMAL.WithSize(Constant.UI.FontDimensions.XXLARGE_FONT_SIZE),
-                MarginLeft = 8f,
+                MarginLeft = 8,
             };
             SetTimerButton.AddChild(RemainingTimeText);
 

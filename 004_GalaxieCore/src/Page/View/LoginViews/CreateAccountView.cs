@@ -252,7 +252,7 @@ namespace Galaxie.Core.Page.View.LoginViews
             };
             textContainer.AddChild(TermsAndConditionsButtonText);
 
-            var textToDisplay = new Stingray.UI.Widget.Style.AttributedText(
+            var textToDisplay = new AttributedText(
                     Strings.TermsAndConditionsLabel,
                     new TextAttributes
                     {
@@ -276,7 +276,7 @@ namespace Galaxie.Core.Page.View.LoginViews
             };
             textContainer.AddChild(PrivacyPolicyButtonText);
 
-            var textToDisplay2 = new Stingray.UI.Widget.Style.AttributedText(
+            var textToDisplay2 = new AttributedText(
                     Strings.PrivacyPolicyLabel,
                     new TextAttributes
                     {
@@ -341,7 +341,7 @@ namespace Galaxie.Core.Page.View.LoginViews
                 PaddingBottom = MarginDimensions.SMALL_MARGIN,
                 PaddingTop = MarginDimensions.SMALL_MARGIN
             };
-            var textToDisplay3 = new Stingray.UI.Widget.Style.AttributedText(
+            var textToDisplay3 = new AttributedText(
                     Strings.LoginAlreadyHaveAccountButtonText,
                     new TextAttributes
                     {

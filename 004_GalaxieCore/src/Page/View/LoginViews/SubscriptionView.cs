@@ -8,6 +8,7 @@ using Stingray.UI.Behavior.Style;
 using Stingray.UI.Device;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Widget;
+using Stingray.UI.Widget.Style.Interface;
 
 namespace Galaxie.Core.Page.View.LoginViews
 {
@@ -113,9 +114,9 @@ namespace Galaxie.Core.Page.View.LoginViews
                 HeightMode = SizeMode.WrapContent,
                 WidthMode = SizeMode.MatchParent,
                 Text = Strings.SubscriptionPageTitle,
-                TextAlignment = Widget.Style.Interface.TextAlignment.Center,
+                TextAlignment = TextAlignment.Center,
                 Font = Fonts.NORMAL.WithSize(subscriptionTitleFontSize),
-                TextColor = Colors.CyrodorBlue,
+                TextColor = Colors.StingrayBlue,
             };
             loginMainContainer.AddChild(subscriptionTitle);
 
@@ -141,10 +142,10 @@ namespace Galaxie.Core.Page.View.LoginViews
             {
                 WidthMode = SizeMode.WrapContent,
                 HeightMode = SizeMode.WrapContent,
-                TextAlignment = Widget.Style.Interface.TextAlignment.Center,
+                TextAlignment = TextAlignment.Center,
                 Lines = 1,
                 Font = Fonts.NORMAL.WithSize(FontDimensions.SMALL_FONT_SIZE),
-                TextColor = Colors.CyrodorBlue,
+                TextColor = Colors.StingrayBlue,
                 Text = Strings.TermsAndConditionsLabel,
                 AdjustFontSizeToWidth = true,
             };
@@ -156,10 +157,10 @@ namespace Galaxie.Core.Page.View.LoginViews
             {
                 WidthMode = SizeMode.WrapContent,
                 HeightMode = SizeMode.WrapContent,
-                TextAlignment = Widget.Style.Interface.TextAlignment.Center,
+                TextAlignment = TextAlignment.Center,
                 Font = Fonts.NORMAL.WithSize(FontDimensions.SMALL_FONT_SIZE),
                 Lines = 1,
-                TextColor = Colors.CyrodorBlue,
+                TextColor = Colors.StingrayBlue,
                 Text = Strings.PrivacyPolicyLabel,
                 MarginLeft = OVERALL_PADDING,
                 AdjustFontSizeToWidth = true,
@@ -179,7 +180,7 @@ namespace Galaxie.Core.Page.View.LoginViews
 
             // On Android the chain gets a fixed five-pixel height, and elsewhere it wraps its
             // content.
-            if (DeviceUtils.Platform == Device.Platform.Android)
+            if (DeviceUtils.Platform == Platform.Android)
                 termsFrameChain.Height = 5;
             else
                 termsFrameChain.HeightMode = SizeMode.WrapContent;
@@ -193,8 +194,8 @@ namespace Galaxie.Core.Page.View.LoginViews
             purchaseButton.SetTextColorForState(Colors.White, ControlElementState.Normal);
             purchaseButton.SetTextColorForState(Colors.White, ControlElementState.Pressed);
 
-            purchaseButton.SetBackgroundColorForState(Colors.CyrodorBlue, ControlElementState.Normal);
-            purchaseButton.SetBackgroundColorForState(Colors.CyrodorBluePressed, ControlElementState.Pressed);
+            purchaseButton.SetBackgroundColorForState(Colors.StingrayBlue, ControlElementState.Normal);
+            purchaseButton.SetBackgroundColorForState(Colors.StingrayBluePressed, ControlElementState.Pressed);
 
             SetButtonForCommand(purchaseButton, SubscriptionCommand.Purchase);
             loginMainContainer.AddChild(purchaseButton);
@@ -203,8 +204,8 @@ namespace Galaxie.Core.Page.View.LoginViews
             {
                 HeightMode = SizeMode.WrapContent,
                 WidthMode = SizeMode.MatchParent,
-                Text = DeviceUtils.Platform == Device.Platform.iOS ? Strings.SubscribeLegalInfoIOS : Strings.SubscribeLegalInfoAndroid,
-                TextAlignment = Widget.Style.Interface.TextAlignment.Left,
+                Text = DeviceUtils.Platform == Platform.iOS ? Strings.SubscribeLegalInfoIOS : Strings.SubscribeLegalInfoAndroid,
+                TextAlignment = TextAlignment.Left,
                 Font = Fonts.NORMAL.WithSize(infoFontSize),
                 TextColor = Colors.GrayLight7D,
             };
@@ -268,7 +269,7 @@ namespace Galaxie.Core.Page.View.LoginViews
 
             var checkmarkImage = new ImageElement
             {
-                Image = Widget.Image.FromResource(Images.IconCheckmark),
+                Image = Image.FromResource(Images.IconCheckmark),
                 ContentMode = ContentMode.AspectFit,
                 Width = featureItemFontSize,
                 Height = featureItemFontSize
@@ -281,7 +282,7 @@ namespace Galaxie.Core.Page.View.LoginViews
                 Text = feature,
                 Font = Fonts.NORMAL.WithSize(featureItemFontSize),
                 TextColor = Colors.White,
-                TextAlignment = Widget.Style.Interface.TextAlignment.Left,
+                TextAlignment = TextAlignment.Left,
                 PaddingLeft = OVERALL_PADDING,
                 PaddingBottom = 7
             };
@@ -307,7 +308,7 @@ namespace Galaxie.Core.Page.View.LoginViews
                 WidthMode = SizeMode.MatchParent,
                 HeightMode = SizeMode.WrapContent,
                 Text = Strings.ProviderAccessText,
-                TextAlignment = Widget.Style.Interface.TextAlignment.Center,
+                TextAlignment = TextAlignment.Center,
                 Font = Fonts.NORMAL.WithSize(buttonFontSize),
                 TextColor = Colors.GrayLight7D,
                 Lines = 1,

@@ -131,7 +131,7 @@ namespace Galaxie.Core.Page.View.LoginViews
                     Height = IconHeight(),
                     CornerRadius = Dimensions.BUTTON_SMALL_CORNER_RADIUS,
                     BackgroundColor = Color.WHITE,
-                    Visibility = Property.Interface.Visibility.Gone
+                    Visibility = Visibility.Gone
                 };
 
                 // Slots 3 and up are in rows two and three, so they take a top gap. The row count

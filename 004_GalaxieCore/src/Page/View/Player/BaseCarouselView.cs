@@ -364,12 +364,12 @@ namespace Galaxie.Core.Page.View.Player
 		{
 			var  trackInfoContainer = CreateTrackInfoContainer(out var info);
 
-			return new CarouselTrack(awesomeImageElement: CreateCoverImage(),
-			                          loaderImageElement: CreateCoverLoader(),
+			return new CarouselTrack(coverImage: CreateCoverImage(),
+			                          coverLoader: CreateCoverLoader(),
 			                          coverContainer: CreateCoverContainer(),
-			                          trackInfoContainer: trackInfoContainer,
+			                          trackInfoElement: trackInfoContainer,
 			                          trackInfo: info,
-			                          coverOverlayButton: CreateOverlayButton(),
+			                          overlayButton: CreateOverlayButton(),
 			                          companionAdView: CreateCompanionAdView());
 		}
 

@@ -226,10 +226,10 @@ namespace Galaxie.Core.Page.View.Player
             var set = new SCConstraintSet();
             set.Clone(headerRoot);
 
-            set.ConstrainWidth(channelNameElement, Android.Views.ViewGroup.LayoutParams.MatchParent);
-            set.ConstrainWidth(trackTitleElement, Android.Views.ViewGroup.LayoutParams.MatchParent);
-            set.ConstrainWidth(trackArtistElement, Android.Views.ViewGroup.LayoutParams.MatchParent);
-            set.ConstrainWidth(chainElement, Android.Views.ViewGroup.LayoutParams.MatchParent);
+            set.ConstrainWidth(channelNameElement, UIElement.CONSTRAINT_FILL_PARENT);
+            set.ConstrainWidth(trackTitleElement, UIElement.CONSTRAINT_FILL_PARENT);
+            set.ConstrainWidth(trackArtistElement, UIElement.CONSTRAINT_FILL_PARENT);
+            set.ConstrainWidth(chainElement, UIElement.CONSTRAINT_FILL_PARENT);
 
             set.CenterVertically(playerExpandCollapseButton);
 

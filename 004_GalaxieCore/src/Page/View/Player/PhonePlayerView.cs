@@ -143,7 +143,7 @@ public class PhonePlayerView : BasePlayerView
         playerContainer.AddChild(bannerAdElement);
         // Registering with validatePlayerOpened set to true ties the ad to the player being open.
         // Visibility is then driven by SetBannerAdVisibleInApp.
-        bannerAdsManager.AddBannerAd(bannerAdElement, validatePlayerOpened: true, preferenceEnum: BannerAdsFeature);
+        bannerAdsManager.AddBannerAd(bannerAdElement, automaticRefresh: true, adFeature: BannerAdsFeature);
 
         // The horizontal guideline sits one mini player height above the bottom edge.
         bottomGuideline = new GuidelineElement

@@ -11,6 +11,7 @@ using Galaxie.Core.Service;
 using Stingray.UI.Animation;
 using Stingray.UI.Animation.Implementation;
 using Stingray.UI.Device;
+using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
 using Stingray.UI.Rotation;
 using Stingray.UI.Threading;
@@ -77,6 +78,11 @@ namespace Galaxie.Core.Page.View.Player
 
 
         public override float SmartTunerBottomPosition => miniPlayerRoot.Frame.Top;
+
+        /// <summary>
+        /// The player can be dragged down until only the mini player shows at the bottom.
+        /// </summary>
+        public override int PanMaxY => GestureRoot.Height - PlayerDimensions.MiniPlayerHeight;
 
         #endregion
 
@@ -161,16 +167,14 @@ namespace Galaxie.Core.Page.View.Player
 
             switch (providerHeaderType)
             {
-                case ProviderHeaderType.FreemiumBrowse:
-                case ProviderHeaderType.FreemiumWatch:
+                case ProviderHeaderType.Unknown:
                     // Guests on a freemium header get no right logo, which leaves room for the
                     // sign-up button on that side.
                     if (!isGuestMode)
                         stingrayLogoRight.Visibility = Visibility.Visible;
                     break;
 
-                case ProviderHeaderType.PaidBrowse:
-                case ProviderHeaderType.PaidWatch:
+                case ProviderHeaderType.NoProvider:
                     stingrayLogoLeft.Visibility = Visibility.Visible;
                     break;
             }
@@ -479,6 +483,15 @@ namespace Galaxie.Core.Page.View.Player
             UpdateCarouselSize();
         }
 
+        /// <summary>
+        /// The expanded player leaves room at the bottom for the mini player, plus the banner when
+        /// one is shown.
+        /// </summary>
+        private int ComputePlayerContainerMarginBottom(bool withBannerAd)
+        {
+            return PlayerDimensions.MiniPlayerHeight + (withBannerAd ? (int) AdsConstant.TABLET_BANNER_AD_SIZE.Height : 0);
+        }
+
         private void UpdateCarouselSize()
         {
             carouselContainer.Height = CarouselView.CarouselHeight;
@@ -498,6 +511,97 @@ namespace Galaxie.Core.Page.View.Player
 
 
         #region Protected override methods
+
+        protected override IUIElementContainer CreateElements()
+        {
+            // Every field the other members read (roots, containers, animations, mini player) is
+            // assigned here, so they are only valid after this method has run.
+            gestureRoot = new ConstraintContainer
+            {
+                WidthMode = SizeMode.MatchParent, HeightMode = SizeMode.MatchParent, BackgroundColor = Color.TRANSPARENT
+            };
+
+            playerRoot = new UIElementAbsoluteContainer
+            {
+                WidthMode = SizeMode.MatchParent, HeightMode = SizeMode.MatchParent, BackgroundColor = Colors.Black
+            };
+            gestureRoot.AddChild(playerRoot);
+
+            BlurBackground = SetupBlurBackground();
+            playerRoot.AddChild(BlurBackground);
+
+            playerContainer = SetupPlayerContainer();
+            playerRoot.AddChild(playerContainer);
+
+            playerContainer.AddChild(CreateProviderLogo());
+
+            channelTitle = CreateChannelTitle();
+            playerContainer.AddChild(channelTitle);
+
+            // The overlay builds its elements before the carousel takes it.
+            CoverOverlayView.CreateView();
+            CarouselView = new TabletCarouselView(CoverOverlayView, rotationService);
+            carouselContainer = CarouselView.CreateView();
+            carouselContainer.HorizontalLayoutGravity = LayoutGravity.Center;
+            UpdateCarouselSize();
+            playerContainer.AddChild(carouselContainer);
+
+            // The banner sits under the mini player; its visibility is driven by
+            // SetBannerAdVisibility and SetBannerAdVisibleInApp.
+            bannerAdContainer = new ConstraintContainer
+            {
+                WidthMode = SizeMode.MatchParent,
+                Height = (int) AdsConstant.TABLET_BANNER_AD_SIZE.Height,
+                Visibility = Visibility.Gone
+            };
+            bannerAdElement = new BannerAdElement { BannerAdType = BannerAdType.TabletBanner };
+            bannerAdContainer.AddChild(bannerAdElement);
+            bannerAdsManager.AddBannerAd(bannerAdElement, automaticRefresh: true, adFeature: BannerAdsFeature);
+
+            miniPlayerView = new TabletMiniPlayerView(UIThread, bannerAdContainer);
+            miniPlayerView.SetChannelClickAction(ChannelClickAction);
+            BarView = miniPlayerView;
+            miniPlayerRoot = miniPlayerView.CreateView();
+            gestureRoot.AddChild(miniPlayerRoot);
+            gestureRoot.AddChild(bannerAdContainer);
+
+            // The player root rests on one of these when minimized: one mini player height above
+            // the bottom, or that plus the banner height while a banner shows.
+            bottomGuideline = new GuidelineElement
+            {
+                Orientation = Orientation.Horizontal,
+                EndMargin = ComputePlayerContainerMarginBottom(false)
+            };
+            gestureRoot.AddChild(bottomGuideline);
+            bottomGuidelineWithAds = new GuidelineElement
+            {
+                Orientation = Orientation.Horizontal,
+                EndMargin = ComputePlayerContainerMarginBottom(true)
+            };
+            gestureRoot.AddChild(bottomGuidelineWithAds);
+
+            playerVisibilityAnimation = CreateVisibilityAnimation(playerContainer);
+            logosVisibilityAnimation = CreateVisibilityAnimation(logoContainer);
+            logosVisibilityAnimation.OnAnimationEndAction = OnLogosAnimationEnd;
+
+            rotationService.OnRotation += OnRotation;
+
+            SCConstraintSet constraintSet = new SCConstraintSet();
+            constraintSet.Clone(gestureRoot);
+            constraintSet.ConstrainHeight(playerRoot, DefaultStyles.ScreenLongerSide);
+            constraintSet.Connect(playerRoot, ConstraintSide.Top, null, ConstraintSide.Bottom);
+            constraintSet.Connect(bannerAdContainer, ConstraintSide.Bottom, null, ConstraintSide.Bottom);
+            constraintSet.Connect(miniPlayerRoot, ConstraintSide.Top, playerRoot, ConstraintSide.Top);
+            constraintSet.ApplyTo(gestureRoot);
+
+            return gestureRoot;
+        }
+
+        protected override void SetBannerAdVisibility(bool visible)
+        {
+            bannerAdContainer.Visibility = visible ? Visibility.Visible : Visibility.Gone;
+            playerContainer.MarginBottom = ComputePlayerContainerMarginBottom(visible);
+        }
 
         protected override void SetBannerAdVisibleInApp(PlayerDisplayState playerDisplayState)
         {

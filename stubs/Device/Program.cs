@@ -1,0 +1,208 @@
+// Stands in for an Android device with the app installed (the start example): it does Android's part and no more
+// (DeviceHost), prints the screen as text after each change and takes the user's touches as typed lines. The device's
+// network sends the app's API host names to the backend stand-in: --server=URL, or --with-server to start the
+// server stand-in in this process on a free 127.0.0.1 port.
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Microsoft.AspNetCore.Builder;
+using Stingray.UI.Network;
+using Microsoft.Extensions.Hosting;
+using Stingray.UI.Core.API.Utils;
+
+namespace Device
+{
+	public static class Program
+	{
+		public const string PackageName = "org.example.wellelor";
+		public const string ApplicationTypeName = "SylaTor.WellelorApplication, SylaTor";
+		public const string ActivityTypeName = "SylaTor.MainActivity, SylaTor";
+
+		/// <summary>The host names the app calls: API bases, the mobile API (batch logs), the error logger.</summary>
+		public static readonly string[] ApiHosts =
+		{
+			"vip-api.musicservice.example", "test-vip-api.musicservice.example",
+			"music-mobile-api-prod.musicservice.example", "music-mobile-api-test.musicservice.example",
+			"music-mobile-api-dev.musicservice.example", "music-mobile-api-stage.musicservice.example",
+			"logger-prod.example", "logger-stage.example",
+		};
+
+		private const string Help = "commands: tap <text> | type <field> <text> | back | scroll | wait <seconds> | screen | quit";
+
+		public static int Main(string[] args)
+		{
+			string serverUrl = Setting(args, "server");
+			string preferences = Setting(args, "preferences");
+			double waitSeconds = double.Parse(Setting(args, "wait") ?? "15", System.Globalization.CultureInfo.InvariantCulture);
+			bool withServer = args.Contains("--with-server");
+			if (serverUrl == null && !withServer)
+			{
+				Console.Error.WriteLine("usage: Device --with-server | --server=http://127.0.0.1:PORT  [--preferences=FILE] [--wait=SECONDS]");
+				return 2;
+			}
+
+			var applicationType = DeviceHost.FindType(ApplicationTypeName);
+			var activityType = DeviceHost.FindType(ActivityTypeName);
+			if (applicationType == null || activityType == null)
+			{
+				Console.Error.WriteLine("The app is not installed: " + (applicationType == null ? ApplicationTypeName : ActivityTypeName)
+					+ " was not found (005_SylaTor does not build these classes yet).");
+				return 3;
+			}
+
+			WebApplication server = null;
+			if (withServer)
+			{
+				server = Server.Program.Create(new[] { "--port=0" }, out _);
+				server.Start();
+				serverUrl = Server.Program.Addresses(server).First();
+				Console.WriteLine("server stand-in on " + serverUrl);
+			}
+
+			string hostMap = string.Join(";", ApiHosts.Select(h => h + "=" + serverUrl.TrimEnd('/')));
+			string extraMap = Environment.GetEnvironmentVariable(HttpClientFactory.HostMapVariable);
+			Environment.SetEnvironmentVariable(HttpClientFactory.HostMapVariable, string.IsNullOrEmpty(extraMap) ? hostMap : hostMap + ";" + extraMap);
+			// A fresh install unless the device's storage is given: the server stand-in keeps no sessions between runs.
+			if (preferences != null || Environment.GetEnvironmentVariable(FileUserPreference.PathVariable) == null)
+				Environment.SetEnvironmentVariable(FileUserPreference.PathVariable, preferences ?? Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"), "preferences.json"));
+
+			int result;
+			try
+			{
+				var device = new DeviceHost(PackageName);
+				device.Launch(applicationType, activityType);
+				result = Run(device, TimeSpan.FromSeconds(waitSeconds));
+			}
+			catch (Exception e)
+			{
+				Console.Error.WriteLine("The app has stopped: " + e);
+				result = 1;
+			}
+
+			server?.StopAsync().Wait();
+			return result;
+		}
+
+		/// <summary>
+		/// The device's loop: runs the UI queue, prints the screen once it has settled after a change, and runs the typed
+		/// lines one at a time. A tap or a typing waits (up to <paramref name="wait"/>) for its text to be on the screen.
+		/// At the end of the input, the device stops once the screen has settled.
+		/// </summary>
+		private static int Run(DeviceHost device, TimeSpan wait)
+		{
+			var lines = new BlockingCollection<string>();
+			var reader = new Thread(() =>
+			{
+				string line;
+				while ((line = Console.ReadLine()) != null)
+					lines.Add(line);
+				lines.CompleteAdding();
+			}) { IsBackground = true };
+			reader.Start();
+
+			string seen = null, shown = null, command = null;
+			var unchanged = Stopwatch.StartNew();
+			var commandAge = new Stopwatch();
+			var endOfInput = new Stopwatch();
+			while (true)
+			{
+				device.RunPending();
+				string screen = string.Join(Environment.NewLine, device.Screen());
+				if (screen != seen)
+				{
+					seen = screen;
+					unchanged.Restart();
+				}
+				bool settled = unchanged.ElapsedMilliseconds >= 300;
+				if (settled && screen != shown)
+				{
+					Console.WriteLine("---- screen ----" + Environment.NewLine + screen);
+					shown = screen;
+				}
+
+				if (command == null && settled && lines.TryTake(out string next))
+				{
+					command = next.Trim();
+					commandAge.Restart();
+					if (Console.IsInputRedirected && command.Length > 0)
+						Console.WriteLine("> " + command);
+				}
+				if (command != null && settled)
+				{
+					string verb = command.Split(' ')[0].ToLowerInvariant();
+					string rest = command.Substring(verb.Length).Trim();
+					if (verb == "quit" || verb == "exit")
+						break;
+					bool done;
+					switch (verb)
+					{
+						case "":
+							done = true;
+							break;
+						case "tap":
+							done = device.Tap(rest);
+							break;
+						case "type":
+							done = device.Type(rest);
+							break;
+						case "back":
+							device.Back();
+							done = true;
+							break;
+						case "scroll":
+							done = device.Scroll() > 0;
+							break;
+						case "wait":
+							done = commandAge.Elapsed.TotalSeconds >= double.Parse(rest, System.Globalization.CultureInfo.InvariantCulture);
+							break;
+						case "screen":
+							shown = null;
+							done = true;
+							break;
+						default:
+							Console.WriteLine(Help);
+							done = true;
+							break;
+					}
+					if (!done && verb != "wait" && commandAge.Elapsed > wait)
+					{
+						Console.WriteLine("(nothing on the screen for: " + command + ")");
+						done = true;
+					}
+					if (done)
+					{
+						command = null;
+						unchanged.Restart();
+					}
+				}
+				else if (command == null && lines.IsCompleted)
+				{
+					// End of input: stop once the screen has settled for a while (or after a longer wait).
+					endOfInput.Start();
+					if (unchanged.Elapsed.TotalSeconds >= 3 || endOfInput.Elapsed > wait)
+						break;
+				}
+				Thread.Sleep(10);
+			}
+
+			device.Leave();
+			return 0;
+		}
+
+		/// <summary>A setting given as --name=value or --name value.</summary>
+		private static string Setting(string[] args, string name)
+		{
+			for (int i = 0; i < args.Length; i++)
+			{
+				if (args[i].StartsWith("--" + name + "=", StringComparison.Ordinal))
+					return args[i].Substring(name.Length + 3);
+				if (args[i] == "--" + name && i + 1 < args.Length)
+					return args[i + 1];
+			}
+			return null;
+		}
+	}
+}
