@@ -2,7 +2,9 @@
 // application base class (Stingray.UI.Android.API.StingrayApplication, which tracks the activity on screen and
 // tells the activity monitor and the framework's background manager when the app goes to the background), the conversions of framework colours and fonts to Android
 // ones (Stingray.UI.Android.API.Extension), and the video element and player (Stingray.Video.Core,
-// Stingray.Video.Android), which play local assets by the clock.
+// Stingray.Video.Android), which play local assets by the clock; the Android view group each framework window is
+// shown in (IUIForegroundWindow.NativeWindow) and the element that holds an Android view in the framework's tree
+// (UICustomElement).
 using System;
 using Android.App;
 using Stingray.UI.Core.API.Service;
@@ -63,6 +65,39 @@ namespace Stingray.UI.Android.API
             if (ServiceLocator.Container?.GetService(typeof(Stingray.UI.Utils.IAppBackgroundManager)) is Stingray.UI.Utils.AppBackgroundManager backgroundManager)
                 backgroundManager.SetIsInBackground(inBackground);
         }
+    }
+
+    /// <summary>
+    /// The Android side of a framework window: the view group an activity shows it in (its content view). The
+    /// window's elements stay in the framework's tree, where the screen is read from; the group holds the Android
+    /// views the app adds to the window itself. One group per window, made the first time it is asked for.
+    /// </summary>
+    public static class ForegroundWindowExtensions
+    {
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Stingray.UI.Widget.IUIForegroundWindow, global::Android.Views.ViewGroup> nativeWindows =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Stingray.UI.Widget.IUIForegroundWindow, global::Android.Views.ViewGroup>();
+
+        extension(Stingray.UI.Widget.IUIForegroundWindow window)
+        {
+            public global::Android.Views.ViewGroup NativeWindow =>
+                nativeWindows.GetValue(window, w => new global::Android.Widget.FrameLayout(global::Android.App.Application.Context));
+        }
+    }
+}
+
+namespace Stingray.UI.Widget
+{
+    /// <summary>An element of the framework's tree that holds an Android view (its native element).</summary>
+    public class UICustomElement : UIElement
+    {
+        public UICustomElement(global::Android.Views.View view)
+        {
+            View = view;
+        }
+
+        public global::Android.Views.View View { get; }
+
+        public override object NativeElement => View;
     }
 }
 

@@ -904,11 +904,12 @@ namespace Stingray.UI.Android.API.Factory
     public static class FactorySetup
     {
         /// <summary>
-        /// Registers the UI framework's services, then the Android side of it: the UI thread queue (the main
-        /// looper's), the activity service and monitor, and runtime permissions.
+        /// Registers the framework's core services, then its UI services, then the Android side of it: the UI thread
+        /// queue (the main looper's), the activity service and monitor, and runtime permissions.
         /// </summary>
         public static void Setup(IContainer container)
         {
+            FrameworkCoreSetup.Setup(container);
             Stingray.UI.Factory.FrameworkUISetup.Setup(container);
             container.Register<IUIThreadQueue>(() => Looper.MainLooper.Queue, Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Service.IActivityService, Stingray.UI.Android.API.Service.ActivityService>(Scope.Singleton);

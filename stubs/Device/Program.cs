@@ -17,7 +17,8 @@ namespace Device
 {
 	public static class Program
 	{
-		public const string PackageName = "org.example.wellelor";
+		// The package the media browser service lets browse besides the car host (StingrayMediaBrowserService.IsValid).
+		public const string PackageName = "com.stingray.galaxie.android";
 		public const string ApplicationTypeName = "SylaTor.WellelorApplication, SylaTor";
 		public const string ActivityTypeName = "SylaTor.MainActivity, SylaTor";
 

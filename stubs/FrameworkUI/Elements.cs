@@ -246,7 +246,7 @@ namespace Stingray.UI.Widget
 		public object Tag { get; set; }
 		public IUIElementContainer Parent { get; internal set; }
 		public Rectangle Frame => new Rectangle(X, Y, Width, Height);
-		public object NativeElement => this;
+		public virtual object NativeElement => this;
 		public bool IsDisposed { get; private set; }
 
 		public event EventHandler<OnFrameChangeEventArgs> OnFrameDimensionsChange;

@@ -1,7 +1,7 @@
 // Stands in for the maker's lists and cells (Stingray.UI.Widget): a list behaviour watches the model's ItemList and
 // fills a list element with one cell per item (made by the adapter's cell controllers, bound to the item); a
 // collection element asks its delegate for one view per position. Cells are ordinary elements: clicking a cell runs
-// its model's PrimaryAction.
+// its model's PrimaryAction. The arrow beside a menu's selected cell (IArrowSelector) is the platform's to draw.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -520,5 +520,15 @@ namespace Stingray.UI.Widget
 			if (SnappingMode != SnappingMode.None)
 				OnSnap?.Invoke(position);
 		}
+	}
+}
+
+namespace Stingray.UI.Core.API.List.Selector
+{
+	/// <summary>The arrow a menu list draws beside its selected cell (the Android host implements it).</summary>
+	public interface IArrowSelector
+	{
+		void SelectedCell(object cell);
+		void SetArrowColor(Stingray.UI.Graphic.Color arrowColor);
 	}
 }

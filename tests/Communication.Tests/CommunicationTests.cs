@@ -151,5 +151,38 @@ namespace Communication.Tests
                 Assert.Contains("music://channel/101", batch);
             }
         }
+
+        [Fact]
+        public async Task EveryHomePageSectionHasItemsAndChannelIconsComeBySize()
+        {
+            await Backend.Wait(backend.Sessions.LogOnUserDevice());
+
+            var page = await Backend.Wait(backend.Queries.GetPageStructure("MUSIC_HOMEPAGE"));
+            Assert.NotEmpty(page.SectionList);
+            foreach (var section in page.SectionList)
+            {
+                var items = await Backend.Wait(backend.Queries.GetItemSection("MUSIC_HOMEPAGE", section.SectionID));
+                Assert.NotEmpty(items.SectionItems);
+                foreach (var channel in items.SectionItems.Select(item => item.Channel).Where(channel => channel != null))
+                {
+                    Assert.Contains(channel.Icons.Images, image => image.Id == DataOption.ChannelIconLarge && image.Uri != null);
+                }
+            }
+        }
+
+        [Fact]
+        public async Task ALikedTrackIsAmongTheLikedFavorites()
+        {
+            await Backend.Wait(backend.Sessions.LogOnUserDevice());
+            var option = new PaginatedListOption { PageSize = 25, DataOption = new[] { DataOption.TrackAlbum, DataOption.AlbumCoverLarge } };
+
+            await Backend.Wait(backend.Queries.SetLikeStatus(LikeableType.Track, "1002", LikeStatus.Liked, "101", true));
+            var favorites = await Backend.Wait(backend.Queries.GetFavorites(new[] { LikeableType.Track }, LikeStatus.Liked, option));
+
+            var track = Assert.Single(favorites.Items.Select(item => item.Data).OfType<Track>());
+            Assert.Equal("1002", track.Id);
+            Assert.Equal(LikeStatus.Liked, track.LikeStatus);
+            Assert.True(track.Album.Covers.ContainsKey(DataOption.AlbumCoverLarge));
+        }
     }
 }

@@ -71,6 +71,14 @@ namespace Core.Tests
 		public T Get<T>() => Container.GetService<T>();
 
 		/// <summary>
+		/// The test puts the tracks in the lineup itself, so no track fetcher refills or resets it.
+		/// </summary>
+		public void FillLineupByHand()
+		{
+			Container.Register<ILineupController>(() => new HandFilledLineup(), Scope.Singleton);
+		}
+
+		/// <summary>
 		/// Runs on the app's UI thread, as the app's code expects.
 		/// </summary>
 		public Task<T> OnUi<T>(Func<Task<T>> action)
@@ -135,6 +143,12 @@ namespace Core.Tests
 		public void EnableInAppMessaging(bool isEnabled) { }
 		public string GetMarketingCloudDeviceId() => "";
 		public Task<bool> SetContactKey(string contactKey) => Task.FromResult(true);
+	}
+
+	internal sealed class HandFilledLineup : ILineupController
+	{
+		public event EventHandler<Error> OnError { add { } remove { } }
+		public void Dispose() { }
 	}
 
 	internal sealed class RecordingDialogs : ILimitedFeatureDialog

@@ -91,6 +91,7 @@ namespace Core.Tests
 		public void SkipMovesToTheNextTrackOnlyWhileTheSkipFeatureAllowsIt()
 		{
 			using var app = new CoreApp();
+			app.FillLineupByHand();
 			var lineup = app.Get<ILineupManager>();
 			var commands = app.Get<IPlayerCommands>();
 			var (channel, tracks) = Lineup("c1", "t1", "t2");
@@ -109,6 +110,7 @@ namespace Core.Tests
 		public void FreeTierSkipLimitStopsSkippingAndShowsTheLimitedFeatureDialog()
 		{
 			using var app = new CoreApp();
+			app.FillLineupByHand();
 			app.Get<IFeatureService>().UpdateFeatures(new List<Feature> { new Feature { Name = "SONG_SKIP" }, new Feature { Name = "BLOCK_SKIP_ACTION" } });
 			app.Get<ISkipCounter>().MaxNumberOfSkip = 1;
 			var lineup = app.Get<ILineupManager>();

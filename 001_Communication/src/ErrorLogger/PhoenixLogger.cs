@@ -12,7 +12,6 @@ using MobileAPI.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;
-using NetworkStatus = Communication.ErrorLogger.ErrorLogs.NetworkStatus;
 using Polly;
 using Stingray.UI.Logging;
 using Stingray.UI.Network;

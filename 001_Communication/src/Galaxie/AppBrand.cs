@@ -35,6 +35,7 @@ namespace Communication.Galaxie
         Stingray = STINGRAY,
         StingrayMedia = 27,
         Test = 28,
-        Vibes = 29
+        Vibes = 29,
+        radio_maria = 30
     }
 }

@@ -397,7 +397,8 @@ public enum LoginPage
 public enum NowPlayingTimerState
 {
 	DisplayChannelName,
-	DisplayTrackInfo
+	DisplayTrackInfo,
+	DisplayMoreInfo = DisplayTrackInfo
 }
 public enum PlayButtonState
 {

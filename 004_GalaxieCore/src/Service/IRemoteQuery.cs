@@ -98,7 +98,7 @@ namespace Galaxie.Core.Service
 		/// the same matcher types.
 		/// </summary>
 		Promise<SearchResultCollection, Error> GetSearchResult(string searchText, List<SearchItemType> searchItemTypes, List<SearchDataMatcherType> dataMatcherTypes);
-		Promise<SearchResultCollection, Error> GetSearchResult(string searchText, SearchItemType searchItemType, List<SearchDataMatcherType> dataMatcherTypes);
+		Promise<SearchResultCollection, Error> GetSearchResult(string searchText, SearchItemType searchItemType, List<SearchDataMatcherType> dataMatcherTypes = null);
 		Promise<ServerInfo, Error> GetServerInfo();
 		Promise<ShareText, Error> GetShareText(string channelId);
 		Promise<SkipLimitConfiguration, Error> GetSkipLimitConfiguration();

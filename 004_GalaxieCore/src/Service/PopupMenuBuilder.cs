@@ -110,6 +110,15 @@ namespace Galaxie.Core.Service
         }
 
         /// <summary>
+        /// The menu of the channel playing in the player: no play or stop entry, opened from the
+        /// player.
+        /// </summary>
+        public virtual List<PopupMenuItem> GetChannelMenuOptions(Channel channel)
+        {
+            return GetChannelMenuOptions(channel, false, null, null, null, ChannelMenuFrom.PlayingInline);
+        }
+
+        /// <summary>
         /// Constructs a list of options for a Channel depending on its type and other parameters
         /// </summary>
         /// <param name="channel"></param>

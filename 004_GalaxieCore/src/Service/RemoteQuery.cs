@@ -714,7 +714,7 @@ namespace Galaxie.Core.Service
         }
 
         /// <inheritdoc/>
-        public Promise<SearchResultCollection, Error> GetSearchResult(string searchText, SearchItemType searchItemType, List<SearchDataMatcherType> dataMatcherTypes)
+        public Promise<SearchResultCollection, Error> GetSearchResult(string searchText, SearchItemType searchItemType, List<SearchDataMatcherType> dataMatcherTypes = null)
         {
             // A single item type is wrapped in a one-element list so both overloads share one
             // request path.

@@ -30,7 +30,32 @@ namespace Server
 
         private static string LikeKey(int type, string id) => type + ":" + id;
 
-        private static GImage BuildImage(string uri) => new GImage { uri = uri };
+        private static readonly GDataOption.Enum[] ChannelImageOptions =
+        {
+            GDataOption.Enum.CHANNEL_ICON_SMALL, GDataOption.Enum.CHANNEL_ICON_MEDIUM, GDataOption.Enum.CHANNEL_ICON_LARGE,
+            GDataOption.Enum.CHANNEL_ICON_LARGE_WIDE
+        };
+
+        private static readonly GDataOption.Enum[] GenreImageOptions =
+        {
+            GDataOption.Enum.GENRE_ICON_SMALL, GDataOption.Enum.GENRE_ICON_MEDIUM, GDataOption.Enum.GENRE_ICON_LARGE,
+            GDataOption.Enum.GENRE_ICON_LABEL_SMALL, GDataOption.Enum.GENRE_ICON_LABEL_MEDIUM, GDataOption.Enum.GENRE_ICON_LABEL_LARGE
+        };
+
+        private static readonly GDataOption.Enum[] AlbumImageOptions =
+        {
+            GDataOption.Enum.ALBUM_COVER_SMALL, GDataOption.Enum.ALBUM_COVER_MEDIUM, GDataOption.Enum.ALBUM_COVER_LARGE
+        };
+
+        /// <summary>
+        /// The catalog keeps one picture per entity; the app looks images up by their data option
+        /// (size and kind), so the picture is sent once under each option of the entity's kind.
+        /// </summary>
+        private static IEnumerable<GImage> BuildImages(string uri, IEnumerable<GDataOption.Enum> options) =>
+            options.Select(option => new GImage { uri = uri, data_option = option });
+
+        /// <summary>An album's cover lies beside the channel pictures, under the album id.</summary>
+        private static string AlbumCoverUri(string albumId) => "https://images.musicservice.example/albums/" + albumId + ".png";
 
         private GChannel BuildChannel(ChannelData channel)
         {
@@ -49,7 +74,7 @@ namespace Server
             }
 
             gChannel.resource = new GResource { name = channel.Name, version = "1" };
-            gChannel.resource.resource_images.Add(BuildImage(channel.Image));
+            gChannel.resource.resource_images.AddRange(BuildImages(channel.Image, ChannelImageOptions));
             return gChannel;
         }
 
@@ -72,6 +97,7 @@ namespace Server
                 like_status = LikeStatusOf(GLikeableType.Enum.SONG, song.Id),
                 album = new GAlbum { id = song.AlbumId, title = song.Album }
             };
+            gSong.album.cover.AddRange(BuildImages(AlbumCoverUri(song.AlbumId), AlbumImageOptions));
             gSong.artist.Add(BuildArtist(song.ArtistId, song.Artist));
             return gSong;
         }
@@ -176,7 +202,7 @@ namespace Server
                     vibe_code = genre.VibeCode,
                     resource = new GResource { name = genre.Name, version = "1" }
                 };
-                gGenre.resource.resource_images.Add(BuildImage(genre.Image));
+                gGenre.resource.resource_images.AddRange(BuildImages(genre.Image, GenreImageOptions));
                 gGenre.channel.AddRange(Catalog.Channels.Where(c => c.GenreId == genre.Id).OrderBy(c => c.Number).Select(BuildChannel));
                 response.genre.Add(gGenre);
             }

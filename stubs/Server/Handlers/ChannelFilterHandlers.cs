@@ -19,7 +19,10 @@ namespace Server
                 category.vibe_tag.Add(new GVibeTag { id = genre.Id, name = genre.Name });
             }
 
-            category.image.Add(BuildImage(Catalog.Genres[0].Image));
+            category.image.AddRange(BuildImages(Catalog.Genres[0].Image, new[]
+            {
+                GDataOption.Enum.VIBE_CATEGORY_ICON_SMALL, GDataOption.Enum.VIBE_CATEGORY_ICON_MEDIUM, GDataOption.Enum.VIBE_CATEGORY_ICON_LARGE
+            }));
             var response = new GetCategoryTagsResponse { can_select_more_tag = request.current_selected_tag_id.Count < MaxSelectedTags };
             response.category.Add(category);
             return response;

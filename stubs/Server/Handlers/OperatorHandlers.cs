@@ -8,6 +8,18 @@ namespace Server
 {
     public partial class Handlers
     {
+        private static readonly GDataOption.Enum[] LogoImageOptions =
+        {
+            GDataOption.Enum.OPERATOR_LOGO_SMALL, GDataOption.Enum.OPERATOR_LOGO_MEDIUM, GDataOption.Enum.OPERATOR_LOGO_LARGE,
+            GDataOption.Enum.OPERATOR_LOGO_COLOR_SMALL, GDataOption.Enum.OPERATOR_LOGO_COLOR_MEDIUM, GDataOption.Enum.OPERATOR_LOGO_COLOR_LARGE,
+            GDataOption.Enum.OPERATOR_LOGO_WHITE_SMALL, GDataOption.Enum.OPERATOR_LOGO_WHITE_MEDIUM, GDataOption.Enum.OPERATOR_LOGO_WHITE_LARGE
+        };
+
+        private static readonly GDataOption.Enum[] BackgroundImageOptions =
+        {
+            GDataOption.Enum.OPERATOR_BACKGROUND_SMALL, GDataOption.Enum.OPERATOR_BACKGROUND_MEDIUM, GDataOption.Enum.OPERATOR_BACKGROUND_LARGE
+        };
+
         private GOperator BuildOperator(OperatorData op)
         {
             var gOperator = new GOperator
@@ -19,8 +31,8 @@ namespace Server
                 service_available = true,
                 visible = true
             };
-            gOperator.logo.Add(BuildImage(op.Logo));
-            gOperator.operator_backgrounds.Add(BuildImage(op.Background));
+            gOperator.logo.AddRange(BuildImages(op.Logo, LogoImageOptions));
+            gOperator.operator_backgrounds.AddRange(BuildImages(op.Background, BackgroundImageOptions));
             gOperator.language.Add("en");
             gOperator.login_mode.Add(GLoginMode.Enum.PAIRING_CODE);
             if (op.NetworkNames.Count > 0)

@@ -232,6 +232,51 @@ namespace Galaxie.Core.Data.Model
             }
         }
 
+        private string tuneEventDetailId;
+        public string TuneEventDetailId
+        {
+            get => tuneEventDetailId;
+            internal set
+            {
+                if (value == tuneEventDetailId) { return; }
+                tuneEventDetailId = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        private PaginatedList topArtists;
+        public PaginatedList TopArtists
+        {
+            get => topArtists;
+            internal set
+            {
+                if (Equals(value, topArtists)) { return; }
+                topArtists = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        private PaginatedList topTracks;
+        public PaginatedList TopTracks
+        {
+            get => topTracks;
+            internal set
+            {
+                if (Equals(value, topTracks)) { return; }
+                topTracks = value;
+                NotifyPropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Drops the top artists and tracks kept for the channel info page.
+        /// </summary>
+        public void ClearTopLists()
+        {
+            TopArtists = null;
+            TopTracks = null;
+        }
+
         public LikeableType LikeableType => LikeableType.Channel;
 
         StorableType IStorable.StorableType => StorableType.Channel;

@@ -67,6 +67,18 @@ namespace Galaxie.Core.Data.Model
             }
         }
 
+        private string parentName;
+        public string ParentName
+        {
+            get => parentName;
+            internal set
+            {
+                if (value == parentName) { return; }
+                parentName = value;
+                NotifyPropertyChanged();
+            }
+        }
+
         private bool isExpanded;
         /// <summary>
         /// Whether the tag's children are shown under it.
@@ -86,7 +98,10 @@ namespace Galaxie.Core.Data.Model
 
         public IReadOnlyList<ChannelFilterTag> Children => children;
 
-        public bool HasChildren => children.Count > 0;
+        public bool HasChildren()
+        {
+            return children.Count > 0;
+        }
 
         internal List<ChannelFilterTag> GetChildren()
         {

@@ -15,6 +15,14 @@ namespace Galaxie.Core.Data.Model
         }
 
         /// <summary>
+        /// Called with the list just replaced, so a model can release what its items hold. The
+        /// base keeps them.
+        /// </summary>
+        protected virtual void ClearListBinding(IImmutableList<T> oldList)
+        {
+        }
+
+        /// <summary>
         /// Raises a change only when another list is set; the lists are immutable, so a new
         /// content always comes as a new list.
         /// </summary>
@@ -24,8 +32,11 @@ namespace Galaxie.Core.Data.Model
             protected set
             {
                 if (ReferenceEquals(value, itemList)) { return; }
+                var oldList = itemList;
                 itemList = value;
                 NotifyPropertyChanged(nameof(ItemList));
+                // Released after the views have moved to the new list.
+                ClearListBinding(oldList);
             }
         }
     }

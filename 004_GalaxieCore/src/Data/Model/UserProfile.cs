@@ -80,11 +80,11 @@ namespace Galaxie.Core.Data.Model
             }
         }
 
-        private bool? isCurrentProfile;
+        private bool isCurrentProfile;
         /// <summary>
-        /// Set by the profile list parser on the session's current profile; null until known.
+        /// Set by the profile list parser on the session's current profile; false until known.
         /// </summary>
-        public bool? IsCurrentProfile
+        public bool IsCurrentProfile
         {
             get => isCurrentProfile;
             internal set

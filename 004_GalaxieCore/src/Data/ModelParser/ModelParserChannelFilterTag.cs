@@ -27,5 +27,7 @@ internal class ModelParserChannelFilterTag : ModelParserNotStorable<ChannelFilte
 		// Children are cleared first, so tags no longer sent disappear.
 		children.Clear();
 		children.AddRange(communicationModel.Children.Select(Parse));
+		// Children are labelled with their parent's name in the filter mixer.
+		children.ForEach(child => child.ParentName = model.Name);
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using Communication.Segment;
 using Communication.Segment.SegmentLogs;
 using Galaxie.Core.Command;
+using Galaxie.Core.Page.Dialog;
 using Stingray.UI.Dialog;
 using Stingray.UI.Widget;
 using Stingray.UI.Core.API.Utils;
@@ -44,7 +45,7 @@ namespace Galaxie.Core.Page.Component
             // The skip-track background is the default, kept by track-related types and any type
             // without a case.
             var image =
-                Constant.UI.Images.BackgroundPopupSkipTrack;
+                Images.BackgroundPopupSkipTrack;
             switch (type)
             {
                 case LimitedFreeFeatureType.Channel:
@@ -52,14 +53,14 @@ namespace Galaxie.Core.Page.Component
                     builder.SetTitle(Resources.Strings.LimitedFeatureAddToMyChannelsTitle.ToUpper());
                     builder.SetMessage(Resources.Strings.LimitedFeatureAddToMyChannelsMessage);
                     image =
-                        Constant.UI.Images.BackgroundPopupLikeChannel;
+                        Images.BackgroundPopupChannel;
                     break;
                 case LimitedFreeFeatureType.SkipArtist:
                     builder.AddDialogIcon(DialogIconType.BlockArtist);
                     builder.SetTitle(Resources.Strings.LimitedFeatureBlockArtistTitle.ToUpper());
                     builder.SetMessage(Resources.Strings.LimitedFeatureBlockArtistMessage);
                     image =
-                        Constant.UI.Images.BackgroundPopupArtist;
+                        Images.BackgroundPopupArtist;
                     break;
                 case LimitedFreeFeatureType.SkipTrack:
                     builder.AddDialogIcon(DialogIconType.BlockTrack);
@@ -71,7 +72,7 @@ namespace Galaxie.Core.Page.Component
                     builder.SetTitle(Resources.Strings.LimitedFeatureBlockedArtistsTitle.ToUpper());
                     builder.SetMessage(Resources.Strings.LimitedFeatureBlockedArtistsMessage);
                     image =
-                        Constant.UI.Images.BackgroundPopupArtist;
+                        Images.BackgroundPopupArtist;
                     break;
                 case LimitedFreeFeatureType.SkippedTracks:
                     builder.AddDialogIcon(DialogIconType.BlockTrack);
@@ -83,7 +84,7 @@ namespace Galaxie.Core.Page.Component
                     builder.SetTitle(Resources.Strings.LimitedFeatureLikeArtistTitle.ToUpper());
                     builder.SetMessage(Resources.Strings.LimitedFeatureLikeArtistMessage);
                     image =
-                        Constant.UI.Images.BackgroundPopupLikeArtist;
+                        Images.BackgroundPopupArtist;
                     break;
                 case LimitedFreeFeatureType.ThumbsUpTrack:
                     builder.AddDialogIcon(DialogIconType.LikeTrack);
@@ -95,7 +96,7 @@ namespace Galaxie.Core.Page.Component
                     builder.SetTitle(Resources.Strings.LimitedFeatureLikedArtistsTitle.ToUpper());
                     builder.SetMessage(Resources.Strings.LimitedFeatureLikedArtistsMessage);
                     image =
-                        Constant.UI.Images.BackgroundPopupLikeArtist;
+                        Images.BackgroundPopupArtist;
                     break;
                 case LimitedFreeFeatureType.ThumbsUpedTracks:
                     builder.AddDialogIcon(DialogIconType.LikeTrack);
@@ -106,7 +107,7 @@ namespace Galaxie.Core.Page.Component
                     builder.AddDialogIcon(DialogIconType.Skip);
                     builder.SetTitle(Resources.Strings.LimitedFeatureSkipTitle.ToUpper());
                     builder.SetMessage(Resources.Strings.LimitedFeatureSkipMessage);
-                    image = Constant.UI.Images.BackgroundPopupSkipTrack;
+                    image = Images.BackgroundPopupSkipTrack;
                     break;
             }
 
@@ -126,7 +127,7 @@ namespace Galaxie.Core.Page.Component
             var builder = new StyledDialogBuilder();
             var upgradeButton = new DialogButton(Resources.Strings.LimitedFeatureUpgradeButton, DialogButtonStyle.Tertiary, UpgradeButtonClick);
             var logInButton = new DialogButton(Resources.Strings.LimitedFeatureLoginButton, DialogButtonStyle.Primary, AlreadyMemberButtonClick);
-            var backgroundImage = Image.FromResource(Constant.UI.Images.BackgroundPopupUpgrade + (DeviceUtils.Platform == Platform.iOS ? ".jpg" : ""));
+            var backgroundImage = Image.FromResource(Images.BackgroundPopupUpgrade + (DeviceUtils.Platform == Platform.iOS ? ".jpg" : ""));
 
             builder.SetBackground(backgroundImage, 1.0f);
             builder.AddButton(upgradeButton);

@@ -358,7 +358,7 @@ namespace Galaxie.Core.Page.Model
         {
             // Tapping the current profile does nothing. The switch is tracked before the request,
             // so it is logged even if the request fails.
-            if (!userProfile.IsCurrentProfile && Status != LoadingStatus.Loading)
+            if (userProfile.IsCurrentProfile != true && Status != LoadingStatus.Loading)
             {
                 Status = LoadingStatus.Loading;
 

@@ -7,11 +7,10 @@ namespace Galaxie.Core.Setup
 	public static partial class FactorySetupCore
 	{
 		/// <summary>
-		/// Sign-in, the account monitor and the log-on flow with its strategies.
+		/// The account monitor, the account linker, the guest id and the log-on flow with its strategies.
 		/// </summary>
 		static partial void RegisterAccount(IContainer container)
 		{
-			container.Register<IAccountManager, AccountManager>(Scope.Singleton);
 			container.Register<IAccountMonitor, AccountMonitor>(Scope.Singleton);
 			container.Register<IAccountLinker, AccountLinker>(Scope.Singleton);
 			container.Register<IAccountFeatureManager, AccountFeatureManager>();

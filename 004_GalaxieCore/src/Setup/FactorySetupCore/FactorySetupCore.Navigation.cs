@@ -1,4 +1,3 @@
-using Galaxie.Core.Command;
 using Galaxie.Core.Page;
 using Galaxie.Core.Page.DeepLink;
 using Galaxie.Core.Page.Toast;
@@ -9,13 +8,10 @@ namespace Galaxie.Core.Setup
 	public static partial class FactorySetupCore
 	{
 		/// <summary>
-		/// Page navigation, deep links and toasts.
+		/// Deep links, list cells, e-mail support and toasts.
 		/// </summary>
 		static partial void RegisterNavigation(IContainer container)
 		{
-			container.Register<IControllerCreationDelegate, GalaxieControllerCreator>(Scope.Singleton);
-			container.Register<ICommandManager, CommandManager>(Scope.Singleton);
-			container.Register<INavigationUI, NavigationUI>(Scope.Singleton);
 			container.Register<IDeepLinkManager, DeepLinkManager>(Scope.Singleton);
 			container.Register<IDeepLinker, DeepLinker>(Scope.Singleton);
 			container.Register<ICellControllerFactory, CellControllerFactory>(Scope.Singleton);

@@ -8,18 +8,11 @@ namespace Galaxie.Core.Setup
 	public static partial class FactorySetupCore
 	{
 		/// <summary>
-		/// The player: tuning, its state and the models and controllers of its parts.
+		/// The player: tuning and the models and controllers of its parts.
 		/// </summary>
 		static partial void RegisterPlayer(IContainer container)
 		{
 			container.Register<IPlayerTuner, PlayerTuner>(Scope.Singleton);
-			container.Register<IPlayerState, PlayerState>(Scope.Singleton);
-			container.Register<IPlayerInfo, PlayerInfo>(Scope.Singleton);
-			container.Register<ISkipCounter, SkipCounter>(Scope.Singleton);
-			container.Register<IPlayerCommands, PlayerCommands>(Scope.Singleton);
-			container.Register<IPlayerControlsModel, PlayerControlsModel>(Scope.Singleton);
-			container.Register<IPlayerCarouselModel, PlayerCarouselModel>(Scope.Singleton);
-			container.Register<IAutoplayManager, AutoplayManager>(Scope.Singleton);
 
 			container.Register<IPlayerMainModel, PlayerMainModel>(Scope.Singleton);
 			container.Register<IPlayerHeaderModel, PlayerHeaderModel>(Scope.Singleton);

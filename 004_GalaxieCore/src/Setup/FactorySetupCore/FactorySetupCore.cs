@@ -18,23 +18,51 @@ namespace Galaxie.Core.Setup
 
 			RegisterCommunication(container);
 			RegisterData(container);
+			RegisterParsers(container);
 			RegisterAccount(container);
+			RegisterAccountManager(container);
 			RegisterServices(container);
+			RegisterMoreServices(container);
+			RegisterBackgroundServices(container);
 			RegisterSession(container);
+			RegisterSettings(container);
 			RegisterNavigation(container);
+			RegisterCommands(container);
 			RegisterPlayer(container);
+			RegisterPlayerCommands(container);
 			RegisterPages(container);
-			RegisterMedia(container);
+			RegisterMainViews(container);
+			RegisterLoginViews(container);
+			RegisterChannelViews(container);
+			RegisterAudio(container);
+			RegisterAds(container);
+			RegisterCar(container);
+			RegisterCast(container);
+			RegisterTrackFetcher(container);
 		}
 
 		static partial void RegisterCommunication(IContainer container);
 		static partial void RegisterData(IContainer container);
+		static partial void RegisterParsers(IContainer container);
 		static partial void RegisterAccount(IContainer container);
+		static partial void RegisterAccountManager(IContainer container);
 		static partial void RegisterServices(IContainer container);
+		static partial void RegisterMoreServices(IContainer container);
+		static partial void RegisterBackgroundServices(IContainer container);
 		static partial void RegisterSession(IContainer container);
+		static partial void RegisterSettings(IContainer container);
 		static partial void RegisterNavigation(IContainer container);
+		static partial void RegisterCommands(IContainer container);
 		static partial void RegisterPlayer(IContainer container);
+		static partial void RegisterPlayerCommands(IContainer container);
 		static partial void RegisterPages(IContainer container);
-		static partial void RegisterMedia(IContainer container);
+		static partial void RegisterMainViews(IContainer container);
+		static partial void RegisterLoginViews(IContainer container);
+		static partial void RegisterChannelViews(IContainer container);
+		static partial void RegisterAudio(IContainer container);
+		static partial void RegisterAds(IContainer container);
+		static partial void RegisterCar(IContainer container);
+		static partial void RegisterCast(IContainer container);
+		static partial void RegisterTrackFetcher(IContainer container);
 	}
 }
