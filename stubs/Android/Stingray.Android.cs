@@ -905,12 +905,14 @@ namespace Stingray.UI.Android.API.Factory
     {
         /// <summary>
         /// Registers the framework's core services, then its UI services, then the Android side of it: the UI thread
-        /// queue (the main looper's), the activity service and monitor, and runtime permissions.
+        /// queue (the main looper's), the activity service and monitor, and runtime permissions; elements get Android
+        /// views as their native elements.
         /// </summary>
         public static void Setup(IContainer container)
         {
             FrameworkCoreSetup.Setup(container);
             Stingray.UI.Factory.FrameworkUISetup.Setup(container);
+            Stingray.UI.Widget.UIElement.NativePeerFactory = Stingray.UI.Android.API.ElementViews.Create;
             container.Register<IUIThreadQueue>(() => Looper.MainLooper.Queue, Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Service.IActivityService, Stingray.UI.Android.API.Service.ActivityService>(Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Monitor.IActivityMonitor, Stingray.UI.Android.API.Monitor.ActivityMonitor>(Scope.Singleton);

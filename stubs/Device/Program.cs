@@ -63,12 +63,7 @@ namespace Device
 				Console.WriteLine("server stand-in on " + serverUrl);
 			}
 
-			string hostMap = string.Join(";", ApiHosts.Select(h => h + "=" + serverUrl.TrimEnd('/')));
-			string extraMap = Environment.GetEnvironmentVariable(HttpClientFactory.HostMapVariable);
-			Environment.SetEnvironmentVariable(HttpClientFactory.HostMapVariable, string.IsNullOrEmpty(extraMap) ? hostMap : hostMap + ";" + extraMap);
-			// A fresh install unless the device's storage is given: the server stand-in keeps no sessions between runs.
-			if (preferences != null || Environment.GetEnvironmentVariable(FileUserPreference.PathVariable) == null)
-				Environment.SetEnvironmentVariable(FileUserPreference.PathVariable, preferences ?? Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"), "preferences.json"));
+			Connect(serverUrl, preferences);
 
 			int result;
 			try
@@ -191,6 +186,20 @@ namespace Device
 
 			device.Leave();
 			return 0;
+		}
+
+		/// <summary>
+		/// The device's network and storage: the API host names go to the server (entries already in the host map are
+		/// kept after them), and the preferences are a fresh install unless a file is given (the server stand-in keeps
+		/// no sessions between runs).
+		/// </summary>
+		public static void Connect(string serverUrl, string preferencesFile)
+		{
+			string hostMap = string.Join(";", ApiHosts.Select(h => h + "=" + serverUrl.TrimEnd('/')));
+			string extraMap = Environment.GetEnvironmentVariable(HttpClientFactory.HostMapVariable);
+			Environment.SetEnvironmentVariable(HttpClientFactory.HostMapVariable, string.IsNullOrEmpty(extraMap) ? hostMap : hostMap + ";" + extraMap);
+			if (preferencesFile != null || Environment.GetEnvironmentVariable(FileUserPreference.PathVariable) == null)
+				Environment.SetEnvironmentVariable(FileUserPreference.PathVariable, preferencesFile ?? Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"), "preferences.json"));
 		}
 
 		/// <summary>A setting given as --name=value or --name value.</summary>

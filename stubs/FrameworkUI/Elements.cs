@@ -246,7 +246,15 @@ namespace Stingray.UI.Widget
 		public object Tag { get; set; }
 		public IUIElementContainer Parent { get; internal set; }
 		public Rectangle Frame => new Rectangle(X, Y, Width, Height);
-		public virtual object NativeElement => this;
+		/// <summary>
+		/// The host's maker of an element's native view (the Android host sets one); with none, or when it makes none,
+		/// an element is its own native element. The view is made the first time it is asked for, then kept.
+		/// </summary>
+		public static Func<UIElement, object> NativePeerFactory { get; set; }
+
+		private object nativePeer;
+
+		public virtual object NativeElement => NativePeerFactory == null ? this : nativePeer ??= NativePeerFactory(this) ?? this;
 		public bool IsDisposed { get; private set; }
 
 		public event EventHandler<OnFrameChangeEventArgs> OnFrameDimensionsChange;
@@ -360,6 +368,7 @@ namespace Stingray.UI.Widget
 	public class Range
 	{
 		public int Location { get; set; }
+		public int Start => Location;
 		public int Length { get; set; }
 		public int End => Location + Length;
 		public int Count => Length;

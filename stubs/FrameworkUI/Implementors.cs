@@ -1,14 +1,17 @@
 // Stands in for the maker's platform-implementor plumbing (Stingray.UI.Factory, ...Implementor namespaces): a
-// registry where the host puts the platform part of an element property; elements ask it for theirs.
+// registry where the host puts the platform part of an element property (or the app's container has it); elements ask it for theirs.
 using System;
 using System.Collections.Generic;
+using Stingray.UI.Core.API.Service;
+using Stingray.UI.Property.Interface;
 using Stingray.UI.Property.Interface.Implementor;
 
 namespace Stingray.UI.Property.Interface.Implementor
 {
-	/// <summary>Marks the platform part of an element property.</summary>
+	/// <summary>The platform part of an element property; it works on the element it is made for.</summary>
 	public interface IPropertyImplementor
 	{
+		INativeProperty Element { get; set; }
 	}
 }
 
@@ -34,9 +37,17 @@ namespace Stingray.UI.Factory
 			makers[typeof(T)] = owner => maker(owner);
 		}
 
-		/// <summary>The registered platform part for the owner, or null when the host registered none.</summary>
+		/// <summary>
+		/// The platform part for the owner: from the maker registered here, else from the app's container; null when the
+		/// host has none. It is given the owner as its element.
+		/// </summary>
 		public T MakeProperty<T>(object owner) where T : class, IPropertyImplementor
-			=> makers.TryGetValue(typeof(T), out var maker) ? (T)maker(owner) : null;
+		{
+			var property = makers.TryGetValue(typeof(T), out var maker) ? (T)maker(owner) : ServiceLocator.Container?.GetService(typeof(T)) as T;
+			if (property != null)
+				property.Element = owner as INativeProperty;
+			return property;
+		}
 	}
 }
 

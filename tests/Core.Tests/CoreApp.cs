@@ -13,8 +13,10 @@ using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
 using Galaxie.Core.utilities;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Hosting;
 using Stingray.UI.Core.API.Service;
 using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Device;
 using Stingray.UI.Network;
 using Stingray.UI.Threading;
@@ -59,8 +61,12 @@ namespace Core.Tests
 			Container.Register<IMarketingCloudUtils>(() => new TestMarketingCloud(), Scope.Singleton);
 			Container.Register<ILimitedFeatureDialog>(() => Dialogs, Scope.Singleton);
 
-			UiThread = Container.GetService<UIThreadQueue>();
+			UiThread = new UIThreadQueue(Container.GetService<ISystemTimeProvider>());
+			Container.Register<IUIThreadQueue>(() => UiThread, Scope.Singleton);
 			new Thread(() => UiThread.RunLoop(loop.Token)) { IsBackground = true }.Start();
+
+			// Started as AppCreator starts it: it keeps the "My channels" list the likes update.
+			Container.GetService<PseudoManager>();
 		}
 
 		public SimpleContainer Container { get; }
@@ -69,6 +75,8 @@ namespace Core.Tests
 		public RecordingDialogs Dialogs { get; } = new RecordingDialogs();
 
 		public T Get<T>() => Container.GetService<T>();
+
+		public void StopServer() => server.StopAsync().Wait();
 
 		/// <summary>
 		/// The test puts the tracks in the lineup itself, so no track fetcher refills or resets it.

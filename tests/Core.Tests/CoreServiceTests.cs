@@ -27,6 +27,7 @@ namespace Core.Tests
 		public async Task SessionStartsAsGuestThenRefreshRenewsTheSameAccountsSession()
 		{
 			using var app = new CoreApp();
+			var accountsBefore = app.Store.Accounts.Count;
 			var init = await app.OnUi(() => app.Get<IGalaxieSessionInitializer>().InitGalaxieSession());
 			Assert.Equal(InitSessionResult.ResultType.Success, init.Result);
 			Assert.True(app.Get<IAccount>().IsLoggedIn);
@@ -39,13 +40,14 @@ namespace Core.Tests
 			var newToken = getSession.SessionToken;
 			Assert.NotEqual(firstToken, newToken);
 			Assert.Same(account, app.Store.Sessions[newToken].Account);
-			Assert.Single(app.Store.Accounts);
+			Assert.Equal(accountsBefore + 1, app.Store.Accounts.Count);
 		}
 
 		[Fact]
 		public async Task SecondInitWithAStoredSessionRefreshesInsteadOfOpeningAnotherGuest()
 		{
 			using var app = new CoreApp();
+			var accountsBefore = app.Store.Accounts.Count;
 			var init = app.Get<IGalaxieSessionInitializer>();
 			await app.OnUi(() => init.InitGalaxieSession());
 			init.Reset();
@@ -53,14 +55,31 @@ namespace Core.Tests
 			var again = await app.OnUi(() => init.InitGalaxieSession());
 
 			Assert.Equal(InitSessionResult.ResultType.Success, again.Result);
-			Assert.Single(app.Store.Accounts);
+			Assert.Equal(accountsBefore + 1, app.Store.Accounts.Count);
 		}
 
 		[Fact]
-		public async Task LikingAChannelUpdatesTheModelAndTheProfile()
+		public async Task InitReportsAnErrorWhenTheServerIsUnreachableAndTheNextCallTriesAgain()
+		{
+			using var app = new CoreApp();
+			var init = app.Get<IGalaxieSessionInitializer>();
+			app.StopServer();
+
+			var first = await app.OnUi(() => init.InitGalaxieSession());
+			var second = app.OnUi(() => init.InitGalaxieSession());
+
+			Assert.Equal(InitSessionResult.ResultType.Error, first.Result);
+			Assert.NotNull(first.Error);
+			Assert.False(app.Get<IAccount>().IsLoggedIn);
+			Assert.NotSame(first, await second);
+		}
+
+		[Fact]
+		public async Task SignedInUserLikingAChannelUpdatesTheModelAndTheProfile()
 		{
 			using var app = new CoreApp();
 			await app.OnUi(() => app.Get<IGalaxieSessionInitializer>().InitGalaxieSession());
+			await app.OnUi(() => CoreApp.Wait(app.Get<IAccountManager>().LogOn("demo@example.com", "demo1234")));
 			var channel = await app.OnUi(() => CoreApp.Wait(app.Get<IRemoteQuery>().GetChannel("101")));
 
 			await app.OnUi(() => CoreApp.Wait(app.Get<IFavoriteManager>().SetLikeStatus(channel, LikeStatus.Like, LikeStatusChangedFrom.Arrow, null)));

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Threading.Tasks;
+using Galaxie.Core.Constant.UI;
 using Galaxie.Core.Page.Component;
 using Galaxie.Core.Page.Dialog;
 using Galaxie.Core.Page.Model.Onboarding;
@@ -13,6 +15,12 @@ namespace PageViews.Tests
 {
 	public class OnboardingViewTests
 	{
+		public OnboardingViewTests()
+		{
+			// The host (the Android app) says which device it runs on before any page is built.
+			DimensionsPatches.InitIsNexus9(false);
+		}
+
 		[Fact]
 		public void TheContinueButtonAsksForTheNextPage()
 		{
@@ -49,11 +57,11 @@ namespace PageViews.Tests
 		[InlineData(NetworkConnectionType.Ethernet, true, true)]
 		[InlineData(NetworkConnectionType.Cellular, true, false)]
 		[InlineData(NetworkConnectionType.WiFi, false, false)]
-		public void OnlyAConnectedWifiOrEthernetLinkHasALocalNetwork(NetworkConnectionType type, bool connected, bool expected)
+		public async Task OnlyAConnectedWifiOrEthernetLinkHasALocalNetwork(NetworkConnectionType type, bool connected, bool expected)
 		{
 			var availability = new LocalNetworkAvailability(new ConnectivityService(type, connected));
 
-			Assert.Equal(expected, availability.Check().Result);
+			Assert.Equal(expected, await availability.Check());
 		}
 	}
 

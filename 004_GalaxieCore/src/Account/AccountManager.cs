@@ -424,7 +424,7 @@ namespace Galaxie.Core.Account
                     parameters.Platform = Communication.Galaxie.Request.Parameters.Platform.Android;
                     break;
                 case Stingray.UI.Device.Platform.iOS:
-                    parameters.Platform = Communication.Galaxie.Request.Parameters.Platform.Apple;
+                    parameters.Platform = Communication.Galaxie.Request.Parameters.Platform.IOS;
                     break;
             }
 

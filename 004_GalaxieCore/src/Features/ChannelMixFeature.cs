@@ -4,6 +4,6 @@ namespace Galaxie.Core.Features
     {
         public override string Description => "Feature telling if the user can create channel mixes";
 
-        public override string Key => "CHANNEL_MIX";
+        public override string Key => "MIX_CHANNEL";
     }
 }

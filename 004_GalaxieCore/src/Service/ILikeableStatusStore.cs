@@ -29,6 +29,6 @@ namespace Galaxie.Core.Service
         /// <summary>
         /// With removeOnly set, the sync only removes entries and never adds them.
         /// </summary>
-        void SynchWithLocalValue(LikeableType type, LikeStatus status, Communication.Galaxie.Model.PaginatedList paginatedList, bool removeOnly);
+        void SynchWithLocalValue(LikeableType type, LikeStatus status, Communication.Galaxie.Model.PaginatedList paginatedList, bool removeOnly = false);
     }
 }

@@ -691,7 +691,7 @@ namespace Galaxie.Core.Service
             var paginatedListOption = this.defaultValues.DefaultChannelFilterPaginatedListOption;
             var queryParam = new QueryParam()
             {
-                ChildType = CommunicationDataType.RelatedChannel,
+                ChildType = CommunicationDataType.Related,
                 PaginatedListOptions = paginatedListOption,
                 ParentId = channelId,
                 ParentType = CommunicationDataType.Channel

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Communication.Galaxie;
 using Galaxie.Core.Account;
+using Galaxie.Core.Data.ModelParser;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Service;
@@ -14,9 +16,10 @@ namespace Galaxie.Core.Setup
 {
 	/// <summary>
 	/// Starts the user session: a stored session is refreshed, otherwise a guest session is opened.
-	/// Then the server features for this session are loaded into the feature service. A running or
-	/// successful init is shared by every caller until Reset; a failed one is dropped so the next
-	/// call starts again.
+	/// Then the feature flags are loaded into the feature service: those the session carries, with
+	/// those the server grants this client and network; the session's flags are applied again on
+	/// every new session (log-on, refresh). A running or successful init is shared by every caller
+	/// until Reset; a failed one is dropped so the next call starts again.
 	/// </summary>
 	internal class GalaxieSessionInitializer : IGalaxieSessionInitializer, IWellelorSessionInitializer
 	{
@@ -26,18 +29,22 @@ namespace Galaxie.Core.Setup
 		private readonly IAppSettings appSettings;
 		private readonly IFeatureService featureService;
 		private readonly IGetSession getSession;
+		private readonly IModelParserFactory modelParserFactory;
 		private readonly IRemoteQuery remoteQuery;
 		private readonly object sync = new object();
 		private Task<InitSessionResult> currentInit;
+		private List<Feature> grantedFeatures = new List<Feature>();
 
 		public GalaxieSessionInitializer(IAccountManager accountManager, IGetSession getSession, IRemoteQuery remoteQuery,
-			IFeatureService featureService, IAppSettings appSettings)
+			IFeatureService featureService, IAppSettings appSettings, IModelParserFactory modelParserFactory)
 		{
 			this.accountManager = accountManager ?? throw new ArgumentNullException(nameof(accountManager));
 			this.getSession = getSession ?? throw new ArgumentNullException(nameof(getSession));
 			this.remoteQuery = remoteQuery ?? throw new ArgumentNullException(nameof(remoteQuery));
 			this.featureService = featureService ?? throw new ArgumentNullException(nameof(featureService));
 			this.appSettings = appSettings ?? throw new ArgumentNullException(nameof(appSettings));
+			this.modelParserFactory = modelParserFactory ?? throw new ArgumentNullException(nameof(modelParserFactory));
+			getSession.OnSessionRefreshed += OnSessionRefreshed;
 		}
 
 		public Task<InitSessionResult> InitGalaxieSession()
@@ -45,7 +52,12 @@ namespace Galaxie.Core.Setup
 			lock (sync)
 			{
 				if (currentInit == null)
-					currentInit = RunInit();
+				{
+					var init = RunInit();
+					// An init that already failed (it ended before returning) is not kept.
+					currentInit = init.IsCompleted && init.Result.Result != InitSessionResult.ResultType.Success ? null : init;
+					return init;
+				}
 				return currentInit;
 			}
 		}
@@ -94,12 +106,28 @@ namespace Galaxie.Core.Setup
 			var promise = remoteQuery.GetFeatures(appSettings.IPAddress, appSettings.SimCarrierName);
 			promise.OnThen += (List<Feature> features) =>
 			{
-				featureService.UpdateFeatures(features);
+				grantedFeatures = features ?? new List<Feature>();
+				UpdateFeatures(accountManager.GetSessionFeatures());
 				completion.TrySetResult(new InitSessionResult(InitSessionResult.ResultType.Success));
 			};
 			promise.OnOtherwise += error => completion.TrySetResult(ToResult(error));
 			promise.OnAlways += () => completion.TrySetResult(new InitSessionResult(InitSessionResult.ResultType.Canceled));
 			return await completion.Task;
+		}
+
+		private void OnSessionRefreshed(Communication.Galaxie.Model.Session session)
+		{
+			var parser = modelParserFactory.GetParser<ModelParserFeature>();
+			var sessionFeatures = session?.Features?.Features?.Select(feature => parser.Parse(feature)).ToList();
+			UpdateFeatures(sessionFeatures);
+		}
+
+		private void UpdateFeatures(List<Feature> sessionFeatures)
+		{
+			var features = new List<Feature>(grantedFeatures);
+			if (sessionFeatures != null)
+				features.AddRange(sessionFeatures);
+			featureService.UpdateFeatures(features);
 		}
 
 		private static Task<InitSessionResult> Await(Promise<StingrayVoid, Error> promise)

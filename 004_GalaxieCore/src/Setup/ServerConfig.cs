@@ -54,8 +54,9 @@ namespace Galaxie.Core.Setup
 		public string SimCarrier => appSettings.SimCarrierName;
 
 		/// <summary>
-		/// The client announces no optional server feature.
+		/// The optional server features this client has the pages for: channel filters (vibes),
+		/// meta channels (fine tune) and channel mixes.
 		/// </summary>
-		public IEnumerable<string> SupportedFeatures { get; } = new List<string>();
+		public IEnumerable<string> SupportedFeatures { get; } = new List<string> { "VIBE", "META_CHANNEL", "MIX_CHANNEL" };
 	}
 }

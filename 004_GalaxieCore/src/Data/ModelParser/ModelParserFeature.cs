@@ -14,6 +14,6 @@ internal class ModelParserFeature : ModelParserNotStorable<Feature, Communicatio
 	protected override void OnParse(Feature model, Communication.Galaxie.Model.Feature communicationModel)
 	{
 		model.Name = communicationModel.Name;
-		model.MapEntry = communicationModel.MapEntry;
+		model.MapEntry = new System.Collections.Generic.Dictionary<string, string>(communicationModel.MapEntry);
 	}
 }

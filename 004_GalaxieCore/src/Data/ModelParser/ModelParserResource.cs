@@ -20,7 +20,7 @@ namespace Galaxie.Core.Data.ModelParser
             ModelParserImage modelParserImage = ModelParserFactory.GetParser<ModelParserImage>();
 
             model.Id = communicationModel.Id;
-            model.Version = communicationModel.Version;
+            model.Version = int.TryParse(communicationModel.Version, out var version) ? version : 0;
             Dictionary<DataOption, ImageData> imageDataDictionary = new Dictionary<DataOption, ImageData>();
             foreach ( Communication.Galaxie.Model.Image communicationModelImage in communicationModel.Images )
             {

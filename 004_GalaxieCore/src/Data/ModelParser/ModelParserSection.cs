@@ -37,7 +37,7 @@ namespace Galaxie.Core.Data.ModelParser
                 case Communication.Galaxie.Model.SectionType.Channel:
                     model.SectionType = Data.Model.SectionType.Channel;
                     break;
-                case Communication.Galaxie.Model.SectionType.LinkItem:
+                case Communication.Galaxie.Model.SectionType.Link:
                     model.SectionType = Data.Model.SectionType.Link;
                     break;
                 case Communication.Galaxie.Model.SectionType.Unknown:

@@ -62,14 +62,14 @@ namespace Galaxie.Core.Page.Controller
 			ICellController cellController = null;
 			switch (data.ItemType)
 			{
-				case ListItemType.Header:
+				case (int)ListItemType.Header:
 				{
 					var controller = cellControllerFactory.CreateCellController<HeaderCellController>();
 					controller.HeaderStyle = HeaderStyle.Exclusivities;
 					cellController = controller;
 					break;
 				}
-				case ListItemType.Channel:
+				case (int)ListItemType.Channel:
 				{
 					var controller = cellControllerFactory.CreateCellController<ChannelCellController>();
 					// The anchor is passed along so the options menu can be positioned next to the
@@ -91,11 +91,11 @@ namespace Galaxie.Core.Page.Controller
 			float height = 0;
 			switch (data.ItemType)
 			{
-				case ListItemType.Header:
+				case (int)ListItemType.Header:
 					// Fixed header height of 34, matching the Exclusivities header style.
 					height = 34f;
 					break;
-				case ListItemType.Channel:
+				case (int)ListItemType.Channel:
 					height = Dimensions.ListItemChannelHeightDp;
 					break;
 			}

@@ -104,7 +104,7 @@ namespace Galaxie.Core.Page.Model
             var channel = (Channel) responseItem;
             return new ChannelCellModel
             {
-                ItemType = 5,
+                ItemType = (int)ListItemType.Channel,
                 Channel = channel,
                 PrimaryAction = anchor => PlayChannel(channel)
             };

@@ -62,7 +62,7 @@ namespace Galaxie.Core.Page.Model
             var playedTrack = (PlayedTrack)responseItem;
             var galaxieListItemData = new PlayedTrackCellModel
             {
-                ItemType = 12,
+                ItemType = (int)ListItemType.Track,
                 Track = playedTrack.Track,
                 StartTime = playedTrack.StartTime
             };

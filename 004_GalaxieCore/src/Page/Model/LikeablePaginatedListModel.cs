@@ -119,13 +119,13 @@ namespace Galaxie.Core.Page.Model
           artistModel.DataModelExtension = artist;
           return new ArtistCellModel
           {
-            ItemType = ListItemType.HistoryArtist,
+            ItemType = (int)ListItemType.Artist,
             CompactArtist = artistModel
           };
         case DataType.Track:
           return new TrackCellModel
           {
-            ItemType = ListItemType.FavoriteTrack,
+            ItemType = (int)ListItemType.Track,
             Track = (ITrack)responseItem
           };
       }

@@ -81,7 +81,7 @@ namespace Galaxie.Core.Page.Model
       {
         LogCellModel cellModel = new LogCellModel
         {
-          ItemType = ListItemType.Log,
+          ItemType = (int)ListItemType.LogsSettings,
           LogItem = logItem,
         };
         // The lambda captures this cell so each row toggles its own level.

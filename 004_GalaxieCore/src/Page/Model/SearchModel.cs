@@ -521,7 +521,7 @@ namespace Galaxie.Core.Page.Model
                 // must list matching categories.
                 if (Setup.AppInformation.Brand == AppBrand.Sirius)
                 {
-                    HoldPromise(master.remoteQuery.GetSearchResult(textToSearch, SearchItemType.SearchItemTypeChannel),
+                    HoldPromise(master.remoteQuery.GetSearchResult(textToSearch, SearchItemType.SearchItemTypeChannel, null),
                         SearchType.Channel);
 
                     HoldPromise(master.remoteQuery.GetSearchResult(
@@ -538,13 +538,13 @@ namespace Galaxie.Core.Page.Model
                     if (master.VibesAvailable)
                     {
                         HoldPromise(
-                            master.remoteQuery.GetSearchResult(textToSearch, SearchItemType.SearchItemTypeVibeTag),
+                            master.remoteQuery.GetSearchResult(textToSearch, SearchItemType.SearchItemTypeVibeTag, null),
                             SearchType.VibeTag);
                     }
                 }
                 else
                 {
-                    HoldPromise(master.remoteQuery.GetSearchResult(textToSearch, SearchItemType.SearchItemTypePremiumChannel),
+                    HoldPromise(master.remoteQuery.GetSearchResult(textToSearch, SearchItemType.SearchItemTypePremiumChannel, null),
                         SearchType.PremiumChannel);
 
                     HoldPromise(

@@ -31,7 +31,7 @@ namespace Galaxie.Core.Page.Model
                 case UpgradeSuggestionChoices.Upgrade:
                     // The upgrade tap is logged before navigation, so it is recorded even if
                     // navigation fails.
-                    logEvents.MakePageEventLogEvent("page_upgrade_suggestion", "page_subscription", "UpgradePress");
+                    logEvents.MakePageEventLogEvent("page_upgrade_suggestion", "page_subscription", "UpgradePress", null);
                     commandManager.NavigateToSubscription(true, Communication.Segment.SegmentLogs.UpgradeFrom.UpgradeSuggestion);
                     break;
                 case UpgradeSuggestionChoices.DontUpgrade:

@@ -85,7 +85,7 @@ namespace Galaxie.Core.Page.Controller.ChannelFilterController
 
             ListBehavior resultListBehavior = new ListBehavior(ViewHolder.ListResultView.ResultList, listAdapter)
             {
-                UpdateListAction = UpdateList,
+                UpdateListAction = () => UpdateList(null, Model.ItemList ?? ImmutableList<ICellModel>.Empty),
             };
             AddBehaviour(resultListBehavior);
         }
@@ -194,12 +194,12 @@ namespace Galaxie.Core.Page.Controller.ChannelFilterController
             // current text is left as is.
             switch (Model.TagCode)
             {
-                case GenservCommunication.TagCode.RECS_ALREADY_SELECTED:
+                case GenservCommunication.TagCode.NoChannelFound:
                     // The second line is set to an empty string so text from the max-tag case does
                     // not remain.
                     ViewHolder.UpdateEmptyListText(emptyList, Model.NoChannelFoundText, "");
                     break;
-                case GenservCommunication.TagCode.MAX_TAG_REACHED:
+                case GenservCommunication.TagCode.MaxTagSelected:
                     ViewHolder.UpdateEmptyListText(emptyList, Model.MaxTagSelectedFirstLineText, Model.MaxTagSelectedSecondLineText);
                     break;
             }

@@ -79,13 +79,13 @@ namespace Galaxie.Core.Page.Model.Player
         {
             // The event is logged before navigation, so it is recorded even if navigation does not
             // complete.
-            logEvents.MakePageEventLogEvent("player", "page_create_account", "CreateAccountPress");
+            logEvents.MakePageEventLogEvent("player", "page_create_account", "CreateAccountPress", null);
             commandManager.NavigateToCreateAccount(false);
         }
 
         private void NavigateToSubscription()
         {
-            logEvents.MakePageEventLogEvent("player", "page_subscription", "UpgradePress");
+            logEvents.MakePageEventLogEvent("player", "page_subscription", "UpgradePress", null);
             // No upgrade source is known from the player, so Unknown is passed with empty strings.
             commandManager.NavigateToSubscription(true, UpgradeFrom.Unknown, "", "");
         }

@@ -16,6 +16,7 @@ namespace Galaxie.Core.Command
         public const string PAGE_CHANNEL_INFO = "page_channel_info";
         public const string PAGE_CHANNEL_INFO_FINETUNE = "page_channel_info_finetune";
         public const string PAGE_CHANNEL_LIST = "page_channel_list";
+        public const string PAGE_CONTACT_AGREEMENT = "page_contact_agreement";
         public const string PAGE_CONTACT_US = "page_contact_us";
         public const string PAGE_CONTACT_US_INFO = "page_contact_us_info";
         public const string PAGE_CREATE_ACCOUNT = "page_create_account";
@@ -45,7 +46,11 @@ namespace Galaxie.Core.Command
         public const string PAGE_PROVIDER_LIST = "page_provider_list";
         public const string PAGE_PROVIDER_LOG_ON = "page_provider_log_on";
         public const string PAGE_PROVIDER_SPLASH = "page_provider_splash";
+        public const string PAGE_RECOMMENDATIONS_LIST = "page_recommendations_list";
+        public const string PAGE_RECOMMENDATIONS_MORE = "page_recommendations_more";
         public const string PAGE_SEARCH = "page_search";
+        public const string PAGE_SEARCH_ALL_ARTIST = "page_search_all_artist";
+        public const string PAGE_SEARCH_ALL_CHANNEL = "page_search_all_channel";
         public const string PAGE_SEARCH_ALL_TAG = "page_search_all_tag";
         public const string PAGE_SETTINGS = "page_settings";
         public const string PAGE_SHUTDOWN_TIMER = "page_shutdown_timer";
