@@ -885,7 +885,7 @@ namespace Stingray.Payment.Android
 
         public void ClearTransactions() { }
 
-        public void RefreshReceipt() { }
+        public System.Threading.Tasks.Task<bool?> RefreshReceipt() => System.Threading.Tasks.Task.FromResult<bool?>(false);
 
         private static string PurchaseData(string productId) => "{\"productId\":\"" + productId + "\",\"purchaseState\":0}";
     }

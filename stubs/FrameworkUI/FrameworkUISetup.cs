@@ -3,6 +3,8 @@
 // replace them).
 using Stingray.UI.Controller;
 using Stingray.UI.Core.API.Service;
+using Stingray.UI.Core.API.Utils;
+using Stingray.UI.Device;
 using Stingray.UI.Dialog;
 using Stingray.UI.Gesture;
 using Stingray.UI.Menu;
@@ -22,6 +24,8 @@ namespace Stingray.UI.Factory
 		public static void Setup(IContainer container)
 		{
 			container.Register<ILayerService, LayerService>(Scope.Singleton);
+			container.Register<IDeviceId>(() => new StoredDeviceId(container.GetService<IUserPreference>()), Scope.Singleton);
+			container.Register<ISimInfo, NoSimInfo>(Scope.Singleton);
 			container.Register<IDialogPresenter>(() => new DialogPresenter(container.GetService<ILayerService>()), Scope.Singleton);
 			container.Register<IContextualMenu, ContextualMenu>(Scope.Singleton);
 			container.Register(() => new RotationService(), Scope.Singleton);

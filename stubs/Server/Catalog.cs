@@ -1,5 +1,5 @@
 // Stands in for the backend's music catalog: genres, channels, songs, home pages, operators,
-// contact-us categories, legal texts and seed users, read from the JSON files under Data/.
+// contact-us categories, legal texts, seed users and feature flags, read from the JSON files under Data/.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,6 +94,27 @@ namespace Server
         public string Password { get; set; }
     }
 
+    /// <summary>
+    /// A feature flag as the app reads it: its name and map entries (e.g. "status" of an
+    /// experiment).
+    /// </summary>
+    public class FeatureData
+    {
+        public string Name { get; set; }
+        public Dictionary<string, string> Entries { get; set; } = new Dictionary<string, string>();
+    }
+
+    /// <summary>
+    /// Server: the client features this server implements (GetFeatures grants those of the
+    /// client's supported ones found here). Plans: the feature flags a session carries, by the
+    /// account's subscription plan (GUEST, BASIC, PREMIUM).
+    /// </summary>
+    public class FeaturesData
+    {
+        public List<string> Server { get; set; } = new List<string>();
+        public Dictionary<string, List<FeatureData>> Plans { get; set; } = new Dictionary<string, List<FeatureData>>();
+    }
+
     public class Catalog
     {
         public List<SongData> Songs { get; private set; }
@@ -104,6 +125,7 @@ namespace Server
         public List<ContactUsCategoryData> ContactUsCategories { get; private set; }
         public LegalData Legal { get; private set; }
         public List<UserData> Users { get; private set; }
+        public FeaturesData Features { get; private set; }
 
         public static Catalog Load(string dataDir)
         {
@@ -116,7 +138,8 @@ namespace Server
                 Operators = Read<List<OperatorData>>(dataDir, "operators.json"),
                 ContactUsCategories = Read<List<ContactUsCategoryData>>(dataDir, "contact_us.json"),
                 Legal = Read<LegalData>(dataDir, "legal.json"),
-                Users = Read<List<UserData>>(dataDir, "users.json")
+                Users = Read<List<UserData>>(dataDir, "users.json"),
+                Features = Read<FeaturesData>(dataDir, "features.json")
             };
         }
 
@@ -133,6 +156,12 @@ namespace Server
         public GenreData Genre(string id) => Genres.FirstOrDefault(g => g.Id == id);
 
         public OperatorData Operator(string id) => Operators.FirstOrDefault(o => o.Id == id);
+
+        /// <summary>
+        /// The feature flags of the plan; none for a plan the data does not list.
+        /// </summary>
+        public IEnumerable<FeatureData> FeaturesOf(string plan) =>
+            Features.Plans.TryGetValue(plan, out var features) ? features : Enumerable.Empty<FeatureData>();
 
         public OperatorData OperatorByPairingCode(string code) =>
             Operators.FirstOrDefault(o => o.PairingCodes.Contains(code));

@@ -184,5 +184,30 @@ namespace Communication.Tests
             Assert.Equal(LikeStatus.Liked, track.LikeStatus);
             Assert.True(track.Album.Covers.ContainsKey(DataOption.AlbumCoverLarge));
         }
+    
+
+        [Fact]
+        public async Task ASessionCarriesTheFeaturesAndSubscriptionOfItsAccountsPlan()
+        {
+            var guest = await Backend.Wait(backend.Sessions.LogOnUserDevice());
+            var guestFeatures = guest.Features.Features.Select(feature => feature.Name).ToList();
+            Assert.Equal(SubscriptionPlan.Guest, guest.Account.SubscriptionPlan);
+            Assert.Equal(SubscriptionType.Guest, guest.Account.SubscriptionType);
+            Assert.Contains("SONG_SKIP", guestFeatures);
+            Assert.Contains("BLOCK_SKIP_ACTION", guestFeatures);
+            Assert.Contains("ADS_AUDIO", guestFeatures);
+            var price = Assert.Single(guest.Features.Features, feature => feature.Name == "subscription_price");
+            Assert.Equal("standard", price.MapEntry["bucket_name"]);
+
+            // Linking a provider makes the account premium: skips are no longer limited, no ads.
+            var linked = await Backend.Wait(backend.Sessions.LinkProviderPairingCode("111111"));
+            var linkedFeatures = linked.Features.Features.Select(feature => feature.Name).ToList();
+            Assert.Equal(SubscriptionPlan.Premium, linked.Account.SubscriptionPlan);
+            Assert.Equal(SubscriptionType.OperatorAccount, linked.Account.SubscriptionType);
+            Assert.False(linked.Account.Infinite);
+            Assert.Contains("SONG_SKIP", linkedFeatures);
+            Assert.DoesNotContain("BLOCK_SKIP_ACTION", linkedFeatures);
+            Assert.DoesNotContain("ADS_AUDIO", linkedFeatures);
+        }
     }
 }

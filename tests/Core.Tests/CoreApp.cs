@@ -23,6 +23,10 @@ using Stingray.UI.Threading;
 using Stingray.UI.Utils;
 using Communication.Segment.SegmentLogs;
 
+// Each CoreApp points the API host name at its own server through a process-wide setting, so
+// tests that start one must not run at the same time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Core.Tests
 {
 	/// <summary>

@@ -1,24 +1,43 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
+using Communication.Galaxie;
+using Communication.Galaxie.Model;
+using Communication.Galaxie.Request.Parameters;
 using Galaxie.Core.Ads;
 using Galaxie.Core.Ads.Vast;
 using Galaxie.Core.Ads.Vast.Tracker;
 using Galaxie.Core.Cast;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Resources;
+using Galaxie.Core.Royalties;
+using Galaxie.Core.Service;
+using Galaxie.Core.Setup;
+using Galaxie.Core.TrackFetcher;
 using Stingray.Chromecast.Context;
+using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Network;
+using Stingray.UI.Utils;
 using Xunit;
+using Channel = Galaxie.Core.Data.Model.Channel;
+using IHttpClientFactory = Stingray.UI.Network.IHttpClientFactory;
+using Track = Galaxie.Core.Data.Model.Track;
+using TrackLineup = Galaxie.Core.Data.Model.TrackLineup;
+using TunableTrack = Galaxie.Core.Data.Model.TunableTrack;
 
 namespace Core.Tests
 {
 	/// <summary>
 	/// Audio ads: the VAST parser reading ad documents (inline ads, wrapper chains, documents
-	/// without an ad); choosing a cast device; and the app's string table.
+	/// without an ad); choosing a cast device; the royalty play logs; the channel track fetcher
+	/// against the backend stand-in; and the app's string table.
 	/// </summary>
 	public class MediaTests
 	{
@@ -176,6 +195,86 @@ namespace Core.Tests
 			Assert.Equal(-1, manager.GetDeviceIndex("kitchen"));
 		}
 
+		[Fact]
+		public void RoyaltiesLogTuneStartWithFirstSongThenTheSkippedSongWithTheTimeHeardThenTuneStopOnce()
+		{
+			var lineup = new FakeLineup();
+			var player = new FakePlayer();
+			var log = new FakeLogQuery();
+			new RoyaltiesManager(player, lineup, log, new FixedClock(), new FixedQuality());
+
+			lineup.Tune(TunedState.Tuned);
+			TunableTrack first = Song("a", 200, "token1");
+			lineup.Play(first);
+			player.Time(TimeSpan.FromSeconds(120.4));
+			first.EndReason = TrackEndReason.Skip;
+			lineup.Play(Song("b", 180, "token2"));
+			lineup.Tune(TunedState.NotTuned);
+			lineup.Tune(TunedState.NotTuned);
+
+			Assert.Equal(3, log.Batches.Count);
+			Assert.IsType<TuneStartLogEvent>(log.Batches[0][0]);
+			Assert.Equal("token1", log.Batches[0][0].TunedToken);
+			var start = Assert.IsType<SongPlayLogEvent>(log.Batches[0][1]);
+			Assert.Equal(("a", 200, PlayoutAction.Play), (start.SongId, start.DurationPlayed, start.PlayoutAction));
+
+			var skipped = Assert.IsType<SongPlayLogEvent>(log.Batches[1][0]);
+			Assert.Equal(("a", 120, 200, NextTrackAction.RateSkip, PlayoutAction.PlayOrStop),
+				(skipped.SongId, skipped.DurationPlayed, skipped.SongDuration, skipped.NextSongActionType, skipped.PlayoutAction));
+			Assert.Equal("b", ((SongPlayLogEvent)log.Batches[1][1]).SongId);
+
+			var stop = Assert.IsType<TuneStopLogEvent>(Assert.Single(log.Batches[2]));
+			Assert.Equal("token2", stop.TunedToken);
+		}
+
+		[Fact]
+		public void RoyaltiesCountASongHeardToWithinASecondOfItsEndAsFullyHeard()
+		{
+			var lineup = new FakeLineup();
+			var player = new FakePlayer();
+			var log = new FakeLogQuery();
+			new RoyaltiesManager(player, lineup, log, new FixedClock(), new FixedQuality());
+
+			TunableTrack song = Song("a", 200, "t");
+			lineup.Play(song);
+			player.Time(TimeSpan.FromSeconds(199));
+			song.EndReason = TrackEndReason.Completed;
+			lineup.Play(null);
+
+			var completed = Assert.IsType<SongPlayLogEvent>(Assert.Single(log.Batches[1]));
+			Assert.Equal((200, NextTrackAction.None, PlayoutAction.Stop),
+				(completed.DurationPlayed, completed.NextSongActionType, completed.PlayoutAction));
+		}
+
+		[Fact]
+		public async Task ChannelFetcherBringsTheTunedChannelsSongsInOrderAndTheNextFetchGoesOnWithoutRepeats()
+		{
+			using var app = new CoreApp();
+			await app.OnUi(() => CoreApp.Wait(app.Get<ILogin>().LogOnGuestMode("guest-tracks")));
+			var received = new BlockingCollection<IList<TunableTrack>>();
+			var fetcher = await app.OnUi(() =>
+			{
+				var channelFetcher = app.Get<ITrackFetcherFactory>().CreateChannelFetcher();
+				channelFetcher.OnTrackReceived += (sender, tracks) => received.Add(tracks);
+				channelFetcher.OnTrackFetchError += (sender, error) => received.Add(null);
+				channelFetcher.Channel = new Channel { Id = "101" };
+				channelFetcher.Fetch(3);
+				return Task.FromResult(channelFetcher);
+			});
+
+			var first = Next(received);
+			await app.OnUi(() => { fetcher.Fetch(2); return Task.FromResult(0); });
+			// What is left of the first lineup goes out at once; the rest comes with the next one.
+			var second = Next(received).ToList();
+			while (second.Count < 2)
+				second.AddRange(Next(received));
+
+			Assert.Equal(new[] { "1001", "1002", "1003" }, first.Select(t => t.Id));
+			Assert.Equal(new[] { "1004", "1005" }, second.Select(t => t.Id));
+			Assert.All(first.Concat(second), track => Assert.False(string.IsNullOrEmpty(track.TunedToken)));
+			await app.OnUi(() => { fetcher.Dispose(); return Task.FromResult(0); });
+		}
+
 		private static async Task<VastAd> Parse(string url, params (string Url, string Body)[] documents)
 		{
 			using var parser = new VastParser(new SameMacro(), new FakeHttp(documents));
@@ -272,5 +371,103 @@ namespace Core.Tests
 					: new HttpResponseMessage(HttpStatusCode.NotFound));
 			}
 		}
+	
+
+		private static TunableTrack Song(string id, int seconds, string token) =>
+			new TunableTrack { Track = new Track { Id = id, Duration = TimeSpan.FromSeconds(seconds) }, TunedToken = token };
+
+		private sealed class FakeLogQuery : ILogQuery
+		{
+			public List<List<IPlayLogEvent>> Batches { get; } = new List<List<IPlayLogEvent>>();
+
+			public Promise<StingrayVoid, Error> LogNavigationEvent(IEnumerable<LogItem> logItems) => throw new NotSupportedException();
+
+			public Promise<StingrayVoid, Error> LogPlayEvents(IEnumerable<IPlayLogEvent> playLogEvents)
+			{
+				Batches.Add(playLogEvents.ToList());
+				return new Promise<StingrayVoid, Error>();
+			}
+		}
+
+		private sealed class FixedClock : ISystemTimeProvider
+		{
+			public DateTime Now() => new DateTime(2026, 1, 1, 12, 0, 0);
+			public DateTime UtcNow() => new DateTime(2026, 1, 1, 12, 0, 0, DateTimeKind.Utc);
+		}
+
+		private sealed class FixedQuality : IAudioQualityManager
+		{
+			public AudioQuality CurrentAudioQuality => AudioQuality.High;
+			public AudioQuality CellularAudioQuality { get; set; }
+			public AudioQuality WifiAudioQuality { get; set; }
+			public event Action<AudioQuality> CurrentAudioQualityUpdated;
+			public void Dispose() { }
+		}
+
+		private sealed class FakePlayer : IPlayerInfo
+		{
+			public event PropertyChangedEventHandler PropertyChanged;
+			public TimeSpan CurrentDuration => TimeSpan.Zero;
+			public TimeSpan CurrentTime { get; private set; }
+			public TunableTrack CurrentTrack => null;
+			public bool IsBuffering => false;
+
+			public void Time(TimeSpan time)
+			{
+				CurrentTime = time;
+				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CurrentTime)));
+			}
+
+			public void Dispose() { }
+		}
+
+		/// <summary>
+		/// Only what the royalties read: the current track, the tune state and the listening mode.
+		/// </summary>
+		private sealed class FakeLineup : ILineupManager
+		{
+			public event PropertyChangedEventHandler PropertyChanged;
+			public event EventHandler<TrackLineup> AdvanceTrack;
+			public event Action<TrackLineup> TrackLineupUpdated;
+			public event Action<TunedState> TunedStateChanged;
+
+			public ListeningMode CurrentListeningMode => ListeningMode.Music;
+			public TunableTrack CurrentTrack { get; private set; }
+			public bool IsPlaying => CurrentTrack != null;
+			public TrackLineup TrackLineup => null;
+			public Channel TunedChannel => null;
+			public TunedState TunedState { get; private set; }
+
+			public void Play(TunableTrack track)
+			{
+				CurrentTrack = track;
+				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CurrentTrack)));
+			}
+
+			public void Tune(TunedState state)
+			{
+				TunedState = state;
+				TunedStateChanged?.Invoke(state);
+			}
+
+			public bool IsLikeableCurrentlyPlaying(ISetLikeable likeable) => throw new NotSupportedException();
+			public void AddTracksToLineup(Channel channel, IList<TunableTrack> tracks) => throw new NotSupportedException();
+			public void AdvanceToNextTrack(TrackEndReason reason) => throw new NotSupportedException();
+			public void RemoveChannel() => throw new NotSupportedException();
+			public void ResetTrackLineup() => throw new NotSupportedException();
+			public void SendUpdateForTrackLineup() => throw new NotSupportedException();
+			public void SetChannel(Channel channel, TunedState state) => throw new NotSupportedException();
+			public void SetState(TunedState state) => throw new NotSupportedException();
+			public void SwitchListeningMode(ListeningMode targetListeningMode) => throw new NotSupportedException();
+		}
+	
+
+		private static IList<TunableTrack> Next(BlockingCollection<IList<TunableTrack>> received)
+		{
+			Assert.True(received.TryTake(out var tracks, TimeSpan.FromSeconds(20)), "no tracks arrived");
+			Assert.NotNull(tracks);
+			return tracks;
+		}
+	
 	}
 }

@@ -27,6 +27,7 @@ namespace Communication.Galaxie
         DARFM = 4,
         Deezer = 5,
         Dorlenor = 6,
+        Lvei = 14,
         GLZ_WEBRADIO = 8,
         GalaxieApp = 10,
         Lamour = 12,

@@ -193,6 +193,12 @@ namespace Communication.Galaxie
         TOP_TV_PROVIDER_LOGO = 180,
         ThumbnailColorScale = 181,
         TrackCount = 182,
-        Year = 183
+        Year = 183,
+        Thumbnail = 184,
+        SmallThumbnail = 185,
+        Large = 186,
+        Square = 187,
+        SmallSquare = 188,
+        custom57 = 189
     }
 }

@@ -9,7 +9,9 @@ namespace Galaxie.Core.Service
 	public enum SmartTunerDisplayState
 	{
 		Collapsed,
-		Expanded
+		Hidden = Collapsed,
+		Expanded,
+		Visible = Expanded
 	}
 	
 	/// <summary>

@@ -94,7 +94,7 @@ namespace Galaxie.Core.Setup
 			if (getSession.IsSessionValid)
 			{
 				var refresh = await Await(accountManager.RefreshSession(REFRESH_FROM));
-				if (refresh.Result != InitSessionResult.ResultType.Error || refresh.Error?.ErrorType != ErrorType.NoValidSession)
+				if (refresh.Result != InitSessionResult.ResultType.NoValidSession)
 					return refresh;
 			}
 			return await Await(accountManager.GuestModeLogOn());
@@ -149,6 +149,8 @@ namespace Galaxie.Core.Setup
 					return new InitSessionResult(InitSessionResult.ResultType.Canceled, error);
 				case ErrorType.TooManyOpenSessions:
 					return new InitSessionResult(InitSessionResult.ResultType.TooManySession, error);
+				case ErrorType.NoValidSession:
+					return new InitSessionResult(InitSessionResult.ResultType.NoValidSession, error);
 				default:
 					return new InitSessionResult(InitSessionResult.ResultType.Error, error);
 			}

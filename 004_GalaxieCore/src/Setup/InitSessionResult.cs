@@ -26,8 +26,8 @@ namespace Galaxie.Core.Setup
             TooManySession,
             PinRevoked,
             // The user has no session left and must log on again.
-            NoValidSession = PinRevoked,
-            LogoutUser = PinRevoked,
+            NoValidSession,
+            LogoutUser,
             Error
         }
     }

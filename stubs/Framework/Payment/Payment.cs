@@ -104,6 +104,6 @@ namespace Stingray.Payment
 		void RestoreSubscription(ValidatePurchase validate);
 		void StopPaymentManager();
 		void ClearTransactions();
-		void RefreshReceipt();
+		Task<bool?> RefreshReceipt();
 	}
 }

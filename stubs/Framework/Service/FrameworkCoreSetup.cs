@@ -1,5 +1,6 @@
 // Stands in for the core part of the maker's framework factory setup: registers this framework's implementations of
 // its core services in the app's container (the platform setup calls it; later registrations may replace them).
+using Stingray.UI.App;
 using Stingray.UI.Core.API.Utils;
 using Stingray.UI.Core.API.Utils.Time;
 using Stingray.UI.Network;
@@ -13,7 +14,8 @@ namespace Stingray.UI.Core.API.Service
 		/// <summary>
 		/// Singletons: the clock, the file preferences, connectivity and foreground state (also as their concrete types,
 		/// for the host to report changes), HTTP clients and timers. The UI thread queue is the platform's (its looper
-		/// owns the one <see cref="UIThreadQueue"/>), so the platform setup registers IUIThreadQueue.
+		/// owns the one <see cref="UIThreadQueue"/>), so the platform setup registers IUIThreadQueue. The app killer is
+		/// registered also as its concrete type, for the host to set how the process ends.
 		/// </summary>
 		public static void Setup(IContainer container)
 		{
@@ -25,6 +27,8 @@ namespace Stingray.UI.Core.API.Service
 			container.Register(() => new AppBackgroundManager(), Scope.Singleton);
 			container.Register<IAppBackgroundManager>(() => container.GetService<AppBackgroundManager>(), Scope.Singleton);
 			container.Register<ITimerFactory, TimerFactory>(Scope.Singleton);
+			container.Register(() => new AppKiller(), Scope.Singleton);
+			container.Register<IAppKiller>(() => container.GetService<AppKiller>(), Scope.Singleton);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stands in for the backend's call handlers: each public method taking a {Path}Request answers
 // POST {ApiBase}{Path} (see Api.cs); this file holds what they share: the session and the
-// session/profile messages sent back after sign-in and profile changes.
+// session/profile messages sent back after sign-in and profile changes; a session carries the
+// feature flags of its account's plan (Data/features.json).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -117,10 +118,26 @@ namespace Server
                     BuildProfileVersionId(account.Profiles.First(p => p.Id == account.PermanentProfileId));
             }
 
+            foreach (var feature in Catalog.FeaturesOf(plan.ToString()))
+            {
+                gSession.features.Add(BuildFeature(feature));
+            }
+
             gSession.session_analytics_data.Add(new GAnalyticsDataItem { name = "account_id", type = "string", value = account.Id });
             gSession.session_analytics_data.Add(new GAnalyticsDataItem { name = "subscription_plan", type = "string", value = plan.ToString() });
             gSession.session_analytics_data.Add(new GAnalyticsDataItem { name = "login_type", type = "string", value = session.LoginType });
             return gSession;
+        }
+
+        private static GFeature BuildFeature(FeatureData feature)
+        {
+            var gFeature = new GFeature { name = feature.Name };
+            foreach (var entry in feature.Entries)
+            {
+                gFeature.map_entry.Add(new GMapEntry { key = entry.Key, value = entry.Value });
+            }
+
+            return gFeature;
         }
 
         private static GProfileVersionId BuildProfileVersionId(Profile profile) => new GProfileVersionId

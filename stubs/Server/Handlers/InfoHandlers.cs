@@ -10,11 +10,6 @@ namespace Server
 {
     public partial class Handlers
     {
-        /// <summary>
-        /// Features this server implements; a client gets those of its supported ones found here.
-        /// </summary>
-        private static readonly string[] ServerFeatures = { "MIX_CHANNEL" };
-
         public GetTermsAndConditionsResponse GetTermsAndConditions(GetTermsAndConditionsRequest request) =>
             new GetTermsAndConditionsResponse { content = Catalog.Legal.Terms };
 
@@ -64,10 +59,13 @@ namespace Server
             date_time = DateTimeOffset.Now.ToString("yyyy-MM-ddTHH:mm:sszzz", CultureInfo.InvariantCulture)
         };
 
+        /// <summary>
+        /// A client gets those of its supported features this server implements (Data/features.json).
+        /// </summary>
         public GetFeaturesResponse GetFeatures(GetFeaturesRequest request)
         {
             var response = new GetFeaturesResponse();
-            foreach (var feature in request.supported_features.Where(f => ServerFeatures.Contains(f.name)))
+            foreach (var feature in request.supported_features.Where(f => Catalog.Features.Server.Contains(f.name)))
             {
                 response.valid_features.Add(new GFeature { name = feature.name });
             }
@@ -78,7 +76,7 @@ namespace Server
         public GetFeaturesWithoutSessionResponse GetFeaturesWithoutSession(GetFeaturesWithoutSessionRequest request)
         {
             var response = new GetFeaturesWithoutSessionResponse { anonymous_token = Store.NewToken() };
-            foreach (var feature in request.supported_features.Where(f => ServerFeatures.Contains(f.name)))
+            foreach (var feature in request.supported_features.Where(f => Catalog.Features.Server.Contains(f.name)))
             {
                 response.valid_features.Add(new GFeature { name = feature.name });
             }

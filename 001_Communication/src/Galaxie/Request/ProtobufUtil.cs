@@ -209,6 +209,62 @@ namespace Communication.Galaxie.Request
             }
         }
 
+        /// <summary>
+        /// A proto type the client has no member for gives SubscriptionType.Unknown.
+        /// </summary>
+        public static SubscriptionType ToGalaxieSubscriptionType(this GSubscriptionType.Enum type)
+        {
+            switch (type)
+            {
+                case GSubscriptionType.Enum.OPERATOR_SSO:
+                    return SubscriptionType.OperatorSso;
+                case GSubscriptionType.Enum.OPERATOR_ACCOUNT:
+                    return SubscriptionType.OperatorAccount;
+                case GSubscriptionType.Enum.WATERMARK:
+                    return SubscriptionType.Watermark;
+                case GSubscriptionType.Enum.GRACE_PERIOD:
+                    return SubscriptionType.GracePeriod;
+                case GSubscriptionType.Enum.INTERNAL_STORE:
+                    return SubscriptionType.InternalStore;
+                case GSubscriptionType.Enum.ADOBE_PASS:
+                    return SubscriptionType.AdobePass;
+                case GSubscriptionType.Enum.APP_STORE:
+                    return SubscriptionType.AppStore;
+                case GSubscriptionType.Enum.PLAY_STORE:
+                    return SubscriptionType.PlayStore;
+                case GSubscriptionType.Enum.CYRODOR_TRIAL:
+                    return SubscriptionType.StingrayTrial;
+                case GSubscriptionType.Enum.CMS:
+                    return SubscriptionType.Cms;
+                case GSubscriptionType.Enum.GUEST:
+                    return SubscriptionType.Guest;
+                case GSubscriptionType.Enum.NONE:
+                    return SubscriptionType.None;
+                case GSubscriptionType.Enum.PROMO_CODE:
+                    return SubscriptionType.PromoCode;
+                case GSubscriptionType.Enum.OPERATOR_DEVICE:
+                    return SubscriptionType.OperatorDevice;
+                case GSubscriptionType.Enum.SECURED_TOKEN:
+                    return SubscriptionType.SecuredToken;
+                case GSubscriptionType.Enum.ANONYMOUS:
+                    return SubscriptionType.Anonymous;
+                case GSubscriptionType.Enum.PREAUTHORIZED:
+                    return SubscriptionType.Preauthorized;
+                case GSubscriptionType.Enum.OPERATOR_OAUTH:
+                    return SubscriptionType.OperatorOAuth;
+                case GSubscriptionType.Enum.SOFTSLATE:
+                    return SubscriptionType.Softslate;
+                case GSubscriptionType.Enum.SELF_SERVE:
+                    return SubscriptionType.SelfServe;
+                case GSubscriptionType.Enum.RECURLY:
+                    return SubscriptionType.Recurly;
+                case GSubscriptionType.Enum.GOODIE:
+                    return SubscriptionType.Goodie;
+                default:
+                    return SubscriptionType.Unknown;
+            }
+        }
+
         public static ResponseError ToGalaxieResponseFlag(this GResponseFlag.Enum flag)
         {
             switch (flag)

@@ -39,7 +39,7 @@ namespace Galaxie.Core.Data.ModelParser
             model.PairingCodeAvailable = communicationModel.LogOnModes.Contains ( LogOnMode.PairingCode, ENUM_COMPARATOR );
             model.NoAuthRequiredAvailable = communicationModel.LogOnModes.Contains ( LogOnMode.NoAuthRequired, ENUM_COMPARATOR );
             model.AutoDetectedAuthorizationAvailable = communicationModel.LogOnModes.Contains ( LogOnMode.AutoDetectedProvider, ENUM_COMPARATOR );
-            model.CyrodorAccountRequired = communicationModel.CyrodorAccountRequired;
+            model.StingrayAccountRequired = communicationModel.CyrodorAccountRequired;
             model.ServiceAvailable = communicationModel.ServiceAvailable;
             model.CanSelectOtherProvider = communicationModel.CanSelectOtherProvider;
             model.LogOnUrl = communicationModel.LogOnUrl;
@@ -48,7 +48,7 @@ namespace Galaxie.Core.Data.ModelParser
                 model.RedirectTokenName = communicationModel.RedirectTokenName;
             }
             model.AllowVIPUpgrade = communicationModel.AllowVIPUpgrade;
-            model.IsCyrodor = communicationModel.IsCyrodor;
+            model.IsStingray = communicationModel.IsCyrodor;
             model.WatermarkAuthenticationMessage = communicationModel.WatermarkAuthenticationMessage;
             // Images are keyed by the parsed image's Id, not the incoming key. Two images with the
             // same Id make Add throw ArgumentException.

@@ -16,6 +16,7 @@ public enum BannerAdEvent
 {
 	AdLoaded,
 	AdFailedToLoad,
+	AdFailed = AdFailedToLoad,
 	AdOpened
 }
 /// <summary>

@@ -137,7 +137,7 @@ namespace Galaxie.Core.Page.Model
                 ShowInvalidInformationWarningDialog(Strings.EmailEmpty);
                 Status = LoadingStatus.Done;
             }
-            else if (!Email.IsValidEmail())
+            else if (!StringUtils.IsValidEmail(Email))
             {
                 // A malformed address goes through the shared alert instead of the warning dialog
                 // used for empty fields.

@@ -18,6 +18,7 @@ namespace Galaxie.Core.Setup
 		{
 			container.Register<IChannelCellView, ChannelCellView>();
 			container.Register<IChannelFilterCategoryTagListView, ChannelFilterCategoryTagsListView>();
+			container.Register<IChannelFilterMixerView, ChannelFilterMixerView>();
 			container.Register<IChannelFilterSelectorView, ChannelFilterSelectorView>();
 			container.Register<IChannelFilterTagListView, ChannelFilterTagListView>();
 			container.Register<IChannelInfoDescriptionView, ChannelInfoDescriptionView>();

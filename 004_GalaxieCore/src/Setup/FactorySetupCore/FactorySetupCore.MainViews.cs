@@ -13,6 +13,7 @@ namespace Galaxie.Core.Setup
 		{
 			container.Register<IAboutView, AboutView>();
 			container.Register<IAccountView, AccountView>();
+			container.Register<IAppSetupView, AppSetupView>();
 			container.Register<IAudioQualitySelectionView, AudioQualitySelectionView>();
 			container.Register<IAutomaticShutdownView, AutomaticShutdownView>();
 			container.Register<IBrowseRadioView, BrowseRadioView>();
@@ -23,6 +24,13 @@ namespace Galaxie.Core.Setup
 			container.Register<IContactUsView, ContactUsView>();
 			container.Register<ICreateAccountSuggestionView, CreateAccountSuggestionView>();
 			container.Register<IDevSettingsView, DevSettingsView>();
+			container.Register<IEditChannelMixView, EditChannelMixView>();
+			container.Register<IExclusivitiesListView, ExclusivitiesListView>();
+			container.Register<IHomeView, HomeView>();
+			container.Register<ILegalDocumentView, LegalDocumentView>();
+			container.Register<ILikeablePaginatedListView, LikeablePaginatedListView>();
+			container.Register<ILogsSettingsView, LogsSettingsView>();
+			container.Register<IOnboardingView, OnboardingView>();
 			container.Register<IProfileSelectionView, ProfileSelectionView>();
 			container.Register<IProviderSplashView, ProviderSplashView>();
 			container.Register<IRecommendationsListView, RecommendationsListView>();

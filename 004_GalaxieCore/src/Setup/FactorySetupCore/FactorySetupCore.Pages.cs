@@ -17,6 +17,7 @@ namespace Galaxie.Core.Setup
 			container.Register<ICastDevicesPopup, CastDevicesPopup>();
 			container.Register<IFacebookLoginManager, FacebookLoginManager>(Scope.Singleton);
 			container.Register<ILimitedFeatureDialog, LimitedFeatureDialog>();
+			container.Register<ILocalNetworkAvailability, LocalNetworkAvailability>(Scope.Singleton);
 		}
 	}
 }

@@ -1,6 +1,8 @@
 using Galaxie.Core.Page.Controller.Player;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Page.Model.Player;
+using Galaxie.Core.Page.View.Player;
+using Stingray.UI.Device;
 using Stingray.UI.Core.API.Service;
 
 namespace Galaxie.Core.Setup
@@ -19,6 +21,13 @@ namespace Galaxie.Core.Setup
 			container.Register<IPlayerCoverOverlayModel, PlayerCoverOverlayModel>(Scope.Singleton);
 			container.Register<IPlayerProviderModel, PlayerProviderModel>(Scope.Singleton);
 			container.Register<ISmartTunerModel, SmartTunerModel>(Scope.Singleton);
+
+			// The player's view is the tablet one on tablets, the phone one otherwise.
+			container.Register<PhonePlayerView, PhonePlayerView>();
+			container.Register<TabletPlayerView, TabletPlayerView>();
+			container.Register<IPlayerView>(() => DeviceUtils.IsTablet
+				? container.GetService<TabletPlayerView>()
+				: (IPlayerView)container.GetService<PhonePlayerView>());
 
 			container.Register<IPlayerMainController, PlayerMainController>(Scope.Singleton);
 			container.Register<IPlayerCarouselController, PlayerCarouselController>(Scope.Singleton);

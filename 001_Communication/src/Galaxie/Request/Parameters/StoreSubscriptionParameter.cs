@@ -65,7 +65,8 @@ namespace Communication.Galaxie.Request.Parameters
 				proto.appsflyer_parameters = new GAppsflyerParameters
 				{
 					advertising_id = AppsflyerParameter.AdvertisingId,
-					appsflyer_id = AppsflyerParameter.AppsflyerId
+					appsflyer_id = AppsflyerParameter.AppsflyerId,
+					vendor_id = AppsflyerParameter.VendorId
 				};
 			}
 		}
@@ -88,5 +89,6 @@ namespace Communication.Galaxie.Request.Parameters
 	{
 		public string AdvertisingId { get; set; }
 		public string AppsflyerId { get; set; }
+		public string VendorId { get; set; }
 	}
 }

@@ -31,6 +31,12 @@ namespace Communication.Galaxie.Request.Parser
                 if (!string.IsNullOrEmpty(product.product_name))
                 {
                     availableProduct.SubscriptionProductIds.Add(product.product_name);
+                    availableProduct.SubscriptionProducts.Add(new SubscriptionProduct
+                    {
+                        ProductId = product.product_name,
+                        IsTrial = product.is_trial,
+                        DurationInSec = product.duration_in_sec
+                    });
                 }
             }
 
