@@ -102,6 +102,10 @@ namespace SylaTor
 			container.Register<IAppIdentifier, AppIdentifierAndroid>(Scope.Singleton);
 			container.Register<IMarketingCloudUtils, MarketingCloudUtilsAndroid>(Scope.Singleton);
 			container.Register<IAutoHelper, AutoHelper>(Scope.Singleton);
+			container.Register<IChromecastHelper, ChromecastHelper>(Scope.Singleton);
+			container.Register<Galaxie.Core.Page.Model.Player.IAudioPlayerFactory, AudioPlayerFactoryAndroid>(Scope.Singleton);
+			container.Register<Galaxie.Core.Page.Model.Player.IAudioSessionManager, AudioSessionManagerAndroid>(Scope.Singleton);
+			container.Register<IAdsConsentManager, AdsConsentManagerAndroid>(Scope.Singleton);
 			container.Register<IStingrayTimerPicker, StingrayTimerPicker>();
 			container.Register<IArrowSelector, PageIndicatorArrow>();
 			container.Register<ICollectionHeaderSynchronizedScrollingBehaviorImpl, CollectionHeaderSynchronizedScrollingBehaviorImpl>();

@@ -694,6 +694,7 @@ namespace Stingray.Audio.Android.Factory
             container.Register<Stingray.Audio.Android.Session.IAudioSessionAndroid>(() => container.GetService<Stingray.Audio.Android.Session.AudioSessionAndroid>(), Scope.Singleton);
             container.Register<Stingray.Audio.Session.IAudioSession>(() => container.GetService<Stingray.Audio.Android.Session.AudioSessionAndroid>(), Scope.Singleton);
             container.Register<Stingray.Audio.Media.IAudioPlayer, Stingray.Audio.Android.Player.ClockAudioPlayer>(Scope.Singleton);
+            container.Register<Stingray.Audio.Route.IRouteChangeDetector, Stingray.Audio.Android.Route.RouteChangeDetector>(Scope.Singleton);
         }
     }
 }
@@ -917,6 +918,11 @@ namespace Stingray.UI.Android.API.Factory
             container.Register<Stingray.UI.Android.API.Service.IActivityService, Stingray.UI.Android.API.Service.ActivityService>(Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Monitor.IActivityMonitor, Stingray.UI.Android.API.Monitor.ActivityMonitor>(Scope.Singleton);
             container.Register<Stingray.UI.Permission.IRequestPermission, Stingray.UI.Android.API.Permission.AndroidRequestPermission>(Scope.Singleton);
+            container.Register<Stingray.UI.Network.IUrlOpener, Stingray.UI.Android.API.Platform.AndroidUrlOpener>(Scope.Singleton);
+            container.Register<Stingray.UI.Sharing.IShareManager, Stingray.UI.Android.API.Platform.AndroidShareManager>(Scope.Singleton);
+            container.Register<Stingray.UI.Email.IEmailSender, Stingray.UI.Android.API.Platform.AndroidEmailSender>(Scope.Singleton);
+            container.Register<Stingray.UI.Rating.IAppRatingService>(() => new Stingray.UI.Rating.AppRatingService(container.GetService<Stingray.UI.Core.API.Utils.IUserPreference>(),
+                container.GetService<Stingray.UI.Core.API.Utils.Time.ISystemTimeProvider>(), container.GetService<Stingray.UI.Dialog.IDialogPresenter>()), Scope.Singleton);
         }
     }
 }

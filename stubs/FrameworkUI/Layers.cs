@@ -67,25 +67,36 @@ namespace Stingray.UI.Widget
 
 		private readonly List<KeyValuePair<string, IUIForegroundWindow>> layers = new List<KeyValuePair<string, IUIForegroundWindow>>();
 
+		private IUIForegroundWindow mainWindow;
+
 		public IUIForegroundWindow MainLayer { get; private set; }
-		public IUIForegroundWindow MainWindow => MainLayer;
+
+		/// <summary>The window that holds every layer (the activity shows it); it exists before any layer is set.</summary>
+		public IUIForegroundWindow MainWindow => mainWindow ??= new UIForegroundWindow();
 		public IMainLayerLayout MainLayerLayout { get; private set; }
 		public IReadOnlyList<KeyValuePair<string, IUIForegroundWindow>> Layers => layers;
 
-		public void SetMainLayout(IMainLayerLayout layout, IUIForegroundWindow mainWindow)
+		public void SetMainLayout(IMainLayerLayout layout, IUIForegroundWindow mainLayer)
 		{
+			if (MainLayer != null)
+				MainWindow.RemoveChild(MainLayer);
 			layers.RemoveAll(l => l.Key == MainLayerName);
 			MainLayerLayout = layout;
-			MainLayer = mainWindow;
-			layout.AddToMainLayer(mainWindow);
-			layers.Insert(0, new KeyValuePair<string, IUIForegroundWindow>(MainLayerName, mainWindow));
+			MainLayer = mainLayer;
+			layout.AddToMainLayer(mainLayer);
+			layers.Insert(0, new KeyValuePair<string, IUIForegroundWindow>(MainLayerName, mainLayer));
+			MainWindow.AddChild(mainLayer, 0);
 		}
 
 		/// <summary>Adds a layer on top of the others.</summary>
 		public void AddLayer(string name, IUIForegroundWindow window)
 		{
+			var old = GetLayer(name);
+			if (old != null)
+				MainWindow.RemoveChild(old);
 			layers.RemoveAll(l => l.Key == name);
 			layers.Add(new KeyValuePair<string, IUIForegroundWindow>(name, window));
+			MainWindow.AddChild(window);
 		}
 
 		public IUIForegroundWindow GetLayer(string name) => layers.FirstOrDefault(l => l.Key == name).Value;

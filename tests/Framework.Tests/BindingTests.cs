@@ -13,10 +13,11 @@ namespace Framework.Tests
 			public string Name { get => name; set => SetProperty(ref name, value); }
 			public Person Friend { get => friend; set => SetProperty(ref friend, value); }
 			public int Age { get; set; }
+			public void RaiseName() => NotifyPropertyChanged(nameof(Name));
 		}
 
 		[Fact]
-		public void BoundActionsRunOnSourceSetAndOnTheirPropertyOnly()
+		public void SourceSetRunsValueActionsOnly_ThenEachActionRunsOnItsProperty()
 		{
 			var person = new Person { Name = "a" };
 			var seen = new List<string>();
@@ -24,7 +25,7 @@ namespace Framework.Tests
 			binding.Bind<Person, string>(p => p.Name, (old, value) => seen.Add(old + ">" + value));
 			binding.Bind<Person>(p => p.Age, () => seen.Add("age"));
 			binding.BindingSource = person;
-			Assert.Equal(new[] { ">a", "age" }, seen);
+			Assert.Equal(new[] { ">a" }, seen);
 
 			seen.Clear();
 			person.Name = "b";
@@ -48,6 +49,17 @@ namespace Framework.Tests
 			root.Friend = new Person { Name = "z" };
 			oldFriend.Name = "ignored";
 			Assert.Equal(new[] { "x", "y", "z" }, seen);
+		}
+
+		[Fact]
+		public void ChangeRaisedAgainFromItsOwnAction_DoesNotRunTheActionAgain()
+		{
+			var person = new Person();
+			int runs = 0;
+			var binding = new Binding(person);
+			binding.Bind(nameof(Person.Name), () => { runs++; person.RaiseName(); });
+			person.Name = "a";
+			Assert.Equal(1, runs);
 		}
 	}
 }

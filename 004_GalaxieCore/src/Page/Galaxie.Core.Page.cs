@@ -28,7 +28,23 @@ public enum Background
 	Search,
 	White,
 	Player,
-	Upgrade
+	Upgrade,
+	// Backgrounds the Android background manager draws (005 AndroidBackgroundManager).
+	Background1,
+	Background2,
+	Background4,
+	BackgroundVideo,
+	SettingsBackground,
+	PrivacySettingsBackground,
+	FavouriteContentBackground,
+	FavouriteChannelsBackground,
+	NotificationsBackground,
+	NewsBackground,
+	ShareBackground,
+	VelletroLaunchImage,
+	LiveFavouriteBackground,
+	CallezoChannelBackground,
+	QuicksearchBackground = Search
 }
 public interface IBackgroundManager
 {

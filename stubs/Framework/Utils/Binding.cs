@@ -9,9 +9,11 @@ using System.Reflection;
 namespace Stingray.UI.Utils
 {
 	/// <summary>
-	/// Each Bind names one property of the source. Setting <see cref="BindingSource"/> runs every bound action once with
-	/// the new source's values; afterwards an action runs when the source raises PropertyChanged for its property (or
-	/// for all properties, with a null or empty name). Actions run on the thread that raised the change.
+	/// Each Bind names one property of the source. Setting <see cref="BindingSource"/> runs the actions whose property
+	/// has another value in the new source than the last one seen (actions bound by name only, without values, do not
+	/// run then: their callers seed their views themselves); afterwards an action runs when the source raises
+	/// PropertyChanged for its property (or for all properties, with a null or empty name). Actions run on the thread
+	/// that raised the change; a change raised again from within an action's own run does not run that action again.
 	/// </summary>
 	public class Binding : IDisposable
 	{
@@ -30,22 +32,38 @@ namespace Stingray.UI.Utils
 			public Func<object, object> Getter;
 			private object source;
 			private object lastValue;
+			private bool running;
 
 			public override void Attach(object newSource)
 			{
 				source = newSource;
-				object oldValue = lastValue;
-				lastValue = source == null ? null : Getter(source);
-				Action(oldValue, lastValue);
+				Run(source == null ? null : Getter(source), true);
 			}
 
 			public override void OnChanged(string propertyName)
 			{
 				if (source == null || (!string.IsNullOrEmpty(propertyName) && propertyName != Path))
 					return;
+				Run(Getter(source), false);
+			}
+
+			// On attach the action runs only when the new source brings another value than the last one seen (an
+			// action bound without a value never runs then); on a change notification it always runs.
+			private void Run(object newValue, bool attaching)
+			{
 				object oldValue = lastValue;
-				lastValue = Getter(source);
-				Action(oldValue, lastValue);
+				lastValue = newValue;
+				if (running || (attaching && Equals(oldValue, newValue)))
+					return;
+				running = true;
+				try
+				{
+					Action(oldValue, lastValue);
+				}
+				finally
+				{
+					running = false;
+				}
 			}
 
 			public override void Detach()
@@ -66,7 +84,7 @@ namespace Stingray.UI.Utils
 			public override void Attach(object source)
 			{
 				root = source;
-				Rewire(true);
+				Rewire();
 			}
 
 			// The root is watched by the Binding itself.
@@ -74,7 +92,7 @@ namespace Stingray.UI.Utils
 			{
 				string first = Path.Split('.')[0];
 				if (root != null && (string.IsNullOrEmpty(propertyName) || propertyName == first))
-					Rewire(false);
+					Rewire();
 			}
 
 			public override void Detach()
@@ -83,7 +101,7 @@ namespace Stingray.UI.Utils
 				root = null;
 			}
 
-			private void Rewire(bool always)
+			private void Rewire()
 			{
 				Unwatch();
 				string[] names = Path.Split('.');
@@ -96,7 +114,7 @@ namespace Stingray.UI.Utils
 						PropertyChangedEventHandler handler = (sender, args) =>
 						{
 							if (string.IsNullOrEmpty(args.PropertyName) || args.PropertyName == name)
-								Rewire(false);
+								Rewire();
 						};
 						notifier.PropertyChanged += handler;
 						watched.Add((notifier, handler));
@@ -105,7 +123,7 @@ namespace Stingray.UI.Utils
 				}
 				object oldValue = lastValue;
 				lastValue = node;
-				if (always || !Equals(oldValue, node))
+				if (!Equals(oldValue, node))
 					Action(oldValue, node);
 			}
 
@@ -129,7 +147,7 @@ namespace Stingray.UI.Utils
 			BindingSource = source;
 		}
 
-		/// <summary>The object whose properties are watched; setting it runs the bound actions with its values.</summary>
+		/// <summary>The object whose properties are watched; setting it runs the actions whose values it changes.</summary>
 		public object BindingSource
 		{
 			get => bindingSource;

@@ -37,10 +37,11 @@ namespace Galaxie.Core.Page.Model
 		public const int VibeTagSearchResult = 33;
 	}
 
-	/// <summary>Cell kinds of the channel filter tag lists (the tag models use 16).</summary>
-	public static class CellType
+	/// <summary>Cell kinds of the channel filter tag lists (the tag models use 16). An enum: the
+	/// Android adapter counts its names.</summary>
+	public enum CellType
 	{
-		public const int FILTER_ITEM_TAG = 16;
+		FILTER_ITEM_TAG = 16
 	}
 
 	/// <summary>Cell kinds of the permanent profile list.</summary>

@@ -124,7 +124,7 @@ namespace Galaxie.Core.Page.Controller.ChannelFilterController
             ICellController controller = null;
             switch (data.ItemType)
             {
-                case CellType.FILTER_ITEM_TAG:
+                case (int)CellType.FILTER_ITEM_TAG:
                     controller =
                         cellControllerFactory.CreateCellController<ChannelFilterCellController>();
                     ((ChannelFilterCellController)controller).OnTagClickedAction =
@@ -142,7 +142,7 @@ namespace Galaxie.Core.Page.Controller.ChannelFilterController
             float value = 0;
             switch (data.ItemType)
             {
-                case CellType.FILTER_ITEM_TAG:
+                case (int)CellType.FILTER_ITEM_TAG:
                     // Row height is 70 on tablets and 46 on phones for tag cells; other item types
                     // get 0.
                     value = DeviceUtils.IsTablet ? 70 : 46;

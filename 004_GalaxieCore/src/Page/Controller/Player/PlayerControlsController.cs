@@ -88,9 +88,9 @@ namespace Galaxie.Core.Page.Controller.Player {
         }
 
         protected void SetupView() {
-            // Only the GALAXIE brand gets a fine-tune action. Other brands also skip the fine-tune
+            // Only the business brand gets a fine-tune action (the view makes the button only there). Other brands also skip the fine-tune
             // button updates in OnChannelChanged.
-            if (AppInformation.Brand == AppBrand.GALAXIE) {
+            if (AppInformation.Brand == AppBrand.Business) {
                 this.view.FineTuneAction = OnFineTuneButtonClicked;
             }
 
@@ -119,7 +119,7 @@ namespace Galaxie.Core.Page.Controller.Player {
         }
 
         private void OnChannelChanged() {
-            if (AppInformation.Brand == AppBrand.GALAXIE) {
+            if (AppInformation.Brand == AppBrand.Business) {
                 // The button is never disabled, only hidden or enabled. A null channel or missing
                 // MetaChannelInfo hides it.
                 this.view.SetFineTuneButton(this.model.Channel?.MetaChannelInfo == null ? ButtonState.INVISIBLE : ButtonState.ENABLE);
