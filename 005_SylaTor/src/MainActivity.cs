@@ -311,7 +311,7 @@ namespace SylaTor
             /*
              * Setup the interstitial ads.
              */
-            ServiceLocator.GetService<IInterstitialAdsManager>().Create();
+            ServiceLocator.GetService<IInterstitialAdsManager>().Initialize();
 
             // With no stored value the default is true, so a fresh install counts as first launch.
             isFirstLaunch = userPreference.GetBool("isFirstLaunch", true);

@@ -39,6 +39,7 @@ namespace Stingray.UI.Android.API.Platform
 		internal static void Start(Intent intent)
 		{
 			intent.AddFlags(global::Android.Content.ActivityFlags.NewTask);
+			Stingray.UI.Logging.Logs.Info("START " + intent, "ActivityManager");
 			global::Android.App.Application.Context.StartActivity(intent);
 		}
 	}

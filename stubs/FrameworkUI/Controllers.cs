@@ -294,7 +294,7 @@ namespace Stingray.UI.Controller
 			behaviours.Add(behaviour);
 		}
 
-		/// <summary>Creates the model, the view, the header components and behaviours, then binds the model.</summary>
+		/// <summary>Creates the model, the view, the behaviours (which the view setup may use), the header components, then binds the model.</summary>
 		public void CreateView()
 		{
 			if (View != null)
@@ -302,12 +302,12 @@ namespace Stingray.UI.Controller
 			(Model as ViewModel.Model)?.OnCreate();
 			View = ViewHolder.CreateView();
 			OnCreateView();
-			SetupView();
-			HeaderComponents.Title = Title;
-			OnCreateHeaderComponents();
 			OnCreateBehaviour();
 			foreach (var behaviour in behaviours)
 				behaviour.OnCreate();
+			SetupView();
+			HeaderComponents.Title = Title;
+			OnCreateHeaderComponents();
 			binding = new Binding();
 			DoBinding(binding);
 			foreach (var behaviour in behaviours)
@@ -387,8 +387,8 @@ namespace Stingray.UI.Controller
 		{
 		}
 
-		/// <summary>True when the page handled the back key itself.</summary>
-		public virtual bool OnBackPressed() => false;
+		/// <summary>The back key: goes back to the page below this one; false when there is none (not handled).</summary>
+		public virtual bool OnBackPressed() => NavigationController?.NavigateBack() ?? false;
 
 		public void Dispose()
 		{
@@ -571,13 +571,13 @@ namespace Stingray.UI.Controller
 			return true;
 		}
 
-		/// <summary>The back key: the top page may handle it; otherwise the top page is popped.</summary>
+		/// <summary>The back key, handled by the top page (by default it goes back to the page below).</summary>
 		public bool GoBack()
 		{
 			var top = TopController;
 			if (top == null)
 				return false;
-			return top.OnBackPressed() || NavigateBack();
+			return top.OnBackPressed();
 		}
 
 		public bool PopTo<T>(bool animated = true, bool removeDestinationFromStack = false) where T : class, IController

@@ -9,6 +9,7 @@ using Galaxie.Core.Account;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
+using Galaxie.Core.Page.DeepLink;
 using Galaxie.Core.Page.Model.Player;
 using Galaxie.Core.Service;
 using Galaxie.Core.Setup;
@@ -143,6 +144,39 @@ namespace Core.Tests
 
 			Assert.Equal("t2", lineup.CurrentTrack.Id);
 			Assert.Contains(LimitedFreeFeatureType.SKIP_FEATURE, app.Dialogs.Shown);
+		}
+
+		[Fact]
+		public async Task EveryLinkOfTheHomePageIsADeepLinkTheAppOpens()
+		{
+			using var app = new CoreApp();
+			await app.OnUi(() => CoreApp.Wait(app.Get<ILogin>().LogOnGuestMode("guest-links")));
+			var query = app.Get<IRemoteQuery>();
+			var page = await app.OnUi(() => CoreApp.Wait(query.GetPageStructure("MUSIC_HOMEPAGE")));
+			var links = new List<string>();
+			foreach (var section in page.Collection)
+			{
+				links.Add(section.UrlLink);
+				var items = await app.OnUi(() => CoreApp.Wait(query.GetItemSection("MUSIC_HOMEPAGE", section.SectionID)));
+				links.AddRange(items.Collection.Select(i => i.HeroBanner?.UrlLink ?? i.LinkItem?.UrlLink));
+			}
+			links.RemoveAll(string.IsNullOrEmpty);
+
+			// Only parsed here, not run, so the command manager and the tuner (which need the Android
+			// side) are proxies that do nothing.
+			var deepLinks = new DeepLinkManager(System.Reflection.DispatchProxy.Create<Galaxie.Core.Command.ICommandManager, NoCommands>(),
+				app.Get<Galaxie.Core.ServerLogs.ILogEvents>(), System.Reflection.DispatchProxy.Create<IPlayerTuner, NoCommands>(), query, app.Get<IProfileManager>(),
+				app.Get<Stingray.UI.Device.IDeviceId>(), app.Get<IFeatureService>());
+			var actions = links.Select(deepLinks.HandleUrl).ToList();
+
+			Assert.Equal(6, actions.Count);
+			Assert.All(actions, a => Assert.NotEqual(DeepLinkActionType.Unknown, a.ActionType));
+			Assert.Equal("101", Assert.IsType<DeepLinkChannel>(actions[0]).Id);
+		}
+
+		public class NoCommands : System.Reflection.DispatchProxy
+		{
+			protected override object Invoke(System.Reflection.MethodInfo method, object[] args) => null;
 		}
 
 		private static (Channel, IList<TunableTrack>) Lineup(string channelId, params string[] trackIds)

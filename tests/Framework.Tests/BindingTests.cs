@@ -17,15 +17,16 @@ namespace Framework.Tests
 		}
 
 		[Fact]
-		public void SourceSetRunsValueActionsOnly_ThenEachActionRunsOnItsProperty()
+		public void SourceSetRunsActionsOfSetProperties_ThenEachActionRunsOnItsProperty()
 		{
 			var person = new Person { Name = "a" };
 			var seen = new List<string>();
 			var binding = new Binding();
 			binding.Bind<Person, string>(p => p.Name, (old, value) => seen.Add(old + ">" + value));
 			binding.Bind<Person>(p => p.Age, () => seen.Add("age"));
+			binding.Bind<Person>(p => p.Friend, () => seen.Add("friend"));
 			binding.BindingSource = person;
-			Assert.Equal(new[] { ">a" }, seen);
+			Assert.Equal(new[] { ">a", "age" }, seen);
 
 			seen.Clear();
 			person.Name = "b";

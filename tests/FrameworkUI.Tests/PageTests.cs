@@ -167,9 +167,10 @@ namespace FrameworkUI.Tests
 			Assert.Same(second.View, container.Children.Single());
 			Assert.Equal(ControllerState.Paused, first.State);
 
-			Assert.True(navigation.GoBack());
+			Assert.True(second.OnBackPressed());
 			Assert.Same(first.View, container.Children.Single());
 			Assert.True(second.IsDisposed);
+			Assert.False(first.OnBackPressed());
 			Assert.False(navigation.GoBack());
 		}
 

@@ -91,6 +91,11 @@ namespace Galaxie.Core.PlayerHelper
     {
         CanSet,
         CanUnset,
-        Invisible
+        Invisible,
+
+        // The names the media session uses: the button shown for each state.
+        Liked = CanSet,
+        Unliked = CanUnset,
+        Hidden = Invisible
     }
 }

@@ -10,10 +10,10 @@ namespace Stingray.UI.Utils
 {
 	/// <summary>
 	/// Each Bind names one property of the source. Setting <see cref="BindingSource"/> runs the actions whose property
-	/// has another value in the new source than the last one seen (actions bound by name only, without values, do not
-	/// run then: their callers seed their views themselves); afterwards an action runs when the source raises
-	/// PropertyChanged for its property (or for all properties, with a null or empty name). Actions run on the thread
-	/// that raised the change; a change raised again from within an action's own run does not run that action again.
+	/// has another value in the new source than the last one seen (a property still null runs nothing); afterwards an
+	/// action runs when the source raises PropertyChanged for its property (or for all properties, with a null or empty
+	/// name). Actions run on the thread that raised the change; a change raised again from within an action's own run
+	/// does not run that action again.
 	/// </summary>
 	public class Binding : IDisposable
 	{
@@ -47,8 +47,8 @@ namespace Stingray.UI.Utils
 				Run(Getter(source), false);
 			}
 
-			// On attach the action runs only when the new source brings another value than the last one seen (an
-			// action bound without a value never runs then); on a change notification it always runs.
+			// On attach the action runs only when the new source brings another value than the last one seen (so not
+			// for a property that is still null); on a change notification it always runs.
 			private void Run(object newValue, bool attaching)
 			{
 				object oldValue = lastValue;
@@ -187,7 +187,7 @@ namespace Stingray.UI.Utils
 			Add(new PropertyEntry
 			{
 				Path = propertyName,
-				Getter = source => null,
+				Getter = source => ReadProperty(source, propertyName),
 				Action = (oldValue, newValue) => action(),
 			});
 		}
