@@ -125,6 +125,21 @@ namespace FrameworkUI.Tests
 			Assert.Equal("page", ran);
 		}
 
+		[Fact]
+		public void MainWindowExistsBeforeTheLayersAndHoldsThemInOrder()
+		{
+			var layers = new LayerService();
+			var window = layers.MainWindow;
+			var main = new UIForegroundWindow();
+			var alert = new UIForegroundWindow();
+
+			layers.AddLayer("alert_layer", alert);
+			layers.SetMainLayout(new TestLayout(), main);
+
+			Assert.Same(window, layers.MainWindow);
+			Assert.Equal(new IUIElement[] { main, alert }, window.Children);
+		}
+
 		private class TestLayout : IMainLayerLayout
 		{
 			public HeaderElement Header { get; } = new HeaderElement("back", "back_pressed");

@@ -17,6 +17,7 @@ namespace Galaxie.Core.Setup
 			container.Register<IRemoteQuery, RemoteQuery>(Scope.Singleton);
 			container.Register<IErrorNotifier, ErrorNotifier>(Scope.Singleton);
 			container.Register<IAlertMessage, AlertMessage>(Scope.Singleton);
+			container.Register<Communication.Galaxie.Model.INetworkTestsSettings, NetworkTestsSettings>(Scope.Singleton);
 			container.Register<IProfileManager, ProfileManager>(Scope.Singleton);
 			container.Register<FavoriteManager, FavoriteManager>(Scope.Singleton);
 			container.Register<IFavoriteManager>(() => container.GetService<FavoriteManager>(), Scope.Singleton);
