@@ -455,6 +455,9 @@ namespace Android.Views
             return OnTouchEvent(e);
         }
 
+        /// <summary>Whether the view listens to touches or clicks.</summary>
+        internal bool TakesTouches => Clickable || Touch != null || Click != null;
+
         public virtual bool OnTouchEvent(MotionEvent e)
         {
             bool clicks = Clickable || Click != null;

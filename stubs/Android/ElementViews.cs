@@ -2,7 +2,8 @@
 // Android host): the component view registered for the element's type when there is one, else a RecyclerView for a
 // collection, a ViewGroup for a container and a View otherwise. A container's view group is also the container itself
 // to the framework: what is added or set through it goes to the element, whose tree the screen is read from. Android
-// views added to it with AddView are kept as its Android children (nothing draws them).
+// views added to it with AddView are kept as its Android children (nothing draws them). A component view that takes
+// touches gets its element's click as a touch in its middle, and the screen reader reads what a component view draws.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -23,6 +24,14 @@ namespace Stingray.UI.Android.API
         {
             var context = global::Android.App.Application.Context;
             var component = ComponentImplementorFactory.Instance?.Create(element.GetType(), element);
+            if (component is AndroidView view)
+            {
+                // A component view that handles its own touches (e.g. a tile routing a tap by where it lands): a click on
+                // the element is a touch in the middle of its view.
+                componentViews.Add(element, view);
+                if (view.TakesTouches)
+                    element.SetClickAction(() => Touch(element, view));
+            }
             if (component != null)
                 return component;
             if (element is ICollectionElement collection)
@@ -30,6 +39,39 @@ namespace Stingray.UI.Android.API
             if (element is IUIElementContainer container)
                 return new ElementViewGroup(context, container);
             return new ElementView(context, element);
+        }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IUIElement, AndroidView> componentViews =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<IUIElement, AndroidView>();
+
+        /// <summary>The texts a component view draws at its element's size (what the user reads on it), or null.</summary>
+        public static string DrawnText(IUIElement element)
+        {
+            if (!componentViews.TryGetValue(element, out var view))
+                return null;
+            MeasureAsElement(element, view);
+            var canvas = new global::Android.Graphics.Canvas();
+            view.Draw(canvas);
+            return canvas.Texts.Count == 0 ? null : string.Join(" ", canvas.Texts);
+        }
+
+        /// <summary>A tap in the middle of the view: a press then a release at that point.</summary>
+        private static void Touch(IUIElement element, AndroidView view)
+        {
+            MeasureAsElement(element, view);
+            float x = view.MeasuredWidth / 2f, y = view.MeasuredHeight / 2f;
+            view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Down, x, y, 0));
+            view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Up, x, y, 0));
+        }
+
+        /// <summary>Measures the view at the element's size in dp (the screen's width when the element has none).</summary>
+        private static void MeasureAsElement(IUIElement element, AndroidView view)
+        {
+            var metrics = global::Android.Content.Res.Resources.System.DisplayMetrics;
+            int width = element.Width > 0 ? (int)(element.Width * metrics.Density) : metrics.WidthPixels;
+            int height = element.Height > 0 ? (int)(element.Height * metrics.Density) : 0;
+            view.Measure(AndroidView.MeasureSpec.MakeMeasureSpec(width, global::Android.Views.MeasureSpecMode.Exactly),
+                AndroidView.MeasureSpec.MakeMeasureSpec(height, global::Android.Views.MeasureSpecMode.Exactly));
         }
     }
 

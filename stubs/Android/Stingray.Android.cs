@@ -914,6 +914,7 @@ namespace Stingray.UI.Android.API.Factory
             FrameworkCoreSetup.Setup(container);
             Stingray.UI.Factory.FrameworkUISetup.Setup(container);
             Stingray.UI.Widget.UIElement.NativePeerFactory = Stingray.UI.Android.API.ElementViews.Create;
+            Stingray.UI.Widget.ScreenReader.NativeLabel = Stingray.UI.Android.API.ElementViews.DrawnText;
             container.Register<IUIThreadQueue>(() => Looper.MainLooper.Queue, Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Service.IActivityService, Stingray.UI.Android.API.Service.ActivityService>(Scope.Singleton);
             container.Register<Stingray.UI.Android.API.Monitor.IActivityMonitor, Stingray.UI.Android.API.Monitor.ActivityMonitor>(Scope.Singleton);

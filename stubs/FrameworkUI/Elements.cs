@@ -364,8 +364,8 @@ namespace Stingray.UI.Widget
 		}
 	}
 
-	/// <summary>A range of characters: start and length.</summary>
-	public class Range
+	/// <summary>A range of characters: start and length (a value: an unset range is empty).</summary>
+	public struct Range
 	{
 		public int Location { get; set; }
 		public int Start => Location;
@@ -379,10 +379,10 @@ namespace Stingray.UI.Widget
 			Length = length;
 		}
 
-		/// <summary>The parts of this range outside the other one (this range itself when other is null).</summary>
+		/// <summary>The parts of this range outside the other one (this range itself when other is empty).</summary>
 		public IEnumerable<Range> SplitByRemoving(Range other)
 		{
-			if (other == null || other.Length <= 0 || other.End <= Location || other.Location >= End)
+			if (other.Length <= 0 || other.End <= Location || other.Location >= End)
 			{
 				yield return this;
 				yield break;

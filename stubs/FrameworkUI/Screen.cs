@@ -28,9 +28,12 @@ namespace Stingray.UI.Widget
 				case IToggleElement toggle:
 					return (toggle.AccessibilityLabel ?? "switch") + (toggle.Checked ? " [on]" : " [off]");
 				default:
-					return element.AccessibilityLabel;
+					return element.AccessibilityLabel ?? NativeLabel?.Invoke(element);
 			}
 		}
+
+		/// <summary>The host's reading of what an element's native view shows (its drawn texts), for elements with no label.</summary>
+		public static Func<IUIElement, string> NativeLabel { get; set; }
 
 		/// <summary>One line per visible text, button and field: "text", "[button]", "{field: value}".</summary>
 		public static IList<string> Describe(ILayerService layers)

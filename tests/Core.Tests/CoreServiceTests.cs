@@ -174,6 +174,25 @@ namespace Core.Tests
 			Assert.Equal("101", Assert.IsType<DeepLinkChannel>(actions[0]).Id);
 		}
 
+		[Fact]
+		public void NetworkTestSettingsStartOffAndAChangeIsKeptAndAnnounced()
+		{
+			using var app = new CoreApp();
+			var settings = app.Get<Communication.Galaxie.Model.INetworkTestsSettings>();
+			Assert.Equal((false, false, Communication.Galaxie.Model.VastFileTypesList.Unknown),
+				(settings.DFPTimeoutEnabled, settings.VastTimeoutEnabled, settings.VastFileType));
+			var updates = 0;
+			settings.OnSettingsUpdated = () => updates++;
+
+			settings.VastFileType = Communication.Galaxie.Model.VastFileTypesList.Empty;
+			settings.DFPTimeoutEnabled = true;
+
+			var reread = new NetworkTestsSettings(app.Get<Stingray.UI.Core.API.Utils.IUserPreference>());
+			Assert.Equal((true, Communication.Galaxie.Model.VastFileTypesList.Empty), (reread.DFPTimeoutEnabled, reread.VastFileType));
+			Assert.EndsWith("/vast/empty.xml", reread.GetUrlForVastFile());
+			Assert.Equal(2, updates);
+		}
+
 		public class NoCommands : System.Reflection.DispatchProxy
 		{
 			protected override object Invoke(System.Reflection.MethodInfo method, object[] args) => null;

@@ -13,7 +13,7 @@ namespace Communication.Galaxie
         AacRegular = 5,
         Automatic = 6,
         M3u8Aac64Kbps = 7,
-        Maxiumum = 8,
-        Regular = 9
+        Maxiumum = Ultra,
+        Regular = Normal
     }
 } 

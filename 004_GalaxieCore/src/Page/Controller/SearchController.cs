@@ -101,6 +101,16 @@ namespace Galaxie.Core.Page.Controller
 			bindingView.Bind<SearchModel>(model => model.VibesAvailable, UpdateChannelFilterAvailable);
 		}
 
+		/// <summary>
+		/// Typing in the filter field queues the delayed search, and the clear button empties it.
+		/// </summary>
+		protected override void SetupView ()
+		{
+			base.SetupView();
+			ViewHolder.FilterText.SetAfterTextChanged(OnEditTextChanged);
+			ViewHolder.ClearButton.SetClickAction(ClearButtonOnClick);
+		}
+
 		protected override void OnCreateBehaviour ()
 		{
 			base.OnCreateBehaviour();
