@@ -1,57 +1,19 @@
-// The app started on the device stand-in against the server stand-in (as the README's start command does): a typed
+// The app on the device stand-in (RunningApp): a typed
 // tap moves to the next page, the car host browses the app, and a media-session play reaches the player.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using Android.Content;
 using Android.Media.Browse;
 using Android.Media.Session;
-using Microsoft.AspNetCore.Builder;
-using Microsoft.Extensions.Hosting;
 using SylaTor.MediaService;
 using Xunit;
-using Xunit.Abstractions;
-using Xunit.Sdk;
 
 namespace Device.Tests
 {
-	/// <summary>One app per test run: the app keeps its services in static state, as on a device.</summary>
-	public sealed class RunningApp : IDisposable
-	{
-		private readonly WebApplication server;
-
-		public RunningApp()
-		{
-			server = global::Server.Program.Create(new[] { "--port=0" }, out _);
-			server.Start();
-			Program.Connect(global::Server.Program.Addresses(server).First(), Path.Combine(Path.GetTempPath(), "device-tests-" + Guid.NewGuid().ToString("N"), "preferences.json"));
-			Device = new DeviceHost(Program.PackageName);
-			Device.Launch(DeviceHost.FindType(Program.ApplicationTypeName), DeviceHost.FindType(Program.ActivityTypeName));
-			HomeShown = Device.RunUntil(() => Device.Screen().Contains("[Settings]"), AppOnDeviceTests.Wait);
-			// The page's transition ends before a user taps.
-			var settled = DateTime.UtcNow.AddSeconds(1);
-			Device.RunUntil(() => DateTime.UtcNow > settled, AppOnDeviceTests.Wait);
-		}
-
-		public DeviceHost Device { get; }
-
-		public bool HomeShown { get; }
-
-		public void Dispose() => server.StopAsync().Wait();
-	}
-
-	/// <summary>The tests share one app, so they run in the order they are written (a play expands the player over the pages).</summary>
-	public sealed class DeclarationOrder : ITestCaseOrderer
-	{
-		public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
-			=> testCases.OrderBy(t => t.TestMethod.Method.ToRuntimeMethod().MetadataToken);
-	}
-
 	[TestCaseOrderer("Device.Tests.DeclarationOrder", "Device.Tests")]
-	public class AppOnDeviceTests : IClassFixture<RunningApp>
+	[Collection(RunningApp.Collection)]
+	public class AppOnDeviceTests
 	{
-		public static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 		private const string CarHost = "com.google.android.projection.gearhead";
 		private readonly RunningApp app;
 
@@ -65,20 +27,20 @@ namespace Device.Tests
 		public void TapOnSettingsOpensTheSettingsPageAndBackReturnsHome()
 		{
 			Assert.True(app.Device.Tap("Settings"));
-			Assert.True(app.Device.RunUntil(() => app.Device.Screen().Contains("[Account management]"), Wait));
+			Assert.True(app.Device.RunUntil(() => app.Device.Screen().Contains("[Account management]"), RunningApp.Wait));
 			app.Device.Back();
-			Assert.True(app.Device.RunUntil(() => !app.Device.Screen().Contains("[Account management]") && app.Device.Screen().Contains("[Settings]"), Wait));
+			Assert.True(app.Device.RunUntil(() => !app.Device.Screen().Contains("[Account management]") && app.Device.Screen().Contains("[Settings]"), RunningApp.Wait));
 		}
 
 		[Fact]
 		public void CarBrowsesTheRootOfTheApp()
 		{
 			var browser = Connect(CarHost, out var connection);
-			Assert.True(app.Device.RunUntil(() => browser.IsConnected, Wait));
+			Assert.True(app.Device.RunUntil(() => browser.IsConnected, RunningApp.Wait));
 			Assert.Equal("__ROOT__", browser.Root);
 			IList<MediaBrowser.MediaItem> children = null;
 			DeviceHost.OnUiThread(() => browser.Subscribe(browser.Root, new Subscription(items => children = items)));
-			Assert.True(app.Device.RunUntil(() => children != null, Wait));
+			Assert.True(app.Device.RunUntil(() => children != null, RunningApp.Wait));
 			Assert.NotEmpty(children);
 			browser.Disconnect();
 		}
@@ -87,7 +49,7 @@ namespace Device.Tests
 		public void AnUnknownBrowserIsRefused()
 		{
 			var browser = Connect("org.example.other", out var connection);
-			Assert.True(app.Device.RunUntil(() => connection.Failed, Wait));
+			Assert.True(app.Device.RunUntil(() => connection.Failed, RunningApp.Wait));
 			Assert.False(browser.IsConnected);
 		}
 
@@ -95,12 +57,12 @@ namespace Device.Tests
 		public void MediaSessionPlayFromMediaIdPlaysTheChannel()
 		{
 			var browser = Connect(CarHost, out _);
-			Assert.True(app.Device.RunUntil(() => browser.IsConnected, Wait));
+			Assert.True(app.Device.RunUntil(() => browser.IsConnected, RunningApp.Wait));
 			var controller = new MediaController(app.Device.Host, browser.SessionToken);
 			DeviceHost.OnUiThread(() => controller.TransportControls.PlayFromMediaId(Galaxie.Core.Auto.MediaIDHelper.CreateMusicMediaID(browser.Root, "101"), null));
 			// The session leaves Stopped once the player takes the channel (Connecting while it tunes, then Playing).
 			// Playing is not reached yet: the tune stops before TuneStation is sent (see the README of stubs/Device).
-			Assert.True(app.Device.RunUntil(() => controller.PlaybackState?.State is PlaybackStateCode.Connecting or PlaybackStateCode.Buffering or PlaybackStateCode.Playing, Wait),
+			Assert.True(app.Device.RunUntil(() => controller.PlaybackState?.State is PlaybackStateCode.Connecting or PlaybackStateCode.Buffering or PlaybackStateCode.Playing, RunningApp.Wait),
 				"state: " + controller.PlaybackState?.State);
 			browser.Disconnect();
 		}
