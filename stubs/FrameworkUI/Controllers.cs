@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Stingray.UI.Behavior;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Behavior.Style;
 using Stingray.UI.Graphic;
 using Stingray.UI.Property.Interface;
@@ -405,7 +406,7 @@ namespace Stingray.UI.Controller
 				return;
 			State = ControllerState.Destroyed;
 			binding?.Dispose();
-			foreach (var behaviour in behaviours)
+			foreach (var behaviour in behaviours.Where(b => !ServiceLocator.Owns(b)))
 				(behaviour as IDisposable)?.Dispose();
 			behaviours.Clear();
 			(ViewHolder as IDisposable)?.Dispose();

@@ -14,7 +14,7 @@ namespace Stingray.UI.Widget
 		public static IEnumerable<IUIForegroundWindow> VisibleLayers(ILayerService layers)
 			=> layers.Layers.Select(l => l.Value).Where(l => l.Visibility == Visibility.Visible && l.ChildCount > 0);
 
-		/// <summary>What a user reads on an element: its text, a field's value or hint, else its accessibility label.</summary>
+		/// <summary>What a user reads on an element: its text, a field's value or hint, a tappable picture's name, else its accessibility label.</summary>
 		public static string Label(IUIElement element)
 		{
 			switch (element)
@@ -25,6 +25,8 @@ namespace Stingray.UI.Widget
 					return string.IsNullOrEmpty(text.Text) ? text.AccessibilityLabel : text.Text;
 				case IImageButtonElement imageButton:
 					return imageButton.AccessibilityLabel ?? imageButton.Image;
+				case IImageElement image when image.IsClickable:
+					return image.AccessibilityLabel ?? NativeLabel?.Invoke(element) ?? image.Image?.Resource;
 				case IToggleElement toggle:
 					return (toggle.AccessibilityLabel ?? "switch") + (toggle.Checked ? " [on]" : " [off]");
 				default:

@@ -84,6 +84,13 @@ namespace Stingray.UI.Core.API.Service
 			return Resolve(serviceType, false);
 		}
 
+		/// <summary>Whether the instance is one of the container's singletons (the container owns it; holders don't dispose it).</summary>
+		public bool HoldsSingleton(object instance)
+		{
+			lock (sync)
+				return instance != null && registrations.Values.Any(r => r.HasInstance && ReferenceEquals(r.Instance, instance));
+		}
+
 		private void Add(Type service, Scope scope, Func<object> create)
 		{
 			lock (sync)
@@ -191,6 +198,9 @@ namespace Stingray.UI.Core.API.Service
 	public static class ServiceLocator
 	{
 		public static IContainer Container { get; set; }
+
+		/// <summary>Whether the app's container owns the instance as a singleton.</summary>
+		public static bool Owns(object instance) => Container is SimpleContainer container && container.HoldsSingleton(instance);
 
 		public static T GetService<T>()
 		{

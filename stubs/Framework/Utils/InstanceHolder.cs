@@ -1,7 +1,8 @@
 // Stands in for the maker's framework InstanceHolder (Stingray.UI.Utils): keeps the objects handed to it and disposes
-// the disposable ones together.
+// the disposable ones together (not the container's singletons: the container owns those).
 using System;
 using System.Collections.Generic;
+using Stingray.UI.Core.API.Service;
 
 namespace Stingray.UI.Utils
 {
@@ -17,7 +18,7 @@ namespace Stingray.UI.Utils
 			return instance;
 		}
 
-		/// <summary>Disposes what it holds, last held first, each once.</summary>
+		/// <summary>Disposes what it holds, last held first, each once; the container's singletons stay (the container owns them).</summary>
 		public void Dispose()
 		{
 			object[] items;
@@ -29,7 +30,7 @@ namespace Stingray.UI.Utils
 			var done = new HashSet<object>(ReferenceEqualityComparer.Instance);
 			for (int i = items.Length - 1; i >= 0; i--)
 			{
-				if (items[i] is IDisposable disposable && done.Add(disposable))
+				if (items[i] is IDisposable disposable && done.Add(disposable) && !ServiceLocator.Owns(disposable))
 					disposable.Dispose();
 			}
 		}
