@@ -56,6 +56,49 @@ namespace Device.Tests
 			BackHome();
 		}
 
+		[Fact]
+		public void DevSettingsOpenOnTheFifthCallAndRefreshTheSession()
+		{
+			// A production build offers no tap that opens them (splash logo, About logo and landing pages check
+			// IsProductionBuild); the command manager's hidden counter opens them on the fifth call.
+			for (int i = 0; i < 4; i++)
+				app.Navigate(c => c.NavigateToDevSettings());
+			app.Settle();
+			Assert.DoesNotContain("[Refresh Session]", app.Device.Screen());
+			app.Navigate(c => c.NavigateToDevSettings());
+			Assert.True(app.Shows("[Refresh Session]"), app.ScreenText);
+			app.Settle();
+			int sessions = app.Store.Sessions.Count;
+			Assert.True(app.Device.Tap("Refresh Session"));
+			Assert.True(app.Until(() => app.Store.Sessions.Count > sessions), app.ScreenText);
+			BackHome();
+		}
+
+		[Fact]
+		public void LogsAndTestsSettingsChangeTheirSettings()
+		{
+			app.Navigate(c => c.NavigateToDevSettings());
+			Assert.True(app.Shows("[Logs Settings]"), app.ScreenText);
+			app.Settle();
+			Assert.True(app.Device.Tap("Logs Settings"));
+			Assert.True(app.Shows("[Reset All]"), app.ScreenText);
+			Assert.True(app.Device.Tap("Reset All"));
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("Info")), app.ScreenText);
+			Assert.True(app.Device.Tap("Enable All"));
+			Assert.True(app.Until(() => app.Device.Screen().Count(l => l == "Info") >= 10), app.ScreenText);
+			app.Device.Back();
+			app.Settle();
+			Assert.True(app.Device.Tap("Tests Settings"), app.ScreenText);
+			Assert.True(app.Shows("[Empty vast file]"), app.ScreenText);
+			var tests = Stingray.UI.Core.API.Service.ServiceLocator.GetService<Communication.Galaxie.Model.INetworkTestsSettings>();
+			Assert.True(app.Device.Tap("Empty vast file"));
+			Assert.Equal(Communication.Galaxie.Model.VastFileTypesList.Empty, tests.VastFileType);
+			// The normal file is the default: the ad loader then asks the real ad server again.
+			Assert.True(app.Device.Tap("Normal Vast file (default)"));
+			Assert.Equal(Communication.Galaxie.Model.VastFileTypesList.Unknown, tests.VastFileType);
+			BackHome();
+		}
+
 		private void BackHome()
 		{
 			for (int i = 0; i < 5 && !(app.Device.Screen().Contains("[Settings]") && !app.Device.Screen().Contains("[Account management]")); i++)

@@ -10,9 +10,11 @@ namespace Communication.Galaxie.Model
         Empty = 1,
         InvalidTag = 2,
         InvalidContent = 3,
-        Default = 4,
-        InvalidContentFile = 5,
-        InvalidTagFile = 6,
-        Unknown = 7
+        // The names the pages and the ad loader use: the normal file is the default (no test file, "unknown" to the
+        // loader), and the invalid files are the invalid tag and content ones.
+        Default = Normal,
+        InvalidContentFile = InvalidContent,
+        InvalidTagFile = InvalidTag,
+        Unknown = Normal
     }
 }
