@@ -19,7 +19,7 @@ namespace Stingray.UI.Factory
 		/// <summary>
 		/// Singletons: the layers, the dialog presenter (showing dialogs in a layer), the contextual menu, rotation (also
 		/// as its concrete type, for the host to report screen changes). New each time: navigation controllers, gesture
-		/// recognizers, display-time keepers, Apple sign-in (unavailable here). The view pool factory is a singleton too.
+		/// recognizers, display-time keepers, Apple sign-in (unavailable here), web view navigations. The view pool factory is a singleton too.
 		/// </summary>
 		public static void Setup(IContainer container)
 		{
@@ -34,6 +34,7 @@ namespace Stingray.UI.Factory
 			container.Register<IGestureRecognizer, GestureRecognizer>();
 			container.Register<IDisplayTimeKeeper, DisplayTimeKeeper>();
 			container.Register<IAppleSignInController, AppleSignInController>();
+			container.Register<IWebViewNavigation, WebViewNavigation>();
 			container.Register<IViewPoolFactory, ViewPoolFactory>(Scope.Singleton);
 		}
 	}

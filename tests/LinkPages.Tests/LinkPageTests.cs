@@ -2,7 +2,9 @@
 // chatter survey page and deep links arriving as intents to the activity.
 using System.Linq;
 using Android.App;
+using Android.Content;
 using Device;
+using Stingray.UI.Widget;
 using Xunit;
 using ZXing;
 using ZXing.Mobile;
@@ -99,14 +101,61 @@ namespace Device.Tests
 			BackHome();
 		}
 
+		[Fact]
+		public void AChatterLinkOpensTheSurveyOfTheSignedInAccount()
+		{
+			OpenLink("https://music.streaming.example/app/chatter/42");
+			string account = app.Store.Sessions.Values.Last().Account.Id;
+			IWebViewElement survey = null;
+			Assert.True(app.Until(() => (survey = ScreenReader.VisibleLayers(app.Device.Layers).SelectMany(UIElementTree.Visible).OfType<IWebViewElement>().FirstOrDefault()) != null), app.ScreenText);
+			Assert.StartsWith("https://chatter.one/42?suid=" + account + "&env=", survey.Url);
+			BackHome();
+		}
+
+		[Fact]
+		public void AChannelLinkTunesTheChannel()
+		{
+			OpenLink("https://music.streaming.example/app/channel/chill-electronic/302");
+			Assert.True(app.Until(() => app.Store.TuneSessions.Values.Any(t => t.ChannelId == "302")), app.ScreenText);
+			Assert.True(app.Shows("Chill Electronic 302"), app.ScreenText);
+		}
+
+		[Theory]
+		[InlineData("https://music.streaming.example/app/recommendations/personalized", "Because you listen to Electronic")]
+		[InlineData("https://music.streaming.example/app/recommendations/most-popular", "Most popular")]
+		[InlineData("https://music.streaming.example/app/channel-list/new", "[Piano Nights.Solo piano after dark.]")]
+		[InlineData("https://music.streaming.example/app/tv-lineup", "[Jazz Lounge.Quiet keys for a long evening.]")]
+		[InlineData("https://music.streaming.example/app/channel-featuring?id=a1&artist=Someone", "[Indie Rock.Small stages, big sound.]")]
+		[InlineData("https://music.streaming.example/app/channel-info?channel-id=201", "[Miles Arden Trio]")]
+		[InlineData("https://music.streaming.example/app/browse/1", "[Classic Rock.Guitar anthems from the long roads.]")]
+		[InlineData("https://music.streaming.example/app/vibes", "All channels")]
+		[InlineData("https://music.streaming.example/app/my-music/my-channels", "Like a channel to find it here.")]
+		[InlineData("https://music.streaming.example/app/search", "{Search channels, artists or tracks: }")]
+		[InlineData("https://music.streaming.example/app/account-settings", "Account")]
+		public void ALinkOpensItsPage(string link, string shown)
+		{
+			OpenLink(link);
+			Assert.True(app.Shows(shown), app.ScreenText);
+			BackHome();
+		}
+
+		/// <summary>A link the user opens outside the app: the system hands it to the activity as a VIEW intent.</summary>
+		private void OpenLink(string link)
+			=> DeviceHost.OnUiThread(() => Instrumentation.CallActivityOnNewIntent(app.Device.Activity, new Intent(Intent.ActionView, Android.Net.Uri.Parse(link))));
+
+		/// <summary>Back to home with the back key; where back does nothing (the filters page opened by a link), as a link does.</summary>
 		private void BackHome()
 		{
-			for (int i = 0; i < 5 && !(app.Device.Screen().Contains("[Settings]") && !app.Device.Screen().Contains("[Account management]")); i++)
+			bool Home() => app.Device.Screen().Contains("[Settings]") && !app.Device.Screen().Contains("[Account management]");
+			for (int i = 0; i < 4 && !Home(); i++)
 			{
 				app.Device.Back();
 				app.Settle();
 			}
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			if (!Home())
+				app.Navigate(c => c.GoBackToMainPage());
+			Assert.True(app.Until(Home), app.ScreenText);
+			app.Settle();
 		}
 
 		/// <summary>The camera sees a QR code holding the text (one frame, black modules on white).</summary>
