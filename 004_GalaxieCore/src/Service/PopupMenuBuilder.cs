@@ -584,12 +584,13 @@ namespace Galaxie.Core.Service
                                    LikeStatusChangedFrom from, Channel contextChannel)
         {
             // Both conditions must hold for the channel dialog. With the channel gate on but a
-            // non-channel item, control falls through to the track/artist gate check below.
+            // non-channel item, control falls through to the track/artist gate check below; a
+            // channel is never held back by the track/artist gate.
             if (featureService.GetFeature<LikeChannelBlockFeature>().FeatureEnabled && likeable is Channel)
             {
                 limitedFeatureDialog.ShowFreeFeatureDialog(LimitedFreeFeatureType.ChannelFromOptions);
             }
-            else if (featureService.GetFeature<LikeTrackArtistBlockFeature>().FeatureEnabled)
+            else if (featureService.GetFeature<LikeTrackArtistBlockFeature>().FeatureEnabled && likeable is not Channel)
             {
                 if (likeable is Artist)
                 {

@@ -1,0 +1,138 @@
+// Jobs 15-22 through the running app (RunningApp): the home page, tuning a channel from its tile, the player's
+// controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home.
+using System;
+using System.Linq;
+using Android.Content;
+using Device.Tests;
+using Xunit;
+
+namespace PlayerPages.Tests
+{
+	[TestCaseOrderer("Device.Tests.DeclarationOrder", "PlayerPages.Tests")]
+	[Collection(RunningApp.Collection)]
+	public class PlayerPageTests
+	{
+		private readonly RunningApp app;
+
+		public PlayerPageTests(RunningApp app)
+		{
+			this.app = app;
+			Assert.True(app.HomeShown, "the home page after login: " + app.ScreenText);
+		}
+
+		/// <summary>The profile of the app's live session on the server.</summary>
+		private Server.Profile Profile
+		{
+			get
+			{
+				lock (app.Store.Sync)
+					return app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Profile;
+			}
+		}
+
+		private bool Tuned(string channelId)
+		{
+			lock (app.Store.Sync)
+				return app.Store.TuneSessions.Values.Any(t => t.ChannelId == channelId);
+		}
+
+		private int TuneCount(string channelId)
+		{
+			lock (app.Store.Sync)
+				return app.Store.TuneSessions.Values.Count(t => t.ChannelId == channelId);
+		}
+
+		private void Tap(string text)
+		{
+			Assert.True(app.Shows("[" + text + "]"), text + " is not on the screen: " + app.ScreenText);
+			app.Settle();
+			Assert.True(app.Device.Tap(text), "tap " + text + ": " + app.ScreenText);
+		}
+
+		// Job 15: the home page shows the sections the server's page structure names, and a hero banner's link tunes its channel.
+		[Fact]
+		public void HomeShowsTheServersSectionsAndABannerTunesItsChannel()
+		{
+			foreach (var line in new[] { "Most popular", "New channels", "Explore", "[Smooth Jazz]", "[Piano Nights]", "[My music]" })
+				Assert.True(app.Shows(line), line + ": " + app.ScreenText);
+			Tap("New: Synthwave");
+			Assert.True(app.Until(() => Tuned("301")), "no tune session for 301");
+			Assert.True(app.Shows("Synthwave 301"), app.ScreenText);
+		}
+
+		// Job 16: a tap on a channel tile tunes it (TuneStation) and the player shows the tracks the server gave.
+		[Fact]
+		public void TapOnAChannelTileTunesItAndShowsItsTracks()
+		{
+			Tap("Smooth Jazz");
+			Assert.True(app.Until(() => Tuned("201")), "no tune session for 201");
+			Assert.True(app.Shows("Smooth Jazz 201"), app.ScreenText);
+			Assert.True(app.Shows("Blue Smoke"), app.ScreenText);
+		}
+
+		// Job 17: stop, then play tunes the channel again (a new tune session); the stop button comes back.
+		[Fact]
+		public void StopThenPlayTunesTheChannelAgain()
+		{
+			Tap("Classic Rock");
+			Assert.True(app.Until(() => Tuned("101")), "no tune session for 101");
+			int tunes = TuneCount("101");
+			Tap("Stop");
+			Assert.True(app.Shows("[Play]"), app.ScreenText);
+			Tap("Play");
+			Assert.True(app.Until(() => TuneCount("101") > tunes), "play sent no TuneStation");
+			Assert.True(app.Shows("[Stop]"), app.ScreenText);
+		}
+
+		// Job 19: the player's like menu adds the channel to My Channels (SetLikeStatus: the profile's likes), then removes it.
+		[Fact]
+		public void LikeMenuAddsTheChannelToMyChannelsAndRemovesIt()
+		{
+			Assert.True(app.Shows("Classic Rock 101"), app.ScreenText);
+			Tap("Like");
+			Tap("Add to My Channels");
+			Assert.True(app.Until(() => Profile.Likes.Values.Any(l => l.Id == "101" && l.Status == (int)com.cyrodor.galaxie.api.proto.GLikeStatus.Enum.LIKED)), "no like of 101");
+			Tap("Like");
+			Tap("Remove from My Channels");
+			Assert.True(app.Until(() => Profile.Likes.Values.All(l => l.Id != "101")), "101 still liked");
+		}
+
+		// Job 19, a rule: a guest may not like a track; the app offers an account instead of sending SetLikeStatus.
+		[Fact]
+		public void AGuestLikingATrackIsOfferedAnAccount()
+		{
+			Tap("Like");
+			Tap("Add to My Tracks");
+			Assert.True(app.Shows("[Create a free account]"), app.ScreenText);
+			Assert.DoesNotContain(Profile.Likes.Values, l => l.Id == "1001");
+			app.Device.Back();
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Create a free account]")), app.ScreenText);
+		}
+
+		// Job 20: the channel options menu (cover overlay, Channel) shares the channel with the server's share link.
+		[Fact]
+		public void ChannelMenuSharesTheChannelWithTheServersLink()
+		{
+			Tap("Options");
+			Tap("Channel");
+			Tap("Share channel");
+			Assert.True(app.Until(() => app.Device.Host.StartedActivities.Any(i => i.Action == "android.intent.action.SEND"
+				&& i.GetStringExtra("android.intent.extra.TEXT") == "https://share.musicservice.example/channel/101")), "no share of 101");
+			Tap("Options");
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
+		}
+
+		// Job 21: the channel menu opens the channel info: its description and top artists from the server; back returns.
+		[Fact]
+		public void ChannelMenuOpensTheChannelInfoWithDescriptionAndArtists()
+		{
+			Tap("Options");
+			Tap("Channel");
+			Tap("Channel info");
+			Assert.True(app.Shows("Guitar anthems from the long roads."), app.ScreenText);
+			Assert.True(app.Shows("[Velvet Foundry]"), app.ScreenText);
+			app.Device.Back();
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Description]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+		}
+	}
+}
