@@ -84,6 +84,18 @@ namespace PlayerPages.Tests
 			Assert.True(app.Shows("[Stop]"), app.ScreenText);
 		}
 
+		// Job 17: opening another page minimizes the player; a tap on the tile of the playing channel expands it.
+		[Fact]
+		public void AnotherPageMinimizesThePlayerAndThePlayingTileExpandsIt()
+		{
+			Tap("Settings");
+			Assert.True(app.Shows("Expand the player"), app.ScreenText);
+			app.Device.Back();
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Account management]")), app.ScreenText);
+			Tap("Classic Rock");
+			Assert.True(app.Shows("Collapse the player"), app.ScreenText);
+		}
+
 		// Job 19: the player's like menu adds the channel to My Channels (SetLikeStatus: the profile's likes), then removes it.
 		[Fact]
 		public void LikeMenuAddsTheChannelToMyChannelsAndRemovesIt()

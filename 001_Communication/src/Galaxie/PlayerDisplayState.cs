@@ -15,7 +15,8 @@ namespace Communication.Galaxie
         DisplayedWithAudioPlayer = 7,
         Expanded = 8,
         FullScreen = 9,
-        FullScreenAudioPlayer = 10,
+        // The phone's full-screen audio player is the full-screen player state (what the player reads).
+        FullScreenAudioPlayer = FullScreen,
         Hidden = 11,
         MAXIMIZED = Maximized,
         NoPlayer = 12,
