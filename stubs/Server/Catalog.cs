@@ -38,6 +38,24 @@ namespace Server
         public string Image { get; set; }
         public List<string> Lists { get; set; } = new List<string>();
         public List<string> Songs { get; set; } = new List<string>();
+        /// <summary>Fine-tune categories of a meta channel (none for a plain channel).</summary>
+        public List<MetaCategoryData> Meta { get; set; } = new List<MetaCategoryData>();
+    }
+
+    public class MetaCategoryData
+    {
+        public string Id { get; set; }
+        public string Label { get; set; }
+        public List<MetaOptionData> Options { get; set; } = new List<MetaOptionData>();
+        /// <summary>The option selected until a profile chooses another.</summary>
+        public int Default { get; set; }
+    }
+
+    public class MetaOptionData
+    {
+        public int Id { get; set; }
+        public string Label { get; set; }
+        public string Description { get; set; }
     }
 
     public class PageItemData

@@ -63,6 +63,8 @@ namespace Server
         public List<HistoryEntry> History { get; } = new List<HistoryEntry>();
         public List<Mix> Mixes { get; } = new List<Mix>();
         public Dictionary<string, List<DateTime>> Skips { get; } = new Dictionary<string, List<DateTime>>();
+        /// <summary>Fine-tune choices of meta channels: "channelId/categoryId" to option id.</summary>
+        public Dictionary<string, int> MetaSelections { get; } = new Dictionary<string, int>();
         public string VersionId => Id + "-v" + Version;
 
         public void Reset()
@@ -73,6 +75,7 @@ namespace Server
             History.Clear();
             Mixes.Clear();
             Skips.Clear();
+            MetaSelections.Clear();
         }
     }
 

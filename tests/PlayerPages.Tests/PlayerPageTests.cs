@@ -42,6 +42,14 @@ namespace PlayerPages.Tests
 				return app.Store.TuneSessions.Values.Count(t => t.ChannelId == channelId);
 		}
 
+		/// <summary>Taps a text that is not a button itself (a row of a list).</summary>
+		private void TapText(string text)
+		{
+			Assert.True(app.Shows(text), text + " is not on the screen: " + app.ScreenText);
+			app.Settle();
+			Assert.True(app.Device.Tap(text), "tap " + text + ": " + app.ScreenText);
+		}
+
 		private void Tap(string text)
 		{
 			Assert.True(app.Shows("[" + text + "]"), text + " is not on the screen: " + app.ScreenText);
@@ -145,6 +153,30 @@ namespace PlayerPages.Tests
 			Assert.True(app.Shows("[Velvet Foundry]"), app.ScreenText);
 			app.Device.Back();
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Description]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+			Tap("Options");
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
+		}
+
+		// Job 22: a meta channel's info page has a fine-tune page; choosing an option of a category saves it for the profile.
+		[Fact]
+		public void FineTuneOfAMetaChannelSavesTheChosenOption()
+		{
+			Tap("Classical Masterpieces");
+			Assert.True(app.Until(() => Tuned("401")), "no tune session for 401");
+			Assert.True(app.Shows("Morning Suite"), app.ScreenText);
+			app.Settle();
+			Tap("Options");
+			Tap("Channel");
+			Tap("Channel info");
+			Assert.True(app.Shows("[Fine-tune]"), app.ScreenText);
+			TapText("Era");
+			TapText("Baroque");
+			Assert.True(app.Until(() => Profile.MetaSelections.TryGetValue("401/era", out var option) && option == 2), "no era saved");
+			Assert.True(app.Shows("[Fine-tune]") && app.Device.Screen().Contains("Baroque"), app.ScreenText);
+			app.Device.Back();
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Fine-tune]")), app.ScreenText);
+			Tap("Options");
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
 		}
 	}
 }

@@ -75,8 +75,37 @@ namespace Server
 
             gChannel.resource = new GResource { name = channel.Name, version = "1" };
             gChannel.resource.resource_images.AddRange(BuildImages(channel.Image, ChannelImageOptions));
+            if (channel.Meta.Count > 0)
+            {
+                gChannel.meta_channel_info = BuildMetaChannelInfo(channel);
+            }
+
             return gChannel;
         }
+
+        /// <summary>A meta channel's categories, each with the profile's choice (else the category's default).</summary>
+        private GMetaChannelInfo BuildMetaChannelInfo(ChannelData channel)
+        {
+            var info = new GMetaChannelInfo();
+            foreach (var category in channel.Meta)
+            {
+                var gCategory = new GMetaChannelCategory { id = category.Id, localized_label = category.Label };
+                gCategory.category_options.AddRange(category.Options.Select(BuildMetaOption));
+                int selected = Session?.Profile != null && Session.Profile.MetaSelections.TryGetValue(channel.Id + "/" + category.Id, out var chosen)
+                    ? chosen : category.Default;
+                gCategory.selected_category_options = BuildMetaOption(category.Options.First(o => o.Id == selected));
+                info.meta_channel_categories.Add(gCategory);
+            }
+
+            return info;
+        }
+
+        private static GMetaChannelCategoryOption BuildMetaOption(MetaOptionData option) => new GMetaChannelCategoryOption
+        {
+            id = option.Id,
+            localized_label = option.Label,
+            localized_description = option.Description ?? ""
+        };
 
         private GArtist BuildArtist(string id, string name) => new GArtist
         {

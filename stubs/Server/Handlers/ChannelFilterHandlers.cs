@@ -112,12 +112,27 @@ namespace Server
         }
 
         /// <summary>
-        /// No channel of the catalog is a meta channel, so there are no options to save.
+        /// Keeps the profile's choice of option per category of a meta channel; a category or
+        /// option the channel does not have is refused, and nothing is kept then.
         /// </summary>
         public SaveMetaChannelOptionsSelectionResponse SaveMetaChannelOptionsSelection(SaveMetaChannelOptionsSelectionRequest request)
         {
-            FindChannel(request.channel_id);
-            throw Error(GError.Type.Enum.ERROR_INVALID_CATEGORY_OPTION, "Channel " + request.channel_id + " has no options");
+            var channel = FindChannel(request.channel_id);
+            foreach (var selection in request.selection)
+            {
+                var category = channel.Meta.FirstOrDefault(c => c.Id == selection.category_id);
+                if (category == null || category.Options.All(o => o.Id != selection.option_id))
+                {
+                    throw Error(GError.Type.Enum.ERROR_INVALID_CATEGORY_OPTION, "Channel " + request.channel_id + " has no option " + selection.option_id + " in " + selection.category_id);
+                }
+            }
+
+            foreach (var selection in request.selection)
+            {
+                Profile.MetaSelections[channel.Id + "/" + selection.category_id] = selection.option_id;
+            }
+
+            return new SaveMetaChannelOptionsSelectionResponse { meta_channel_info = BuildChannel(channel) };
         }
 
         /// <summary>
