@@ -17,9 +17,9 @@ namespace Communication.Galaxie
         CHANNELS = 8,
         Channel5Cell = 9,
         Class1Cell = 10,
-        DataTypeArtist = 11,
-        DataTypeChannel = 12,
-        DataTypeVibeTag = 13,
+        DataTypeArtist = Artist,
+        DataTypeChannel = Channel,
+        DataTypeVibeTag = ChannelFilterTag,
         RecommendationList = 14,
         Song = 15,
         Track2Cell = 16

@@ -13,9 +13,9 @@ namespace Communication.Galaxie
         ChannelFilterTag,
         MetaChannel,
         CATEGORIES = 7,
-        SearchItemTypeArtist = 8,
-        SearchItemTypeChannel = 9,
+        SearchItemTypeArtist = Artist,
+        SearchItemTypeChannel = Channel,
         SearchItemTypePremiumChannel = 10,
-        SearchItemTypeVibeTag = 11
+        SearchItemTypeVibeTag = ChannelFilterTag
     }
 }

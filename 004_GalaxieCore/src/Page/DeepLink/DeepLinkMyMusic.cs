@@ -48,7 +48,7 @@ namespace Galaxie.Core.Page.DeepLink
 						// A preferences link without a recognized subpage falls back to My Tracks.
 						case MyPreferencesSubpage.None:
 						case MyPreferencesSubpage.MyTracks:
-							CommandManager.NavigateToLikeableList("page_my_tracks", LikeableListContext.Profile, profile.Name, DataType.Album, LikeStatus.Like);
+							CommandManager.NavigateToLikeableList("page_my_tracks", LikeableListContext.Profile, profile.Name, DataType.Track, LikeStatus.Like);
 							break;
 
 						case MyPreferencesSubpage.MyArtists:
@@ -56,7 +56,7 @@ namespace Galaxie.Core.Page.DeepLink
 							break;
 
 						case MyPreferencesSubpage.BlockedTracks:
-							CommandManager.NavigateToLikeableList("page_blocked_tracks", LikeableListContext.Profile, profile.Name, DataType.Album, LikeStatus.Block);
+							CommandManager.NavigateToLikeableList("page_blocked_tracks", LikeableListContext.Profile, profile.Name, DataType.Track, LikeStatus.Block);
 							break;
 
 						case MyPreferencesSubpage.BlockedArtists:
