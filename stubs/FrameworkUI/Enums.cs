@@ -121,9 +121,11 @@ namespace Stingray.UI.Widget
 		Disabled = 3, DISABLED = 3,
 	}
 
+	/// <summary>Header is 1, Track 2 and Channel 5, as the pages that use the numbers expect (the channel filter mixer
+	/// switches on 5 for a channel; the exclusivities, history detail and mix lists give their cells 1, 2 and 5).</summary>
 	public enum ListItemType
 	{
-		Channel, Header, Artist, Track, LogsSettings, Profile, CreateNewProfileButton, RecommendedListHeader, ViewMore, HistoryArtist, FavoriteTrack, Log,
+		Artist, Header, Track, LogsSettings, Profile, Channel, CreateNewProfileButton, RecommendedListHeader, ViewMore, HistoryArtist, FavoriteTrack, Log,
 	}
 
 	public enum AnimationEasing

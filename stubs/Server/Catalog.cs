@@ -38,6 +38,8 @@ namespace Server
         public string Image { get; set; }
         public List<string> Lists { get; set; } = new List<string>();
         public List<string> Songs { get; set; } = new List<string>();
+        /// <summary>The exclusive offer the channel belongs to (GetExclusivities), if any.</summary>
+        public string Exclusivity { get; set; }
     }
 
     public class PageItemData

@@ -15,13 +15,13 @@ namespace Communication.Galaxie
         Recommendation,
         CHANNEL = Channel,
         CHANNELS = 8,
-        Channel5Cell = 9,
-        Class1Cell = 10,
+        Channel5Cell = 5,
+        Class1Cell = 1,
         DataTypeArtist = Artist,
         DataTypeChannel = Channel,
         DataTypeVibeTag = ChannelFilterTag,
         RecommendationList = 14,
         Song = 15,
-        Track2Cell = 16
+        Track2Cell = Track
     }
 }

@@ -284,7 +284,21 @@ namespace Server
             return new GetRecommendationsResponse { list = Paged("recommendations", items, request.param) };
         }
 
-        public GetExclusivitiesResponse GetExclusivities(GetExclusivitiesRequest request) => new GetExclusivitiesResponse();
+        /// <summary>
+        /// The exclusive offers of the catalog, each with its channels (channels.json "exclusivity").
+        /// </summary>
+        public GetExclusivitiesResponse GetExclusivities(GetExclusivitiesRequest request)
+        {
+            var response = new GetExclusivitiesResponse();
+            foreach (var offer in Catalog.Channels.Where(c => !string.IsNullOrEmpty(c.Exclusivity)).OrderBy(c => c.Number).GroupBy(c => c.Exclusivity))
+            {
+                var exclusivity = new GExclusivity { id = offer.Key, name = offer.Key };
+                exclusivity.channels.AddRange(offer.Select(BuildChannel));
+                response.exclusivities.Add(exclusivity);
+            }
+
+            return response;
+        }
 
         public GetPageStructureResponse GetPageStructure(GetPageStructureRequest request)
         {
@@ -303,6 +317,8 @@ namespace Server
                     item_type = section.ItemType,
                     link_label = section.LinkLabel ?? "",
                     url_link = section.Url ?? "",
+                    // A section with a link label always offers its link ("See all").
+                    is_force_always_visible = !string.IsNullOrEmpty(section.LinkLabel),
                     is_scrollable = section.ItemType != "HERO_BANNER_ITEM" || section.Items.Count > 1
                 });
             }
