@@ -1,0 +1,168 @@
+// The list pages, reached as a user does (taps from home) or through the app's own command manager: channel filter,
+// search, channel lists, my music, recommendations, exclusivities and web radios. Each test returns to home.
+using System;
+using System.Linq;
+using com.cyrodor.galaxie.api.proto;
+using Communication.Galaxie;
+using Device.Tests;
+using Galaxie.Core.Constant;
+using Xunit;
+
+namespace ListPages.Tests
+{
+	[Collection(RunningApp.Collection)]
+	[TestCaseOrderer("Device.Tests.DeclarationOrder", "ListPages.Tests")]
+	public class ListPagesTests
+	{
+		private const string SearchField = "Search channels, artists or tracks";
+		private readonly RunningApp app;
+
+		public ListPagesTests(RunningApp app)
+		{
+			this.app = app;
+			Assert.True(app.HomeShown, "the home page after login: " + app.ScreenText);
+		}
+
+		/// <summary>The profile of the app's session on the server.</summary>
+		private Server.Profile Profile
+		{
+			get
+			{
+				lock (app.Store.Sync)
+				{
+					return app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Profile;
+				}
+			}
+		}
+
+		private void Open(string text)
+		{
+			Assert.True(app.Shows("[" + text + "]"), text + ": " + app.ScreenText);
+			Assert.True(app.Device.Tap(text), text + ": " + app.ScreenText);
+		}
+
+		private void See(string line) => Assert.True(app.Shows(line), line + ": " + app.ScreenText);
+
+		private void Home()
+		{
+			app.Navigate(c => c.GoBackToMainPage());
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Back]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+			app.Settle();
+		}
+
+		[Fact]
+		public void HomeGenresOpensTheFilterAndAGenreMixesItsChannels()
+		{
+			Open("Genres");
+			See("Every channel, for every vibe.");
+			app.Settle();
+			Open("Genres");
+			Open("Jazz");
+			See("Smooth Jazz 201");
+			See("Jazz Lounge 202");
+			Assert.DoesNotContain("Classic Rock 101", app.Device.Screen());
+			Home();
+		}
+
+		[Fact]
+		public void SearchShowsTheChannelsAndArtistsTheServerFinds()
+		{
+			Open("Search");
+			Assert.True(app.Until(() => app.Device.Type(SearchField + " jazz")), app.ScreenText);
+			See("Smooth Jazz 201");
+			See("Jazz Lounge 202");
+			Assert.True(app.Device.Type(SearchField + " neon harbor"));
+			See("Artists 1 results");
+			See("[Neon Harbor]");
+			Home();
+		}
+
+		[Fact]
+		public void MostPopularSeeAllShowsTheTopChannels()
+		{
+			Open("Most popular See all");
+			See("Most popular");
+			See("Classical Masterpieces 401");
+			Assert.DoesNotContain("Indie Rock 102", app.Device.Screen());
+			Home();
+		}
+
+		[Fact]
+		public void NewChannelsSeeAllShowsTheNewChannels()
+		{
+			Open("New channels See all");
+			See("Piano Nights 402");
+			Assert.DoesNotContain("Classic Rock 101", app.Device.Screen());
+			Home();
+		}
+
+		[Fact]
+		public void AGenreShowsItsChannels()
+		{
+			app.Navigate(c => c.NavigateToCategory("Classical", "4"));
+			See("Classical Masterpieces 401");
+			See("Piano Nights 402");
+			Assert.DoesNotContain("Smooth Jazz 201", app.Device.Screen());
+			Home();
+		}
+
+		[Fact]
+		public void MyChannelsShowsTheLikedChannels()
+		{
+			Like(GLikeableType.Enum.CHANNEL, "302");
+			app.Navigate(c => c.NavigateToMyChannels());
+			See("[Chill Electronic.Soft pulses to work by.]");
+			Home();
+		}
+
+		[Fact]
+		public void MyArtistsShowsTheLikedArtists()
+		{
+			Like(GLikeableType.Enum.ARTIST, "a2");
+			var name = Profile.Name;
+			app.Navigate(c => c.NavigateToLikeableList("page_my_artists", LikeableListContext.Profile, name, DataType.Artist, LikeStatus.Like));
+			See("[Velvet Foundry]");
+			Home();
+		}
+
+		[Fact]
+		public void RecommendationsFollowTheLikedChannels()
+		{
+			// Chill Electronic is liked (above): the server recommends the other electronic channel.
+			app.Navigate(c => c.NavigateToRecommendations());
+			See("Because you listen to Electronic");
+			See("Synthwave 301");
+			Home();
+		}
+
+		[Fact]
+		public void ExclusivitiesShowEachOfferWithItsChannels()
+		{
+			app.Navigate(c => c.NavigateToExclusivities());
+			See("Only here");
+			See("[Chill Electronic.Soft pulses to work by.]");
+			See("Piano Nights 402");
+			Home();
+		}
+
+		[Fact]
+		public void WebRadiosSeeAllListsTheStationsAndATapPlaysOne()
+		{
+			Open("Web radios See all");
+			See("Radio stations");
+			Open("Alpine Radio.Geneva");
+			See("Alpine Radio");
+			Home();
+		}
+
+		/// <summary>A like made elsewhere (another device of the account), kept by the server.</summary>
+		private void Like(GLikeableType.Enum type, string id)
+		{
+			var profile = Profile;
+			lock (app.Store.Sync)
+			{
+				profile.Likes[(int)type + ":" + id] = new Server.LikeEntry { Type = (int)type, Id = id, Status = (int)GLikeStatus.Enum.LIKED, At = DateTime.UtcNow };
+			}
+		}
+	}
+}
