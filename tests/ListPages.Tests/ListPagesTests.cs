@@ -126,6 +126,35 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
+		public void APlayedChannelIsInMyHistoryWithItsPlayedTracks()
+		{
+			int played = Profile.History.Count;
+			Open("Classic Rock");
+			Assert.True(app.Until(() => Profile.History.Count > played), "no tune: " + app.ScreenText);
+			app.Device.Tap("Stop");
+			app.Device.Back();
+			app.Settle();
+			app.Navigate(c => c.NavigateToMyHistory());
+			See("My History");
+			See("Classic Rock 101");
+			var tune = Profile.History.Last();
+			Assert.True(app.Until(() => tune.SongIds.Count > 0));
+			app.Navigate(c => c.NavigateToHistoryDetail("Classic Rock", tune.Id));
+			See("Highway Lights");
+			Home();
+		}
+
+		[Fact]
+		public void MyTracksShowsTheLikedTracks()
+		{
+			Like(GLikeableType.Enum.SONG, "1003");
+			var name = Profile.Name;
+			app.Navigate(c => c.NavigateToLikeableList("page_my_tracks", LikeableListContext.Profile, name, DataType.Track, LikeStatus.Like));
+			See("Stone GardenH, Velvet Foundry, Iron Bloom");
+			Home();
+		}
+
+		[Fact]
 		public void RecommendationsFollowTheLikedChannels()
 		{
 			// Chill Electronic is liked (above): the server recommends the other electronic channel.

@@ -84,6 +84,14 @@ namespace Stingray.UI.Core.API.Service
 			return Resolve(serviceType, false);
 		}
 
+		/// <summary>True for an instance this container keeps as a singleton: it lives as long as the app.</summary>
+		public bool Keeps(object instance)
+		{
+			Registration[] all;
+			lock (sync) all = registrations.Values.ToArray();
+			return all.Any(r => r.HasInstance && ReferenceEquals(r.Instance, instance));
+		}
+
 		private void Add(Type service, Scope scope, Func<object> create)
 		{
 			lock (sync)
