@@ -169,7 +169,7 @@ namespace Core.Tests
 				app.Get<Stingray.UI.Device.IDeviceId>(), app.Get<IFeatureService>());
 			var actions = links.Select(deepLinks.HandleUrl).ToList();
 
-			Assert.Equal(6, actions.Count);
+			Assert.Equal(9, actions.Count);
 			Assert.All(actions, a => Assert.NotEqual(DeepLinkActionType.Unknown, a.ActionType));
 			Assert.Equal("101", Assert.IsType<DeepLinkChannel>(actions[0]).Id);
 		}
