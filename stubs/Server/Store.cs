@@ -85,6 +85,8 @@ namespace Server
         public DateTime Started { get; set; }
         public DateTime Expiry { get; set; }
         public bool Ended { get; set; }
+        /// <summary>The features the client said at login it supports.</summary>
+        public List<string> ClientFeatures { get; } = new List<string>();
         public Profile Profile => Account.Profiles.FirstOrDefault(p => p.Id == ProfileId);
     }
 
@@ -185,7 +187,9 @@ namespace Server
         /// </summary>
         public Session Renew(Session old)
         {
-            return NewSession(old.Account, old.LoginType, old.Profile != null ? old.ProfileId : null);
+            var session = NewSession(old.Account, old.LoginType, old.Profile != null ? old.ProfileId : null);
+            session.ClientFeatures.AddRange(old.ClientFeatures);
+            return session;
         }
 
         /// <summary>

@@ -145,6 +145,22 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
+		public void ThePlayingChannelIsAddedToTheDefaultMix()
+		{
+			// The app made its default mix at start (GetChannelMixes found none: CreateChannelMix).
+			Assert.True(app.Until(() => Profile.Mixes.Count == 1), "no default mix");
+			var mix = Profile.Mixes[0];
+			Open("Classic Rock");
+			Open("Options");
+			Open("Channel");
+			Open("Add to My Mix");
+			Assert.True(app.Until(() => mix.ChannelIds.Contains("101")), "mix " + mix.Name + ": " + string.Join(",", mix.ChannelIds));
+			app.Device.Tap("Stop");
+			app.Device.Back();
+			Home();
+		}
+
+		[Fact]
 		public void MyTracksShowsTheLikedTracks()
 		{
 			Like(GLikeableType.Enum.SONG, "1003");

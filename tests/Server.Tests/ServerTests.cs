@@ -260,15 +260,17 @@ namespace Server.Tests
         }
 
         [Fact]
-        public async Task MixNeedsTwoChannelsAndIsListedAndTuned()
+        public async Task MixNeedsTwoChannelsToPlayAndIsListedAndTuned()
         {
             var token = await LogIn();
-            var one = await Post<CreateMixChannelResponse>("CreateMixChannel",
+            var created = await Ok<CreateMixChannelResponse>("CreateMixChannel",
                 new CreateMixChannelRequest { session_token = token, name = "Mine", mixed_channel_ids = { "101" } });
+            var one = await Post<TuneStationResponse>("TuneStation",
+                new TuneStationRequest { session_token = token, channel_id = created.mix_channel_info.mix_channel.id });
             Assert.Equal(GError.Type.Enum.ERROR_NOT_ENOUGH_CHANNELS, Assert.IsType<ErrorResponse>(one).error.type);
 
-            var created = await Ok<CreateMixChannelResponse>("CreateMixChannel",
-                new CreateMixChannelRequest { session_token = token, name = "Mine", mixed_channel_ids = { "101", "201" } });
+            await Ok<EditMixChannelResponse>("EditMixChannel", new EditMixChannelRequest
+                { session_token = token, mix_channel_id = created.mix_channel_info.mix_channel.id, mixed_channel_ids = { "101", "201" } });
             var mixes = await Ok<GetMixChannelsResponse>("GetMixChannels", new GetMixChannelsRequest { session_token = token });
             Assert.Equal("Mine", Assert.Single(mixes.mix_channels).mix_channel.name);
 

@@ -12,17 +12,17 @@ namespace Communication.Galaxie
         CreateMix,
         ReachMixLimit,
         RemoveAllFromMix,
-        ADD_CHANNEL = 7,
-        Add = 8,
+        ADD_CHANNEL = AddToMix,
+        Add = AddToMix,
         CREATE_MIX = CreateMix,
-        Change = 9,
-        Clear = 10,
-        DUPLICATE_ERROR = 11,
-        EDIT_MIX = 12,
-        LimitReached = 13,
-        MixRename = 14,
-        REMOVE_CHANNEL = 15,
+        Change = EditChannels,
+        Clear = RemoveAllFromMix,
+        DUPLICATE_ERROR = ReachMixLimit,
+        EDIT_MIX = EditChannels,
+        LimitReached = ReachMixLimit,
+        MixRename = RenameMix,
+        REMOVE_CHANNEL = RemoveFromMix,
         RENAME_MIX = RenameMix,
-        Remove = 16
+        Remove = RemoveFromMix
     }
 }

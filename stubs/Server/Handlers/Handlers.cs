@@ -1,7 +1,7 @@
 // Stands in for the backend's call handlers: each public method taking a {Path}Request answers
 // POST {ApiBase}{Path} (see Api.cs); this file holds what they share: the session and the
 // session/profile messages sent back after sign-in and profile changes; a session carries the
-// feature flags of its account's plan (Data/features.json).
+// feature flags of its account's plan and the client's supported features the server implements (Data/features.json).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -121,6 +121,12 @@ namespace Server
             foreach (var feature in Catalog.FeaturesOf(plan.ToString()))
             {
                 gSession.features.Add(BuildFeature(feature));
+            }
+
+            // The client's supported features this server implements (as GetFeatures grants them).
+            foreach (var name in session.ClientFeatures.Where(Catalog.Features.Server.Contains).Distinct())
+            {
+                gSession.features.Add(new GFeature { name = name });
             }
 
             gSession.session_analytics_data.Add(new GAnalyticsDataItem { name = "account_id", type = "string", value = account.Id });

@@ -37,12 +37,9 @@ namespace Server
                 throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "A mix needs a name");
             }
 
+            // A mix may hold fewer channels than it needs to play (the app starts with an empty default mix);
+            // tuning it is refused until it has enough (TuneStation).
             var ids = channelIds.Distinct().ToList();
-            if (ids.Count < MinMixChannels)
-            {
-                throw Error(GError.Type.Enum.ERROR_NOT_ENOUGH_CHANNELS, "A mix needs at least " + MinMixChannels + " channels");
-            }
-
             if (ids.Count > MaxMixChannels)
             {
                 throw Error(GError.Type.Enum.ERROR_TOO_MANY_CHANNELS, "A mix takes at most " + MaxMixChannels + " channels");

@@ -93,7 +93,9 @@ namespace Server
                 throw Error(GError.Type.Enum.ERROR_UNSUPPORTED_LOGIN_MODE, "Unsupported login mode");
             }
 
-            return new LoginResponse { session = BuildSession(store.NewSession(account, loginType)) };
+            var session = store.NewSession(account, loginType);
+            session.ClientFeatures.AddRange(request.features.Select(f => f.name));
+            return new LoginResponse { session = BuildSession(session) };
         }
 
         private Account CheckPassword(string email, string password)

@@ -108,6 +108,11 @@ namespace Server
 
         public TuneStationResponse TuneStation(TuneStationRequest request)
         {
+            if (request.channel_id.StartsWith(MixPrefix) && FindMix(request.channel_id).ChannelIds.Count < MinMixChannels)
+            {
+                throw Error(GError.Type.Enum.ERROR_NOT_ENOUGH_CHANNELS, "A mix needs at least " + MinMixChannels + " channels to play");
+            }
+
             var songs = SongsOf(request.channel_id);
             if (songs.Count < 2)
             {
