@@ -60,9 +60,8 @@ namespace Device.Tests
 			Assert.True(app.Device.RunUntil(() => browser.IsConnected, RunningApp.Wait));
 			var controller = new MediaController(app.Device.Host, browser.SessionToken);
 			DeviceHost.OnUiThread(() => controller.TransportControls.PlayFromMediaId(Galaxie.Core.Auto.MediaIDHelper.CreateMusicMediaID(browser.Root, "101"), null));
-			// The session leaves Stopped once the player takes the channel (Connecting while it tunes, then Playing).
-			// Playing is not reached yet: the tune stops before TuneStation is sent (see the README of stubs/Device).
-			Assert.True(app.Device.RunUntil(() => controller.PlaybackState?.State is PlaybackStateCode.Connecting or PlaybackStateCode.Buffering or PlaybackStateCode.Playing, RunningApp.Wait),
+			// The session leaves Stopped once the player takes the channel (Connecting while it tunes), then plays it.
+			Assert.True(app.Device.RunUntil(() => controller.PlaybackState?.State is PlaybackStateCode.Playing, RunningApp.Wait),
 				"state: " + controller.PlaybackState?.State);
 			browser.Disconnect();
 		}
