@@ -161,6 +161,23 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
+		public void TheMixEditPageShowsItsChannelsAndClearEmptiesIt()
+		{
+			var mix = Profile.Mixes[0];
+			// The mix as the app knows it (its channel menu passes the mix channel): its id and name.
+			var channel = new Galaxie.Core.Data.Model.Channel();
+			typeof(Galaxie.Core.Data.Model.Channel).GetProperty("Id").SetValue(channel, mix.Id);
+			typeof(Galaxie.Core.Data.Model.Channel).GetProperty("Name").SetValue(channel, mix.Name);
+			app.Navigate(c => c.NavigateToEditChannelMix(channel));
+			See("Edit " + mix.Name);
+			See("Classic Rock 101");
+			Open("Clear");
+			Open("Yes");
+			Assert.True(app.Until(() => mix.ChannelIds.Count == 0), "mix: " + string.Join(",", mix.ChannelIds));
+			Home();
+		}
+
+		[Fact]
 		public void MyTracksShowsTheLikedTracks()
 		{
 			Like(GLikeableType.Enum.SONG, "1003");

@@ -65,9 +65,11 @@ namespace Server
 
         public EditMixChannelResponse EditMixChannel(EditMixChannelRequest request)
         {
+            // An edit without a name sets the channels (none clears the mix); a rename without channels keeps them.
             var mix = FindMix(request.mix_channel_id);
-            FillMix(mix, string.IsNullOrEmpty(request.name) ? mix.Name : request.name,
-                request.mixed_channel_ids.Count > 0 ? request.mixed_channel_ids : mix.ChannelIds.ToList());
+            var rename = !string.IsNullOrEmpty(request.name);
+            FillMix(mix, rename ? request.name : mix.Name,
+                rename && request.mixed_channel_ids.Count == 0 ? mix.ChannelIds.ToList() : request.mixed_channel_ids);
             return new EditMixChannelResponse { mix_channel_info = BuildMixInfo(mix) };
         }
 
