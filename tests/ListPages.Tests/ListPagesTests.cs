@@ -73,7 +73,10 @@ namespace ListPages.Tests
 			See("Jazz Lounge 202");
 			Assert.True(app.Device.Type(SearchField + " neon harbor"));
 			See("Artists 1 results");
-			See("[Neon Harbor]");
+			Open("Neon Harbor");
+			Open("Related channels");
+			See("Synthwave 301");
+			See("Chill Electronic 302");
 			Home();
 		}
 
@@ -213,7 +216,11 @@ namespace ListPages.Tests
 			Open("Web radios See all");
 			See("Radio stations");
 			Open("Alpine Radio.Geneva");
-			See("Alpine Radio");
+			// The player takes the station (its stream link from the section's data) and plays it.
+			See("Radio");
+			See("[Stop]");
+			app.Device.Tap("Stop");
+			app.Device.Back();
 			Home();
 		}
 
