@@ -91,9 +91,9 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
-		public void NewChannelsSeeAllShowsTheNewChannels()
+		public void NewReleasesShowTheNewChannels()
 		{
-			Open("New channels See all");
+			app.Navigate(c => c.NavigateToNewReleases());
 			See("Piano Nights 402");
 			Assert.DoesNotContain("Classic Rock 101", app.Device.Screen());
 			Home();
@@ -106,6 +106,19 @@ namespace ListPages.Tests
 			See("Classical Masterpieces 401");
 			See("Piano Nights 402");
 			Assert.DoesNotContain("Smooth Jazz 201", app.Device.Screen());
+			Home();
+		}
+
+		[Fact]
+		public void RecommendationsViewAllShowsTheWholeGroup()
+		{
+			// Nothing liked or played yet: the server recommends its most popular channels.
+			app.Navigate(c => c.NavigateToRecommendations());
+			See("Recommended vibes");
+			See("Classic Rock 101");
+			Assert.DoesNotContain("Classical Masterpieces 401", app.Device.Screen());
+			Assert.True(app.Device.Tap("View all"), app.ScreenText);
+			See("Classical Masterpieces 401");
 			Home();
 		}
 
@@ -187,16 +200,6 @@ namespace ListPages.Tests
 			var name = Profile.Name;
 			app.Navigate(c => c.NavigateToLikeableList("page_my_tracks", LikeableListContext.Profile, name, DataType.Track, LikeStatus.Like));
 			See("Stone GardenH, Velvet Foundry, Iron Bloom");
-			Home();
-		}
-
-		[Fact]
-		public void RecommendationsFollowTheLikedChannels()
-		{
-			// Chill Electronic is liked (above): the server recommends the other electronic channel.
-			app.Navigate(c => c.NavigateToRecommendations());
-			See("Because you listen to Electronic");
-			See("Synthwave 301");
 			Home();
 		}
 
