@@ -161,6 +161,24 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
+		public void ALongListeningShowsItsNextPageOnScroll()
+		{
+			// Thirty plays of Classic Rock's five songs: a first page of 25, the rest on the next page.
+			var tune = new Server.HistoryEntry { Id = "long-listen", EventType = (int)GEventType.Enum.TUNE_STATION, ChannelId = "101", Start = DateTime.UtcNow.AddHours(-2), End = DateTime.UtcNow.AddHours(-1) };
+			for (int i = 0; i < 30; i++)
+				tune.SongIds.Add(app.Store.Catalog.Channel("101").Songs[i % 5]);
+			var profile = Profile;
+			lock (app.Store.Sync)
+				profile.History.Add(tune);
+			int Plays() => app.Device.Screen().Count(line => line == "Highway Lights");
+			app.Navigate(c => c.NavigateToHistoryDetail("Classic Rock", tune.Id));
+			Assert.True(app.Until(() => Plays() == 5), app.ScreenText);
+			app.Device.Scroll();
+			Assert.True(app.Until(() => Plays() == 6), app.ScreenText);
+			Home();
+		}
+
+		[Fact]
 		public void ThePlayingChannelIsAddedToTheDefaultMix()
 		{
 			// The app made its default mix at start (GetChannelMixes found none: CreateChannelMix).
