@@ -73,7 +73,10 @@ namespace ListPages.Tests
 			See("Jazz Lounge 202");
 			Assert.True(app.Device.Type(SearchField + " neon harbor"));
 			See("Artists 1 results");
-			See("[Neon Harbor]");
+			Open("Neon Harbor");
+			Open("Related channels");
+			See("Synthwave 301");
+			See("Chill Electronic 302");
 			Home();
 		}
 
@@ -88,9 +91,9 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
-		public void NewChannelsSeeAllShowsTheNewChannels()
+		public void NewReleasesShowTheNewChannels()
 		{
-			Open("New channels See all");
+			app.Navigate(c => c.NavigateToNewReleases());
 			See("Piano Nights 402");
 			Assert.DoesNotContain("Classic Rock 101", app.Device.Screen());
 			Home();
@@ -103,6 +106,19 @@ namespace ListPages.Tests
 			See("Classical Masterpieces 401");
 			See("Piano Nights 402");
 			Assert.DoesNotContain("Smooth Jazz 201", app.Device.Screen());
+			Home();
+		}
+
+		[Fact]
+		public void RecommendationsViewAllShowsTheWholeGroup()
+		{
+			// Nothing liked or played yet: the server recommends its most popular channels.
+			app.Navigate(c => c.NavigateToRecommendations());
+			See("Recommended vibes");
+			See("Classic Rock 101");
+			Assert.DoesNotContain("Classical Masterpieces 401", app.Device.Screen());
+			Assert.True(app.Device.Tap("View all"), app.ScreenText);
+			See("Classical Masterpieces 401");
 			Home();
 		}
 
@@ -145,6 +161,24 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
+		public void ALongListeningShowsItsNextPageOnScroll()
+		{
+			// Thirty plays of Classic Rock's five songs: a first page of 25, the rest on the next page.
+			var tune = new Server.HistoryEntry { Id = "long-listen", EventType = (int)GEventType.Enum.TUNE_STATION, ChannelId = "101", Start = DateTime.UtcNow.AddHours(-2), End = DateTime.UtcNow.AddHours(-1) };
+			for (int i = 0; i < 30; i++)
+				tune.SongIds.Add(app.Store.Catalog.Channel("101").Songs[i % 5]);
+			var profile = Profile;
+			lock (app.Store.Sync)
+				profile.History.Add(tune);
+			int Plays() => app.Device.Screen().Count(line => line == "Highway Lights");
+			app.Navigate(c => c.NavigateToHistoryDetail("Classic Rock", tune.Id));
+			Assert.True(app.Until(() => Plays() == 5), app.ScreenText);
+			app.Device.Scroll();
+			Assert.True(app.Until(() => Plays() == 6), app.ScreenText);
+			Home();
+		}
+
+		[Fact]
 		public void ThePlayingChannelIsAddedToTheDefaultMix()
 		{
 			// The app made its default mix at start (GetChannelMixes found none: CreateChannelMix).
@@ -161,22 +195,29 @@ namespace ListPages.Tests
 		}
 
 		[Fact]
+		public void TheMixEditPageShowsItsChannelsAndClearEmptiesIt()
+		{
+			var mix = Profile.Mixes[0];
+			// The mix as the app knows it (its channel menu passes the mix channel): its id and name.
+			var channel = new Galaxie.Core.Data.Model.Channel();
+			typeof(Galaxie.Core.Data.Model.Channel).GetProperty("Id").SetValue(channel, mix.Id);
+			typeof(Galaxie.Core.Data.Model.Channel).GetProperty("Name").SetValue(channel, mix.Name);
+			app.Navigate(c => c.NavigateToEditChannelMix(channel));
+			See("Edit " + mix.Name);
+			See("Classic Rock 101");
+			Open("Clear");
+			Open("Yes");
+			Assert.True(app.Until(() => mix.ChannelIds.Count == 0), "mix: " + string.Join(",", mix.ChannelIds));
+			Home();
+		}
+
+		[Fact]
 		public void MyTracksShowsTheLikedTracks()
 		{
 			Like(GLikeableType.Enum.SONG, "1003");
 			var name = Profile.Name;
 			app.Navigate(c => c.NavigateToLikeableList("page_my_tracks", LikeableListContext.Profile, name, DataType.Track, LikeStatus.Like));
 			See("Stone GardenH, Velvet Foundry, Iron Bloom");
-			Home();
-		}
-
-		[Fact]
-		public void RecommendationsFollowTheLikedChannels()
-		{
-			// Chill Electronic is liked (above): the server recommends the other electronic channel.
-			app.Navigate(c => c.NavigateToRecommendations());
-			See("Because you listen to Electronic");
-			See("Synthwave 301");
 			Home();
 		}
 
@@ -196,7 +237,11 @@ namespace ListPages.Tests
 			Open("Web radios See all");
 			See("Radio stations");
 			Open("Alpine Radio.Geneva");
-			See("Alpine Radio");
+			// The player takes the station (its stream link from the section's data) and plays it.
+			See("Radio");
+			See("[Stop]");
+			app.Device.Tap("Stop");
+			app.Device.Back();
 			Home();
 		}
 
