@@ -84,6 +84,16 @@ namespace Stingray.UI.Core.API.Service
 			return Resolve(serviceType, false);
 		}
 
+		/// <summary>True when the instance is one this container keeps as a singleton (owned by the container, not by its users).</summary>
+		public bool HoldsSingleton(object instance)
+		{
+			lock (sync)
+				foreach (var registration in registrations.Values)
+					if (registration.HasInstance && ReferenceEquals(registration.Instance, instance))
+						return true;
+			return false;
+		}
+
 		private void Add(Type service, Scope scope, Func<object> create)
 		{
 			lock (sync)

@@ -1,5 +1,5 @@
 // Stands in for the maker's framework InstanceHolder (Stingray.UI.Utils): keeps the objects handed to it and disposes
-// the disposable ones together.
+// the disposable ones together; the container's singletons (services handed in) stay alive, as they belong to the container.
 using System;
 using System.Collections.Generic;
 
@@ -17,7 +17,7 @@ namespace Stingray.UI.Utils
 			return instance;
 		}
 
-		/// <summary>Disposes what it holds, last held first, each once.</summary>
+		/// <summary>Disposes what it holds, last held first, each once; the container's singletons are only let go.</summary>
 		public void Dispose()
 		{
 			object[] items;
@@ -29,7 +29,8 @@ namespace Stingray.UI.Utils
 			var done = new HashSet<object>(ReferenceEqualityComparer.Instance);
 			for (int i = items.Length - 1; i >= 0; i--)
 			{
-				if (items[i] is IDisposable disposable && done.Add(disposable))
+				if (items[i] is IDisposable disposable && done.Add(disposable)
+					&& !(Stingray.UI.Core.API.Service.ServiceLocator.Container is Stingray.UI.Core.API.Service.SimpleContainer container && container.HoldsSingleton(disposable)))
 					disposable.Dispose();
 			}
 		}

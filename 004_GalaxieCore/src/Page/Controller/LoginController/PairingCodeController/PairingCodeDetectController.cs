@@ -90,6 +90,12 @@ namespace Galaxie.Core.Page.Controller.LoginController.PairingCodeController
             BackgroundManager.PlayBackgroundVideo();
         }
 
+        protected override void SetupView()
+        {
+            base.SetupView();
+            ViewHolder.ContinueButton.SetClickAction(EnterCode);
+        }
+
         void EnterCode()
         {
             Model.CommandEnterCode(ViewHolder.PairingCodeEditText.Text);
