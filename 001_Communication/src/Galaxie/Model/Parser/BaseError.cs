@@ -23,6 +23,9 @@ namespace Communication.Galaxie.Model.Parser
             { GError.Type.Enum.ERROR_PROMO_CODE_MAX_USE_REACHED, ErrorType.PromoCodeMaxUserReached },
             { GError.Type.Enum.ERROR_RADIO_SERVICE_ERROR, ErrorType.RadioService },
             { GError.Type.Enum.ERROR_CODE_CONSUMPTION_DATA_DEVICE_MISMATCH, ErrorType.CodeConsumptionDataMismatch },
+            { GError.Type.Enum.ERROR_INVALID_PAIRING_CODE, ErrorType.PairingCodeInvalidCode },
+            { GError.Type.Enum.ERROR_ALREADY_REDEEMED_PAIRING_CODE, ErrorType.PairingCodeAlreadyRedeemedCode },
+            { GError.Type.Enum.ERROR_EXPIRED_PAIRING_CODE, ErrorType.PairingCodeExpiredCode },
         };
 
         public virtual Error Parse(GError proto)
