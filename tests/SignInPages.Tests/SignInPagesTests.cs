@@ -53,8 +53,11 @@ namespace SignInPages.Tests
 		public void StartUpLogsInAsDeviceGuestAndTheSplashPageConnectsAgain()
 		{
 			Assert.True(app.Until(() => Current.GuestId != null && Current.Email == null), "the device guest's session");
+			Tap("Settings");
+			Assert.True(app.Shows("[Account management]"), app.ScreenText);
+			// The splash page replaces the pages, connects and continues the log-on to a new home page.
 			app.Navigate(c => c.NavigateToSplashPage());
-			Assert.True(app.Shows("[Settings]"), "home after the splash page: " + app.ScreenText);
+			Assert.True(app.Until(() => app.Device.Screen().Contains("[Settings]") && !app.Device.Screen().Contains("[Account management]")), app.ScreenText);
 			app.Settle();
 		}
 
