@@ -61,7 +61,7 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void HomeShowsTheServersSectionsAndABannerTunesItsChannel()
 		{
-			foreach (var line in new[] { "Most popular", "New channels", "Explore", "[Smooth Jazz]", "[Piano Nights]", "[My music]" })
+			foreach (var line in new[] { "[Most popular See all]", "[New channels See all]", "Explore", "[Smooth Jazz]", "[Piano Nights]", "[My music]" })
 				Assert.True(app.Shows(line), line + ": " + app.ScreenText);
 			Tap("New: Synthwave");
 			Assert.True(app.Until(() => Tuned("301")), "no tune session for 301");
