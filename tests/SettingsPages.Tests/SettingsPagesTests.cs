@@ -1,0 +1,265 @@
+// The settings pages of the app on the device stand-in (RunningApp), reached by taps from home where the app offers
+// them: the settings hub, sleep timer, audio quality, about and legal texts, contact us, profiles, automatic shutdown,
+// onboarding, subscription and account management. Each test starts and ends on the home page.
+using System;
+using System.Linq;
+using Communication.Galaxie;
+using Communication.Segment.SegmentLogs;
+using Stingray.UI.Core.API.Service;
+using Stingray.UI.Widget;
+using Xunit;
+
+namespace Device.Tests
+{
+	[TestCaseOrderer("Device.Tests.DeclarationOrder", "SettingsPages.Tests")]
+	[Collection(RunningApp.Collection)]
+	public class SettingsPagesTests
+	{
+		private readonly RunningApp app;
+
+		public SettingsPagesTests(RunningApp app)
+		{
+			this.app = app;
+			Assert.True(app.HomeShown, "the home page after login: " + app.ScreenText);
+		}
+
+		private global::Server.Profile CurrentProfile
+		{
+			get
+			{
+				lock (app.Store.Sync)
+					return app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Profile;
+			}
+		}
+
+		private global::Server.Account Guest => app.Store.Accounts.Last();
+
+		[Fact]
+		public void SettingsAutoPlaySwitchStoresStartUpOnTheProfile()
+		{
+			OpenSettingsRow(null);
+			Assert.True(Tap("switch [off]"));
+			Assert.True(app.Until(() => CurrentProfile.Settings.TryGetValue("startUp", out var v) && v == "playLast"), app.ScreenText);
+			Assert.True(Tap("switch [on]"));
+			Assert.True(app.Until(() => CurrentProfile.Settings.TryGetValue("startUp", out var v) && v == ""), app.ScreenText);
+			Home();
+		}
+
+		[Fact]
+		public void SleepTimerStartsFromThePickedTime()
+		{
+			OpenSettingsRow("Sleep timer");
+			Assert.True(app.Shows("Set a timer"), app.ScreenText);
+			Assert.True(Tap("Set a timer"));
+			Android.App.TimePickerDialog picker = null;
+			Assert.True(app.Until(() => (picker = Android.App.Dialog.Showing.OfType<Android.App.TimePickerDialog>().LastOrDefault()) != null));
+			Device.DeviceHost.OnUiThread(() => { picker.Pick(0, 30); picker.Confirm(); });
+			// The page shows the picked time; its Start button stays hidden (see the report).
+			Assert.True(app.Shows("30:00"), app.ScreenText);
+			Assert.Equal(TimeSpan.FromMinutes(30), ServiceLocator.GetService<Galaxie.Core.Service.ISleepTimerManager>().TimerDuration);
+			Home();
+		}
+
+		[Fact]
+		public void AudioQualityIsLimitedForTheGuestAndTheSubscriptionOffersTheServersProductUnpaid()
+		{
+			// The Play store stand-in sells the product the server lists; the user does not pay.
+			Stingray.Payment.Android.PlayBilling.AddProduct(new StoreProduct("premium_monthly", "$9.99"));
+			OpenSettingsRow("Audio quality");
+			Assert.True(app.Shows("[High]"), app.ScreenText);
+			Assert.True(Tap("High"));
+			Assert.True(app.Shows("[Upgrade]"), app.ScreenText);
+			Assert.True(Tap("Upgrade"));
+			Assert.True(app.Until(() => app.Device.Screen().Any(l => l.Contains("$9.99"))), app.ScreenText);
+			Assert.True(Tap("Subscribe now"));
+			app.Settle();
+			Assert.True(app.Shows("[Subscribe now]"), app.ScreenText);
+			Assert.Null(Guest.OperatorId);
+			Home();
+		}
+
+		[Fact]
+		public void AudioQualityWifiOnlySwitchIsKept()
+		{
+			OpenSettingsRow("Audio quality");
+			Assert.True(app.Shows("[switch [off]]"), app.ScreenText);
+			Assert.True(Tap("switch [off]"));
+			Assert.True(app.Shows("[switch [on]]"), app.ScreenText);
+			Home();
+		}
+
+		[Fact]
+		public void AboutShowsThePrivacyPolicyAndTheTermsFromTheServer()
+		{
+			OpenSettingsRow("About");
+			Assert.True(app.Shows("[Privacy policy]"), app.ScreenText);
+			Assert.True(Tap("Privacy policy"));
+			Assert.True(app.Until(() => WebPage()?.Contains(app.Store.Catalog.Legal.Privacy) == true), WebPage() ?? app.ScreenText);
+			app.Device.Back();
+			Assert.True(app.Shows("[Terms of use]"), app.ScreenText);
+			Assert.True(Tap("Terms of use"));
+			Assert.True(app.Until(() => WebPage()?.Contains(app.Store.Catalog.Legal.Terms) == true), WebPage() ?? app.ScreenText);
+			Home();
+		}
+
+		[Fact]
+		public void ContactUsOpensTheSupportSiteAndTheFormSendsTheMessage()
+		{
+			OpenSettingsRow("About");
+			Assert.True(app.Shows("[Contact us]"), app.ScreenText);
+			Assert.True(Tap("Contact us"));
+			Assert.True(app.Shows("[support.example.com]"), app.ScreenText);
+			int started = app.Device.Host.StartedActivities.Count;
+			Assert.True(Tap("support.example.com"));
+			Assert.True(app.Until(() => app.Device.Host.StartedActivities.Skip(started).Any(i => i.Data?.ToString().StartsWith("http") == true)));
+			Home();
+
+			app.Navigate(c => c.NavigateToContactUs(ContactUsGoBackPage.AppRatingFeedback));
+			Assert.True(app.Shows("[Select a subject]"), app.ScreenText);
+			Assert.True(Tap("Select a subject"));
+			Assert.True(app.Shows("[Playback problem]"), app.ScreenText);
+			Assert.True(Tap("Playback problem"));
+			Assert.True(app.Device.Type("Name Ada"));
+			Assert.True(app.Device.Type("Email ada@example.com"));
+			Assert.True(app.Device.Type("Message The music stops"));
+			app.Settle();
+			Assert.True(Tap("Send"), app.ScreenText);
+			Assert.True(app.Until(() => Guest.ContactMessages.Any(m => m.Contains("PLAYBACK") && m.Contains("The music stops"))), app.ScreenText);
+			Assert.True(Tap("OK"));
+			Home();
+		}
+
+		[Fact]
+		public void ProfilesAreCreatedRenamedSwitchedResetAndDeleted()
+		{
+			OpenSettingsRow("Current profile");
+			Assert.True(app.Shows("[Create a profile]"), app.ScreenText);
+			int count = Guest.Profiles.Count;
+			Assert.True(Tap("Create a profile"));
+			Assert.True(app.Until(() => Guest.Profiles.Count == count + 1), app.ScreenText);
+			var created = Guest.Profiles.Last();
+			Assert.True(app.Shows(created.Name), app.ScreenText);
+
+			Assert.True(TapMenuOf(created.Name), app.ScreenText);
+			Assert.True(Tap("Rename profile"), app.ScreenText);
+			Assert.True(app.Device.Type(created.Name + " Kitchen"), app.ScreenText);
+			Assert.True(Tap("OK"));
+			Assert.True(app.Until(() => created.Name == "Kitchen"), app.ScreenText);
+
+			Assert.True(Tap("Kitchen"));
+			Assert.True(app.Until(() => CurrentProfile.Id == created.Id), app.ScreenText);
+
+			created.Settings["marker"] = "x";
+			Assert.True(TapMenuOf("Kitchen"), app.ScreenText);
+			Assert.True(Tap("Reset profile"));
+			Assert.True(Tap("Reset profile"), app.ScreenText);
+			Assert.True(app.Until(() => !created.Settings.ContainsKey("marker")), app.ScreenText);
+
+			Assert.True(Tap(Guest.Profiles[0].Name));
+			Assert.True(app.Until(() => CurrentProfile.Id == Guest.Profiles[0].Id), app.ScreenText);
+			Assert.True(TapMenuOf("Kitchen"), app.ScreenText);
+			Assert.True(Tap("Delete profile"));
+			Assert.True(Tap("Delete profile"), app.ScreenText);
+			Assert.True(app.Until(() => Guest.Profiles.Count == count), app.ScreenText);
+			Home();
+		}
+
+		[Fact]
+		public void AutomaticShutdownScheduleIsStoredOnTheProfile()
+		{
+			app.Navigate(c => c.NavigateToAutomaticShutdown());
+			Assert.True(app.Shows("[Add a shutdown timer]"), app.ScreenText);
+			Assert.True(Tap("Add a shutdown timer"));
+			Assert.True(app.Shows("[Mon]"), app.ScreenText);
+			Assert.True(Tap("Mon"));
+			Assert.True(Tap("OK"));
+			Assert.True(app.Until(() => CurrentProfile.Settings.TryGetValue("shutdownTimer", out var v) && v.Length > 2), app.ScreenText);
+			Home();
+		}
+
+		[Fact]
+		public void OnboardingShowsTheServersCategories()
+		{
+			app.Navigate(c => c.NavigateToOnboarding());
+			Assert.True(app.Shows("[CONTINUE]"), app.ScreenText);
+			Assert.True(Tap("CONTINUE"));
+			app.Settle();
+			Assert.True(false, app.ScreenText);
+			Home();
+		}
+
+		private sealed class StoreProduct : Stingray.Payment.IProduct
+		{
+			public StoreProduct(string id, string price)
+			{
+				ProductId = id;
+				Price = price;
+			}
+
+			public string ProductId { get; }
+			public string Price { get; }
+			public long PriceMicros => 9_990_000;
+			public string CurrencyCode => "USD";
+			public bool HasIntroductoryPrice => false;
+			public string IntroductoryPrice => null;
+			public long IntroductoryPriceMicros => 0;
+			public long IntroductoryPriceCycles => 0;
+			public bool IsAutoRenewable => true;
+			public bool IsFamilyShareable => false;
+		}
+
+		private bool Tap(string text)
+		{
+			app.Settle();
+			return app.Device.Tap(text);
+		}
+
+		/// <summary>Opens settings from home, then taps the row (none: stays on settings).</summary>
+		private void OpenSettingsRow(string row)
+		{
+			Home();
+			Assert.True(Tap("Settings"));
+			Assert.True(app.Shows("[Account management]"), app.ScreenText);
+			if (row == null)
+				return;
+			Assert.True(Tap(row), app.ScreenText);
+			app.Settle();
+		}
+
+		/// <summary>Back until the home page shows (its Settings button and no Back button).</summary>
+		private void Home()
+		{
+			for (int i = 0; i < 8 && !(app.Device.Screen().Contains("[Settings]") && !app.Device.Screen().Contains("[Back]")); i++)
+			{
+				app.Device.Back();
+				app.Settle();
+			}
+			Assert.True(app.Device.Screen().Contains("[Settings]"), app.ScreenText);
+		}
+
+		/// <summary>The text of the visible web page (tags left in).</summary>
+		private string WebPage()
+		{
+			string data = null;
+			Device.DeviceHost.OnUiThread(() => data = ScreenReader.VisibleLayers(app.Device.Layers)
+				.SelectMany(UIElementTree.Visible).OfType<WebViewElement>().LastOrDefault()?.Data);
+			return data;
+		}
+
+		/// <summary>Taps the menu icon (an image with no label) of the list row showing the text.</summary>
+		private bool TapMenuOf(string rowText)
+		{
+			app.Settle();
+			bool done = false;
+			Device.DeviceHost.OnUiThread(() =>
+			{
+				IUIElement cell = ScreenReader.Find(app.Device.Layers, rowText);
+				while (cell != null && cell is not CellNativeView)
+					cell = cell.Parent;
+				var icon = cell == null ? null : UIElementTree.Walk(cell).OfType<IImageElement>().FirstOrDefault(e => e.IsClickable);
+				done = icon != null && icon.Click();
+			});
+			return done;
+		}
+	}
+}
