@@ -74,6 +74,7 @@ namespace Server
         public string Background { get; set; }
         public List<string> PairingCodes { get; set; } = new List<string>();
         public List<string> NetworkNames { get; set; } = new List<string>();
+        public bool CanSelectOtherProvider { get; set; }
     }
 
     public class ContactUsCategoryData

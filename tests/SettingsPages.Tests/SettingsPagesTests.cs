@@ -46,7 +46,7 @@ namespace Device.Tests
 		}
 
 		[Fact]
-		public void SleepTimerStartsFromThePickedTime()
+		public void SleepTimerTakesThePickedTime()
 		{
 			OpenSettingsRow("Sleep timer");
 			Assert.True(app.Shows("Set a timer"), app.ScreenText);
@@ -85,6 +85,11 @@ namespace Device.Tests
 			Assert.True(app.Shows("[switch [off]]"), app.ScreenText);
 			Assert.True(Tap("switch [off]"));
 			Assert.True(app.Shows("[switch [on]]"), app.ScreenText);
+			Assert.True(ServiceLocator.GetService<Galaxie.Core.Service.IPlayOverWiFi>().UseWifiOnly);
+			// Turning it off again warns that cellular data will be used.
+			Assert.True(Tap("switch [on]"));
+			Assert.True(Tap("OK"), app.ScreenText);
+			Assert.False(ServiceLocator.GetService<Galaxie.Core.Service.IPlayOverWiFi>().UseWifiOnly);
 			Home();
 		}
 
@@ -178,14 +183,34 @@ namespace Device.Tests
 		}
 
 		[Fact]
-		public void OnboardingShowsTheServersCategories()
+		public void OnboardingPagesContinueToTheHomePage()
 		{
+			// The guest's plan has onboarding type "control": the three slides and no filter page.
 			app.Navigate(c => c.NavigateToOnboarding());
 			Assert.True(app.Shows("[CONTINUE]"), app.ScreenText);
-			Assert.True(Tap("CONTINUE"));
-			app.Settle();
-			Assert.True(false, app.ScreenText);
+			for (int page = 0; page < 3; page++)
+				Assert.True(Tap("CONTINUE"), app.ScreenText);
+			Assert.True(app.Until(() => app.Device.Screen().Contains("[Settings]") && !app.Device.Screen().Contains("[CONTINUE]")), app.ScreenText);
 			Home();
+		}
+
+		[Fact]
+		public void AccountOfAProviderCustomerOffersLogOutWhichEndsTheSessionAndGoesToTheSplash()
+		{
+			// The account is linked to a provider that lets its customers choose another (as a web sign-up would
+			// do), then the app refreshes its session as it does by itself.
+			lock (app.Store.Sync)
+				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = "op-summit";
+			Device.DeviceHost.OnUiThread(() => ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
+			OpenSettingsRow("Account management");
+			Assert.True(app.Shows("[Pair devices]"), app.ScreenText);
+			Assert.True(app.Shows("[Log out]"), app.ScreenText);
+			var session = app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last();
+			Assert.True(Tap("Log out"));
+			Assert.True(app.Until(() => session.Ended), app.ScreenText);
+			// The app goes back to its splash page, which (as at start) shows no text; it does not log in again
+			// from there, so this test is the last of the file.
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Log out]") && !app.Device.Screen().Contains("[Settings]")), app.ScreenText);
 		}
 
 		private sealed class StoreProduct : Stingray.Payment.IProduct

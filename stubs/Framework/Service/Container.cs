@@ -1,6 +1,6 @@
 // Stands in for the maker's framework service container (Stingray.UI.Core.API.Service: ServiceLocator, IContainer,
-// SimpleContainer, SimpleContainerOptions, Scope, GetService<T> on an IServiceProvider): registrations by type, singletons,
-// and concrete types built through their constructors from the registered services.
+// SimpleContainer, SimpleContainerOptions, Scope, GetService<T> on an IServiceProvider): registrations by type, singletons
+// (which no InstanceHolder disposes), and concrete types built through their constructors from the registered services.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -122,9 +122,19 @@ namespace Stingray.UI.Core.API.Service
 				{
 					registration.Instance = registration.Create();
 					registration.HasInstance = true;
+					if (registration.Instance != null)
+						lock (Singletons) Singletons.Add(registration.Instance);
 				}
 				return registration.Instance;
 			}
+		}
+
+		/// <summary>The singletons the containers made: they live as long as the app, whoever else holds them.</summary>
+		private static readonly HashSet<object> Singletons = new HashSet<object>(ReferenceEqualityComparer.Instance);
+
+		internal static bool IsSingleton(object instance)
+		{
+			lock (Singletons) return Singletons.Contains(instance);
 		}
 
 		private static bool IsBuildable(Type type)

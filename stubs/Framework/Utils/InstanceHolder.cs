@@ -1,5 +1,6 @@
 // Stands in for the maker's framework InstanceHolder (Stingray.UI.Utils): keeps the objects handed to it and disposes
-// the disposable ones together.
+// the disposable ones together, except the container's singletons, which the whole app shares (a page that held the
+// account manager must not dispose it when it closes).
 using System;
 using System.Collections.Generic;
 
@@ -17,7 +18,7 @@ namespace Stingray.UI.Utils
 			return instance;
 		}
 
-		/// <summary>Disposes what it holds, last held first, each once.</summary>
+		/// <summary>Disposes what it holds (but the container's singletons), last held first, each once.</summary>
 		public void Dispose()
 		{
 			object[] items;
@@ -29,7 +30,7 @@ namespace Stingray.UI.Utils
 			var done = new HashSet<object>(ReferenceEqualityComparer.Instance);
 			for (int i = items.Length - 1; i >= 0; i--)
 			{
-				if (items[i] is IDisposable disposable && done.Add(disposable))
+				if (items[i] is IDisposable disposable && !Stingray.UI.Core.API.Service.SimpleContainer.IsSingleton(disposable) && done.Add(disposable))
 					disposable.Dispose();
 			}
 		}

@@ -29,7 +29,8 @@ namespace Server
                 genre_count = Catalog.Genres.Count,
                 channel_count = Catalog.Channels.Count,
                 service_available = true,
-                visible = true
+                visible = true,
+                has_select_other_provider_button = op.CanSelectOtherProvider
             };
             gOperator.logo.AddRange(BuildImages(op.Logo, LogoImageOptions));
             gOperator.operator_backgrounds.AddRange(BuildImages(op.Background, BackgroundImageOptions));

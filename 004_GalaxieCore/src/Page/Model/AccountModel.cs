@@ -610,7 +610,7 @@ namespace Galaxie.Core.Page.Model
             }
             else
             {
-                commandVisibility[(int)AccountCommand.ManageCyrodorAccount] =
+                commandVisibility[(int)AccountCommand.LogOff] =
                     Account.Provider.CanSelectOtherProvider || Account.Provider.StingrayAccountRequired;
                 commandVisibility[(int)AccountCommand.Delete] = !string.IsNullOrWhiteSpace(Account.Email);
             }

@@ -59,7 +59,7 @@ public class AccountView : LoadView, IAccountView
 
     public void SetCommandVisibility(AccountCommand command, bool visibility)
     {
-        // AccountModel also sets ChangeProfileType and ManageCyrodorAccount, which get no button here.
+        // AccountModel also sets ChangeProfileType, which gets no button here.
         if (buttons[(int)command] == null) return;
         UpdateButtonVisibility(command, visibility);
     }
