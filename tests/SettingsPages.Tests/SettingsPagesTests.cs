@@ -54,7 +54,8 @@ namespace Device.Tests
 			Android.App.TimePickerDialog picker = null;
 			Assert.True(app.Until(() => (picker = Android.App.Dialog.Showing.OfType<Android.App.TimePickerDialog>().LastOrDefault()) != null));
 			Device.DeviceHost.OnUiThread(() => { picker.Pick(0, 30); picker.Confirm(); });
-			// The page shows the picked time; its Start button stays hidden (see the report).
+			// The page shows the picked time. Its Start button stays hidden: SleepTimerController.UpdateTimerOptions shows
+			// it in the Running state only, and a timer that is set but not started is Idle (Off) in the framework stand-in.
 			Assert.True(app.Shows("30:00"), app.ScreenText);
 			Assert.Equal(TimeSpan.FromMinutes(30), ServiceLocator.GetService<Galaxie.Core.Service.ISleepTimerManager>().TimerDuration);
 			Home();
@@ -74,7 +75,7 @@ namespace Device.Tests
 			Assert.True(Tap("Subscribe now"));
 			app.Settle();
 			Assert.True(app.Shows("[Subscribe now]"), app.ScreenText);
-			Assert.Null(Guest.OperatorId);
+			Assert.True(ServiceLocator.GetService<Galaxie.Core.Features.IFeatureService>().GetFeature<Galaxie.Core.Features.LimitedAudioQualityFeature>().FeatureEnabled);
 			Home();
 		}
 
