@@ -35,7 +35,8 @@ public enum AccountCommand
 	Delete,
 	AdsConsent,
 	ChangeProfileType,
-	ManageCyrodorAccount
+	// The account model shows log off under this name (a provider that lets the user choose another).
+	ManageCyrodorAccount = LogOff
 }
 public enum ChannelListType
 {
