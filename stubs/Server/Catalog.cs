@@ -94,6 +94,16 @@ namespace Server
         public string Background { get; set; }
         public List<string> PairingCodes { get; set; } = new List<string>();
         public List<string> NetworkNames { get; set; } = new List<string>();
+        public SplashScreenData SplashScreen { get; set; }
+    }
+
+    /// <summary>A provider's splash screen: its image, its button's text and how often it shows again.</summary>
+    public class SplashScreenData
+    {
+        public string Image { get; set; }
+        public string ButtonText { get; set; }
+        public int FrequencyHours { get; set; }
+        public int FrequencyTimesAppOpened { get; set; }
     }
 
     public class ContactUsCategoryData

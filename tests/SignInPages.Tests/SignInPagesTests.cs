@@ -175,6 +175,25 @@ namespace SignInPages.Tests
 		}
 
 		[Fact]
+		public void PairingWithAProviderThatHasASplashScreenShowsItOnce()
+		{
+			Provider summit = null;
+			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().RequestProviderListCollection().OnThen += list => summit = list.AllProviders.First(p => p.Name == "Summit Fiber"));
+			Assert.True(app.Until(() => summit != null));
+			app.Navigate(c => c.NavigateToPairingCodeDetect(summit, AuthorizationMode.PairingCode));
+			Type("Enter the code 333333");
+			Tap("Continue");
+			Assert.True(app.Shows("Your access is provided by Summit Fiber."), app.ScreenText);
+			Assert.Equal("op-summit", Current.OperatorId);
+			Tap("Continue");
+			// The provider's splash page with the server's button; it leaves to home and is not shown again at once.
+			Tap("Start listening with Summit Fiber");
+			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			app.Settle();
+			Assert.DoesNotContain("[Start listening with Summit Fiber]", app.Device.Screen());
+		}
+
+		[Fact]
 		public void PermanentProfileSelectionSelectsTheProfile()
 		{
 			app.Navigate(c => c.NavigateToPermanentProfileSelection());

@@ -1,5 +1,5 @@
 // Stands in for the backend's TV-provider calls: the provider list, one provider, the account's
-// provider and providers detected from the mobile network name.
+// provider and providers detected from the mobile network name; a provider's splash screen goes with it.
 using System.Collections.Generic;
 using System.Linq;
 using com.cyrodor.galaxie.api.proto;
@@ -38,6 +38,17 @@ namespace Server
             if (op.NetworkNames.Count > 0)
             {
                 gOperator.login_mode.Add(GLoginMode.Enum.AUTODETECTED);
+            }
+
+            if (op.SplashScreen != null)
+            {
+                gOperator.splash_screen = new GSplashScreen
+                {
+                    img = new GImage { uri = op.SplashScreen.Image, data_option = GDataOption.Enum.OPERATOR_SPLASH_SCREEN_LARGE },
+                    appearance_frequency_hours = op.SplashScreen.FrequencyHours,
+                    appearance_frequency_nb_times_app_opened = op.SplashScreen.FrequencyTimesAppOpened,
+                    buttonProperties = new GButtonProperties { text = op.SplashScreen.ButtonText }
+                };
             }
 
             return gOperator;

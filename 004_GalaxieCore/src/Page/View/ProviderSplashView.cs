@@ -80,9 +80,9 @@ public class ProviderSplashView : IProviderSplashView, IViewHolder, IDisposable
             VerticalLayoutGravity = LayoutGravity.Bottom,
             HorizontalLayoutGravity = LayoutGravity.CenterHorizontal
         };
-        // The event's delegate is read at this call, so handlers must be attached before
-        // CreateView to fire on click.
-        continueButton.SetClickAction(ContinueIntent, true);
+        // The event is read on each click, so the controller's handler attached in SetupView
+        // (after CreateView) fires.
+        continueButton.SetClickAction(() => ContinueIntent(), true);
         rootLayout.AddChild(continueButton);
         
         return rootLayout;
