@@ -196,7 +196,7 @@ namespace Device.Tests
 		}
 
 		[Fact]
-		public void AccountOfAProviderCustomerOffersLogOutWhichEndsTheSessionAndGoesToTheSplash()
+		public void AccountOfAProviderCustomerOffersLogOutWhichEndsTheSessionAndLogsTheDeviceInAgain()
 		{
 			// The account is linked to a provider that lets its customers choose another (as a web sign-up would
 			// do), then the app refreshes its session as it does by itself.
@@ -209,9 +209,14 @@ namespace Device.Tests
 			var session = app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last();
 			Assert.True(Tap("Log out"));
 			Assert.True(app.Until(() => session.Ended), app.ScreenText);
-			// The app goes back to its splash page, which (as at start) shows no text; it does not log in again
-			// from there, so this test is the last of the file.
+			// The app goes back to its splash page, which logs the device in again as at start: the device's account
+			// is still the provider's customer, so the log-on shows the provider's splash, whose button leads home.
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Log out]") && !app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+			Assert.True(app.Shows("[Start listening with Summit Fiber]"), app.ScreenText);
+			Assert.True(app.Until(() => app.Store.Sessions.Values.Any(s => !s.Ended && s.Started > session.Started)), app.ScreenText);
+			Assert.True(Tap("Start listening with Summit Fiber"));
+			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			Home();
 		}
 
 		private sealed class StoreProduct : Stingray.Payment.IProduct
