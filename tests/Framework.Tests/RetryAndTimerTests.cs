@@ -70,7 +70,7 @@ namespace Framework.Tests
 				clock.Current = clock.Current.AddSeconds(1);
 				queue.RunPending();
 			}
-			Assert.Equal(TimerState.Expired, timer.TimerState);
+			Assert.Equal(TimerState.Elapsed, timer.TimerState);
 			Assert.Equal(TimeSpan.Zero, timer.TimeRemaining);
 		}
 	}

@@ -54,10 +54,14 @@ namespace Device.Tests
 			Android.App.TimePickerDialog picker = null;
 			Assert.True(app.Until(() => (picker = Android.App.Dialog.Showing.OfType<Android.App.TimePickerDialog>().LastOrDefault()) != null));
 			Device.DeviceHost.OnUiThread(() => { picker.Pick(0, 30); picker.Confirm(); });
-			// The page shows the picked time. Its Start button stays hidden: SleepTimerController.UpdateTimerOptions shows
-			// it in the Running state only, and a timer that is set but not started is Idle (Off) in the framework stand-in.
-			Assert.True(app.Shows("30:00"), app.ScreenText);
-			Assert.Equal(TimeSpan.FromMinutes(30), ServiceLocator.GetService<Galaxie.Core.Service.ISleepTimerManager>().TimerDuration);
+			// The page shows the picked time and its Start button; started, the timer counts down and offers Pause and Cancel.
+			var timer = ServiceLocator.GetService<Galaxie.Core.Service.ISleepTimerManager>();
+			Assert.True(app.Shows("30:00") && app.Shows("[Start]"), app.ScreenText);
+			Assert.Equal(TimeSpan.FromMinutes(30), timer.TimerDuration);
+			Assert.True(Tap("Start"));
+			Assert.True(app.Shows("[Pause]") && app.Until(() => timer.TimeRemaining < TimeSpan.FromMinutes(30) && app.Device.Screen().Any(l => l.StartsWith("29:5"))), app.ScreenText);
+			Assert.True(Tap("Cancel"));
+			Assert.True(app.Shows("Set a timer") && !app.Device.Screen().Contains("[Pause]"), app.ScreenText);
 			Home();
 		}
 

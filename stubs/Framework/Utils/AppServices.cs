@@ -57,6 +57,12 @@ namespace Stingray.UI.Utils
 		}
 	}
 
+	/// <summary>
+	/// The states as the app reads them (SleepTimerController shows Start and opens the picker in Running, Pause and
+	/// Cancel and no picker in Expired; AudioController and ShutdownManager act on Triggered / Elapsed): Idle (Off,
+	/// Stopped) has no time set, Running has a time set and waits to be started, Expired counts down, Paused, and
+	/// Elapsed (Triggered) is the end of the countdown.
+	/// </summary>
 	public enum TimerState
 	{
 		Idle,
@@ -65,13 +71,14 @@ namespace Stingray.UI.Utils
 		Running,
 		Paused,
 		Expired,
-		Elapsed = Expired,
-		Triggered = Expired,
+		Elapsed,
+		Triggered = Elapsed,
 	}
 
 	/// <summary>
-	/// A countdown: StartTimer counts TimeRemaining down from TimerDuration (or from where it was paused); at zero the
-	/// state becomes Expired. Changes are reported through PropertyChanged (TimerState, TimeRemaining, TimerDuration).
+	/// A countdown: a time set makes it Running (ready); StartTimer counts TimeRemaining down from TimerDuration (or
+	/// from where it was paused) in the Expired state; a time set while it counts replaces the countdown; at zero the
+	/// state becomes Elapsed. Changes are reported through PropertyChanged (TimerState, TimeRemaining, TimerDuration).
 	/// </summary>
 	public interface ITimer : INotifyPropertyChanged, IDisposable
 	{
@@ -130,8 +137,10 @@ namespace Stingray.UI.Utils
 			get => timerDuration;
 			set
 			{
-				if (SetProperty(ref timerDuration, value) && TimerState != TimerState.Running)
+				if (SetProperty(ref timerDuration, value))
 					TimeRemaining = value;
+				if (TimerState == TimerState.Idle || TimerState == TimerState.Running || TimerState == TimerState.Elapsed)
+					TimerState = value > TimeSpan.Zero ? TimerState.Running : TimerState.Idle;
 			}
 		}
 
@@ -141,25 +150,25 @@ namespace Stingray.UI.Utils
 			set
 			{
 				SetProperty(ref timeRemaining, value < TimeSpan.Zero ? TimeSpan.Zero : value);
-				if (TimerState == TimerState.Running)
+				if (TimerState == TimerState.Expired)
 					endsAt = clock.UtcNow() + timeRemaining;
 			}
 		}
 
 		public void StartTimer()
 		{
-			if (TimerState == TimerState.Running) return;
-			if (TimerState == TimerState.Expired || timeRemaining <= TimeSpan.Zero)
+			if (TimerState == TimerState.Expired) return;
+			if (TimerState == TimerState.Elapsed || timeRemaining <= TimeSpan.Zero)
 				TimeRemaining = TimerDuration;
 			endsAt = clock.UtcNow() + timeRemaining;
-			TimerState = TimerState.Running;
+			TimerState = TimerState.Expired;
 			uiThread.Cancel(Tick);
 			uiThread.PostDelayed(Tick, NextTickMillis());
 		}
 
 		public void PauseTimer()
 		{
-			if (TimerState != TimerState.Running) return;
+			if (TimerState != TimerState.Expired) return;
 			uiThread.Cancel(Tick);
 			TimeRemaining = endsAt - clock.UtcNow();
 			TimerState = TimerState.Paused;
@@ -168,8 +177,8 @@ namespace Stingray.UI.Utils
 		public void ResetTimer()
 		{
 			uiThread.Cancel(Tick);
-			TimerState = TimerState.Idle;
 			TimeRemaining = TimerDuration;
+			TimerState = TimerState.Idle;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -187,12 +196,12 @@ namespace Stingray.UI.Utils
 
 		private void Tick()
 		{
-			if (TimerState != TimerState.Running) return;
+			if (TimerState != TimerState.Expired) return;
 			var left = endsAt - clock.UtcNow();
 			if (left <= TimeSpan.Zero)
 			{
 				TimeRemaining = TimeSpan.Zero;
-				TimerState = TimerState.Expired;
+				TimerState = TimerState.Elapsed;
 				return;
 			}
 			timeRemaining = left;
