@@ -19,7 +19,8 @@ namespace Galaxie.Core.Setup
 	/// Then the feature flags are loaded into the feature service: those the session carries, with
 	/// those the server grants this client and network; the session's flags are applied again on
 	/// every new session (log-on, refresh). A running or successful init is shared by every caller
-	/// until Reset or log-off (the splash after a log-off then opens a new session); a failed one is dropped so the next call starts again.
+	/// until Reset or log-off (the splash after a log-off then opens a new session); a failed one is
+	/// dropped so the next call starts again.
 	/// </summary>
 	internal class GalaxieSessionInitializer : IGalaxieSessionInitializer, IWellelorSessionInitializer
 	{
