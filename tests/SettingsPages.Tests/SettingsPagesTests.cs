@@ -54,10 +54,14 @@ namespace Device.Tests
 			Android.App.TimePickerDialog picker = null;
 			Assert.True(app.Until(() => (picker = Android.App.Dialog.Showing.OfType<Android.App.TimePickerDialog>().LastOrDefault()) != null));
 			Device.DeviceHost.OnUiThread(() => { picker.Pick(0, 30); picker.Confirm(); });
-			// The page shows the picked time. Its Start button stays hidden: SleepTimerController.UpdateTimerOptions shows
-			// it in the Running state only, and a timer that is set but not started is Idle (Off) in the framework stand-in.
-			Assert.True(app.Shows("30:00"), app.ScreenText);
-			Assert.Equal(TimeSpan.FromMinutes(30), ServiceLocator.GetService<Galaxie.Core.Service.ISleepTimerManager>().TimerDuration);
+			// The page shows the picked time and its Start button; started, the timer counts down and offers Pause and Cancel.
+			var timer = ServiceLocator.GetService<Galaxie.Core.Service.ISleepTimerManager>();
+			Assert.True(app.Shows("30:00") && app.Shows("[Start]"), app.ScreenText);
+			Assert.Equal(TimeSpan.FromMinutes(30), timer.TimerDuration);
+			Assert.True(Tap("Start"));
+			Assert.True(app.Shows("[Pause]") && app.Until(() => timer.TimeRemaining < TimeSpan.FromMinutes(30) && app.Device.Screen().Any(l => l.StartsWith("29:5"))), app.ScreenText);
+			Assert.True(Tap("Cancel"));
+			Assert.True(app.Shows("Set a timer") && !app.Device.Screen().Contains("[Pause]"), app.ScreenText);
 			Home();
 		}
 
@@ -196,7 +200,7 @@ namespace Device.Tests
 		}
 
 		[Fact]
-		public void AccountOfAProviderCustomerOffersLogOutWhichEndsTheSessionAndGoesToTheSplash()
+		public void AccountOfAProviderCustomerOffersLogOutWhichEndsTheSessionAndLogsTheDeviceInAgain()
 		{
 			// The account is linked to a provider that lets its customers choose another (as a web sign-up would
 			// do), then the app refreshes its session as it does by itself.
@@ -209,9 +213,14 @@ namespace Device.Tests
 			var session = app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last();
 			Assert.True(Tap("Log out"));
 			Assert.True(app.Until(() => session.Ended), app.ScreenText);
-			// The app goes back to its splash page, which (as at start) shows no text; it does not log in again
-			// from there, so this test is the last of the file.
+			// The app goes back to its splash page, which logs the device in again as at start: the device's account
+			// is still the provider's customer, so the log-on shows the provider's splash, whose button leads home.
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Log out]") && !app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+			Assert.True(app.Shows("[Start listening with Summit Fiber]"), app.ScreenText);
+			Assert.True(app.Until(() => app.Store.Sessions.Values.Any(s => !s.Ended && s.Started > session.Started)), app.ScreenText);
+			Assert.True(Tap("Start listening with Summit Fiber"));
+			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			Home();
 		}
 
 		private sealed class StoreProduct : Stingray.Payment.IProduct
