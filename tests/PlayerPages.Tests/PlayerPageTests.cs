@@ -178,5 +178,28 @@ namespace PlayerPages.Tests
 			Tap("Options");
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
 		}
+
+		// The account is linked to a TV provider on the server (as a provider's sign-up would do), then the app
+		// refreshes its session as it does by itself: the plan becomes premium, with the smart tuner and skip.
+		private void LinkToAProvider()
+		{
+			lock (app.Store.Sync)
+				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = "op-summit";
+			Device.DeviceHost.OnUiThread(() => Stingray.UI.Core.API.Service.ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
+		}
+
+		// Job 18: tuning a channel as a premium account fetches its smart tuner channels (the seed is saved in the
+		// profile, UpdateProfile); the player's smart tune button tunes the next one, a channel of the same genre.
+		[Fact]
+		public void SmartTuneButtonOfAPremiumPlayerTunesTheNextSimilarChannel()
+		{
+			LinkToAProvider();
+			Tap("Smooth Jazz");
+			Assert.True(app.Until(() => Tuned("201")), "no tune session for 201");
+			Assert.True(app.Until(() => Profile.Settings.TryGetValue("lastSeedChannel", out var seed) && seed == "201"), "no seed saved");
+			Tap("Smart tune");
+			Assert.True(app.Until(() => Tuned("202")), "no tune session for 202: " + app.ScreenText);
+			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
+		}
 	}
 }

@@ -46,15 +46,16 @@ namespace Server
         }
 
         /// <summary>
-        /// Channels of the seed's genre first, then the others; blocked channels left out.
+        /// The seed itself first (the app's tuner starts at position 0, the tuned channel), then the channels of
+        /// the seed's genre, then the others; blocked channels left out.
         /// </summary>
         public SmartTunerChannelsResponse SmartTunerChannels(SmartTunerChannelsRequest request)
         {
             var seed = FindChannel(request.seed_channel_id);
             var response = new SmartTunerChannelsResponse();
             response.smart_tuner_channels.AddRange(Catalog.Channels
-                .Where(c => c.Id != seed.Id && !IsBanned(Profile, GLikeableType.Enum.CHANNEL, c.Id))
-                .OrderBy(c => c.GenreId == seed.GenreId ? 0 : 1).ThenBy(c => c.Number)
+                .Where(c => c.Id == seed.Id || !IsBanned(Profile, GLikeableType.Enum.CHANNEL, c.Id))
+                .OrderBy(c => c.Id == seed.Id ? 0 : c.GenreId == seed.GenreId ? 1 : 2).ThenBy(c => c.Number)
                 .Select(BuildChannel));
             return response;
         }
