@@ -201,5 +201,16 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => Tuned("202")), "no tune session for 202: " + app.ScreenText);
 			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
 		}
+
+		// Job 17: a premium player's skip button skips the track; the app tells the server in its play events (a
+		// song ended by a skip), which counts it in the profile's skips; a premium account has no limit, so Skip stays.
+		[Fact]
+		public void SkipButtonOfAPremiumPlayerSkipsTheTrackOnTheServer()
+		{
+			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
+			Tap("Skip");
+			Assert.True(app.Until(() => Profile.Skips.TryGetValue("202", out var skips) && skips.Count == 1), "no skip of 202");
+			Assert.True(app.Shows("[Skip]"), app.ScreenText);
+		}
 	}
 }

@@ -11,6 +11,7 @@ namespace Server
     public partial class Handlers
     {
         public const int DefaultNextCount = 3;
+        private const int RateSkip = 10;
 
         /// <summary>
         /// The songs played on a channel, in order, without those the profile blocked (song or
@@ -195,6 +196,16 @@ namespace Server
         public LogPlayEventsResponse LogPlayEvents(LogPlayEventsRequest request)
         {
             store.EventLogs.Add("play events from " + Session.Account.Id);
+            // A song that ended in a skip counts against its channel's skips (the app tells skips here, as
+            // SKIP or its rate-skip value 10, and asks its next songs with NEXT).
+            foreach (var played in request.song_play_event.Where(e => e.next_song_action == GNextSongAction.Enum.SKIP || (int)e.next_song_action == RateSkip))
+            {
+                if (store.TuneSessions.TryGetValue(played.tuned_token ?? "", out var tune) && tune.Account == Session.Account)
+                {
+                    SkipsOf(tune.ChannelId).Add(DateTime.UtcNow);
+                }
+            }
+
             return new LogPlayEventsResponse();
         }
 
