@@ -1,5 +1,6 @@
 // Jobs 15-22 through the running app (RunningApp): the home page, tuning a channel from its tile, the player's
-// controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home.
+// controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home;
+// last, with the account linked to a TV provider (premium), the smart tuner and skip, then the free plan's skip limit.
 using System;
 using System.Linq;
 using Android.Content;
@@ -211,6 +212,36 @@ namespace PlayerPages.Tests
 			Tap("Skip");
 			Assert.True(app.Until(() => Profile.Skips.TryGetValue("202", out var skips) && skips.Count == 1), "no skip of 202");
 			Assert.True(app.Shows("[Skip]"), app.ScreenText);
+		}
+
+		/// <summary>The Next action of the app's media notification, if it offers one.</summary>
+		private Android.App.PendingIntent NotificationNext()
+		{
+			var shade = (Android.App.NotificationManager)app.Device.Host.GetSystemService(Context.NotificationService);
+			return shade.ActiveNotifications.Values.SelectMany(n => n.Actions).FirstOrDefault(a => a.Title == "Next")?.ActionIntent;
+		}
+
+		// Job 17, the limit: back on the free plan the player has no Skip button; the media notification's Next
+		// skips 6 times an hour (each told to the server); the last one shows the limit, and Next is offered no more.
+		[Fact]
+		public void AFreePlanSkipsFromTheNotificationUpToTheLimit()
+		{
+			lock (app.Store.Sync)
+				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = null;
+			Device.DeviceHost.OnUiThread(() => Stingray.UI.Core.API.Service.ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Skip]")), app.ScreenText);
+			for (int skip = 1; skip <= 6; skip++)
+			{
+				Assert.True(app.Until(() => NotificationNext() != null), "no Next at skip " + skip + ": " + app.ScreenText);
+				var next = NotificationNext();
+				Device.DeviceHost.OnUiThread(() => next.Send());
+				Assert.True(app.Until(() => Profile.Skips["202"].Count == 1 + skip), "skip " + skip + " not on the server");
+				app.Settle();
+			}
+			Assert.True(app.Shows("[Create a free account]"), app.ScreenText);
+			Assert.True(app.Until(() => NotificationNext() == null), "Next still offered after the limit");
+			app.Device.Back();
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Create a free account]")), app.ScreenText);
 		}
 	}
 }
