@@ -1,5 +1,6 @@
 // Jobs 15-22 through the running app (RunningApp): the home page, tuning a channel from its tile, the player's
-// controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home.
+// controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home;
+// last, with the account linked to a TV provider (premium), the smart tuner and skip, then the free plan's skip limit.
 using System;
 using System.Linq;
 using Android.Content;
@@ -177,6 +178,70 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Fine-tune]")), app.ScreenText);
 			Tap("Options");
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
+		}
+
+		// The account is linked to a TV provider on the server (as a provider's sign-up would do), then the app
+		// refreshes its session as it does by itself: the plan becomes premium, with the smart tuner and skip.
+		private void LinkToAProvider()
+		{
+			lock (app.Store.Sync)
+				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = "op-summit";
+			Device.DeviceHost.OnUiThread(() => Stingray.UI.Core.API.Service.ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
+		}
+
+		// Job 18: tuning a channel as a premium account fetches its smart tuner channels (the seed is saved in the
+		// profile, UpdateProfile); the player's smart tune button tunes the next one, a channel of the same genre.
+		[Fact]
+		public void SmartTuneButtonOfAPremiumPlayerTunesTheNextSimilarChannel()
+		{
+			LinkToAProvider();
+			Tap("Smooth Jazz");
+			Assert.True(app.Until(() => Tuned("201")), "no tune session for 201");
+			Assert.True(app.Until(() => Profile.Settings.TryGetValue("lastSeedChannel", out var seed) && seed == "201"), "no seed saved");
+			Tap("Smart tune");
+			Assert.True(app.Until(() => Tuned("202")), "no tune session for 202: " + app.ScreenText);
+			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
+		}
+
+		// Job 17: a premium player's skip button skips the track; the app tells the server in its play events (a
+		// song ended by a skip), which counts it in the profile's skips; a premium account has no limit, so Skip stays.
+		[Fact]
+		public void SkipButtonOfAPremiumPlayerSkipsTheTrackOnTheServer()
+		{
+			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
+			Tap("Skip");
+			Assert.True(app.Until(() => Profile.Skips.TryGetValue("202", out var skips) && skips.Count == 1), "no skip of 202");
+			Assert.True(app.Shows("[Skip]"), app.ScreenText);
+		}
+
+		/// <summary>The Next action of the app's media notification, if it offers one.</summary>
+		private Android.App.PendingIntent NotificationNext()
+		{
+			var shade = (Android.App.NotificationManager)app.Device.Host.GetSystemService(Context.NotificationService);
+			return shade.ActiveNotifications.Values.SelectMany(n => n.Actions).FirstOrDefault(a => a.Title == "Next")?.ActionIntent;
+		}
+
+		// Job 17, the limit: back on the free plan the player has no Skip button; the media notification's Next
+		// skips 6 times an hour (each told to the server); the last one shows the limit, and Next is offered no more.
+		[Fact]
+		public void AFreePlanSkipsFromTheNotificationUpToTheLimit()
+		{
+			lock (app.Store.Sync)
+				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = null;
+			Device.DeviceHost.OnUiThread(() => Stingray.UI.Core.API.Service.ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Skip]")), app.ScreenText);
+			for (int skip = 1; skip <= 6; skip++)
+			{
+				Assert.True(app.Until(() => NotificationNext() != null), "no Next at skip " + skip + ": " + app.ScreenText);
+				var next = NotificationNext();
+				Device.DeviceHost.OnUiThread(() => next.Send());
+				Assert.True(app.Until(() => Profile.Skips["202"].Count == 1 + skip), "skip " + skip + " not on the server");
+				app.Settle();
+			}
+			Assert.True(app.Shows("[Create a free account]"), app.ScreenText);
+			Assert.True(app.Until(() => NotificationNext() == null), "Next still offered after the limit");
+			app.Device.Back();
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Create a free account]")), app.ScreenText);
 		}
 	}
 }
