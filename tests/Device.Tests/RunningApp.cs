@@ -49,6 +49,35 @@ namespace Device.Tests
 		/// <summary>Runs the app until the screen shows the line ("text", "[button]", "{field: value}").</summary>
 		public bool Shows(string line) => Device.RunUntil(() => Device.Screen().Contains(line), Wait);
 
+		/// <summary>The app's live session on the server (the latest one not ended).</summary>
+		public global::Server.Session LiveSession
+		{
+			get
+			{
+				lock (Store.Sync)
+					return Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last();
+			}
+		}
+
+		/// <summary>
+		/// Links the session's account to a TV provider on the server (as a provider's sign-up would), or unlinks it with
+		/// null; then the app refreshes its session as it does by itself.
+		/// </summary>
+		public void LinkToProvider(string operatorId)
+		{
+			lock (Store.Sync)
+				LiveSession.Account.OperatorId = operatorId;
+			DeviceHost.OnUiThread(() => ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
+		}
+
+		/// <summary>Waits for the button, lets the page settle and taps it.</summary>
+		public void Tap(string text)
+		{
+			Assert.True(Shows("[" + text + "]"), text + " is not on the screen: " + ScreenText);
+			Settle();
+			Assert.True(Device.Tap(text), "tap " + text + ": " + ScreenText);
+		}
+
 		/// <summary>Runs the app until the condition holds.</summary>
 		public bool Until(Func<bool> condition) => Device.RunUntil(condition, Wait);
 

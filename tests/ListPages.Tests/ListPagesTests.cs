@@ -24,22 +24,7 @@ namespace ListPages.Tests
 		}
 
 		/// <summary>The profile of the app's session on the server.</summary>
-		private Server.Profile Profile
-		{
-			get
-			{
-				lock (app.Store.Sync)
-				{
-					return app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Profile;
-				}
-			}
-		}
-
-		private void Open(string text)
-		{
-			Assert.True(app.Shows("[" + text + "]"), text + ": " + app.ScreenText);
-			Assert.True(app.Device.Tap(text), text + ": " + app.ScreenText);
-		}
+		private Server.Profile Profile => app.LiveSession.Profile;
 
 		private void See(string line) => Assert.True(app.Shows(line), line + ": " + app.ScreenText);
 
@@ -53,11 +38,11 @@ namespace ListPages.Tests
 		[Fact]
 		public void HomeGenresOpensTheFilterAndAGenreMixesItsChannels()
 		{
-			Open("Genres");
+			app.Tap("Genres");
 			See("Every channel, for every vibe.");
 			app.Settle();
-			Open("Genres");
-			Open("Jazz");
+			app.Tap("Genres");
+			app.Tap("Jazz");
 			See("Smooth Jazz 201");
 			See("Jazz Lounge 202");
 			Assert.DoesNotContain("Classic Rock 101", app.Device.Screen());
@@ -67,14 +52,14 @@ namespace ListPages.Tests
 		[Fact]
 		public void SearchShowsTheChannelsAndArtistsTheServerFinds()
 		{
-			Open("Search");
+			app.Tap("Search");
 			Assert.True(app.Until(() => app.Device.Type(SearchField + " jazz")), app.ScreenText);
 			See("Smooth Jazz 201");
 			See("Jazz Lounge 202");
 			Assert.True(app.Device.Type(SearchField + " neon harbor"));
 			See("Artists 1 results");
-			Open("Neon Harbor");
-			Open("Related channels");
+			app.Tap("Neon Harbor");
+			app.Tap("Related channels");
 			See("Synthwave 301");
 			See("Chill Electronic 302");
 			Home();
@@ -83,7 +68,7 @@ namespace ListPages.Tests
 		[Fact]
 		public void MostPopularSeeAllShowsTheTopChannels()
 		{
-			Open("Most popular See all");
+			app.Tap("Most popular See all");
 			See("Most popular");
 			See("Classical Masterpieces 401");
 			Assert.DoesNotContain("Indie Rock 102", app.Device.Screen());
@@ -145,7 +130,7 @@ namespace ListPages.Tests
 		public void APlayedChannelIsInMyHistoryWithItsPlayedTracks()
 		{
 			int played = Profile.History.Count;
-			Open("Classic Rock");
+			app.Tap("Classic Rock");
 			Assert.True(app.Until(() => Profile.History.Count > played), "no tune: " + app.ScreenText);
 			app.Device.Tap("Stop");
 			app.Device.Back();
@@ -184,10 +169,10 @@ namespace ListPages.Tests
 			// The app made its default mix at start (GetChannelMixes found none: CreateChannelMix).
 			Assert.True(app.Until(() => Profile.Mixes.Count == 1), "no default mix");
 			var mix = Profile.Mixes[0];
-			Open("Classic Rock");
-			Open("Options");
-			Open("Channel");
-			Open("Add to My Mix");
+			app.Tap("Classic Rock");
+			app.Tap("Options");
+			app.Tap("Channel");
+			app.Tap("Add to My Mix");
 			Assert.True(app.Until(() => mix.ChannelIds.Contains("101")), "mix " + mix.Name + ": " + string.Join(",", mix.ChannelIds));
 			app.Device.Tap("Stop");
 			app.Device.Back();
@@ -205,8 +190,8 @@ namespace ListPages.Tests
 			app.Navigate(c => c.NavigateToEditChannelMix(channel));
 			See("Edit " + mix.Name);
 			See("Classic Rock 101");
-			Open("Clear");
-			Open("Yes");
+			app.Tap("Clear");
+			app.Tap("Yes");
 			Assert.True(app.Until(() => mix.ChannelIds.Count == 0), "mix: " + string.Join(",", mix.ChannelIds));
 			Home();
 		}
@@ -234,9 +219,9 @@ namespace ListPages.Tests
 		[Fact]
 		public void WebRadiosSeeAllListsTheStationsAndATapPlaysOne()
 		{
-			Open("Web radios See all");
+			app.Tap("Web radios See all");
 			See("Radio stations");
-			Open("Alpine Radio.Geneva");
+			app.Tap("Alpine Radio.Geneva");
 			// The player takes the station (its stream link from the section's data) and plays it.
 			See("Radio");
 			See("[Stop]");

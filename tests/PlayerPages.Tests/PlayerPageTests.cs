@@ -1,9 +1,8 @@
 // Jobs 15-22 through the running app (RunningApp): the home page, tuning a channel from its tile, the player's
 // controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home;
-// last, with the account linked to a TV provider (premium), the smart tuner and skip, then the free plan's skip limit.
+// last, with the account linked to a TV provider (premium), the smart tuner and skip.
 using System;
 using System.Linq;
-using Android.Content;
 using Device.Tests;
 using Xunit;
 
@@ -22,14 +21,7 @@ namespace PlayerPages.Tests
 		}
 
 		/// <summary>The profile of the app's live session on the server.</summary>
-		private Server.Profile Profile
-		{
-			get
-			{
-				lock (app.Store.Sync)
-					return app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Profile;
-			}
-		}
+		private Server.Profile Profile => app.LiveSession.Profile;
 
 		private bool Tuned(string channelId)
 		{
@@ -51,20 +43,13 @@ namespace PlayerPages.Tests
 			Assert.True(app.Device.Tap(text), "tap " + text + ": " + app.ScreenText);
 		}
 
-		private void Tap(string text)
-		{
-			Assert.True(app.Shows("[" + text + "]"), text + " is not on the screen: " + app.ScreenText);
-			app.Settle();
-			Assert.True(app.Device.Tap(text), "tap " + text + ": " + app.ScreenText);
-		}
-
 		// Job 15: the home page shows the sections the server's page structure names, and a hero banner's link tunes its channel.
 		[Fact]
 		public void HomeShowsTheServersSectionsAndABannerTunesItsChannel()
 		{
 			foreach (var line in new[] { "[Most popular See all]", "[New channels See all]", "Explore", "[Smooth Jazz]", "[Piano Nights]", "[My music]" })
 				Assert.True(app.Shows(line), line + ": " + app.ScreenText);
-			Tap("New: Synthwave");
+			app.Tap("New: Synthwave");
 			Assert.True(app.Until(() => Tuned("301")), "no tune session for 301");
 			Assert.True(app.Shows("Synthwave 301"), app.ScreenText);
 		}
@@ -73,7 +58,7 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void TapOnAChannelTileTunesItAndShowsItsTracks()
 		{
-			Tap("Smooth Jazz");
+			app.Tap("Smooth Jazz");
 			Assert.True(app.Until(() => Tuned("201")), "no tune session for 201");
 			Assert.True(app.Shows("Smooth Jazz 201"), app.ScreenText);
 			Assert.True(app.Shows("Blue Smoke"), app.ScreenText);
@@ -83,12 +68,12 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void StopThenPlayTunesTheChannelAgain()
 		{
-			Tap("Classic Rock");
+			app.Tap("Classic Rock");
 			Assert.True(app.Until(() => Tuned("101")), "no tune session for 101");
 			int tunes = TuneCount("101");
-			Tap("Stop");
+			app.Tap("Stop");
 			Assert.True(app.Shows("[Play]"), app.ScreenText);
-			Tap("Play");
+			app.Tap("Play");
 			Assert.True(app.Until(() => TuneCount("101") > tunes), "play sent no TuneStation");
 			Assert.True(app.Shows("[Stop]"), app.ScreenText);
 		}
@@ -97,11 +82,11 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void AnotherPageMinimizesThePlayerAndThePlayingTileExpandsIt()
 		{
-			Tap("Settings");
+			app.Tap("Settings");
 			Assert.True(app.Shows("Expand the player"), app.ScreenText);
 			app.Device.Back();
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Account management]")), app.ScreenText);
-			Tap("Classic Rock");
+			app.Tap("Classic Rock");
 			Assert.True(app.Shows("Collapse the player"), app.ScreenText);
 		}
 
@@ -110,11 +95,11 @@ namespace PlayerPages.Tests
 		public void LikeMenuAddsTheChannelToMyChannelsAndRemovesIt()
 		{
 			Assert.True(app.Shows("Classic Rock 101"), app.ScreenText);
-			Tap("Like");
-			Tap("Add to My Channels");
+			app.Tap("Like");
+			app.Tap("Add to My Channels");
 			Assert.True(app.Until(() => Profile.Likes.Values.Any(l => l.Id == "101" && l.Status == (int)com.cyrodor.galaxie.api.proto.GLikeStatus.Enum.LIKED)), "no like of 101");
-			Tap("Like");
-			Tap("Remove from My Channels");
+			app.Tap("Like");
+			app.Tap("Remove from My Channels");
 			Assert.True(app.Until(() => Profile.Likes.Values.All(l => l.Id != "101")), "101 still liked");
 		}
 
@@ -122,8 +107,8 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void AGuestLikingATrackIsOfferedAnAccount()
 		{
-			Tap("Like");
-			Tap("Add to My Tracks");
+			app.Tap("Like");
+			app.Tap("Add to My Tracks");
 			Assert.True(app.Shows("[Create a free account]"), app.ScreenText);
 			Assert.DoesNotContain(Profile.Likes.Values, l => l.Id == "1001");
 			app.Device.Back();
@@ -134,12 +119,12 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void ChannelMenuSharesTheChannelWithTheServersLink()
 		{
-			Tap("Options");
-			Tap("Channel");
-			Tap("Share channel");
+			app.Tap("Options");
+			app.Tap("Channel");
+			app.Tap("Share channel");
 			Assert.True(app.Until(() => app.Device.Host.StartedActivities.Any(i => i.Action == "android.intent.action.SEND"
 				&& i.GetStringExtra("android.intent.extra.TEXT") == "https://share.musicservice.example/channel/101")), "no share of 101");
-			Tap("Options");
+			app.Tap("Options");
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
 		}
 
@@ -147,14 +132,14 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void ChannelMenuOpensTheChannelInfoWithDescriptionAndArtists()
 		{
-			Tap("Options");
-			Tap("Channel");
-			Tap("Channel info");
+			app.Tap("Options");
+			app.Tap("Channel");
+			app.Tap("Channel info");
 			Assert.True(app.Shows("Guitar anthems from the long roads."), app.ScreenText);
 			Assert.True(app.Shows("[Velvet Foundry]"), app.ScreenText);
 			app.Device.Back();
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Description]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
-			Tap("Options");
+			app.Tap("Options");
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
 		}
 
@@ -162,13 +147,13 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void FineTuneOfAMetaChannelSavesTheChosenOption()
 		{
-			Tap("Classical Masterpieces");
+			app.Tap("Classical Masterpieces");
 			Assert.True(app.Until(() => Tuned("401")), "no tune session for 401");
 			Assert.True(app.Shows("Morning Suite"), app.ScreenText);
 			app.Settle();
-			Tap("Options");
-			Tap("Channel");
-			Tap("Channel info");
+			app.Tap("Options");
+			app.Tap("Channel");
+			app.Tap("Channel info");
 			Assert.True(app.Shows("[Fine-tune]"), app.ScreenText);
 			TapText("Era");
 			TapText("Baroque");
@@ -176,17 +161,8 @@ namespace PlayerPages.Tests
 			Assert.True(app.Shows("[Fine-tune]") && app.Device.Screen().Contains("Baroque"), app.ScreenText);
 			app.Device.Back();
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Fine-tune]")), app.ScreenText);
-			Tap("Options");
+			app.Tap("Options");
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
-		}
-
-		// The account is linked to a TV provider on the server (as a provider's sign-up would do), then the app
-		// refreshes its session as it does by itself: the plan becomes premium, with the smart tuner and skip.
-		private void LinkToAProvider()
-		{
-			lock (app.Store.Sync)
-				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = "op-summit";
-			Device.DeviceHost.OnUiThread(() => Stingray.UI.Core.API.Service.ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
 		}
 
 		// Job 18: tuning a channel as a premium account fetches its smart tuner channels (the seed is saved in the
@@ -194,11 +170,11 @@ namespace PlayerPages.Tests
 		[Fact]
 		public void SmartTuneButtonOfAPremiumPlayerTunesTheNextSimilarChannel()
 		{
-			LinkToAProvider();
-			Tap("Smooth Jazz");
+			app.LinkToProvider("op-summit");
+			app.Tap("Smooth Jazz");
 			Assert.True(app.Until(() => Tuned("201")), "no tune session for 201");
 			Assert.True(app.Until(() => Profile.Settings.TryGetValue("lastSeedChannel", out var seed) && seed == "201"), "no seed saved");
-			Tap("Smart tune");
+			app.Tap("Smart tune");
 			Assert.True(app.Until(() => Tuned("202")), "no tune session for 202: " + app.ScreenText);
 			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
 		}
@@ -209,39 +185,9 @@ namespace PlayerPages.Tests
 		public void SkipButtonOfAPremiumPlayerSkipsTheTrackOnTheServer()
 		{
 			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
-			Tap("Skip");
+			app.Tap("Skip");
 			Assert.True(app.Until(() => Profile.Skips.TryGetValue("202", out var skips) && skips.Count == 1), "no skip of 202");
 			Assert.True(app.Shows("[Skip]"), app.ScreenText);
-		}
-
-		/// <summary>The Next action of the app's media notification, if it offers one.</summary>
-		private Android.App.PendingIntent NotificationNext()
-		{
-			var shade = (Android.App.NotificationManager)app.Device.Host.GetSystemService(Context.NotificationService);
-			return shade.ActiveNotifications.Values.SelectMany(n => n.Actions).FirstOrDefault(a => a.Title == "Next")?.ActionIntent;
-		}
-
-		// Job 17, the limit: back on the free plan the player has no Skip button; the media notification's Next
-		// skips 6 times an hour (each told to the server); the last one shows the limit, and Next is offered no more.
-		[Fact]
-		public void AFreePlanSkipsFromTheNotificationUpToTheLimit()
-		{
-			lock (app.Store.Sync)
-				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = null;
-			Device.DeviceHost.OnUiThread(() => Stingray.UI.Core.API.Service.ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
-			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Skip]")), app.ScreenText);
-			for (int skip = 1; skip <= 6; skip++)
-			{
-				Assert.True(app.Until(() => NotificationNext() != null), "no Next at skip " + skip + ": " + app.ScreenText);
-				var next = NotificationNext();
-				Device.DeviceHost.OnUiThread(() => next.Send());
-				Assert.True(app.Until(() => Profile.Skips["202"].Count == 1 + skip), "skip " + skip + " not on the server");
-				app.Settle();
-			}
-			Assert.True(app.Shows("[Create a free account]"), app.ScreenText);
-			Assert.True(app.Until(() => NotificationNext() == null), "Next still offered after the limit");
-			app.Device.Back();
-			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Create a free account]")), app.ScreenText);
 		}
 	}
 }

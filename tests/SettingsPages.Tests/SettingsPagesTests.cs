@@ -23,14 +23,7 @@ namespace Device.Tests
 			Assert.True(app.HomeShown, "the home page after login: " + app.ScreenText);
 		}
 
-		private global::Server.Profile CurrentProfile
-		{
-			get
-			{
-				lock (app.Store.Sync)
-					return app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Profile;
-			}
-		}
+		private global::Server.Profile CurrentProfile => app.LiveSession.Profile;
 
 		private global::Server.Account Guest => app.Store.Accounts.Last();
 
@@ -204,13 +197,11 @@ namespace Device.Tests
 		{
 			// The account is linked to a provider that lets its customers choose another (as a web sign-up would
 			// do), then the app refreshes its session as it does by itself.
-			lock (app.Store.Sync)
-				app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account.OperatorId = "op-summit";
-			Device.DeviceHost.OnUiThread(() => ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().RefreshSession("test"));
+			app.LinkToProvider("op-summit");
 			OpenSettingsRow("Account management");
 			Assert.True(app.Shows("[Pair devices]"), app.ScreenText);
 			Assert.True(app.Shows("[Log out]"), app.ScreenText);
-			var session = app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last();
+			var session = app.LiveSession;
 			Assert.True(Tap("Log out"));
 			Assert.True(app.Until(() => session.Ended), app.ScreenText);
 			// The app goes back to its splash page, which logs the device in again as at start: the device's account

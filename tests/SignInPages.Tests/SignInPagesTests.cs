@@ -24,21 +24,7 @@ namespace SignInPages.Tests
 			Assert.True(app.HomeShown, "the home page after login: " + app.ScreenText);
 		}
 
-		private Server.Account Current
-		{
-			get
-			{
-				lock (app.Store.Sync)
-					return app.Store.Sessions.Values.Where(s => !s.Ended).OrderBy(s => s.Started).Last().Account;
-			}
-		}
-
-		private void Tap(string text)
-		{
-			app.Settle();
-			Assert.True(app.Shows("[" + text + "]"), text + " not on: " + app.ScreenText);
-			Assert.True(app.Device.Tap(text), "tap " + text + " on: " + app.ScreenText);
-		}
+		private Server.Account Current => app.LiveSession.Account;
 
 		private void Type(string fieldAndText) => Assert.True(app.Device.Type(fieldAndText), fieldAndText + " on: " + app.ScreenText);
 
@@ -53,7 +39,7 @@ namespace SignInPages.Tests
 		public void StartUpLogsInAsDeviceGuestAndTheSplashPageConnectsAgain()
 		{
 			Assert.True(app.Until(() => Current.GuestId != null && Current.Email == null), "the device guest's session");
-			Tap("Settings");
+			app.Tap("Settings");
 			Assert.True(app.Shows("[Account management]"), app.ScreenText);
 			// The splash page replaces the pages, connects and continues the log-on to a new home page.
 			app.Navigate(c => c.NavigateToSplashPage());
@@ -65,9 +51,9 @@ namespace SignInPages.Tests
 		public void LandingPageSelectProviderListsTheServersProviders()
 		{
 			app.Navigate(c => c.NavigateToLandingPage(true));
-			Tap("Select provider");
+			app.Tap("Select provider");
 			Assert.True(app.Shows("Select your TV provider"), app.ScreenText);
-			Tap("See all providers");
+			app.Tap("See all providers");
 			Assert.True(app.Shows("North Cable") && app.Shows("River TV") && app.Shows("Summit Fiber"), app.ScreenText);
 			// A guest's session needs no authorization, so choosing a provider ends the flow at home.
 			Assert.True(app.Device.Tap("North Cable"));
@@ -79,7 +65,7 @@ namespace SignInPages.Tests
 		public void SpecialOffersYesSendsTheMarketingChoice()
 		{
 			app.Navigate(c => c.NavigateToSpecialOffersAgreement());
-			Tap("Yes, I agree");
+			app.Tap("Yes, I agree");
 			Assert.True(app.Until(() => Current.MarketingAnswered), app.ScreenText);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 		}
@@ -89,7 +75,7 @@ namespace SignInPages.Tests
 		{
 			Assert.False(Current.AgreementsApproved);
 			app.Navigate(c => c.NavigateToEulaAgreement());
-			Tap("Continue");
+			app.Tap("Continue");
 			Assert.True(app.Until(() => Current.AgreementsApproved), app.ScreenText);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 		}
@@ -98,7 +84,7 @@ namespace SignInPages.Tests
 		public void CreateAccountSuggestionLeadsToSignUp()
 		{
 			app.Navigate(c => c.NavigateToCreateAccountSuggestion());
-			Tap("Create an account");
+			app.Tap("Create an account");
 			Assert.True(app.Shows("Sign up"), app.ScreenText);
 			Home();
 		}
@@ -107,7 +93,7 @@ namespace SignInPages.Tests
 		public void UpgradeSuggestionLeadsToTheSubscriptionPage()
 		{
 			app.Navigate(c => c.NavigateToSubscriptionSuggestion());
-			Tap("Upgrade now");
+			app.Tap("Upgrade now");
 			Assert.True(app.Shows("[Subscribe now]"), app.ScreenText);
 			Home();
 		}
@@ -118,9 +104,9 @@ namespace SignInPages.Tests
 			app.Navigate(c => c.NavigateToLogOn());
 			Type("Email demo@example.com");
 			Type("Password wrong-password");
-			Tap("Continue");
+			app.Tap("Continue");
 			Assert.True(app.Shows("Unable to log in. Please try again."), app.ScreenText);
-			Tap("OK");
+			app.Tap("OK");
 			Home();
 		}
 
@@ -129,11 +115,11 @@ namespace SignInPages.Tests
 		{
 			app.Navigate(c => c.NavigateToLogOn());
 			Type("Email demo@example.com");
-			Tap("Forgot your password?");
+			app.Tap("Forgot your password?");
 			Assert.True(app.Shows("Check your inbox for an email to reset your password."), app.ScreenText);
 			lock (app.Store.Sync)
 				Assert.Contains("password reset mail for demo@example.com", app.Store.EventLogs);
-			Tap("OK");
+			app.Tap("OK");
 			Home();
 		}
 
@@ -141,8 +127,8 @@ namespace SignInPages.Tests
 		public void PairingCodeLinksTheChosenProvider()
 		{
 			app.Navigate(c => c.NavigateToLandingPage(true));
-			Tap("Select provider");
-			Tap("See all providers");
+			app.Tap("Select provider");
+			app.Tap("See all providers");
 			Assert.True(app.Shows("North Cable"), app.ScreenText);
 			Assert.True(app.Device.Tap("North Cable"));
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
@@ -150,14 +136,14 @@ namespace SignInPages.Tests
 			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().RequestProviderListCollection().OnThen += list => north = list.AllProviders.First(p => p.Name == "North Cable"));
 			Assert.True(app.Until(() => north != null));
 			app.Navigate(c => c.NavigateToPairingCodeIntroOne(north, AuthorizationMode.PairingCode));
-			Tap("Continue");
-			Tap("Continue");
-			Tap("Continue");
+			app.Tap("Continue");
+			app.Tap("Continue");
+			app.Tap("Continue");
 			Type("Enter the code 111111");
-			Tap("Continue");
+			app.Tap("Continue");
 			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
 			Assert.Equal("op-north", Current.OperatorId);
-			Tap("Continue");
+			app.Tap("Continue");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
 		}
@@ -167,10 +153,10 @@ namespace SignInPages.Tests
 		{
 			app.Navigate(c => c.NavigateToPairingCodeDetect(ServiceLocator.GetService<IAccount>().Provider, AuthorizationMode.PairingCode));
 			Type("Enter the code 999999");
-			Tap("Continue");
+			app.Tap("Continue");
 			Assert.True(app.Shows("Sorry"), app.ScreenText);
 			Assert.Equal("op-north", Current.OperatorId);
-			Tap("OK");
+			app.Tap("OK");
 			Home();
 		}
 
@@ -182,12 +168,12 @@ namespace SignInPages.Tests
 			Assert.True(app.Until(() => summit != null));
 			app.Navigate(c => c.NavigateToPairingCodeDetect(summit, AuthorizationMode.PairingCode));
 			Type("Enter the code 333333");
-			Tap("Continue");
+			app.Tap("Continue");
 			Assert.True(app.Shows("Your access is provided by Summit Fiber."), app.ScreenText);
 			Assert.Equal("op-summit", Current.OperatorId);
-			Tap("Continue");
+			app.Tap("Continue");
 			// The provider's splash page with the server's button; it leaves to home and is not shown again at once.
-			Tap("Start listening with Summit Fiber");
+			app.Tap("Start listening with Summit Fiber");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
 			Assert.DoesNotContain("[Start listening with Summit Fiber]", app.Device.Screen());
@@ -213,7 +199,7 @@ namespace SignInPages.Tests
 			app.Navigate(c => c.NavigateToCreateAccount(false));
 			Type("Email new.listener@example.com");
 			Type("Password secret123");
-			Tap("Create an account");
+			app.Tap("Create an account");
 			Assert.True(app.Until(() => guest.Email == "new.listener@example.com"), app.ScreenText);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
@@ -225,7 +211,7 @@ namespace SignInPages.Tests
 			app.Navigate(c => c.NavigateToLogOn());
 			Type("Email demo@example.com");
 			Type("Password demo1234");
-			Tap("Continue");
+			app.Tap("Continue");
 			Assert.True(app.Until(() => Current.Email == "demo@example.com"), app.ScreenText);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
