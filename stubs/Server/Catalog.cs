@@ -96,6 +96,16 @@ namespace Server
         public List<string> NetworkNames { get; set; } = new List<string>();
         public bool CanSelectOtherProvider { get; set; }
         public SplashScreenData SplashScreen { get; set; }
+        public OfferData PreauthorizedOffer { get; set; }
+    }
+
+    /// <summary>What a provider offers a device on its network: an image and its Yes and No buttons' colours.</summary>
+    public class OfferData
+    {
+        public string Image { get; set; }
+        public string YesColor { get; set; }
+        public string NoColor { get; set; }
+        public string TextColor { get; set; }
     }
 
     /// <summary>A provider's splash screen: its image, its button's text and how often it shows again.</summary>

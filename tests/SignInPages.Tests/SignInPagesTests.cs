@@ -2,11 +2,13 @@
 // pairing code, log in and forgotten password, agreements, suggestions, permanent profile, account creation.
 // The tests that change the logged-in user come last.
 using System.Linq;
+using Device;
 using Device.Tests;
 using Galaxie.Core.Account;
 using Galaxie.Core.Command;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
+using Galaxie.Core.Page.Model;
 using Stingray.UI.Core.API.Service;
 using Xunit;
 
@@ -215,6 +217,31 @@ namespace SignInPages.Tests
 			Assert.True(app.Until(() => Current.Email == "demo@example.com"), app.ScreenText);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
+		}
+
+		[Fact]
+		public void ANetworkTheServerDetectsOffersItsProviderWhoseYesLinksTheAccount()
+		{
+			// The SIM carrier as the developer settings set it: a network the server knows for North Cable. The log-out's
+			// splash page opens a new guest session, which asks the server for the network's provider.
+			DeviceHost.OnUiThread(() => ServiceLocator.GetService<IAppSettings>().SimCarrierName = "NorthMobile");
+			var session = app.LiveSession;
+			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().LogOff().OnAlways += c.GoBackToSplashPage);
+			Assert.True(app.Until(() => session.Ended && app.LiveSession != session), app.ScreenText);
+			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			// The device's guest account (upgraded earlier) leaves its provider, so that choosing one is asked again.
+			app.LinkToProvider(null);
+			Assert.True(app.Until(() => ServiceLocator.GetService<IAccount>().Provider == null), app.ScreenText);
+			app.Settle();
+			// Choosing a provider now offers the detected one; Yes links the account by auto detection.
+			app.Navigate(c => c.NavigateToLandingPage(true));
+			app.Tap("Select provider");
+			Assert.True(app.Shows("Provider detected"), app.ScreenText);
+			app.Tap("Continue");
+			Assert.True(app.Until(() => Current.OperatorId == "op-north"), app.ScreenText);
+			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
+			app.Tap("Continue");
+			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 		}
 	}
 }

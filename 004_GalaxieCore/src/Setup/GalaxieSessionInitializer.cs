@@ -4,10 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using Communication.Galaxie;
 using Galaxie.Core.Account;
+using Galaxie.Core.Command;
 using Galaxie.Core.Data.ModelParser;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Service;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Utils;
 using Error = Communication.Galaxie.Model.Error;
 using Feature = Galaxie.Core.Data.Model.Feature;
@@ -20,7 +22,9 @@ namespace Galaxie.Core.Setup
 	/// those the server grants this client and network; the session's flags are applied again on
 	/// every new session (log-on, refresh). A running or successful init is shared by every caller
 	/// until Reset or log-off (the splash after a log-off then opens a new session); a failed one is
-	/// dropped so the next call starts again.
+	/// dropped so the next call starts again. A successful init also asks the server which TV provider
+	/// the device's network belongs to and hands it to the log-on navigation, which offers it (nothing when
+	/// the detection fails or finds none).
 	/// </summary>
 	internal class GalaxieSessionInitializer : IGalaxieSessionInitializer, IWellelorSessionInitializer
 	{
@@ -28,6 +32,7 @@ namespace Galaxie.Core.Setup
 
 		private readonly IAccountManager accountManager;
 		private readonly IAppSettings appSettings;
+		private readonly IAutoDetectedProviderLoader autoDetectedProviderLoader;
 		private readonly IFeatureService featureService;
 		private readonly IGetSession getSession;
 		private readonly IModelParserFactory modelParserFactory;
@@ -37,8 +42,10 @@ namespace Galaxie.Core.Setup
 		private List<Feature> grantedFeatures = new List<Feature>();
 
 		public GalaxieSessionInitializer(IAccountManager accountManager, IGetSession getSession, IRemoteQuery remoteQuery,
-			IFeatureService featureService, IAppSettings appSettings, IModelParserFactory modelParserFactory)
+			IFeatureService featureService, IAppSettings appSettings, IModelParserFactory modelParserFactory,
+			IAutoDetectedProviderLoader autoDetectedProviderLoader)
 		{
+			this.autoDetectedProviderLoader = autoDetectedProviderLoader ?? throw new ArgumentNullException(nameof(autoDetectedProviderLoader));
 			this.accountManager = accountManager ?? throw new ArgumentNullException(nameof(accountManager));
 			this.getSession = getSession ?? throw new ArgumentNullException(nameof(getSession));
 			this.remoteQuery = remoteQuery ?? throw new ArgumentNullException(nameof(remoteQuery));
@@ -82,6 +89,11 @@ namespace Galaxie.Core.Setup
 			var result = await OpenSession();
 			if (result.Result == InitSessionResult.ResultType.Success)
 				result = await LoadFeatures();
+			var detected = result.Result == InitSessionResult.ResultType.Success
+				? await autoDetectedProviderLoader.Load().ContinueWith(load => load.IsCompletedSuccessfully ? load.Result : null) : null;
+			// The log-on navigation (built with the pages) is taken only when there is a provider to offer.
+			if (detected != null)
+				ServiceLocator.GetService<ILogOnNavigation>().AutoDetectedProvider = detected;
 
 			if (result.Result != InitSessionResult.ResultType.Success)
 				Reset();

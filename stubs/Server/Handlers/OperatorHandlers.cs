@@ -1,5 +1,6 @@
 // Stands in for the backend's TV-provider calls: the provider list, one provider, the account's
-// provider and providers detected from the mobile network name; a provider's splash screen goes with it.
+// provider and providers detected from the mobile network name; a provider's splash screen and its offer to the
+// devices on its network go with it.
 using System.Collections.Generic;
 using System.Linq;
 using com.cyrodor.galaxie.api.proto;
@@ -39,6 +40,16 @@ namespace Server
             if (op.NetworkNames.Count > 0)
             {
                 gOperator.login_mode.Add(GLoginMode.Enum.AUTODETECTED);
+            }
+
+            if (op.PreauthorizedOffer != null)
+            {
+                gOperator.pre_authorized_offers_with_details.Add(new GPreauthorizedOfferImageWithDetails
+                {
+                    image = new GImage { uri = op.PreauthorizedOffer.Image, data_option = GDataOption.Enum.PRE_AUTHORIZED_OFFER_LARGE },
+                    button_yes = new GButtonProperties { background_color = op.PreauthorizedOffer.YesColor, text_color = op.PreauthorizedOffer.TextColor },
+                    button_no = new GButtonProperties { background_color = op.PreauthorizedOffer.NoColor, text_color = op.PreauthorizedOffer.TextColor }
+                });
             }
 
             if (op.SplashScreen != null)
