@@ -14,7 +14,7 @@ namespace Galaxie.Core.Page.View
     /// <summary>
     /// Unlike the radio list, this view adds no loading container to the list.
     /// </summary>
-    public class ChannelListView : RetryView, IChannelListView
+    public class ChannelListView : RetryView, IChannelListView, ILikeablePaginatedListView
     {
         public IListResultContainer ListResultView { get; protected set; }
         /// <summary>

@@ -28,7 +28,7 @@ namespace Galaxie.Core.Setup
 			container.Register<IExclusivitiesListView, ExclusivitiesListView>();
 			container.Register<IHomeView, HomeView>();
 			container.Register<ILegalDocumentView, LegalDocumentView>();
-			container.Register<ILikeablePaginatedListView, LikeablePaginatedListView>();
+			container.Register<ILikeablePaginatedListView, ChannelListView>();
 			container.Register<ILogsSettingsView, LogsSettingsView>();
 			container.Register<IOnboardingView, OnboardingView>();
 			container.Register<IProfileSelectionView, ProfileSelectionView>();
