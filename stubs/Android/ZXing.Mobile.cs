@@ -1,7 +1,7 @@
 // Stands in for ZXing.Net.Mobile (ZXing.Mobile) on the Android host: the full-screen camera scanner. The
-// device's camera is ScannerCamera: the host shows it frames (grey pixels) and the scanner decodes them
-// with the real ZXing.Net decoder, with the options the app asked for, until a code is read or the user
-// cancels.
+// device's camera is ScannerCamera: while a scanner is open, the host shows it frames (grey pixels) and the
+// scanner decodes them with the real ZXing.Net decoder, with the options the app asked for, until a code is
+// read or the user cancels.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -24,6 +24,12 @@ namespace ZXing.Mobile
         private static readonly Queue<(byte[] luminance, int width, int height)> frames = new Queue<(byte[], int, int)>();
         private static readonly SemaphoreSlim available = new SemaphoreSlim(0);
         private static int cancelRequests;
+        private static int scanners;
+
+        /// <summary>True while a scanner is open: the camera sees what it is shown only then.</summary>
+        public static bool IsOpen => Volatile.Read(ref scanners) > 0;
+
+        internal static void Opened(int change) => Interlocked.Add(ref scanners, change);
 
         /// <summary>Shows the camera one frame: width x height grey values (0 black, 255 white), row by row.</summary>
         public static void ShowFrame(byte[] luminance, int width, int height)
@@ -81,6 +87,7 @@ namespace ZXing.Mobile
                 },
             };
             IsScanning = true;
+            ScannerCamera.Opened(1);
             try
             {
                 while (true)
@@ -96,6 +103,7 @@ namespace ZXing.Mobile
             }
             finally
             {
+                ScannerCamera.Opened(-1);
                 IsScanning = false;
             }
         }

@@ -2,15 +2,20 @@
 // activity by type, as the system does from the manifest, calls their lifecycle, and runs the main looper's UI thread
 // queue, with awaits coming back to that queue as on the device. The screen is read from the visible layers of the
 // framework (texts, [buttons], {fields}); a touch is a tap on an element found by its text, typing into a field, or
-// the back key.
+// the back key. The host's own parts: intents from outside (links, the voice assistant), media keys, the system's media
+// controls and the app's notification buttons, the car host, permission answers, the camera and the time picker.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Stopwatch = System.Diagnostics.Stopwatch;
 using System.Linq;
 using System.Threading;
 using Android.App;
 using Android.Content;
+using Android.Media.Browse;
+using Android.Media.Session;
 using Android.OS;
+using Android.Views;
 using Stingray.UI.Core.API.Service;
 using Stingray.UI.Widget;
 
@@ -18,6 +23,14 @@ namespace Device
 {
 	public sealed class DeviceHost
 	{
+		public const string CarHostPackage = "com.google.android.projection.gearhead";
+		/// <summary>The app's media browser service, as its manifest names it.</summary>
+		public const string MediaServiceTypeName = "SylaTor.MediaService.StingrayMediaBrowserService, SylaTor";
+		/// <summary>How long the host waits for the app to answer (a car connection or list, a picker, a permission request).</summary>
+		public static readonly TimeSpan HostWait = TimeSpan.FromSeconds(30);
+		private MediaBrowser car;
+		private IList<MediaBrowser.MediaItem> carList;
+
 		public DeviceHost(string packageName)
 		{
 			Host = new HostContext(packageName);
@@ -124,6 +137,147 @@ namespace Device
 			return lists;
 		}
 
+		/// <summary>A link opened outside the app: the system hands it to the activity as a VIEW intent; false when no filter of the activity takes it.</summary>
+		public bool OpenLink(string link) => NewIntent(new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
+
+		/// <summary>The voice assistant's search: a MEDIA_PLAY_FROM_SEARCH intent with the spoken words as SearchManager.QUERY.</summary>
+		public bool VoiceSearch(string query) => NewIntent(new Intent(Android.Provider.MediaStore.IntentActionMediaPlayFromSearch).PutExtra("query", query));
+
+		/// <summary>The system delivers an intent to the running activity only when one of its manifest filters takes it.</summary>
+		private bool NewIntent(Intent intent)
+		{
+			bool taken = Activity.GetType().GetCustomAttributes(typeof(IntentFilterAttribute), true).Cast<IntentFilterAttribute>().Any(f => f.Matches(intent));
+			if (taken)
+				OnUiThread(() => Instrumentation.CallActivityOnNewIntent(Activity, intent));
+			return taken;
+		}
+
+		/// <summary>A headset key (play, pause, playpause, stop, next, previous): the system sends it to the active media session.</summary>
+		public bool PressMediaKey(string key)
+		{
+			var controller = ActiveSession();
+			if (controller == null || !Enum.TryParse("Media" + key, true, out Keycode code))
+				return false;
+			OnUiThread(() => controller.DispatchMediaButtonEvent(new KeyEvent(KeyEventActions.Down, code)));
+			return true;
+		}
+
+		/// <summary>The system's media controls on the active media session: play, pause, stop, next, or play MEDIAID.</summary>
+		public bool MediaControl(string command) => Transport(ActiveSession(), command);
+
+		private MediaController ActiveSession()
+			=> MediaSession.Sessions.LastOrDefault(s => s.Active) is MediaSession session ? new MediaController(Host, session.SessionToken) : null;
+
+		private static bool Transport(MediaController controller, string command)
+		{
+			string[] words = command.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+			var controls = controller?.TransportControls;
+			System.Action action = controls == null || words.Length == 0 ? null : words[0].ToLowerInvariant() switch
+			{
+				"play" when words.Length > 1 => () => controls.PlayFromMediaId(words[1], null),
+				"play" => controls.Play,
+				"pause" => controls.Pause,
+				"stop" => controls.Stop,
+				"next" => controls.SkipToNext,
+				_ => null,
+			};
+			if (action != null)
+				OnUiThread(action);
+			return action != null;
+		}
+
+		/// <summary>The user taps a button of the app's notifications by its title (Play, Pause, Next, Stop); false when none shows it.</summary>
+		public bool TapNotification(string title)
+		{
+			var shade = (NotificationManager)Host.GetSystemService(Context.NotificationService);
+			var button = shade.ActiveNotifications.Values.SelectMany(n => n.Actions).FirstOrDefault(a => string.Equals(a.Title, title, StringComparison.OrdinalIgnoreCase));
+			if (button != null)
+				OnUiThread(() => button.ActionIntent.Send());
+			return button != null;
+		}
+
+		/// <summary>
+		/// The car host connects (once) to the app's media browser service and loads the children of the media id, or of
+		/// the root; null when the service refuses the car or sends no list. The car shows the list (CarScreen).
+		/// </summary>
+		public IList<MediaBrowser.MediaItem> CarBrowse(string mediaId)
+		{
+			if (!CarConnected())
+				return null;
+			IList<MediaBrowser.MediaItem> children = null;
+			bool failed = false;
+			OnUiThread(() => car.Subscribe(mediaId ?? car.Root, new Subscription(items => children = items, () => failed = true)));
+			RunUntil(() => children != null || failed, HostWait);
+			return carList = children;
+		}
+
+		/// <summary>The car asks the app's media session to play the media id.</summary>
+		public bool CarPlay(string mediaId) => CarConnected() && Transport(new MediaController(Host, car.SessionToken), "play " + mediaId);
+
+		/// <summary>What the car's display shows: the last list it loaded and the media session's now playing; null with no car.</summary>
+		public string CarScreen()
+		{
+			if (car == null)
+				return null;
+			var session = new MediaController(Host, car.SessionToken);
+			var state = session.PlaybackState;
+			return string.Concat((carList ?? new List<MediaBrowser.MediaItem>()).Select(i => i + "  <" + i.MediaId + ">" + Environment.NewLine))
+				+ "now playing: " + session.Metadata + " (" + state?.State + (state?.ErrorMessage != null ? ": " + state.ErrorMessage : "") + ")";
+		}
+
+		private bool CarConnected()
+		{
+			if (car != null)
+				return true;
+			var connection = new Connection();
+			var service = Java.Lang.Class.FromType(FindType(MediaServiceTypeName)).Name;
+			var browser = new MediaBrowser(new HostContext(CarHostPackage), new ComponentName(Host.PackageName, service), connection, null);
+			OnUiThread(browser.Connect);
+			RunUntil(() => browser.IsConnected || connection.Failed, HostWait);
+			car = browser.IsConnected ? browser : null;
+			return car != null;
+		}
+
+		/// <summary>The user answers the app's oldest permission request (allow or deny); false while none is asked.</summary>
+		public bool AnswerPermission(bool granted)
+		{
+			bool asked = false;
+			OnUiThread(() =>
+			{
+				asked = Activity.PermissionRequests.Count > 0;
+				Instrumentation.AnswerPermissionRequest(Activity, granted);
+			});
+			return asked;
+		}
+
+		/// <summary>The camera sees a QR code holding the text (one frame, black modules on white); false while no scanner is open.</summary>
+		public static bool ShowCode(string text)
+		{
+			if (!ZXing.Mobile.ScannerCamera.IsOpen)
+				return false;
+			var matrix = new ZXing.MultiFormatWriter().encode(text, ZXing.BarcodeFormat.QR_CODE, 300, 300);
+			var pixels = new byte[matrix.Width * matrix.Height];
+			for (int y = 0; y < matrix.Height; y++)
+				for (int x = 0; x < matrix.Width; x++)
+					pixels[y * matrix.Width + x] = matrix[x, y] ? (byte)0 : (byte)255;
+			ZXing.Mobile.ScannerCamera.ShowFrame(pixels, matrix.Width, matrix.Height);
+			return true;
+		}
+
+		/// <summary>The user turns the showing time picker to "h:mm" and presses OK; false while no picker shows, or for no such time.</summary>
+		public bool PickTime(string time)
+		{
+			var picker = Dialog.Showing.OfType<TimePickerDialog>().LastOrDefault();
+			if (picker == null || !TimeSpan.TryParseExact(time, @"h\:mm", CultureInfo.InvariantCulture, out var value))
+				return false;
+			OnUiThread(() =>
+			{
+				picker.Pick(value.Hours, value.Minutes);
+				picker.Confirm();
+			});
+			return true;
+		}
+
 		/// <summary>The user leaves the app: the activity pauses and stops.</summary>
 		public void Leave()
 		{
@@ -169,6 +323,29 @@ namespace Device
 			}
 
 			public override SynchronizationContext CreateCopy() => this;
+		}
+
+		private sealed class Connection : MediaBrowser.ConnectionCallback
+		{
+			public bool Failed { get; private set; }
+
+			public override void OnConnectionFailed() => Failed = true;
+		}
+
+		private sealed class Subscription : MediaBrowser.SubscriptionCallback
+		{
+			private readonly Action<IList<MediaBrowser.MediaItem>> loaded;
+			private readonly System.Action failed;
+
+			public Subscription(Action<IList<MediaBrowser.MediaItem>> loaded, System.Action failed)
+			{
+				this.loaded = loaded;
+				this.failed = failed;
+			}
+
+			public override void OnChildrenLoaded(string parentId, IList<MediaBrowser.MediaItem> children) => loaded(children);
+
+			public override void OnError(string parentId) => failed();
 		}
 	}
 }

@@ -31,7 +31,9 @@ namespace Device
 			"logger-prod.example", "logger-stage.example",
 		};
 
-		private const string Help = "commands: tap <text> | type <field> <text> | back | scroll | wait <seconds> | screen | quit";
+		private const string Help = "commands: tap <text> | type <field> <text> | back | scroll | wait <seconds> | screen | quit"
+			+ " | link <url> | voice <words> | headset <play|pause|playpause|stop|next> | media <play|pause|stop|next> | media play <media id>"
+			+ " | notification <button> | car [media id] | car play <media id> | allow | deny | camera <text> | pick <h:mm>";
 
 		public static int Main(string[] args)
 		{
@@ -99,7 +101,7 @@ namespace Device
 			}) { IsBackground = true };
 			reader.Start();
 
-			string seen = null, shown = null, command = null;
+			string seen = null, shown = null, carShown = null, command = null;
 			var unchanged = Stopwatch.StartNew();
 			var commandAge = new Stopwatch();
 			var endOfInput = new Stopwatch();
@@ -117,6 +119,12 @@ namespace Device
 				{
 					Console.WriteLine("---- screen ----" + Environment.NewLine + screen);
 					shown = screen;
+				}
+				string carScreen = device.CarScreen();
+				if (settled && carScreen != carShown)
+				{
+					Console.WriteLine("---- car ----" + Environment.NewLine + carScreen);
+					carShown = carScreen;
 				}
 
 				if (command == null && settled && lines.TryTake(out string next))
@@ -157,6 +165,36 @@ namespace Device
 						case "screen":
 							shown = null;
 							done = true;
+							break;
+						case "link":
+						case "voice":
+							if (!(verb == "link" ? device.OpenLink(rest) : device.VoiceSearch(rest)))
+								Console.WriteLine("(the app takes no such intent: " + command + ")");
+							done = true;
+							break;
+						case "headset":
+							done = device.PressMediaKey(rest);
+							break;
+						case "media":
+							done = device.MediaControl(rest);
+							break;
+						case "notification":
+							done = device.TapNotification(rest);
+							break;
+						case "car":
+							if (!(rest.StartsWith("play ", StringComparison.OrdinalIgnoreCase) ? device.CarPlay(rest.Substring(5).Trim()) : device.CarBrowse(rest.Length > 0 ? rest : null) != null))
+								Console.WriteLine("(the car got no answer: " + command + ")");
+							done = true;
+							break;
+						case "allow":
+						case "deny":
+							done = device.AnswerPermission(verb == "allow");
+							break;
+						case "camera":
+							done = DeviceHost.ShowCode(rest);
+							break;
+						case "pick":
+							done = device.PickTime(rest);
 							break;
 						default:
 							Console.WriteLine(Help);

@@ -1,10 +1,8 @@
-// The app on the device stand-in (RunningApp): a typed
-// tap moves to the next page, the car host browses the app, and a media-session play reaches the player.
-using System;
-using System.Collections.Generic;
+// The app on the device stand-in (RunningApp): a typed tap moves to the next page, the car host browses the app and
+// plays a channel, another package is refused, and the media buttons play and stop.
+using System.Linq;
 using Android.Content;
 using Android.Media.Browse;
-using Android.Media.Session;
 using SylaTor.MediaService;
 using Xunit;
 
@@ -14,7 +12,6 @@ namespace Device.Tests
 	[Collection(RunningApp.Collection)]
 	public class AppOnDeviceTests
 	{
-		private const string CarHost = "com.google.android.projection.gearhead";
 		private readonly RunningApp app;
 
 		public AppOnDeviceTests(RunningApp app)
@@ -32,47 +29,47 @@ namespace Device.Tests
 			Assert.True(app.Device.RunUntil(() => !app.Device.Screen().Contains("[Account management]") && app.Device.Screen().Contains("[Settings]"), RunningApp.Wait));
 		}
 
+		// Job 43: the car lists the app's tabs, opens Channels and Most popular, and plays a channel it lists.
 		[Fact]
-		public void CarBrowsesTheRootOfTheApp()
+		public void CarBrowsesToAChannelAndPlaysIt()
 		{
-			var browser = Connect(CarHost, out var connection);
-			Assert.True(app.Device.RunUntil(() => browser.IsConnected, RunningApp.Wait));
-			Assert.Equal("__ROOT__", browser.Root);
-			IList<MediaBrowser.MediaItem> children = null;
-			DeviceHost.OnUiThread(() => browser.Subscribe(browser.Root, new Subscription(items => children = items)));
-			Assert.True(app.Device.RunUntil(() => children != null, RunningApp.Wait));
-			Assert.NotEmpty(children);
-			browser.Disconnect();
+			Assert.Contains(app.Device.CarBrowse(null), i => i.MediaId == "channels" && i.IsBrowsable);
+			Assert.Contains(app.Device.CarBrowse("channels"), i => i.MediaId == "channels/MostPopular");
+			var channel = app.Device.CarBrowse("channels/MostPopular").First();
+			Assert.True(channel.IsPlayable, channel.ToString());
+			Assert.True(app.Device.CarPlay(channel.MediaId));
+			Assert.True(app.Until(() => Tunes("101") > 0 && app.Device.CarScreen().Contains("(Playing)")), app.Device.CarScreen());
 		}
 
 		[Fact]
 		public void AnUnknownBrowserIsRefused()
 		{
-			var browser = Connect("org.example.other", out var connection);
+			var connection = new Connection();
+			var browser = new MediaBrowser(new HostContext("org.example.other"), new ComponentName(Program.PackageName, Java.Lang.Class.FromType(typeof(StingrayMediaBrowserService)).Name), connection, null);
+			DeviceHost.OnUiThread(browser.Connect);
 			Assert.True(app.Device.RunUntil(() => connection.Failed, RunningApp.Wait));
 			Assert.False(browser.IsConnected);
 		}
 
+		// Job 42: the system's media controls play a media id; the notification's Stop stops it, the headset's play
+		// key tunes it again, and the media controls' pause stops it.
 		[Fact]
-		public void MediaSessionPlayFromMediaIdPlaysTheChannel()
+		public void MediaButtonsPlayAndStopTheChannel()
 		{
-			var browser = Connect(CarHost, out _);
-			Assert.True(app.Device.RunUntil(() => browser.IsConnected, RunningApp.Wait));
-			var controller = new MediaController(app.Device.Host, browser.SessionToken);
-			DeviceHost.OnUiThread(() => controller.TransportControls.PlayFromMediaId(Galaxie.Core.Auto.MediaIDHelper.CreateMusicMediaID(browser.Root, "101"), null));
-			// The session leaves Stopped once the player takes the channel (Connecting while it tunes), then plays it.
-			Assert.True(app.Device.RunUntil(() => controller.PlaybackState?.State is PlaybackStateCode.Playing, RunningApp.Wait),
-				"state: " + controller.PlaybackState?.State);
-			browser.Disconnect();
+			Assert.True(app.Device.MediaControl("play MostPopular|201"));
+			Assert.True(app.Shows("Smooth Jazz 201") && app.Until(() => Tunes("201") == 1), app.ScreenText);
+			Assert.True(app.Until(() => app.Device.TapNotification("Stop")), "no Stop on the notification");
+			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
+			Assert.True(app.Device.PressMediaKey("play"));
+			Assert.True(app.Until(() => Tunes("201") == 2 && !app.Device.Screen().Contains("No channel is tuned.")), app.ScreenText);
+			Assert.True(app.Device.MediaControl("pause"));
+			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
 		}
 
-		private MediaBrowser Connect(string clientPackage, out Connection connection)
+		private int Tunes(string channelId)
 		{
-			var client = new HostContext(clientPackage);
-			connection = new Connection();
-			var browser = new MediaBrowser(client, new ComponentName(Program.PackageName, Java.Lang.Class.FromType(typeof(StingrayMediaBrowserService)).Name), connection, null);
-			DeviceHost.OnUiThread(browser.Connect);
-			return browser;
+			lock (app.Store.Sync)
+				return app.Store.TuneSessions.Values.Count(t => t.ChannelId == channelId);
 		}
 
 		public sealed class Connection : MediaBrowser.ConnectionCallback
@@ -80,18 +77,6 @@ namespace Device.Tests
 			public bool Failed { get; private set; }
 
 			public override void OnConnectionFailed() => Failed = true;
-		}
-
-		private sealed class Subscription : MediaBrowser.SubscriptionCallback
-		{
-			private readonly Action<IList<MediaBrowser.MediaItem>> loaded;
-
-			public Subscription(Action<IList<MediaBrowser.MediaItem>> loaded)
-			{
-				this.loaded = loaded;
-			}
-
-			public override void OnChildrenLoaded(string parentId, IList<MediaBrowser.MediaItem> children) => loaded(children);
 		}
 	}
 }

@@ -1,13 +1,9 @@
 // Page jobs 38-41 on the running app (RunningApp): web-player pairing by QR code, the hidden developer pages, the
-// chatter survey page and deep links arriving as intents to the activity.
+// chatter survey page, deep links and the voice assistant's search (45) arriving as intents to the activity.
 using System.Linq;
-using Android.App;
-using Android.Content;
 using Device;
 using Stingray.UI.Widget;
 using Xunit;
-using ZXing;
-using ZXing.Mobile;
 
 namespace Device.Tests
 {
@@ -31,10 +27,13 @@ namespace Device.Tests
 			Assert.True(app.Shows("[button_webplayer_access_scan]"), app.ScreenText);
 			app.Settle();
 			Assert.True(app.Device.Tap("button_webplayer_access_scan"));
-			// The scanner asks for the camera first; the user allows it, then the camera sees the web player's code.
-			Assert.True(app.Until(() => app.Device.Activity.PermissionRequests.Count > 0), "no camera permission asked");
-			DeviceHost.OnUiThread(() => Instrumentation.AnswerPermissionRequest(app.Device.Activity, true));
-			ShowCode("https://webplayer.streaming.example/en/qr?c=WEB-4711");
+			// The scanner asks for the camera first: refused, no scanner opens; asked again and allowed, the camera sees the
+			// web player's code.
+			Assert.True(app.Until(() => app.Device.AnswerPermission(false)), "no camera permission asked");
+			Assert.False(DeviceHost.ShowCode("https://webplayer.streaming.example/en/qr?c=WEB-4710"));
+			Assert.True(app.Device.Tap("button_webplayer_access_scan"));
+			Assert.True(app.Until(() => app.Device.AnswerPermission(true)), "no camera permission asked again");
+			Assert.True(app.Until(() => DeviceHost.ShowCode("https://webplayer.streaming.example/en/qr?c=WEB-4711")), "no scanner");
 			Assert.True(app.Until(() => app.Store.UsedQrCodes.Contains("WEB-4711")), app.ScreenText);
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[button_webplayer_access_scan]")), app.ScreenText);
 			BackHome();
@@ -49,7 +48,7 @@ namespace Device.Tests
 			app.Settle();
 			Assert.True(app.Device.Tap("button_webplayer_access_scan"));
 			// A pairing-code link of a TV provider is a QR link too, but not one of the web player.
-			ShowCode("https://music.streaming.example/en/qrcode?c=WEB-4712");
+			Assert.True(app.Until(() => DeviceHost.ShowCode("https://music.streaming.example/en/qrcode?c=WEB-4712")), "no scanner");
 			Assert.True(app.Shows("This code is not valid."), app.ScreenText);
 			Assert.DoesNotContain("WEB-4712", app.Store.UsedQrCodes);
 			Assert.True(app.Device.Tap("OK"));
@@ -112,6 +111,18 @@ namespace Device.Tests
 			BackHome();
 		}
 
+		// Job 45: the voice assistant's search reaches the activity (its manifest takes MEDIA_PLAY_FROM_SEARCH), which only
+		// logs it: the page stays and nothing is tuned.
+		[Fact]
+		public void AVoiceSearchIsTakenAndOnlyLogged()
+		{
+			int tunes = app.Store.TuneSessions.Count;
+			Assert.True(app.Device.VoiceSearch("jazz lounge"));
+			app.Settle();
+			Assert.Contains("[Settings]", app.Device.Screen());
+			Assert.Equal(tunes, app.Store.TuneSessions.Count);
+		}
+
 		[Fact]
 		public void AChannelLinkTunesTheChannel()
 		{
@@ -140,8 +151,7 @@ namespace Device.Tests
 		}
 
 		/// <summary>A link the user opens outside the app: the system hands it to the activity as a VIEW intent.</summary>
-		private void OpenLink(string link)
-			=> DeviceHost.OnUiThread(() => Instrumentation.CallActivityOnNewIntent(app.Device.Activity, new Intent(Intent.ActionView, Android.Net.Uri.Parse(link))));
+		private void OpenLink(string link) => Assert.True(app.Device.OpenLink(link), link);
 
 		/// <summary>Back to home with the back key; where back does nothing (the filters page opened by a link), as a link does.</summary>
 		private void BackHome()
@@ -156,17 +166,6 @@ namespace Device.Tests
 				app.Navigate(c => c.GoBackToMainPage());
 			Assert.True(app.Until(Home), app.ScreenText);
 			app.Settle();
-		}
-
-		/// <summary>The camera sees a QR code holding the text (one frame, black modules on white).</summary>
-		private static void ShowCode(string text)
-		{
-			var matrix = new MultiFormatWriter().encode(text, BarcodeFormat.QR_CODE, 300, 300);
-			var pixels = new byte[matrix.Width * matrix.Height];
-			for (int y = 0; y < matrix.Height; y++)
-				for (int x = 0; x < matrix.Width; x++)
-					pixels[y * matrix.Width + x] = matrix[x, y] ? (byte)0 : (byte)255;
-			ScannerCamera.ShowFrame(pixels, matrix.Width, matrix.Height);
 		}
 	}
 }

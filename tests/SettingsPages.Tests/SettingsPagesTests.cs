@@ -44,9 +44,7 @@ namespace Device.Tests
 			OpenSettingsRow("Sleep timer");
 			Assert.True(app.Shows("Set a timer"), app.ScreenText);
 			Assert.True(Tap("Set a timer"));
-			Android.App.TimePickerDialog picker = null;
-			Assert.True(app.Until(() => (picker = Android.App.Dialog.Showing.OfType<Android.App.TimePickerDialog>().LastOrDefault()) != null));
-			Device.DeviceHost.OnUiThread(() => { picker.Pick(0, 30); picker.Confirm(); });
+			Assert.True(app.Until(() => app.Device.PickTime("0:30")), "no time picker");
 			// The page shows the picked time and its Start button; started, the timer counts down and offers Pause and Cancel.
 			var timer = ServiceLocator.GetService<Galaxie.Core.Service.ISleepTimerManager>();
 			Assert.True(app.Shows("30:00") && app.Shows("[Start]"), app.ScreenText);

@@ -1,14 +1,15 @@
 namespace Galaxie.Core.Auto
 {
     /// <summary>
-    /// What a car item is: a page to browse into, a playable channel or track, or nothing.
+    /// What a car item is: a page to browse into, a playable channel, or nothing.
     /// </summary>
     public enum CarItemType
     {
         None,
         Navigation,
+        // The playable item: the converters name it Channel, the media browser service Track.
         Channel,
-        Track
+        Track = Channel
     }
 
     /// <summary>
