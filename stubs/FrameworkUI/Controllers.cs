@@ -584,12 +584,16 @@ namespace Stingray.UI.Controller
 		public bool PopTo<T>(bool animated = true, bool removeDestinationFromStack = false) where T : class, IController
 			=> PopTo(typeof(T), animated, removeDestinationFromStack);
 
-		/// <summary>Pops down to the last page of the type (and that page too with excludeDest). False when there is none.</summary>
+		/// <summary>Pops down to the last page of the type (and that page too with excludeDest). When there is none it
+		/// pops the top page and returns false (PopToSafe leaves the stack alone then).</summary>
 		public bool PopTo(Type controllerType, bool animated = true, bool excludeDest = false)
 		{
 			int index = controllers.FindLastIndex(c => controllerType.IsInstanceOfType(c));
 			if (index < 0)
+			{
+				Pop(animated);
 				return false;
+			}
 			int keep = excludeDest ? index : index + 1;
 			if (keep >= controllers.Count)
 				return true;

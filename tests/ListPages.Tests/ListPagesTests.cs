@@ -49,6 +49,17 @@ namespace ListPages.Tests
 			Home();
 		}
 
+		// Jobs 15 and 23: Back from the filter opened from home (no mixer below it) returns home.
+		[Fact]
+		public void BackFromTheFilterOpenedFromHomeReturnsHome()
+		{
+			app.Tap("Genres");
+			See("Every channel, for every vibe.");
+			app.Settle();
+			app.Device.Back();
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Back]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+		}
+
 		[Fact]
 		public void SearchShowsTheChannelsAndArtistsTheServerFinds()
 		{
