@@ -813,16 +813,29 @@ namespace Stingray.UI.Widget
 		void Toggle();
 	}
 
-	/// <summary>An on/off switch; a click flips it and raises OnChange.</summary>
+	/// <summary>An on/off switch; a click flips it, and each change of Checked (a click's or the code's) raises OnChange.</summary>
 	public class ToggleElement : UIElement, IToggleElement
 	{
+		private bool isChecked;
+
 		public ToggleElement()
 		{
 			EnableClick = true;
 			SetClickAction(Toggle);
 		}
 
-		public bool Checked { get; set; }
+		public bool Checked
+		{
+			get => isChecked;
+			set
+			{
+				if (isChecked == value)
+					return;
+				isChecked = value;
+				OnChange?.Invoke(value);
+			}
+		}
+
 		public Color TrackColor { get; set; }
 		public Color TrackOffColor { get; set; }
 		public Color ThumbColor { get; set; }
@@ -833,11 +846,7 @@ namespace Stingray.UI.Widget
 		/// <summary>Called with the new state after a flip.</summary>
 		public Action<bool> OnChange { get; set; }
 
-		public void Toggle()
-		{
-			Checked = !Checked;
-			OnChange?.Invoke(Checked);
-		}
+		public void Toggle() => Checked = !Checked;
 	}
 
 	public interface ISeekBarElement : IUIElement

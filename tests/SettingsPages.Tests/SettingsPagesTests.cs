@@ -167,8 +167,10 @@ namespace Device.Tests
 			Home();
 		}
 
+		// Job 34: a saved timer is stored on the profile and switches automatic shutdown on (the page's switch, and
+		// through it the shutdown manager).
 		[Fact]
-		public void AutomaticShutdownScheduleIsStoredOnTheProfile()
+		public void AutomaticShutdownTimerIsStoredOnTheProfileAndSwitchesShutdownOn()
 		{
 			app.Navigate(c => c.NavigateToAutomaticShutdown());
 			Assert.True(app.Shows("[Add a shutdown timer]"), app.ScreenText);
@@ -177,6 +179,8 @@ namespace Device.Tests
 			Assert.True(Tap("Mon"));
 			Assert.True(Tap("OK"));
 			Assert.True(app.Until(() => CurrentProfile.Settings.TryGetValue("shutdownTimer", out var v) && v.Length > 2), app.ScreenText);
+			Assert.True(app.Shows("[switch [on]]"), app.ScreenText);
+			Assert.True(ServiceLocator.GetService<Galaxie.Core.Service.IShutdownManager>().Enabled);
 			Home();
 		}
 
