@@ -1,9 +1,9 @@
 // Stands in for the Google Play services and Google SDKs of the Android host: ads (Android.Gms.Ads and its
 // DoubleClick publisher ads), the IMA video-ads SDK (Com.Google.Ads.Interactivemedia.V3.Api), the
 // advertising id (Google.Ads.Identifier), Play services errors (Android.Gms.Common), Cast
-// (Android.Gms.Cast) and the media router (AndroidX.MediaRouter.Media). This device has no Play services,
-// no ad server and no Cast device: ad requests fail with "no fill", the advertising id is unavailable, and
-// route discovery finds no route. Each says so through the SDK's own error path.
+// (Android.Gms.Cast) and the media router (AndroidX.MediaRouter.Media). This device has no Play services
+// and no ad server: ad requests fail with "no fill" and the advertising id is unavailable, each said through
+// the SDK's own error path. Route discovery finds the Cast receivers in reach (CastReceiver.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -392,8 +392,8 @@ namespace AndroidX.MediaRouter.Media
     }
 
     /// <summary>
-    /// The routes media can play to. Only the device's own speaker exists here, and it is not a remote
-    /// playback route, so a Cast selector matches nothing and discovery adds no route.
+    /// The routes media can play to: the device's own speaker, and each Cast receiver in reach as a remote
+    /// playback route, which a Cast selector matches.
     /// </summary>
     public class MediaRouter : Java.Lang.Object
     {
@@ -402,7 +402,9 @@ namespace AndroidX.MediaRouter.Media
 
         private static readonly Dictionary<Context, MediaRouter> routers = new Dictionary<Context, MediaRouter>();
         private readonly List<(Callback callback, MediaRouteSelector selector, int flags)> callbacks = new List<(Callback, MediaRouteSelector, int)>();
-        private readonly List<RouteInfo> routes = new List<RouteInfo> { new RouteInfo("DEFAULT_ROUTE", "Phone", new[] { "android.media.intent.category.LIVE_AUDIO" }) };
+        private readonly List<RouteInfo> routes = LocalNetwork.CastReceiver.InReach
+            .Select(r => new RouteInfo(r.Id, r.Name, new[] { Android.Gms.Cast.CastMediaControlIntent.CategoryForRemotePlayback() }))
+            .Prepend(new RouteInfo("DEFAULT_ROUTE", "Phone", new[] { "android.media.intent.category.LIVE_AUDIO" })).ToList();
 
         private MediaRouter() { }
 

@@ -2,7 +2,7 @@
 // context, activity service and monitor, permissions, bitmap loading and blurring, dp conversions, native
 // layouts, component factory, factory setup), Stingray.UI.Android.Service (media notification),
 // Stingray.Audio.Android (audio session, a player that plays by the clock), Stingray.Chromecast.Android
-// (a Cast context that finds no device) and Stingray.Payment.Android (Play billing: unpaid unless a test
+// (a Cast context that casts to the receivers in reach, CastReceiver.cs) and Stingray.Payment.Android (Play billing: unpaid unless a test
 // says otherwise). Their factory setups register these in the app's container.
 using System;
 using System.Collections.Generic;
@@ -701,11 +701,16 @@ namespace Stingray.Audio.Android.Factory
 
 namespace Stingray.Chromecast.Android.API
 {
-    /// <summary>The Cast context of a device with no Cast receiver in reach: it never connects, and says so.</summary>
+    /// <summary>
+    /// The Cast context: a chosen route's receiver starts a session running the app AppId, and the session carries
+    /// text messages on CommunicationNamespace both ways. Its events come on the main thread, as Android's do.
+    /// </summary>
     public class AndroidChromecastContext : Stingray.Chromecast.Context.IChromecastContext
     {
         /// <summary>CastStatusCodes.ROUTE_NOT_FOUND... no device answered.</summary>
         public const int NoDeviceFound = 2005;
+
+        private LocalNetwork.CastReceiver receiver;
 
         public Stingray.Chromecast.Context.CastState CastState { get; private set; } = Stingray.Chromecast.Context.CastState.NotConnected;
         public string AppId { get; set; }
@@ -714,16 +719,46 @@ namespace Stingray.Chromecast.Android.API
         public event Action SessionStarted;
         public event Action<int> SessionEnded;
         public event Action<int> SessionFailedToStart;
+        public event Action<string> MessageReceived;
 
         public void Connect(string routeId)
         {
-            Stingray.UI.Logging.Logs.Warning("No Cast device found for route " + routeId, "stingray_chromecast");
-            SessionFailedToStart?.Invoke(NoDeviceFound);
+            var found = LocalNetwork.CastReceiver.Find(routeId);
+            if (found == null)
+            {
+                Stingray.UI.Logging.Logs.Warning("No Cast device found for route " + routeId, "stingray_chromecast");
+                SessionFailedToStart?.Invoke(NoDeviceFound);
+                return;
+            }
+            CastState = Stingray.Chromecast.Context.CastState.Connecting;
+            OnMainThread(() =>
+            {
+                receiver = found;
+                found.Launch(AppId, CommunicationNamespace, message => OnMainThread(() => MessageReceived?.Invoke(message)));
+                CastState = Stingray.Chromecast.Context.CastState.Connected;
+                SessionStarted?.Invoke();
+            });
         }
 
         public void Disconnect(bool stopReceiverApp)
         {
+            if (receiver == null)
+                return;
+            receiver.Leave(stopReceiverApp);
+            receiver = null;
+            CastState = Stingray.Chromecast.Context.CastState.NotConnected;
+            OnMainThread(() => SessionEnded?.Invoke(0));
         }
+
+        public void SendMessage(string message)
+        {
+            if (receiver == null)
+                Stingray.UI.Logging.Logs.Warning("No Cast session: message not sent", "stingray_chromecast");
+            else
+                receiver.Take(CommunicationNamespace, message);
+        }
+
+        private static void OnMainThread(Action action) => new Handler(Looper.MainLooper).Post(action);
     }
 }
 

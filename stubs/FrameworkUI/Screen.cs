@@ -30,8 +30,16 @@ namespace Stingray.UI.Widget
 				case IToggleElement toggle:
 					return (toggle.AccessibilityLabel ?? "switch") + (toggle.Checked ? " [on]" : " [off]");
 				default:
-					return element.AccessibilityLabel ?? NativeLabel?.Invoke(element);
+					return element.AccessibilityLabel ?? NativeLabel?.Invoke(element) ?? (element.IsClickable ? OnlyPicture(element) : null);
 			}
+		}
+
+		/// <summary>The name of the one picture a tappable element shows with no text (an icon built as a container), else null.</summary>
+		private static string OnlyPicture(IUIElement element)
+		{
+			var shown = UIElementTree.Visible(element).Skip(1).ToList();
+			var pictures = shown.OfType<IImageElement>().ToList();
+			return pictures.Count == 1 && !shown.OfType<ITextElement>().Any() ? pictures[0].Image?.Resource : null;
 		}
 
 		/// <summary>The host's reading of what an element's native view shows (its drawn texts), for elements with no label.</summary>

@@ -1,6 +1,6 @@
 // Jobs 15-22 through the running app (RunningApp): the home page, tuning a channel from its tile, the player's
 // controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home;
-// last, with the account linked to a TV provider (premium), the smart tuner and skip.
+// with the account linked to a TV provider (premium), the smart tuner and skip; last, casting to the receiver in reach.
 using System;
 using System.Linq;
 using Device.Tests;
@@ -188,6 +188,22 @@ namespace PlayerPages.Tests
 			app.Tap("Skip");
 			Assert.True(app.Until(() => Profile.Skips.TryGetValue("202", out var skips) && skips.Count == 1), "no skip of 202");
 			Assert.True(app.Shows("[Skip]"), app.ScreenText);
+		}
+
+		// Job 44: the cast popup lists the receiver in reach; choosing it casts the playing channel, and Stop reaches it.
+		[Fact]
+		public void ChoosingTheReceiverCastsThePlayingChannelAndStopReachesIt()
+		{
+			var receiver = LocalNetwork.CastReceiver.InReach[0];
+			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
+			app.Tap("button_cast");
+			TapText("Living Room TV");
+			Assert.True(app.Until(() => receiver.IsPlaying && receiver.ChannelId == "202" && receiver.SessionToken == app.LiveSession.Token), string.Join(" ", receiver.Commands));
+			app.Tap("Stop");
+			Assert.True(app.Until(() => !receiver.IsPlaying && receiver.Commands.Last() == "Stop"), string.Join(" ", receiver.Commands));
+			app.Tap("button_cast_connected");
+			TapText("Disconnect");
+			Assert.True(app.Shows("[button_cast]") && receiver.AppId == null, app.ScreenText);
 		}
 	}
 }

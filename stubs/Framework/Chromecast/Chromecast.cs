@@ -1,6 +1,6 @@
 // Stands in for the maker's cast library contracts (Stingray.Chromecast.Context, .Logs, .Resources): the cast
-// session state, its events, and the library's log channel (its strings are in Resources/CastStrings.cs). No cast device exists here: the platform
-// stand-in reports none.
+// session state, its events, its text messages to and from the receiver app, and the library's log channel (its
+// strings are in Resources/CastStrings.cs). The platform's context (stubs/Android) casts to the receiver stand-in.
 using System;
 using Stingray.UI.Logging;
 
@@ -30,8 +30,14 @@ namespace Stingray.Chromecast.Context
 		/// <summary>Gets the platform's error code.</summary>
 		event Action<int> SessionFailedToStart;
 
+		/// <summary>A text message from the receiver app on CommunicationNamespace.</summary>
+		event Action<string> MessageReceived;
+
 		void Connect(string routeId);
 		void Disconnect(bool stopReceiverApp);
+
+		/// <summary>Sends a text message to the receiver app of the session on CommunicationNamespace.</summary>
+		void SendMessage(string message);
 	}
 }
 
