@@ -1,5 +1,5 @@
-// The app on the device stand-in (RunningApp): a typed
-// tap moves to the next page, the car host browses the app, and a media-session play reaches the player.
+// The app on the device stand-in (RunningApp): a typed tap moves to the next page (each page change logged on the
+// server), the car host browses the app, and a media-session play reaches the player.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -23,6 +23,7 @@ namespace Device.Tests
 			Assert.True(app.HomeShown, "the home page after login: " + string.Join(" | ", app.Device.Screen()));
 		}
 
+		// Job 49 too: each page change is logged on the server (LogNavigationEvent: from the page left to the page opened).
 		[Fact]
 		public void TapOnSettingsOpensTheSettingsPageAndBackReturnsHome()
 		{
@@ -30,6 +31,7 @@ namespace Device.Tests
 			Assert.True(app.Device.RunUntil(() => app.Device.Screen().Contains("[Account management]"), RunningApp.Wait));
 			app.Device.Back();
 			Assert.True(app.Device.RunUntil(() => !app.Device.Screen().Contains("[Account management]") && app.Device.Screen().Contains("[Settings]"), RunningApp.Wait));
+			Assert.True(app.Until(() => Logged("Navigate page_home -> page_settings") && Logged("Navigate page_settings -> page_home")), "navigation not logged");
 		}
 
 		[Fact]
@@ -64,6 +66,12 @@ namespace Device.Tests
 			Assert.True(app.Device.RunUntil(() => controller.PlaybackState?.State is PlaybackStateCode.Playing, RunningApp.Wait),
 				"state: " + controller.PlaybackState?.State);
 			browser.Disconnect();
+		}
+
+		private bool Logged(string navigation)
+		{
+			lock (app.Store.Sync)
+				return app.Store.EventLogs.Contains(navigation);
 		}
 
 		private MediaBrowser Connect(string clientPackage, out Connection connection)

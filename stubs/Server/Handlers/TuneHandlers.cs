@@ -212,6 +212,7 @@ namespace Server
         public LogNavigationEventResponse LogNavigationEvent(LogNavigationEventRequest request)
         {
             store.EventLogs.Add("navigation events from " + Session.Account.Id);
+            store.EventLogs.AddRange(request.log_item.Select(item => $"{item.@event} {item.source} -> {item.destination} {item.event_selected_option}".TrimEnd()));
             return new LogNavigationEventResponse();
         }
 

@@ -4,6 +4,7 @@ using Galaxie.Core.ServerLogs;
 using Galaxie.Core.ServerLogs.Music;
 using Galaxie.Core.Service;
 using Stingray.UI.Core.API.Service;
+using Stingray.UI.Core.API.Utils.Time;
 
 namespace Galaxie.Core.Setup
 {
@@ -36,7 +37,12 @@ namespace Galaxie.Core.Setup
 			container.Register<ISmartTunerChannelsFetcher, SmartTunerChannelsFetcher>(Scope.Singleton);
 			container.Register<ISmartTunerManager, SmartTunerManager>(Scope.Singleton);
 			container.Register<IStingrayLogEventLogger, StingrayLogEventLogger>(Scope.Singleton);
-			container.Register<ILogEvents, LogEvents>(Scope.Singleton);
+			container.Register<ILogEvents>(() =>
+			{
+				LogEvents logEvents = new LogEvents(container.GetService<ISystemTimeProvider>());
+				logEvents.AddLogger(container.GetService<IStingrayLogEventLogger>());
+				return logEvents;
+			}, Scope.Singleton);
 			container.Register<FavoriteManagerListener, FavoriteManagerListener>(Scope.Singleton);
 		}
 	}
