@@ -309,9 +309,10 @@ namespace SylaTor
             userPreference = ServiceLocator.GetService<IUserPreference>();
 
             /*
-             * Setup the interstitial ads.
+             * Setup the interstitial and banner ads.
              */
             ServiceLocator.GetService<IInterstitialAdsManager>().Initialize();
+            ServiceLocator.GetService<IBannerAdsManager>().Initialize();
 
             // With no stored value the default is true, so a fresh install counts as first launch.
             isFirstLaunch = userPreference.GetBool("isFirstLaunch", true);

@@ -1,11 +1,13 @@
 // Stands in for the backend hosts the app calls: the API (POST {ApiBase}{Path}, protobuf), the
 // error logger (POST /logs/{product}/error, JSON) and the batch-log service
-// (POST /api/BatchLogDataLake, JSON). Listens on 127.0.0.1 (setting "host"), port from the
+// (POST /api/BatchLogDataLake, JSON) with the mobile API's app configuration (GET /api/ApplicationConfig,
+// JSON, from Data/app_config.json with the caller's address). Listens on 127.0.0.1 (setting "host"), port from the
 // setting "port" (--port=N) or the environment variable SERVER_PORT, default 5080.
 using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -67,6 +69,12 @@ namespace Server
                 }
 
                 Console.WriteLine("batch log received (" + body.Length + " chars)");
+            });
+            app.MapGet("/api/ApplicationConfig", async context =>
+            {
+                var config = JsonNode.Parse(await File.ReadAllTextAsync(Path.Combine(dataDir, "app_config.json")));
+                config["ipAddress"] = context.Connection.RemoteIpAddress?.MapToIPv4().ToString();
+                await context.Response.WriteAsJsonAsync(config);
             });
             // The API path is the last segment: ApiBase may carry its own path (".../api/").
             app.MapPost("/{**path}", context =>

@@ -1,9 +1,13 @@
 // Jobs 15-22 through the running app (RunningApp): the home page, tuning a channel from its tile, the player's
-// controls, likes, the channel options menu and share, and the channel info pages, each reached by taps from home;
-// last, with the account linked to a TV provider (premium), the smart tuner and skip.
+// controls, likes, the channel options menu and share, the channel info pages and a free tune's preroll ad, each reached
+// by taps from home; last, with the account linked to a TV provider (premium), the smart tuner and skip.
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using Device;
 using Device.Tests;
+using Galaxie.Core.Ads;
+using Stingray.UI.Core.API.Service;
 using Xunit;
 
 namespace PlayerPages.Tests
@@ -163,6 +167,19 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Fine-tune]")), app.ScreenText);
 			app.Tap("Options");
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
+		}
+
+		// Job 50: on the free plan a tune after the first asks the preroll ad (the ad tag of the app configuration the
+		// server gave); the ad SDK has none, and the channel is tuned and plays.
+		[Fact]
+		public void AFreeTuneAsksAPrerollAndPlaysOnWithoutAnAd()
+		{
+			var states = new List<ImaManagerState>();
+			DeviceHost.OnUiThread(() => ServiceLocator.GetService<IImaManager>().OnStateChanged += states.Add);
+			app.Tap("Piano Nights");
+			Assert.True(app.Until(() => states.Contains(ImaManagerState.Error) && states.Contains(ImaManagerState.Finished)), "ad states: " + string.Join(", ", states));
+			Assert.True(app.Until(() => Tuned("402")), "no tune session for 402");
+			Assert.True(app.Shows("Piano Nights 402"), app.ScreenText);
 		}
 
 		// Job 18: tuning a channel as a premium account fetches its smart tuner channels (the seed is saved in the

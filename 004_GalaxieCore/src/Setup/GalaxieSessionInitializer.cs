@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Communication.AppServer;
 using Communication.Galaxie;
 using Galaxie.Core.Account;
 using Galaxie.Core.Command;
@@ -9,7 +10,9 @@ using Galaxie.Core.Data.ModelParser;
 using Galaxie.Core.Features;
 using Galaxie.Core.Page.Model;
 using Galaxie.Core.Service;
+using MobileAPI.Api;
 using Stingray.UI.Core.API.Service;
+using Stingray.UI.Logging;
 using Stingray.UI.Utils;
 using Error = Communication.Galaxie.Model.Error;
 using Feature = Galaxie.Core.Data.Model.Feature;
@@ -24,13 +27,16 @@ namespace Galaxie.Core.Setup
 	/// until Reset or log-off (the splash after a log-off then opens a new session); a failed one is
 	/// dropped so the next call starts again. A successful init also asks the server which TV provider
 	/// the device's network belongs to and hands it to the log-on navigation, which offers it (nothing when
-	/// the detection fails or finds none).
+	/// the detection fails or finds none). An init also loads the app's configuration (ad tags) from the
+	/// mobile API, beside the session, until one load succeeds; till then the ads wait or stay off.
 	/// </summary>
 	internal class GalaxieSessionInitializer : IGalaxieSessionInitializer, IWellelorSessionInitializer
 	{
 		public const string REFRESH_FROM = "InitSession";
 
 		private readonly IAccountManager accountManager;
+		private readonly AppConfig appConfig;
+		private readonly IAppServerFactory appServerFactory;
 		private readonly IAppSettings appSettings;
 		private readonly IAutoDetectedProviderLoader autoDetectedProviderLoader;
 		private readonly IFeatureService featureService;
@@ -43,8 +49,10 @@ namespace Galaxie.Core.Setup
 
 		public GalaxieSessionInitializer(IAccountManager accountManager, IGetSession getSession, IRemoteQuery remoteQuery,
 			IFeatureService featureService, IAppSettings appSettings, IModelParserFactory modelParserFactory,
-			IAutoDetectedProviderLoader autoDetectedProviderLoader)
+			IAutoDetectedProviderLoader autoDetectedProviderLoader, AppConfig appConfig, IAppServerFactory appServerFactory)
 		{
+			this.appConfig = appConfig ?? throw new ArgumentNullException(nameof(appConfig));
+			this.appServerFactory = appServerFactory ?? throw new ArgumentNullException(nameof(appServerFactory));
 			this.autoDetectedProviderLoader = autoDetectedProviderLoader ?? throw new ArgumentNullException(nameof(autoDetectedProviderLoader));
 			this.accountManager = accountManager ?? throw new ArgumentNullException(nameof(accountManager));
 			this.getSession = getSession ?? throw new ArgumentNullException(nameof(getSession));
@@ -86,6 +94,8 @@ namespace Galaxie.Core.Setup
 
 		private async Task<InitSessionResult> RunInit()
 		{
+			if (!appConfig.ConfigLoaded)
+				LoadAppConfig();
 			var result = await OpenSession();
 			if (result.Result == InitSessionResult.ResultType.Success)
 				result = await LoadFeatures();
@@ -98,6 +108,18 @@ namespace Galaxie.Core.Setup
 			if (result.Result != InitSessionResult.ResultType.Success)
 				Reset();
 			return result;
+		}
+
+		private async void LoadAppConfig()
+		{
+			try
+			{
+				appConfig.SetApplicationConfig(await appServerFactory.GetApi<IApplicationConfigApi, ApplicationConfigApi>().ApiApplicationConfigGetAsync());
+			}
+			catch (Exception e)
+			{
+				Logs.Warning("The application configuration was not loaded: " + e.Message, "galaxie_core");
+			}
 		}
 
 		/// <summary>

@@ -1,6 +1,6 @@
 // Stands in for the maker's generated batch-log API (MobileAPI.Api.BatchLogDataLakeApi and its queue addition):
 // analytics events are queued and POSTed as JSON batches to {BasePath}/api/BatchLogDataLake; and the application-config
-// accessor, which the app only names.
+// API (MobileAPI.Api.ApplicationConfigApi), which GETs the app's configuration (JSON) from {BasePath}/api/ApplicationConfig.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -54,7 +54,6 @@ namespace MobileAPI.Api
 	{
 		public const string Path = "/api/BatchLogDataLake";
 
-		private readonly Lazy<HttpClient> httpClient = new Lazy<HttpClient>(() => HttpClientFactory.CreateClient(null));
 		private Configuration configuration;
 
 		public Configuration Configuration
@@ -90,16 +89,26 @@ namespace MobileAPI.Api
 		}
 
 		/// <summary>POSTs the batch as JSON; throws what the ExceptionFactory makes of a failed answer.</summary>
-		public async Task<ApiResponse<object>> ApiBatchLogDataLakePostWithHttpInfoAsync(BatchLogData batchLogData)
+		public Task<ApiResponse<object>> ApiBatchLogDataLakePostWithHttpInfoAsync(BatchLogData batchLogData)
 		{
 			if (batchLogData == null) throw new ArgumentNullException(nameof(batchLogData));
 			var settings = new JsonSerializerSettings { DateFormatString = Configuration.DateTimeFormat, NullValueHandling = NullValueHandling.Ignore };
-			string json = JsonConvert.SerializeObject(batchLogData, settings);
+			return ApiCall.SendAsync(this, HttpMethod.Post, Path, JsonConvert.SerializeObject(batchLogData, settings), "ApiBatchLogDataLakePost");
+		}
+	}
 
+	/// <summary>One call of an accessor: through the process-wide retry policy, with its headers and key.</summary>
+	internal static class ApiCall
+	{
+		private static readonly Lazy<HttpClient> httpClient = new Lazy<HttpClient>(() => HttpClientFactory.CreateClient(null));
+
+		/// <summary>Sends the JSON body (none when null); throws what the accessor's ExceptionFactory makes of a failed answer.</summary>
+		public static async Task<ApiResponse<object>> SendAsync(IApiAccessor accessor, HttpMethod method, string path, string json, string methodName)
+		{
 			var policy = RetryConfiguration.AsyncRetryPolicy;
 			IRestResponse rest = policy != null
-				? await policy.ExecuteAsync(() => SendAsync(json)).ConfigureAwait(false)
-				: await SendAsync(json).ConfigureAwait(false);
+				? await policy.ExecuteAsync(() => SendOnceAsync(accessor.Configuration, method, path, json)).ConfigureAwait(false)
+				: await SendOnceAsync(accessor.Configuration, method, path, json).ConfigureAwait(false);
 
 			var headers = rest.Headers
 				.GroupBy(h => h.Name, StringComparer.OrdinalIgnoreCase)
@@ -110,30 +119,29 @@ namespace MobileAPI.Api
 				CorrelationId = headers.TryGetValue("X-Correlation-ID", out string id) ? id : null,
 			};
 
-			Exception exception = ExceptionFactory?.Invoke("ApiBatchLogDataLakePost", response);
+			Exception exception = accessor.ExceptionFactory?.Invoke(methodName, response);
 			if (exception != null)
 				throw exception;
-			if (ExceptionFactory == null && rest.ErrorException != null)
+			if (accessor.ExceptionFactory == null && rest.ErrorException != null)
 				throw rest.ErrorException;
 			return response;
 		}
 
 		/// <summary>One HTTP attempt; a transport failure gives status 0 with the exception, as the retry policy expects.</summary>
-		private async Task<IRestResponse> SendAsync(string json)
+		private static async Task<IRestResponse> SendOnceAsync(Configuration configuration, HttpMethod method, string path, string json)
 		{
-			var result = new RestResponse { Request = new RestRequest(Path, Method.POST) };
+			var result = new RestResponse { Request = new RestRequest(path, method == HttpMethod.Get ? Method.GET : Method.POST) };
 			try
 			{
-				using var request = new HttpRequestMessage(HttpMethod.Post, Configuration.BasePath.TrimEnd('/') + Path)
-				{
-					Content = new StringContent(json, Encoding.UTF8, "application/json"),
-				};
-				foreach (var header in Configuration.DefaultHeaders)
+				using var request = new HttpRequestMessage(method, configuration.BasePath.TrimEnd('/') + path);
+				if (json != null)
+					request.Content = new StringContent(json, Encoding.UTF8, "application/json");
+				foreach (var header in configuration.DefaultHeaders)
 					request.Headers.TryAddWithoutValidation(header.Key, header.Value);
-				foreach (var key in Configuration.ApiKey)
+				foreach (var key in configuration.ApiKey)
 					request.Headers.TryAddWithoutValidation(key.Key, key.Value);
 
-				using var timeout = new System.Threading.CancellationTokenSource(Configuration.Timeout);
+				using var timeout = new System.Threading.CancellationTokenSource(configuration.Timeout);
 				using HttpResponseMessage answer = await httpClient.Value.SendAsync(request, timeout.Token).ConfigureAwait(false);
 				result.StatusCode = answer.StatusCode;
 				result.Content = await answer.Content.ReadAsStringAsync().ConfigureAwait(false);
@@ -152,9 +160,16 @@ namespace MobileAPI.Api
 		}
 	}
 
-	/// <summary>Accessor of the application-configuration endpoint (the app names it in its error logs).</summary>
-	public class ApplicationConfigApi : IApiAccessor
+	public interface IApplicationConfigApi : IApiAccessor
 	{
+		Task<ApplicationConfig> ApiApplicationConfigGetAsync();
+	}
+
+	/// <summary>Accessor of the application-configuration endpoint.</summary>
+	public class ApplicationConfigApi : IApplicationConfigApi
+	{
+		public const string Path = "/api/ApplicationConfig";
+
 		private Configuration configuration;
 
 		public Configuration Configuration
@@ -166,5 +181,12 @@ namespace MobileAPI.Api
 		public ExceptionFactory ExceptionFactory { get; set; }
 
 		public string GetBasePath() => Configuration.BasePath;
+
+		/// <summary>GETs the configuration; throws what the ExceptionFactory makes of a failed answer.</summary>
+		public async Task<ApplicationConfig> ApiApplicationConfigGetAsync()
+		{
+			var response = await ApiCall.SendAsync(this, HttpMethod.Get, Path, null, "ApiApplicationConfigGet").ConfigureAwait(false);
+			return JsonConvert.DeserializeObject<ApplicationConfig>(response.RawContent);
+		}
 	}
 }
