@@ -1,6 +1,13 @@
+<<<<<<< HEAD
 // The app on the device stand-in (RunningApp): a typed tap moves to the next page, the car host browses the app and
 // plays a channel, another package is refused, and the media buttons play and stop.
 using System.Linq;
+=======
+// The app on the device stand-in (RunningApp): a typed tap moves to the next page (each page change logged on the
+// server), the car host browses the app, and a media-session play reaches the player.
+using System;
+using System.Collections.Generic;
+>>>>>>> wt-c
 using Android.Content;
 using Android.Media.Browse;
 using SylaTor.MediaService;
@@ -20,6 +27,7 @@ namespace Device.Tests
 			Assert.True(app.HomeShown, "the home page after login: " + string.Join(" | ", app.Device.Screen()));
 		}
 
+		// Job 49 too: each page change is logged on the server (LogNavigationEvent: from the page left to the page opened).
 		[Fact]
 		public void TapOnSettingsOpensTheSettingsPageAndBackReturnsHome()
 		{
@@ -27,6 +35,7 @@ namespace Device.Tests
 			Assert.True(app.Device.RunUntil(() => app.Device.Screen().Contains("[Account management]"), RunningApp.Wait));
 			app.Device.Back();
 			Assert.True(app.Device.RunUntil(() => !app.Device.Screen().Contains("[Account management]") && app.Device.Screen().Contains("[Settings]"), RunningApp.Wait));
+			Assert.True(app.Until(() => Logged("Navigate page_home -> page_settings") && Logged("Navigate page_settings -> page_home")), "navigation not logged");
 		}
 
 		// Job 43: the car lists the app's tabs, opens Channels and Most popular, and plays a channel it lists.
@@ -66,7 +75,17 @@ namespace Device.Tests
 			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
 		}
 
+<<<<<<< HEAD
 		private int Tunes(string channelId)
+=======
+		private bool Logged(string navigation)
+		{
+			lock (app.Store.Sync)
+				return app.Store.EventLogs.Contains(navigation);
+		}
+
+		private MediaBrowser Connect(string clientPackage, out Connection connection)
+>>>>>>> wt-c
 		{
 			lock (app.Store.Sync)
 				return app.Store.TuneSessions.Values.Count(t => t.ChannelId == channelId);
