@@ -742,14 +742,17 @@ namespace Stingray.Payment.Android
 {
     /// <summary>
     /// The Play store as this device sees it: the products it sells and the purchases the user owns. It
-    /// starts with no products and no purchases, and the user pays for nothing: only a test's own call
-    /// (AddProduct, Approve, Own) sets it otherwise.
+    /// starts with the products of PlayStore/products.json (beside the program) and no purchases, and the
+    /// user pays for nothing: only a test's own call (AddProduct, Approve, Own) sets it otherwise.
     /// </summary>
     public static class PlayBilling
     {
+        public static readonly string ProductsFile = System.IO.Path.Combine(AppContext.BaseDirectory, "PlayStore", "products.json");
         private static readonly Dictionary<string, Stingray.Payment.IProduct> catalog = new Dictionary<string, Stingray.Payment.IProduct>();
         private static readonly HashSet<string> owned = new HashSet<string>();
         private static bool approveNext;
+
+        static PlayBilling() => Reset();
 
         public static void AddProduct(Stingray.Payment.IProduct product)
         {
@@ -767,10 +770,13 @@ namespace Stingray.Payment.Android
                 owned.Add(productId);
         }
 
+        /// <summary>Back to the store's own products and no purchases.</summary>
         public static void Reset()
         {
             lock (catalog)
                 catalog.Clear();
+            foreach (var product in Newtonsoft.Json.JsonConvert.DeserializeObject<List<PlayProduct>>(System.IO.File.ReadAllText(ProductsFile)))
+                AddProduct(product);
             lock (owned)
                 owned.Clear();
             approveNext = false;
@@ -806,6 +812,21 @@ namespace Stingray.Payment.Android
             lock (owned)
                 return owned.ToList();
         }
+    }
+
+    /// <summary>A product as the store lists it (its price in the store's currency).</summary>
+    public class PlayProduct : Stingray.Payment.IProduct
+    {
+        public string ProductId { get; set; }
+        public string Price { get; set; }
+        public long PriceMicros { get; set; }
+        public string CurrencyCode { get; set; }
+        public bool HasIntroductoryPrice { get; set; }
+        public string IntroductoryPrice { get; set; }
+        public long IntroductoryPriceMicros { get; set; }
+        public long IntroductoryPriceCycles { get; set; }
+        public bool IsAutoRenewable { get; set; }
+        public bool IsFamilyShareable { get; set; }
     }
 
     /// <summary>Billing through the Play store stand-in; purchases go through the app's validation.</summary>

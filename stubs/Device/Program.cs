@@ -41,7 +41,7 @@ namespace Device
 			bool withServer = args.Contains("--with-server");
 			if (serverUrl == null && !withServer)
 			{
-				Console.Error.WriteLine("usage: Device --with-server | --server=http://127.0.0.1:PORT  [--preferences=FILE] [--wait=SECONDS]");
+				Console.Error.WriteLine("usage: Device --with-server | --server=http://127.0.0.1:PORT  [--preferences=FILE] [--wait=SECONDS] [--carrier=NETWORK]");
 				return 2;
 			}
 
@@ -64,6 +64,9 @@ namespace Device
 			}
 
 			Connect(serverUrl, preferences);
+			// The SIM card: its carrier's network name (none without the setting).
+			if (Setting(args, "carrier") != null)
+				Environment.SetEnvironmentVariable(Stingray.UI.Device.SimInfo.CarrierVariable, Setting(args, "carrier"));
 
 			int result;
 			try

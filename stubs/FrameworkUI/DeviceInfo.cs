@@ -1,6 +1,6 @@
 // Stands in for the maker's framework device information (Stingray.UI.Device): the device's identifier and its SIM's
 // carrier. The host may register its own; these are the plain ones: an identifier made once and kept in the user
-// preferences, and no SIM (an empty carrier name).
+// preferences, and the SIM the device was given ($FRAMEWORK_SIM_CARRIER, the carrier's network name; none when unset).
 using System;
 using Stingray.UI.Core.API.Utils;
 
@@ -12,9 +12,11 @@ namespace Stingray.UI.Device
 		string SimCarrier { get; }
 	}
 
-	public class NoSimInfo : ISimInfo
+	public class SimInfo : ISimInfo
 	{
-		public string SimCarrier => string.Empty;
+		public const string CarrierVariable = "FRAMEWORK_SIM_CARRIER";
+
+		public string SimCarrier => Environment.GetEnvironmentVariable(CarrierVariable) ?? string.Empty;
 	}
 
 	/// <summary>A random identifier, made on first use and stored, so it stays the same from one start to the next.</summary>

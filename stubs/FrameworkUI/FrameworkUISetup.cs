@@ -25,7 +25,7 @@ namespace Stingray.UI.Factory
 		{
 			container.Register<ILayerService, LayerService>(Scope.Singleton);
 			container.Register<IDeviceId>(() => new StoredDeviceId(container.GetService<IUserPreference>()), Scope.Singleton);
-			container.Register<ISimInfo, NoSimInfo>(Scope.Singleton);
+			container.Register<ISimInfo, SimInfo>(Scope.Singleton);
 			container.Register<IDialogPresenter>(() => new DialogPresenter(container.GetService<ILayerService>()), Scope.Singleton);
 			container.Register<IContextualMenu, ContextualMenu>(Scope.Singleton);
 			container.Register(() => new RotationService(), Scope.Singleton);

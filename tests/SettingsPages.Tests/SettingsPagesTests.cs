@@ -61,8 +61,7 @@ namespace Device.Tests
 		[Fact]
 		public void AudioQualityIsLimitedForTheGuestAndTheSubscriptionOffersTheServersProductUnpaid()
 		{
-			// The Play store stand-in sells the product the server lists; the user does not pay.
-			Stingray.Payment.Android.PlayBilling.AddProduct(new StoreProduct("premium_monthly", "$9.99"));
+			// The Play store stand-in sells the product the server lists (its own data); the user does not pay.
 			OpenSettingsRow("Audio quality");
 			Assert.True(app.Shows("[High]"), app.ScreenText);
 			Assert.True(Tap("High"));
@@ -212,26 +211,6 @@ namespace Device.Tests
 			Assert.True(Tap("Start listening with Summit Fiber"));
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			Home();
-		}
-
-		private sealed class StoreProduct : Stingray.Payment.IProduct
-		{
-			public StoreProduct(string id, string price)
-			{
-				ProductId = id;
-				Price = price;
-			}
-
-			public string ProductId { get; }
-			public string Price { get; }
-			public long PriceMicros => 9_990_000;
-			public string CurrencyCode => "USD";
-			public bool HasIntroductoryPrice => false;
-			public string IntroductoryPrice => null;
-			public long IntroductoryPriceMicros => 0;
-			public long IntroductoryPriceCycles => 0;
-			public bool IsAutoRenewable => true;
-			public bool IsFamilyShareable => false;
 		}
 
 		private bool Tap(string text)

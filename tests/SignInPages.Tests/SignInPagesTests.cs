@@ -8,7 +8,6 @@ using Galaxie.Core.Account;
 using Galaxie.Core.Command;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
-using Galaxie.Core.Page.Model;
 using Stingray.UI.Core.API.Service;
 using Xunit;
 
@@ -222,9 +221,9 @@ namespace SignInPages.Tests
 		[Fact]
 		public void ANetworkTheServerDetectsOffersItsProviderWhoseYesLinksTheAccount()
 		{
-			// The SIM carrier as the developer settings set it: a network the server knows for North Cable. The log-out's
+			// The device's SIM (the start command's --carrier): a network the server knows for North Cable. The log-out's
 			// splash page opens a new guest session, which asks the server for the network's provider.
-			DeviceHost.OnUiThread(() => ServiceLocator.GetService<IAppSettings>().SimCarrierName = "NorthMobile");
+			System.Environment.SetEnvironmentVariable(Stingray.UI.Device.SimInfo.CarrierVariable, "NorthMobile");
 			var session = app.LiveSession;
 			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().LogOff().OnAlways += c.GoBackToSplashPage);
 			Assert.True(app.Until(() => session.Ended && app.LiveSession != session), app.ScreenText);
