@@ -513,7 +513,9 @@ namespace Stingray.Audio.Android.Player
 {
     /// <summary>
     /// A queue player with no sound: playing advances the position with the clock, an item with a known
-    /// duration ends there (Ended, then the next item plays), a stream plays until stopped.
+    /// duration ends there (Ended, then the next item plays), a stream plays until stopped. As a player
+    /// prepares what is queued, it reads each web item's length from its media (the X-Content-Duration header
+    /// of its link, through the device's network); media that tells none plays as a stream.
     /// </summary>
     public class ClockAudioPlayer : Stingray.Audio.Media.IAudioPlayer
     {
@@ -521,6 +523,7 @@ namespace Stingray.Audio.Android.Player
         private readonly IUIThreadQueue uiThread;
         private readonly ISystemTimeProvider clock;
         private readonly Context context;
+        private readonly HttpClient media = Stingray.UI.Network.HttpClientFactory.CreateClient(null);
         private ImmutableList<Stingray.Audio.Media.PlayableItem> queue = ImmutableList<Stingray.Audio.Media.PlayableItem>.Empty;
         private DateTime playStartedAt;
         private TimeSpan positionAtStart;
@@ -577,6 +580,26 @@ namespace Stingray.Audio.Android.Player
             if (item == null)
                 throw new ArgumentNullException(nameof(item));
             queue = queue.Add(item);
+            if (item.Duration == null && Uri.TryCreate(item.Url, UriKind.Absolute, out Uri link) && link.Scheme.StartsWith("http"))
+                ReadLength(item, link);
+        }
+
+        private async void ReadLength(Stingray.Audio.Media.PlayableItem item, Uri link)
+        {
+            try
+            {
+                using (var response = await media.SendAsync(new HttpRequestMessage(HttpMethod.Head, link)))
+                    if (response.Headers.TryGetValues("X-Content-Duration", out var values))
+                        uiThread.Post(() =>
+                        {
+                            item.Duration = TimeSpan.FromSeconds(double.Parse(values.First(), System.Globalization.CultureInfo.InvariantCulture));
+                            Changed(nameof(CurrentDuration));
+                        });
+            }
+            catch (HttpRequestException)
+            {
+                // Unreachable media tells no length.
+            }
         }
 
         public void Play()

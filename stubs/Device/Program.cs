@@ -22,13 +22,13 @@ namespace Device
 		public const string ApplicationTypeName = "SylaTor.WellelorApplication, SylaTor";
 		public const string ActivityTypeName = "SylaTor.MainActivity, SylaTor";
 
-		/// <summary>The host names the app calls: API bases, the mobile API (batch logs), the error logger.</summary>
+		/// <summary>The host names the app calls: API bases, the mobile API (batch logs), the error logger, the media.</summary>
 		public static readonly string[] ApiHosts =
 		{
 			"vip-api.musicservice.example", "test-vip-api.musicservice.example",
 			"music-mobile-api-prod.musicservice.example", "music-mobile-api-test.musicservice.example",
 			"music-mobile-api-dev.musicservice.example", "music-mobile-api-stage.musicservice.example",
-			"logger-prod.example", "logger-stage.example",
+			"logger-prod.example", "logger-stage.example", "media.musicservice.example", "radio.musicservice.example",
 		};
 
 		private const string Help = "commands: tap <text> | type <field> <text> | back | scroll | wait <seconds> | screen | quit";

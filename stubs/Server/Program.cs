@@ -1,7 +1,8 @@
 // Stands in for the backend hosts the app calls: the API (POST {ApiBase}{Path}, protobuf), the
-// error logger (POST /logs/{product}/error, JSON) and the batch-log service
-// (POST /api/BatchLogDataLake, JSON). Listens on 127.0.0.1 (setting "host"), port from the
-// setting "port" (--port=N) or the environment variable SERVER_PORT, default 5080.
+// error logger (POST /logs/{product}/error, JSON), the batch-log service
+// (POST /api/BatchLogDataLake, JSON) and the songs' media (GET or HEAD /songs/{file}). Listens on
+// 127.0.0.1 (setting "host"), port from the setting "port" (--port=N) or the environment variable
+// SERVER_PORT, default 5080.
 using System;
 using System.IO;
 using System.Linq;
@@ -67,6 +68,20 @@ namespace Server
                 }
 
                 Console.WriteLine("batch log received (" + body.Length + " chars)");
+            });
+            // The songs' media (the links of Data/songs.json): its header tells a player the song's length in
+            // seconds (X-Content-Duration); no sound is sent.
+            app.MapMethods("/songs/{file}", new[] { "GET", "HEAD" }, context =>
+            {
+                var song = appStore.Catalog.Songs.FirstOrDefault(s => new Uri(s.Link).AbsolutePath == context.Request.Path);
+                context.Response.StatusCode = song == null ? 404 : 200;
+                if (song != null)
+                {
+                    context.Response.ContentType = "audio/mpeg";
+                    context.Response.Headers["X-Content-Duration"] = song.Duration.ToString();
+                }
+
+                return Task.CompletedTask;
             });
             // The API path is the last segment: ApiBase may carry its own path (".../api/").
             app.MapPost("/{**path}", context =>

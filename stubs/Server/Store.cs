@@ -145,6 +145,7 @@ namespace Server
         public List<string> ErrorLogs { get; } = new List<string>();
         public List<string> BatchLogs { get; } = new List<string>();
         public List<string> EventLogs { get; } = new List<string>();
+        public List<com.cyrodor.galaxie.api.proto.GSongPlayEvent> PlayEvents { get; } = new List<com.cyrodor.galaxie.api.proto.GSongPlayEvent>();
 
         public string NewId(string prefix) => prefix + (nextId++);
 

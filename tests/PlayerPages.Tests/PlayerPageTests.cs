@@ -165,6 +165,27 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
 		}
 
+		// Jobs 16, 47, 48: a channel plays song after song by itself: the player reads each song's length from its media;
+		// at its end the app reports the time played (LogPlayEvents) and asks the next songs (GetNextSongs), and the
+		// player moves on. Piano Nights starts with two short songs (8 s, 9 s).
+		[Fact]
+		public void AChannelPlaysSongAfterSongByItself()
+		{
+			app.Tap("Piano Nights");
+			Assert.True(app.Until(() => Tuned("402")), "no tune session for 402");
+			Assert.True(app.Until(() => Played("1018") == 8 && Played("1019") == 9), "no end of 1018 and 1019: " + app.ScreenText);
+			// Each end asked the songs from the next position on (TuneStation gave positions 1-3); the carousel shows them.
+			Assert.True(app.Until(() => { lock (app.Store.Sync) return app.Store.TuneSessions.Values.Last(t => t.ChannelId == "402").LastPosition == 5; }), "no next songs asked");
+			Assert.True(app.Shows("Open Fields"), app.ScreenText);
+		}
+
+		/// <summary>The seconds played of the song that ended (the app's Stop event), as the app told the server.</summary>
+		private int? Played(string songId)
+		{
+			lock (app.Store.Sync)
+				return app.Store.PlayEvents.LastOrDefault(e => e.song_id == songId && (int)e.playout_action == (int)Communication.Galaxie.PlayoutAction.Stop)?.duration_played_sec;
+		}
+
 		// Job 18: tuning a channel as a premium account fetches its smart tuner channels (the seed is saved in the
 		// profile, UpdateProfile); the player's smart tune button tunes the next one, a channel of the same genre.
 		[Fact]

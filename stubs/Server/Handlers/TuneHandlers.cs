@@ -196,6 +196,7 @@ namespace Server
         public LogPlayEventsResponse LogPlayEvents(LogPlayEventsRequest request)
         {
             store.EventLogs.Add("play events from " + Session.Account.Id);
+            store.PlayEvents.AddRange(request.song_play_event);
             // A song that ended in a skip counts against its channel's skips (the app tells skips here, as
             // SKIP or its rate-skip value 10, and asks its next songs with NEXT).
             foreach (var played in request.song_play_event.Where(e => e.next_song_action == GNextSongAction.Enum.SKIP || (int)e.next_song_action == RateSkip))
