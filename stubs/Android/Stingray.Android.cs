@@ -596,9 +596,9 @@ namespace Stingray.Audio.Android.Player
                             Changed(nameof(CurrentDuration));
                         });
             }
-            catch (HttpRequestException)
+            catch (Exception)
             {
-                // Unreachable media tells no length.
+                // Media that can't be reached (or answers too late) tells no length.
             }
         }
 
