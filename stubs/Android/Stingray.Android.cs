@@ -513,7 +513,9 @@ namespace Stingray.Audio.Android.Player
 {
     /// <summary>
     /// A queue player with no sound: playing advances the position with the clock, an item with a known
-    /// duration ends there (Ended, then the next item plays), a stream plays until stopped.
+    /// duration ends there (Ended, then the next item plays), a stream plays until stopped. As a player
+    /// prepares what is queued, it reads each web item's length from its media (the X-Content-Duration header
+    /// of its link, through the device's network); media that tells none plays as a stream.
     /// </summary>
     public class ClockAudioPlayer : Stingray.Audio.Media.IAudioPlayer
     {
@@ -521,6 +523,7 @@ namespace Stingray.Audio.Android.Player
         private readonly IUIThreadQueue uiThread;
         private readonly ISystemTimeProvider clock;
         private readonly Context context;
+        private readonly HttpClient media = Stingray.UI.Network.HttpClientFactory.CreateClient(null);
         private ImmutableList<Stingray.Audio.Media.PlayableItem> queue = ImmutableList<Stingray.Audio.Media.PlayableItem>.Empty;
         private DateTime playStartedAt;
         private TimeSpan positionAtStart;
@@ -577,6 +580,26 @@ namespace Stingray.Audio.Android.Player
             if (item == null)
                 throw new ArgumentNullException(nameof(item));
             queue = queue.Add(item);
+            if (item.Duration == null && Uri.TryCreate(item.Url, UriKind.Absolute, out Uri link) && link.Scheme.StartsWith("http"))
+                ReadLength(item, link);
+        }
+
+        private async void ReadLength(Stingray.Audio.Media.PlayableItem item, Uri link)
+        {
+            try
+            {
+                using (var response = await media.SendAsync(new HttpRequestMessage(HttpMethod.Head, link)))
+                    if (response.Headers.TryGetValues("X-Content-Duration", out var values))
+                        uiThread.Post(() =>
+                        {
+                            item.Duration = TimeSpan.FromSeconds(double.Parse(values.First(), System.Globalization.CultureInfo.InvariantCulture));
+                            Changed(nameof(CurrentDuration));
+                        });
+            }
+            catch (Exception)
+            {
+                // Media that can't be reached (or answers too late) tells no length.
+            }
         }
 
         public void Play()
@@ -777,14 +800,17 @@ namespace Stingray.Payment.Android
 {
     /// <summary>
     /// The Play store as this device sees it: the products it sells and the purchases the user owns. It
-    /// starts with no products and no purchases, and the user pays for nothing: only a test's own call
-    /// (AddProduct, Approve, Own) sets it otherwise.
+    /// starts with the products of PlayStore/products.json (beside the program) and no purchases, and the
+    /// user pays for nothing: only a test's own call (AddProduct, Approve, Own) sets it otherwise.
     /// </summary>
     public static class PlayBilling
     {
+        public static readonly string ProductsFile = System.IO.Path.Combine(AppContext.BaseDirectory, "PlayStore", "products.json");
         private static readonly Dictionary<string, Stingray.Payment.IProduct> catalog = new Dictionary<string, Stingray.Payment.IProduct>();
         private static readonly HashSet<string> owned = new HashSet<string>();
         private static bool approveNext;
+
+        static PlayBilling() => Reset();
 
         public static void AddProduct(Stingray.Payment.IProduct product)
         {
@@ -802,10 +828,13 @@ namespace Stingray.Payment.Android
                 owned.Add(productId);
         }
 
+        /// <summary>Back to the store's own products and no purchases.</summary>
         public static void Reset()
         {
             lock (catalog)
                 catalog.Clear();
+            foreach (var product in Newtonsoft.Json.JsonConvert.DeserializeObject<List<PlayProduct>>(System.IO.File.ReadAllText(ProductsFile)))
+                AddProduct(product);
             lock (owned)
                 owned.Clear();
             approveNext = false;
@@ -841,6 +870,21 @@ namespace Stingray.Payment.Android
             lock (owned)
                 return owned.ToList();
         }
+    }
+
+    /// <summary>A product as the store lists it (its price in the store's currency).</summary>
+    public class PlayProduct : Stingray.Payment.IProduct
+    {
+        public string ProductId { get; set; }
+        public string Price { get; set; }
+        public long PriceMicros { get; set; }
+        public string CurrencyCode { get; set; }
+        public bool HasIntroductoryPrice { get; set; }
+        public string IntroductoryPrice { get; set; }
+        public long IntroductoryPriceMicros { get; set; }
+        public long IntroductoryPriceCycles { get; set; }
+        public bool IsAutoRenewable { get; set; }
+        public bool IsFamilyShareable { get; set; }
     }
 
     /// <summary>Billing through the Play store stand-in; purchases go through the app's validation.</summary>

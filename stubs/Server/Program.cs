@@ -1,8 +1,9 @@
 // Stands in for the backend hosts the app calls: the API (POST {ApiBase}{Path}, protobuf), the
-// error logger (POST /logs/{product}/error, JSON) and the batch-log service
+// error logger (POST /logs/{product}/error, JSON), the batch-log service
 // (POST /api/BatchLogDataLake, JSON) with the mobile API's app configuration (GET /api/ApplicationConfig,
-// JSON, from Data/app_config.json with the caller's address). Listens on 127.0.0.1 (setting "host"), port from the
-// setting "port" (--port=N) or the environment variable SERVER_PORT, default 5080.
+// JSON, from Data/app_config.json with the caller's address), and the songs' media (GET or HEAD /songs/{file}).
+// Listens on 127.0.0.1 (setting "host"), port from the setting "port" (--port=N) or the environment variable
+// SERVER_PORT, default 5080.
 using System;
 using System.IO;
 using System.Linq;
@@ -75,6 +76,20 @@ namespace Server
                 var config = JsonNode.Parse(await File.ReadAllTextAsync(Path.Combine(dataDir, "app_config.json")));
                 config["ipAddress"] = context.Connection.RemoteIpAddress?.MapToIPv4().ToString();
                 await context.Response.WriteAsJsonAsync(config);
+            });
+            // The songs' media (the links of Data/songs.json): its header tells a player the song's length in
+            // seconds (X-Content-Duration); no sound is sent.
+            app.MapMethods("/songs/{file}", new[] { "GET", "HEAD" }, context =>
+            {
+                var song = appStore.Catalog.Songs.FirstOrDefault(s => new Uri(s.Link).AbsolutePath == context.Request.Path);
+                context.Response.StatusCode = song == null ? 404 : 200;
+                if (song != null)
+                {
+                    context.Response.ContentType = "audio/mpeg";
+                    context.Response.Headers["X-Content-Duration"] = song.Duration.ToString();
+                }
+
+                return Task.CompletedTask;
             });
             // The API path is the last segment: ApiBase may carry its own path (".../api/").
             app.MapPost("/{**path}", context =>
