@@ -1,13 +1,7 @@
-<<<<<<< HEAD
-// The app on the device stand-in (RunningApp): a typed tap moves to the next page, the car host browses the app and
-// plays a channel, another package is refused, and the media buttons play and stop.
-using System.Linq;
-=======
 // The app on the device stand-in (RunningApp): a typed tap moves to the next page (each page change logged on the
-// server), the car host browses the app, and a media-session play reaches the player.
-using System;
-using System.Collections.Generic;
->>>>>>> wt-c
+// server), the car host browses the app and plays a channel, another package is refused, and the media buttons play
+// and stop.
+using System.Linq;
 using Android.Content;
 using Android.Media.Browse;
 using SylaTor.MediaService;
@@ -75,17 +69,13 @@ namespace Device.Tests
 			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
 		}
 
-<<<<<<< HEAD
-		private int Tunes(string channelId)
-=======
 		private bool Logged(string navigation)
 		{
 			lock (app.Store.Sync)
 				return app.Store.EventLogs.Contains(navigation);
 		}
 
-		private MediaBrowser Connect(string clientPackage, out Connection connection)
->>>>>>> wt-c
+		private int Tunes(string channelId)
 		{
 			lock (app.Store.Sync)
 				return app.Store.TuneSessions.Values.Count(t => t.ChannelId == channelId);
