@@ -2,13 +2,21 @@
 // runs. The media router lists it as one route; the Cast context starts a session on it when it is chosen, which
 // starts the receiver app the sender names; the app takes the sender's text messages (JSON, the command in
 // "command") on the namespace it was started with. It plays no sound: it keeps what it was last told to play (the
-// channel, its seed, playing or stopped), counts skips, answers Info with what it was told, and prints each command
-// it takes on the console.
+// channel, its seed, playing or stopped), tunes that channel on the backend with the session token it was given
+// (TuneStation, as the app does) and reports Info (the previous track, the playing one and the next) on its own once
+// it plays; a skip asks the backend for the next songs (GetNextSongs, SKIP) and reports Info again. It counts skips,
+// answers Info with what it plays, and prints each command it takes on the console.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using com.cyrodor.galaxie.api.proto;
+using ProtoBuf;
+using Stingray.UI.Network;
 
 namespace LocalNetwork
 {
@@ -17,9 +25,14 @@ namespace LocalNetwork
 		/// <summary>The receivers in reach of the phone: one TV.</summary>
 		public static readonly IReadOnlyList<CastReceiver> InReach = new[] { new CastReceiver("cast-living-room", "Living Room TV") };
 
+		/// <summary>The backend the receiver app calls (the device's network sends it to the server stand-in).</summary>
+		private const string Backend = "https://vip-api.musicservice.example/api/";
+
 		private readonly List<string> commands = new List<string>();
 		private readonly Stopwatch playing = new Stopwatch();
 		private Action<string> toSender;
+		private string tunedToken;
+		private GPlaylist playlist;
 
 		private CastReceiver(string id, string name)
 		{
@@ -89,16 +102,12 @@ namespace LocalNetwork
 					break;
 				case "Skip":
 					Skips++;
+					if (IsPlaying && playlist?.item.Count > 1)
+						Fetch("GetNextSongs", new GetNextSongsRequest { session_token = SessionToken, tuned_token = tunedToken, action = GNextSongAction.Enum.SKIP,
+							song_position = playlist.item[1].song_position, num_previous_items = 1 }, (GetNextSongsResponse r) => r.playlist);
 					break;
 				case "Info":
-					toSender?.Invoke(new JsonObject
-					{
-						["command"] = "Info",
-						["channelId"] = ChannelId,
-						["channelSeedId"] = ChannelSeedId,
-						["currentTime"] = playing.ElapsedMilliseconds.ToString(),
-						["tracks"] = new JsonArray()
-					}.ToJsonString());
+					ReportInfo();
 					break;
 				default:
 					toSender?.Invoke(new JsonObject { ["command"] = "Error", ["message"] = "Unknown command " + command }.ToJsonString());
@@ -107,15 +116,75 @@ namespace LocalNetwork
 			Console.WriteLine("Cast receiver " + Name + ": " + command + " (channel " + ChannelId + ", " + (IsPlaying ? "playing" : "stopped") + ")");
 		}
 
+		/// <summary>The tracks it plays: the previous one (or a blank slot), the playing one, then the next ones.</summary>
+		private void ReportInfo()
+		{
+			var tracks = new JsonArray();
+			if (playlist != null)
+				foreach (var item in new[] { playlist.previous_item.LastOrDefault() }.Concat(playlist.item))
+					tracks.Add(item == null ? null : new JsonObject { ["id"] = item.song.id, ["position"] = item.song_position });
+			toSender?.Invoke(new JsonObject
+			{
+				["command"] = "Info",
+				["channelId"] = ChannelId,
+				["channelSeedId"] = ChannelSeedId,
+				["currentTime"] = playing.ElapsedMilliseconds.ToString(),
+				["tracks"] = tracks
+			}.ToJsonString());
+		}
+
+		/// <summary>A channel it is told to play and does not play yet is tuned on the backend.</summary>
 		private void Tell(string channelId, string channelSeedId, bool play)
 		{
+			bool tune = play && channelId != null && (channelId != ChannelId || !IsPlaying);
 			ChannelId = channelId;
 			ChannelSeedId = channelSeedId;
 			IsPlaying = play && channelId != null;
-			if (IsPlaying)
-				playing.Restart();
-			else
+			if (!IsPlaying)
+			{
+				playlist = null;
 				playing.Reset();
+			}
+			else if (tune)
+				Fetch("TuneStation", new TuneStationRequest { session_token = SessionToken, channel_id = channelId }, (TuneStationResponse r) =>
+				{
+					tunedToken = r.tuned_token;
+					return r.playlist;
+				});
+		}
+
+		/// <summary>
+		/// Calls the backend; the songs it answers become what the receiver plays (if it still plays that channel),
+		/// from their start, and are reported. A failed call is reported as an Error.
+		/// </summary>
+		private void Fetch<TResponse>(string path, object request, Func<TResponse, GPlaylist> playlistOf)
+		{
+			string channelId = ChannelId;
+			Task.Run(async () =>
+			{
+				try
+				{
+					using (HttpClient client = HttpClientFactory.CreateClient(null))
+					{
+						var body = new MemoryStream();
+						Serializer.NonGeneric.Serialize(body, request);
+						HttpResponseMessage answer = await client.PostAsync(Backend + path, new ByteArrayContent(body.ToArray()));
+						Stream stream = await answer.Content.ReadAsStreamAsync();
+						if (answer.Headers.TryGetValues("Protobuf-Class", out var names) && names.Contains("ErrorResponse"))
+							throw new InvalidOperationException(Serializer.Deserialize<ErrorResponse>(stream).error.message);
+						GPlaylist answered = playlistOf(Serializer.Deserialize<TResponse>(stream));
+						if (channelId != ChannelId || !IsPlaying)
+							return;
+						playlist = answered;
+						playing.Restart();
+						ReportInfo();
+					}
+				}
+				catch (Exception error)
+				{
+					toSender?.Invoke(new JsonObject { ["command"] = "Error", ["message"] = path + ": " + error.Message }.ToJsonString());
+				}
+			});
 		}
 
 		private void Stop()

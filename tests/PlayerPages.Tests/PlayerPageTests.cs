@@ -208,15 +208,17 @@ namespace PlayerPages.Tests
 			Assert.True(app.Shows("[Skip]"), app.ScreenText);
 		}
 
-		// Job 44: the cast popup lists the receiver in reach; choosing it casts the playing channel, and Stop reaches it.
+		// Job 44: the cast popup lists the receiver in reach; choosing it casts the playing channel, the player shows the
+		// track the receiver plays (its Info), and Stop reaches it.
 		[Fact]
 		public void ChoosingTheReceiverCastsThePlayingChannelAndStopReachesIt()
 		{
 			var receiver = LocalNetwork.CastReceiver.InReach[0];
-			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
+			Assert.True(app.Shows("Jazz Lounge 202") && !app.Device.Screen().Contains("Quiet Keys"), app.ScreenText);
 			app.Tap("button_cast");
 			TapText("Living Room TV");
 			Assert.True(app.Until(() => receiver.IsPlaying && receiver.ChannelId == "202" && receiver.SessionToken == app.LiveSession.Token), string.Join(" ", receiver.Commands));
+			Assert.True(app.Shows("Quiet Keys"), app.ScreenText);
 			app.Tap("Stop");
 			Assert.True(app.Until(() => !receiver.IsPlaying && receiver.Commands.Last() == "Stop"), string.Join(" ", receiver.Commands));
 			app.Tap("button_cast_connected");
