@@ -228,9 +228,9 @@ namespace PlayerPages.Tests
 		}
 
 		// Job 44: the cast popup lists the receiver in reach; choosing it casts the playing channel, the player shows the
-		// track the receiver plays (its Info), and Stop reaches it.
+		// track the receiver plays (its Info), a skip moves the receiver to its next track, and Stop reaches it.
 		[Fact]
-		public void ChoosingTheReceiverCastsThePlayingChannelAndStopReachesIt()
+		public void ChoosingTheReceiverCastsThePlayingChannelAndSkipAndStopReachIt()
 		{
 			var receiver = LocalNetwork.CastReceiver.InReach[0];
 			Assert.True(app.Shows("Jazz Lounge 202") && !app.Device.Screen().Contains("Quiet Keys"), app.ScreenText);
@@ -238,6 +238,8 @@ namespace PlayerPages.Tests
 			TapText("Living Room TV");
 			Assert.True(app.Until(() => receiver.IsPlaying && receiver.ChannelId == "202" && receiver.SessionToken == app.LiveSession.Token), string.Join(" ", receiver.Commands));
 			Assert.True(app.Shows("Quiet Keys"), app.ScreenText);
+			app.Tap("Skip");
+			Assert.True(app.Until(() => receiver.Skips == 1) && app.Shows("Slow Bloom"), app.ScreenText);
 			app.Tap("Stop");
 			Assert.True(app.Until(() => !receiver.IsPlaying && receiver.Commands.Last() == "Stop"), string.Join(" ", receiver.Commands));
 			app.Tap("button_cast_connected");

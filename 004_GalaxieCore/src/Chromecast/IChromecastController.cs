@@ -21,5 +21,10 @@ namespace Galaxie.Core.Chromecast
         /// Receives each track list the receiver reports.
         /// </summary>
         Action<List<TunableTrack>> SendTracks { get; set; }
+
+        /// <summary>
+        /// Asks the receiver for its next track; its next track list ends the wait.
+        /// </summary>
+        void OnSkip();
     }
 }

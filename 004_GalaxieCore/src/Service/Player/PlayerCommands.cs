@@ -3,6 +3,7 @@ using System.ComponentModel;
 using Communication.Galaxie;
 using Communication.Galaxie.Model;
 using Communication.Segment.SegmentLogs;
+using Galaxie.Core.Chromecast;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Features;
@@ -29,6 +30,7 @@ namespace Galaxie.Core.Page.Model.Player
 			nameof(FeaturesState), nameof(LikeButtonState), nameof(NbrAvailableSkip), nameof(PlayButtonState),
 		};
 
+		private readonly IChromecastController chromecastController;
 		private readonly IFavoriteManager favoriteManager;
 		private readonly IFeatureSet featureSet;
 		private readonly ILimitedFeatureDialog limitedFeatureDialog;
@@ -42,8 +44,9 @@ namespace Galaxie.Core.Page.Model.Player
 
 		public PlayerCommands(ILineupManager lineupManager, ILineupController lineupController, ISkipCounter skipCounter,
 			ISmartTunerManager smartTunerManager, IFavoriteManager favoriteManager, IFeatureService featureService, IFeatureSet featureSet,
-			ILimitedFeatureDialog limitedFeatureDialog, IUIThreadQueue uiThread)
+			ILimitedFeatureDialog limitedFeatureDialog, IUIThreadQueue uiThread, IChromecastController chromecastController)
 		{
+			this.chromecastController = chromecastController ?? throw new ArgumentNullException(nameof(chromecastController));
 			this.lineupManager = lineupManager ?? throw new ArgumentNullException(nameof(lineupManager));
 			this.lineupController = lineupController ?? throw new ArgumentNullException(nameof(lineupController));
 			this.skipCounter = skipCounter ?? throw new ArgumentNullException(nameof(skipCounter));
@@ -165,14 +168,18 @@ namespace Galaxie.Core.Page.Model.Player
 		}
 
 		/// <summary>
-		/// A skip uses one of the free-tier skips and moves the lineup to its next track.
+		/// A skip uses one of the free-tier skips and moves the lineup to its next track; while casting, the receiver
+		/// skips and the lineup follows its next track list.
 		/// </summary>
 		public bool Skip(SkipReason reason)
 		{
 			if (CanSkip != ButtonState.Enable)
 				return false;
 			skipCounter.DecrementSkipCount();
-			lineupManager.AdvanceToNextTrack(TrackEndReason.Skip);
+			if (lineupManager.CurrentListeningMode == ListeningMode.GoogleCast)
+				chromecastController.OnSkip();
+			else
+				lineupManager.AdvanceToNextTrack(TrackEndReason.Skip);
 			return true;
 		}
 
