@@ -64,6 +64,9 @@ namespace Core.Tests
 			Container.Register<ISegmentLoggerImp>(() => new TestAnalytics(), Scope.Singleton);
 			Container.Register<IMarketingCloudUtils>(() => new TestMarketingCloud(), Scope.Singleton);
 			Container.Register<ILimitedFeatureDialog>(() => Dialogs, Scope.Singleton);
+			// No cast receiver here (the Android part registers the cast helper): the player skips on the phone.
+			Container.Register<Galaxie.Core.Chromecast.IChromecastController>(
+				() => System.Reflection.DispatchProxy.Create<Galaxie.Core.Chromecast.IChromecastController, CoreServiceTests.NoCommands>(), Scope.Singleton);
 
 			UiThread = new UIThreadQueue(Container.GetService<ISystemTimeProvider>());
 			Container.Register<IUIThreadQueue>(() => UiThread, Scope.Singleton);

@@ -59,12 +59,13 @@ namespace Device.Tests
 		[Fact]
 		public void MediaButtonsPlayAndStopTheChannel()
 		{
+			int tuned = Tunes("201");
 			Assert.True(app.Device.MediaControl("play MostPopular|201"));
-			Assert.True(app.Shows("Smooth Jazz 201") && app.Until(() => Tunes("201") == 1), app.ScreenText);
+			Assert.True(app.Shows("Smooth Jazz 201") && app.Until(() => Tunes("201") == tuned + 1), app.ScreenText);
 			Assert.True(app.Until(() => app.Device.TapNotification("Stop")), "no Stop on the notification");
 			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
 			Assert.True(app.Device.PressMediaKey("play"));
-			Assert.True(app.Until(() => Tunes("201") == 2 && !app.Device.Screen().Contains("No channel is tuned.")), app.ScreenText);
+			Assert.True(app.Until(() => Tunes("201") == tuned + 2 && !app.Device.Screen().Contains("No channel is tuned.")), app.ScreenText);
 			Assert.True(app.Device.MediaControl("pause"));
 			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
 		}
