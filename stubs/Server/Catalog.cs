@@ -95,6 +95,8 @@ namespace Server
         public List<string> PairingCodes { get; set; } = new List<string>();
         public List<string> NetworkNames { get; set; } = new List<string>();
         public bool CanSelectOtherProvider { get; set; }
+        /// <summary>The service's own (direct) provider: that of the accounts no TV provider serves, while the free mode is on.</summary>
+        public bool Direct { get; set; }
         public SplashScreenData SplashScreen { get; set; }
         public OfferData PreauthorizedOffer { get; set; }
     }

@@ -44,7 +44,10 @@ namespace Server
             builder.WebHost.ConfigureKestrel(options => options.Listen(IPAddress.Parse(host), port));
 
             var dataDir = builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "Data");
-            var appStore = new Store(Catalog.Load(dataDir));
+            var appStore = new Store(Catalog.Load(dataDir))
+            {
+                FreeModeAvailable = (builder.Configuration["free-mode"] ?? builder.Configuration["SERVER_FREE_MODE"]) != "off"
+            };
             var api = new Api(appStore);
 
             var app = builder.Build();

@@ -135,6 +135,8 @@ namespace Server
         public object Sync { get; } = new object();
         public Catalog Catalog { get; }
         public TimeSpan SessionDuration { get; set; } = TimeSpan.FromHours(2);
+        /// <summary>The setting free-mode (SERVER_FREE_MODE): off gives accounts without a provider no free mode.</summary>
+        public bool FreeModeAvailable { get; set; } = true;
         public List<Account> Accounts { get; } = new List<Account>();
         public Dictionary<string, Session> Sessions { get; } = new Dictionary<string, Session>();
         public Dictionary<string, TuneSession> TuneSessions { get; } = new Dictionary<string, TuneSession>();

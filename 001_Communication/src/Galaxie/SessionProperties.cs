@@ -27,10 +27,12 @@ namespace Communication.Galaxie
         SelectFileFormatRequired = 0x1000,
         HasFreeBandwidthPlan = 0x2000,
         HasValidStingrayEmail = 0x4000,
-        NO_STARTS = 0x8000,
-        NeedsAuthentication = 0x10000,
-        NeedsEulaAgreement = 0x20000,
-        NeedsSpecialOffersAgreement = 0x40000,
+        // 004's names for the flags above: the session's profile is temporary until a permanent one is chosen, and
+        // the agreements and mailing-list choice the server asks for.
+        NO_STARTS = HasTemporaryProfile,
+        NeedsAuthentication = HasTemporaryProfile,
+        NeedsEulaAgreement = AgreementsApprovalRequired,
+        NeedsSpecialOffersAgreement = MailingListSelectionRequired,
         PROPERTY_SUPPORT_USER = 0x80000,
         PermanentId = 0x100000,
         Provider = 0x200000

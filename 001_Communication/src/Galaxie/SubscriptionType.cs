@@ -50,7 +50,8 @@ namespace Communication.Galaxie
         GalaxiePartner = 34,
         Google = 35,
         Invalid = 36,
-        NoSubscription = 37,
+        // 004's name for an account the server assigned no subscription (None), as is Unassigned below.
+        NoSubscription = None,
         Oauth = 38,
         Onetrial = 39,
         Operator = 40,
@@ -62,7 +63,7 @@ namespace Communication.Galaxie
         Ssoaffiliate = 46,
         Stingray = 47,
         Trial = 48,
-        Unassigned = 49,
+        Unassigned = None,
         WebSubscription = 50
     }
 }

@@ -164,6 +164,7 @@ namespace Galaxie.Core.Setup
 				case ErrorType.TooManyOpenSessions:
 					return new InitSessionResult(InitSessionResult.ResultType.TooManySession, error);
 				case ErrorType.NoValidSession:
+				case ErrorType.InvalidSessionToken:
 					return new InitSessionResult(InitSessionResult.ResultType.NoValidSession, error);
 				default:
 					return new InitSessionResult(InitSessionResult.ResultType.Error, error);

@@ -45,7 +45,7 @@ namespace Server
             return account.Email != null || account.FreeMode ? GSubscriptionPlan.Enum.BASIC : GSubscriptionPlan.Enum.GUEST;
         }
 
-        private static GSubscriptionType.Enum SubscriptionTypeOf(Account account)
+        private GSubscriptionType.Enum SubscriptionTypeOf(Account account)
         {
             if (account.OperatorId != null)
             {
@@ -57,7 +57,9 @@ namespace Server
                 return GSubscriptionType.Enum.GRACE_PERIOD;
             }
 
-            return account.Email != null || account.FreeMode ? GSubscriptionType.Enum.NONE : GSubscriptionType.Enum.GUEST;
+            // Without a provider, the free service's subscription; none while the free mode is off (the app then asks
+            // for a provider).
+            return store.FreeModeAvailable ? GSubscriptionType.Enum.GUEST : GSubscriptionType.Enum.NONE;
         }
 
         private GSession BuildSession(Session session)
@@ -73,7 +75,7 @@ namespace Server
                 can_start_grace_period = !account.GracePeriodUsed && account.OperatorId == null,
                 account = new GAccount
                 {
-                    operator_id = account.OperatorId ?? "",
+                    operator_id = ProviderOf(account)?.Id ?? "",
                     email_address = account.Email ?? "",
                     subscription = new GSubscription
                     {
@@ -97,7 +99,9 @@ namespace Server
                 gSession.flag.Add(GSessionFlag.Enum.NO_OPERATOR);
             }
 
-            if (!account.AgreementsApproved)
+            // Agreements and mailing lists are asked of accounts with an email; a provider's account that has no
+            // permanent profile yet is on a temporary one.
+            if (account.Email != null && !account.AgreementsApproved)
             {
                 gSession.flag.Add(GSessionFlag.Enum.AGREEMENTS_APPROVAL_REQUIRED);
             }
@@ -112,13 +116,18 @@ namespace Server
                 gSession.flag.Add(GSessionFlag.Enum.HAS_VALID_CYRODOR_EMAIL);
             }
 
+            if (account.OperatorId != null && account.PermanentProfileId == null)
+            {
+                gSession.flag.Add(GSessionFlag.Enum.HAS_TEMPORARY_PROFILE);
+            }
+
             if (account.PermanentProfileId != null)
             {
                 gSession.permanent_user_profile_version_id =
                     BuildProfileVersionId(account.Profiles.First(p => p.Id == account.PermanentProfileId));
             }
 
-            foreach (var feature in Catalog.FeaturesOf(plan.ToString()))
+            foreach (var feature in Catalog.FeaturesOf(plan.ToString()).Where(f => store.FreeModeAvailable || f.Name != "FREE_MODE_AVAILABLE"))
             {
                 gSession.features.Add(BuildFeature(feature));
             }

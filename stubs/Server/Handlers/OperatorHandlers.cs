@@ -1,5 +1,5 @@
 // Stands in for the backend's TV-provider calls: the provider list, one provider, the account's
-// provider and providers detected from the mobile network name; a provider's splash screen and its offer to the
+// provider (the service's direct one for accounts no TV provider serves, while the free mode is on) and providers detected from the mobile network name; a provider's splash screen and its offer to the
 // devices on its network go with it.
 using System.Collections.Generic;
 using System.Linq;
@@ -79,7 +79,7 @@ namespace Server
         }
 
         public GetOperatorListResponse GetOperatorList(GetOperatorListRequest request) =>
-            BuildOperatorList(Catalog.Operators);
+            BuildOperatorList(Catalog.Operators.Where(o => !o.Direct));
 
         /// <summary>
         /// Providers whose mobile network carries the given name.
@@ -95,9 +95,15 @@ namespace Server
             return new GetOperatorResponse { @operator = BuildOperator(op) };
         }
 
+        /// <summary>
+        /// The account's provider: its TV provider, else while the free mode is on the service's direct one.
+        /// </summary>
+        private OperatorData ProviderOf(Account account) =>
+            Catalog.Operator(account.OperatorId) ?? (store.FreeModeAvailable ? Catalog.Operators.First(o => o.Direct) : null);
+
         public GetOperatorResponse GetOperatorWithSession(GetOperatorWithSessionRequest request)
         {
-            var op = Catalog.Operator(Session.Account.OperatorId)
+            var op = ProviderOf(Session.Account)
                 ?? throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "The account has no provider");
             return new GetOperatorResponse { @operator = BuildOperator(op) };
         }
