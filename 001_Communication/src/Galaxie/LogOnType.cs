@@ -16,6 +16,7 @@ namespace Communication.Galaxie
         Invalid = 8,
         LogOnWithCredentials = 9,
         Operator = 10,
-        PASSWORDLESS = 11
+        // 004's name for the log-on without a password (guest mode).
+        PASSWORDLESS = GuestMode
     }
 }
