@@ -9,6 +9,8 @@ using Galaxie.Core.Command;
 using Galaxie.Core.Constant;
 using Galaxie.Core.Data.Model;
 using Galaxie.Core.Page.Model;
+using Galaxie.Core.Setup;
+using Communication.Galaxie;
 using Stingray.UI.Core.API.Service;
 using Xunit;
 
@@ -50,45 +52,83 @@ namespace SignInPages.Tests
 		}
 
 		[Fact]
-		public void LandingPageSelectProviderListsTheServersProviders()
+		public void ARestartWhoseStoredSessionTheServerRefusesLogsOnAgain()
 		{
-			app.Navigate(c => c.NavigateToLandingPage(true));
-			app.Tap("Select provider");
-			Assert.True(app.Shows("Select your TV provider"), app.ScreenText);
-			app.Tap("See all providers");
-			Assert.True(app.Shows("North Cable") && app.Shows("River TV") && app.Shows("Summit Fiber"), app.ScreenText);
-			// A guest's session needs no authorization, so choosing a provider ends the flow at home.
-			Assert.True(app.Device.Tap("North Cable"));
+			// The server no longer knows the stored session (as after its restart); the splash's new start refreshes it,
+			// is refused and logs the device's guest on again.
+			var session = app.LiveSession;
+			lock (app.Store.Sync)
+				app.Store.Sessions.Remove(session.Token);
+			DeviceHost.OnUiThread(() => ServiceLocator.GetService<IGalaxieSessionInitializer>().Reset());
+			app.Navigate(c => c.NavigateToSplashPage());
+			Assert.True(app.Until(() => app.Store.Sessions.Values.Any(s => s.Started > session.Started && s.Account == session.Account)), app.ScreenText);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			Assert.DoesNotContain("[Reconnect]", app.Device.Screen());
 			app.Settle();
 		}
 
 		[Fact]
-		public void SpecialOffersYesSendsTheMarketingChoice()
+		public void WithoutFreeModeTheLandingPageOffersTheServersProviders()
 		{
-			app.Navigate(c => c.NavigateToSpecialOffersAgreement());
-			app.Tap("Yes, I agree");
-			Assert.True(app.Until(() => Current.MarketingAnswered), app.ScreenText);
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			// The server's free-mode setting off: the device's guest has no subscription, so the log-on opens the landing page.
+			app.Store.FreeModeAvailable = false;
+			app.LinkToProvider(null);
+			Assert.True(app.Until(() => ServiceLocator.GetService<IAccount>().SubscriptionType == SubscriptionType.Unassigned));
+			app.Navigate(c => c.NavigateToSplashPage());
+			Assert.True(app.Shows("An authorization is needed to listen."), app.ScreenText);
+			app.Tap("Select provider");
+			Assert.True(app.Shows("Select your TV provider"), app.ScreenText);
+			app.Tap("See all providers");
+			Assert.True(app.Shows("North Cable") && app.Shows("River TV") && app.Shows("Summit Fiber"), app.ScreenText);
 		}
 
 		[Fact]
-		public void EulaContinueApprovesTheAgreements()
+		public void AGuestsProviderIsAuthorizedByPairingCodeThenAPermanentProfileIsChosen()
 		{
-			Assert.False(Current.AgreementsApproved);
-			app.Navigate(c => c.NavigateToEulaAgreement());
+			Assert.True(app.Device.Tap("North Cable"));
+			app.Tap("Pairing code");
 			app.Tap("Continue");
-			Assert.True(app.Until(() => Current.AgreementsApproved), app.ScreenText);
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			app.Tap("Continue");
+			app.Tap("Continue");
+			Type("Enter the code 999999");
+			app.Tap("Continue");
+			Assert.True(app.Shows("This code is not valid."), app.ScreenText);
+			app.Tap("OK");
+			Type("Enter the code 111111");
+			app.Tap("Continue");
+			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
+			Assert.Equal("op-north", Current.OperatorId);
+			app.Tap("Continue");
+			// The provider's account is on a temporary profile until the user chooses one.
+			Assert.True(app.Shows("Choose the profile to use on this device."), app.ScreenText);
+			Assert.True(app.Device.Tap("Profile 1"));
+			Assert.True(app.Until(() => Current.PermanentProfileId == Current.Profiles.Single(p => p.Name == "Profile 1").Id), app.ScreenText);
 		}
 
 		[Fact]
-		public void CreateAccountSuggestionLeadsToSignUp()
+		public void TheSuggestionAfterAuthorizationCreatesAnAccountThatAgreesThenOnboards()
 		{
-			app.Navigate(c => c.NavigateToCreateAccountSuggestion());
+			Assert.True(app.Shows("Save your music"), app.ScreenText);
 			app.Tap("Create an account");
-			Assert.True(app.Shows("Sign up"), app.ScreenText);
-			Home();
+			var guest = Current;
+			Type("Email new.listener@example.com");
+			Type("Password secret123");
+			app.Tap("Create an account");
+			Assert.True(app.Until(() => guest.Email == "new.listener@example.com"), app.ScreenText);
+			// The new account owes the agreements and the mailing-list choice, then its plan's onboarding runs.
+			Assert.True(app.Shows("Please read and accept the terms of use and the privacy policy."), app.ScreenText);
+			app.Tap("Continue");
+			Assert.True(app.Until(() => guest.AgreementsApproved), app.ScreenText);
+			app.Tap("Yes, I agree");
+			Assert.True(app.Until(() => guest.MarketingAnswered), app.ScreenText);
+			app.Store.FreeModeAvailable = true;
+			// The slides, then the filter page with the server's categories, lead home.
+			Assert.True(app.Shows("WELCOME"), app.ScreenText);
+			Assert.True(app.Shows("[Genres]"), app.ScreenText);
+			for (int page = 0; page < 4; page++)
+				app.Tap("CONTINUE");
+			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			app.Settle();
 		}
 
 		[Fact]
@@ -126,43 +166,6 @@ namespace SignInPages.Tests
 		}
 
 		[Fact]
-		public void PairingCodeLinksTheChosenProvider()
-		{
-			app.Navigate(c => c.NavigateToLandingPage(true));
-			app.Tap("Select provider");
-			app.Tap("See all providers");
-			Assert.True(app.Shows("North Cable"), app.ScreenText);
-			Assert.True(app.Device.Tap("North Cable"));
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
-			Provider north = null;
-			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().RequestProviderListCollection().OnThen += list => north = list.AllProviders.First(p => p.Name == "North Cable"));
-			Assert.True(app.Until(() => north != null));
-			app.Navigate(c => c.NavigateToPairingCodeIntroOne(north, AuthorizationMode.PairingCode));
-			app.Tap("Continue");
-			app.Tap("Continue");
-			app.Tap("Continue");
-			Type("Enter the code 111111");
-			app.Tap("Continue");
-			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
-			Assert.Equal("op-north", Current.OperatorId);
-			app.Tap("Continue");
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
-			app.Settle();
-		}
-
-		[Fact]
-		public void AnUnknownPairingCodeIsRefused()
-		{
-			app.Navigate(c => c.NavigateToPairingCodeDetect(ServiceLocator.GetService<IAccount>().Provider, AuthorizationMode.PairingCode));
-			Type("Enter the code 999999");
-			app.Tap("Continue");
-			Assert.True(app.Shows("Sorry"), app.ScreenText);
-			Assert.Equal("op-north", Current.OperatorId);
-			app.Tap("OK");
-			Home();
-		}
-
-		[Fact]
 		public void PairingWithAProviderThatHasASplashScreenShowsItOnce()
 		{
 			Provider summit = null;
@@ -179,32 +182,6 @@ namespace SignInPages.Tests
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
 			Assert.DoesNotContain("[Start listening with Summit Fiber]", app.Device.Screen());
-		}
-
-		[Fact]
-		public void PermanentProfileSelectionSelectsTheProfile()
-		{
-			app.Navigate(c => c.NavigateToPermanentProfileSelection());
-			Assert.True(app.Shows("Profile 1"), app.ScreenText);
-			var before = Current.PermanentProfileId;
-			Assert.True(app.Device.Tap("Profile 1"));
-			Assert.True(app.Until(() => Current.PermanentProfileId == Current.Profiles.Single(p => p.Name == "Profile 1").Id), app.ScreenText);
-			Assert.Null(before);
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
-			app.Settle();
-		}
-
-		[Fact]
-		public void CreateAccountUpgradesTheGuest()
-		{
-			var guest = Current;
-			app.Navigate(c => c.NavigateToCreateAccount(false));
-			Type("Email new.listener@example.com");
-			Type("Password secret123");
-			app.Tap("Create an account");
-			Assert.True(app.Until(() => guest.Email == "new.listener@example.com"), app.ScreenText);
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
-			app.Settle();
 		}
 
 		[Fact]
@@ -229,17 +206,19 @@ namespace SignInPages.Tests
 			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().LogOff().OnAlways += c.GoBackToSplashPage);
 			Assert.True(app.Until(() => session.Ended && app.LiveSession != session), app.ScreenText);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
-			// The device's guest account (upgraded earlier) leaves its provider, so that choosing one is asked again.
+			// The device's guest account (upgraded earlier) leaves its provider and the server's free mode is off, so
+			// that the landing page asks for one again.
+			app.Store.FreeModeAvailable = false;
 			app.LinkToProvider(null);
-			Assert.True(app.Until(() => ServiceLocator.GetService<IAccount>().Provider == null), app.ScreenText);
-			app.Settle();
+			Assert.True(app.Until(() => ServiceLocator.GetService<IAccount>().SubscriptionType == SubscriptionType.Unassigned), app.ScreenText);
+			app.Navigate(c => c.GoBackToSplashPage());
 			// Choosing a provider now offers the detected one; Yes links the account by auto detection.
-			app.Navigate(c => c.NavigateToLandingPage(true));
 			app.Tap("Select provider");
 			Assert.True(app.Shows("Provider detected"), app.ScreenText);
 			app.Tap("Continue");
 			Assert.True(app.Until(() => Current.OperatorId == "op-north"), app.ScreenText);
 			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
+			app.Store.FreeModeAvailable = true;
 			app.Tap("Continue");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 		}
