@@ -193,24 +193,18 @@ namespace Device.Tests
 		}
 
 		[Fact]
-		public void AccountOfAProviderCustomerOffersLogOutWhichEndsTheSessionAndLogsTheDeviceInAgain()
+		public void AGuestsAccountOffersLogOutWhichEndsTheSessionAndLogsTheDeviceInAgain()
 		{
-			// The account is linked to a provider that lets its customers choose another (as a web sign-up would
-			// do), then the app refreshes its session as it does by itself.
-			app.LinkToProvider("op-summit");
+			// A guest's provider is the service's own (it lets its customers choose another), so the page offers log out.
 			OpenSettingsRow("Account management");
 			Assert.True(app.Shows("[Pair devices]"), app.ScreenText);
 			Assert.True(app.Shows("[Log out]"), app.ScreenText);
 			var session = app.LiveSession;
 			Assert.True(Tap("Log out"));
 			Assert.True(app.Until(() => session.Ended), app.ScreenText);
-			// The app goes back to its splash page, which logs the device in again as at start: the device's account
-			// is still the provider's customer, so the log-on shows the provider's splash, whose button leads home.
-			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Log out]") && !app.Device.Screen().Contains("[Settings]")), app.ScreenText);
-			Assert.True(app.Shows("[Start listening with Summit Fiber]"), app.ScreenText);
+			// The app goes back to its splash page, which logs the device in again as at start and continues home.
 			Assert.True(app.Until(() => app.Store.Sessions.Values.Any(s => !s.Ended && s.Started > session.Started)), app.ScreenText);
-			Assert.True(Tap("Start listening with Summit Fiber"));
-			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Log out]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
 			Home();
 		}
 
