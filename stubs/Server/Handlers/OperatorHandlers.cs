@@ -1,6 +1,7 @@
 // Stands in for the backend's TV-provider calls: the provider list, one provider, the account's
-// provider (the service's direct one for accounts no TV provider serves, while the free mode is on) and providers detected from the mobile network name; a provider's splash screen and its offer to the
-// devices on its network go with it.
+// provider (the service's direct one for accounts no TV provider serves, while the free mode is on) and providers
+// detected from the mobile network name; a provider's splash screen and its offer to the devices on its network go
+// with it.
 using System.Collections.Generic;
 using System.Linq;
 using com.cyrodor.galaxie.api.proto;
