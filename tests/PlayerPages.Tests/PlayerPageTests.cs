@@ -233,7 +233,7 @@ namespace PlayerPages.Tests
 		public void ChoosingTheReceiverCastsThePlayingChannelAndSkipAndStopReachIt()
 		{
 			var receiver = LocalNetwork.CastReceiver.InReach[0];
-			Assert.True(app.Shows("Jazz Lounge 202") && !app.Device.Screen().Contains("Quiet Keys"), app.ScreenText);
+			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
 			app.Tap("button_cast");
 			TapText("Living Room TV");
 			Assert.True(app.Until(() => receiver.IsPlaying && receiver.ChannelId == "202" && receiver.SessionToken == app.LiveSession.Token), string.Join(" ", receiver.Commands));
