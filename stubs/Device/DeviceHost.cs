@@ -325,7 +325,8 @@ namespace Device
 			public override SynchronizationContext CreateCopy() => this;
 		}
 
-		private sealed class Connection : MediaBrowser.ConnectionCallback
+		/// <summary>A media browser client's connection: whether the service refused it.</summary>
+		public sealed class Connection : MediaBrowser.ConnectionCallback
 		{
 			public bool Failed { get; private set; }
 

@@ -67,8 +67,9 @@ namespace Device
 
 			Connect(serverUrl, preferences);
 			// The SIM card: its carrier's network name (none without the setting).
-			if (Setting(args, "carrier") != null)
-				Environment.SetEnvironmentVariable(Stingray.UI.Device.SimInfo.CarrierVariable, Setting(args, "carrier"));
+			string carrier = Setting(args, "carrier");
+			if (carrier != null)
+				Environment.SetEnvironmentVariable(Stingray.UI.Device.SimInfo.CarrierVariable, carrier);
 
 			int result;
 			try

@@ -47,7 +47,7 @@ namespace Device.Tests
 		[Fact]
 		public void AnUnknownBrowserIsRefused()
 		{
-			var connection = new Connection();
+			var connection = new DeviceHost.Connection();
 			var browser = new MediaBrowser(new HostContext("org.example.other"), new ComponentName(Program.PackageName, Java.Lang.Class.FromType(typeof(StingrayMediaBrowserService)).Name), connection, null);
 			DeviceHost.OnUiThread(browser.Connect);
 			Assert.True(app.Device.RunUntil(() => connection.Failed, RunningApp.Wait));
@@ -80,13 +80,6 @@ namespace Device.Tests
 		{
 			lock (app.Store.Sync)
 				return app.Store.TuneSessions.Values.Count(t => t.ChannelId == channelId);
-		}
-
-		public sealed class Connection : MediaBrowser.ConnectionCallback
-		{
-			public bool Failed { get; private set; }
-
-			public override void OnConnectionFailed() => Failed = true;
 		}
 	}
 }
