@@ -39,6 +39,17 @@ namespace ZXing.Mobile
             available.Release();
         }
 
+        /// <summary>Shows the camera a code of the format holding the text: one frame, black modules on white.</summary>
+        public static void ShowCode(BarcodeFormat format, string text)
+        {
+            var matrix = new MultiFormatWriter().encode(text, format, 300, 300);
+            var pixels = new byte[matrix.Width * matrix.Height];
+            for (int y = 0; y < matrix.Height; y++)
+                for (int x = 0; x < matrix.Width; x++)
+                    pixels[y * matrix.Width + x] = matrix[x, y] ? (byte)0 : (byte)255;
+            ShowFrame(pixels, matrix.Width, matrix.Height);
+        }
+
         /// <summary>The user presses the scanner's cancel button.</summary>
         public static void Cancel()
         {

@@ -255,12 +255,7 @@ namespace Device
 		{
 			if (!ZXing.Mobile.ScannerCamera.IsOpen)
 				return false;
-			var matrix = new ZXing.MultiFormatWriter().encode(text, ZXing.BarcodeFormat.QR_CODE, 300, 300);
-			var pixels = new byte[matrix.Width * matrix.Height];
-			for (int y = 0; y < matrix.Height; y++)
-				for (int x = 0; x < matrix.Width; x++)
-					pixels[y * matrix.Width + x] = matrix[x, y] ? (byte)0 : (byte)255;
-			ZXing.Mobile.ScannerCamera.ShowFrame(pixels, matrix.Width, matrix.Height);
+			ZXing.Mobile.ScannerCamera.ShowCode(ZXing.BarcodeFormat.QR_CODE, text);
 			return true;
 		}
 

@@ -12,6 +12,7 @@ using Stingray.UI.Android.API.Permission;
 using Stingray.UI.Android.API.Service;
 using Xunit;
 using ZXing;
+using ZXing.Mobile;
 
 namespace Android.Tests
 {
@@ -25,7 +26,7 @@ namespace Android.Tests
 
             behavior.ScanBarcode();
             Instrumentation.AnswerPermissionRequest(activity, granted: true);
-            QRScannerTests.ShowCode(BarcodeFormat.QR_CODE, "TV-PAIRING-7731");
+            ScannerCamera.ShowCode(BarcodeFormat.QR_CODE, "TV-PAIRING-7731");
 
             Assert.Equal("TV-PAIRING-7731", await recorder.Result.Task.WaitAsync(TimeSpan.FromSeconds(10)));
             Assert.Equal(1, recorder.Attempts);

@@ -16,7 +16,7 @@ namespace Android.Tests
             var scanner = new MobileScannerAndroid();
             var scan = scanner.Scan();
 
-            ShowCode(BarcodeFormat.QR_CODE, "https://example.org/pair?code=42");
+            ScannerCamera.ShowCode(BarcodeFormat.QR_CODE, "https://example.org/pair?code=42");
 
             Assert.Equal("https://example.org/pair?code=42", await scan);
         }
@@ -27,20 +27,10 @@ namespace Android.Tests
             var scanner = new MobileScannerAndroid();
             var scan = scanner.Scan();
 
-            ShowCode(BarcodeFormat.CODE_128, "NOT-A-QR-CODE");
+            ScannerCamera.ShowCode(BarcodeFormat.CODE_128, "NOT-A-QR-CODE");
             ScannerCamera.Cancel();
 
             Assert.Null(await scan);
-        }
-
-        internal static void ShowCode(BarcodeFormat format, string text)
-        {
-            var matrix = new MultiFormatWriter().encode(text, format, 300, 300);
-            var pixels = new byte[matrix.Width * matrix.Height];
-            for (int y = 0; y < matrix.Height; y++)
-                for (int x = 0; x < matrix.Width; x++)
-                    pixels[y * matrix.Width + x] = matrix[x, y] ? (byte)0 : (byte)255;
-            ScannerCamera.ShowFrame(pixels, matrix.Width, matrix.Height);
         }
     }
 }
