@@ -227,6 +227,20 @@ namespace PlayerPages.Tests
 			Assert.True(app.Shows("[Skip]"), app.ScreenText);
 		}
 
+		// Job 35: a premium account picks the maximum audio quality while a channel plays; the app retunes the channel
+		// (its toast names the quality) and plays on.
+		[Fact]
+		public void AudioQualityPickedWhileAChannelPlaysKeepsItPlaying()
+		{
+			app.Tap("Settings");
+			app.Tap("Audio quality");
+			app.Tap("Maximum");
+			Assert.True(app.Shows("Maximum: 320 Kbps, about 150 of data per hour."), app.ScreenText);
+			app.Device.Back();
+			app.Device.Back();
+			Assert.True(app.Shows("Jazz Lounge 202") && app.Shows("[Stop]"), app.ScreenText);
+		}
+
 		// Job 44: the cast popup lists the receiver in reach; choosing it casts the playing channel, the player shows the
 		// track the receiver plays (its Info), a skip moves the receiver to its next track, and Stop reaches it.
 		[Fact]

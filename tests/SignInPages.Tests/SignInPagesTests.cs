@@ -101,8 +101,10 @@ namespace SignInPages.Tests
 			app.Tap("Continue");
 			// The provider's account is on a temporary profile until the user chooses one.
 			Assert.True(app.Shows("Choose the profile to use on this device."), app.ScreenText);
-			Assert.True(app.Device.Tap("Profile 1"));
-			Assert.True(app.Until(() => Current.PermanentProfileId == Current.Profiles.Single(p => p.Name == "Profile 1").Id), app.ScreenText);
+			Assert.True(app.Shows("Profile 1"), app.ScreenText);
+			// Create a profile keeps the session's temporary profile as the account's permanent one.
+			app.Tap("Create a profile");
+			Assert.True(app.Until(() => Current.PermanentProfileId == app.LiveSession.ProfileId), app.ScreenText);
 		}
 
 		[Fact]
@@ -121,6 +123,7 @@ namespace SignInPages.Tests
 			Assert.True(app.Until(() => guest.AgreementsApproved), app.ScreenText);
 			app.Tap("Yes, I agree");
 			Assert.True(app.Until(() => guest.MarketingAnswered), app.ScreenText);
+			Assert.True(guest.MailingLists["GALAXIE_SPECIAL_OFFERS"] && !guest.MailingLists["SD_3RD_PARTY_NEW_AND_OFFERS"]);
 			app.Store.FreeModeAvailable = true;
 			// The slides, then the filter page with the server's categories, lead home.
 			Assert.True(app.Shows("WELCOME"), app.ScreenText);

@@ -10,7 +10,7 @@ namespace Communication.Galaxie
         Sd3RdPartyNewAndOffers,
         TkcNewsletter,
         TkcSpecialOffers,
-        CommercialEmail = 5,
-        CsEmail = 6
+        CommercialEmail = Sd3RdPartyNewAndOffers,
+        CsEmail = SpecialOffers
     }
 }

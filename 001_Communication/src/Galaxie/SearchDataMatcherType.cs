@@ -13,8 +13,8 @@ namespace Communication.Galaxie
         StandardChannel,
         Name = 6,
         PREFIX = 7,
-        SearchDataMatcherTypeArtistName = 8,
-        SearchDataMatcherTypeStandardChannelName = 9,
-        SearchDataMatcherTypeVibeChannelName = 10
+        SearchDataMatcherTypeArtistName = ArtistWithStation,
+        SearchDataMatcherTypeStandardChannelName = StandardChannel,
+        SearchDataMatcherTypeVibeChannelName = VibeChannel
     }
 }

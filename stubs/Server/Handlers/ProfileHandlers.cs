@@ -95,7 +95,8 @@ namespace Server
 
         public SelectPermanentProfileResponse SelectPermanentProfile(SelectPermanentProfileRequest request)
         {
-            var profile = FindProfile(request.profile_version_id);
+            // With no profile, the session's temporary profile becomes the permanent one.
+            var profile = request.profile_version_id == null ? Profile : FindProfile(request.profile_version_id);
             Session.Account.PermanentProfileId = profile.Id;
             Session.ProfileId = profile.Id;
             return new SelectPermanentProfileResponse { session = BuildSession(Session) };

@@ -13,16 +13,11 @@ namespace Communication.Segment.SegmentLogs
         BlockedTracks,
         Channel,
         ChannelFromOptions,
-        FREE_FEATURE_TYPE_ARTIST_FOLLOWED,
-        FREE_FEATURE_TYPE_BLOCKED_ARTIST,
-        FREE_FEATURE_TYPE_BLOCKED_TRACK,
-        FREE_FEATURE_TYPE_TRACKS_LIKED,
         LikeArtist,
         LikeChannel,
         LikeTrack,
         LikedArtists,
         LikedTracks,
-        SKIP_FEATURE,
         Skip,
         SkipArtist,
         SkipTrack,
@@ -33,6 +28,11 @@ namespace Communication.Segment.SegmentLogs
         ThumbsUpArtist,
         ThumbsUpTrack,
         ThumbsUpedArtists,
-        ThumbsUpedTracks
+        ThumbsUpedTracks,
+        FREE_FEATURE_TYPE_ARTIST_FOLLOWED = LikedArtists,
+        FREE_FEATURE_TYPE_BLOCKED_ARTIST = BlockedArtists,
+        FREE_FEATURE_TYPE_BLOCKED_TRACK = BlockedTracks,
+        FREE_FEATURE_TYPE_TRACKS_LIKED = LikedTracks,
+        SKIP_FEATURE = Skip
     }
 }

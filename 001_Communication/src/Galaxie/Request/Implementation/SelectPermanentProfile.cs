@@ -21,7 +21,7 @@ namespace Communication.Galaxie.Request.Implementation
             var proto = new GalaxieApi.SelectPermanentProfileRequest
             {
                 session_token = Token,
-                profile_version_id = ProtobufUtil.ToProtoProfileVersion(ProfileVersion)
+                profile_version_id = ProfileVersion == null ? null : ProtobufUtil.ToProtoProfileVersion(ProfileVersion)
             };
             proto.data_option.Add(GalaxieApi.GDataOption.Enum.PROFILE_INFO);
             return proto;
