@@ -203,7 +203,8 @@ namespace PlayerPages.Tests
 		}
 
 		// Job 18: tuning a channel as a premium account fetches its smart tuner channels (the seed is saved in the
-		// profile, UpdateProfile); the player's smart tune button tunes the next one, a channel of the same genre.
+		// profile, UpdateProfile); the player's smart tune button tunes the next one, a channel of the same genre, and
+		// opens the tuner's dial (the setting "Show the smart tuner" is on), which its close button closes.
 		[Fact]
 		public void SmartTuneButtonOfAPremiumPlayerTunesTheNextSimilarChannel()
 		{
@@ -213,7 +214,9 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => Profile.Settings.TryGetValue("lastSeedChannel", out var seed) && seed == "201"), "no seed saved");
 			app.Tap("Smart tune");
 			Assert.True(app.Until(() => Tuned("202")), "no tune session for 202: " + app.ScreenText);
-			Assert.True(app.Shows("Jazz Lounge 202"), app.ScreenText);
+			Assert.True(app.Shows("Jazz Lounge 202") && app.Shows("Related channels"), app.ScreenText);
+			app.Tap("Close the channel tuner");
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("Related channels")), app.ScreenText);
 		}
 
 		// Job 17: a premium player's skip button skips the track; the app tells the server in its play events (a

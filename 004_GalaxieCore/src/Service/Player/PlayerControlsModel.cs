@@ -100,9 +100,14 @@ namespace Galaxie.Core.Page.Model.Player
 			return playerCommands.Skip(reason);
 		}
 
+		/// <summary>
+		/// Tunes the next channel; while the setting "Show the smart tuner" is on, the tuner's dial opens too.
+		/// </summary>
 		public void SmartTune()
 		{
 			playerCommands.SmartTune();
+			if (smartTunerManager.SmartTunerDisplay)
+				smartTunerManager.DisplayState = SmartTunerDisplayState.Visible;
 		}
 
 		public void Stop()
