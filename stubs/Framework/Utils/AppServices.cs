@@ -137,8 +137,8 @@ namespace Stingray.UI.Utils
 			get => timerDuration;
 			set
 			{
-				if (SetProperty(ref timerDuration, value))
-					TimeRemaining = value;
+				SetProperty(ref timerDuration, value);
+				TimeRemaining = value;
 				if (TimerState == TimerState.Idle || TimerState == TimerState.Running || TimerState == TimerState.Elapsed)
 					TimerState = value > TimeSpan.Zero ? TimerState.Running : TimerState.Idle;
 			}
