@@ -988,10 +988,10 @@ namespace Stingray.UI.Widget
 			}
 		}
 
-		/// <summary>Elements under root that are shown (they and their parents are visible).</summary>
+		/// <summary>Elements under root that are shown (they and their parents are visible and not fully transparent).</summary>
 		public static IEnumerable<IUIElement> Visible(IUIElement root)
 		{
-			if (root == null || root.Visibility != Visibility.Visible)
+			if (root == null || root.Visibility != Visibility.Visible || root.Opacity <= 0)
 				yield break;
 			yield return root;
 			if (root is IUIElementContainer container)
