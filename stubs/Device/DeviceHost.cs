@@ -2,8 +2,9 @@
 // activity by type, as the system does from the manifest, calls their lifecycle, and runs the main looper's UI thread
 // queue, with awaits coming back to that queue as on the device. The screen is read from the visible layers of the
 // framework (texts, [buttons], {fields}); a touch is a tap on an element found by its text, typing into a field, or
-// the back key. The host's own parts: intents from outside (links, the voice assistant), media keys, the system's media
-// controls and the app's notification buttons, the car host, permission answers, the camera and the time picker.
+// the back key, a swipe is a fling of the gesture recognizer that holds an element found by its text. The host's own
+// parts: intents from outside (links), the voice assistant, media keys, the system's media controls and the app's
+// notification buttons, the car host, permission answers, the camera and the time picker, leaving the app and coming back.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,6 +18,7 @@ using Android.Media.Session;
 using Android.OS;
 using Android.Views;
 using Stingray.UI.Core.API.Service;
+using Stingray.UI.Gesture;
 using Stingray.UI.Widget;
 
 namespace Device
@@ -28,6 +30,8 @@ namespace Device
 		public const string MediaServiceTypeName = "SylaTor.MediaService.StingrayMediaBrowserService, SylaTor";
 		/// <summary>How long the host waits for the app to answer (a car connection or list, a picker, a permission request).</summary>
 		public static readonly TimeSpan HostWait = TimeSpan.FromSeconds(30);
+		/// <summary>A swipe's speed across the screen, in pixels a second.</summary>
+		private const float SwipeSpeed = 3000;
 		private MediaBrowser car;
 		private IList<MediaBrowser.MediaItem> carList;
 
@@ -130,6 +134,39 @@ namespace Device
 
 		public void Back() => OnUiThread(() => Activity.OnBackPressed());
 
+		/// <summary>
+		/// "text left|right": the user swipes on the element showing the text; the live, enabled gesture recognizer whose
+		/// view holds (or is) it gets a fling (a swipe to the right moves the finger with a positive speed). False when no
+		/// such element shows.
+		/// </summary>
+		public bool Swipe(string textAndDirection)
+		{
+			int space = textAndDirection.LastIndexOf(' ');
+			string direction = textAndDirection.Substring(space + 1).ToLowerInvariant();
+			if (space < 0 || (direction != "left" && direction != "right"))
+				return false;
+			string text = textAndDirection.Substring(0, space).Trim();
+			bool done = false;
+			OnUiThread(() =>
+			{
+				var recognizers = GestureRecognizer.Live.Where(r => r.Enabled && r.View != null).ToList();
+				var recognizer = ScreenReader.VisibleLayers(Layers).Reverse().SelectMany(UIElementTree.Visible)
+					.Where(e => string.Equals(ScreenReader.Label(e), text, StringComparison.OrdinalIgnoreCase))
+					.Select(e => Ancestors(e).Select(v => recognizers.FirstOrDefault(r => r.View == v)).FirstOrDefault(r => r != null))
+					.FirstOrDefault(r => r != null);
+				recognizer?.Fling(direction == "right" ? SwipeSpeed : -SwipeSpeed, 0);
+				done = recognizer != null;
+			});
+			return done;
+		}
+
+		/// <summary>The element and the containers that hold it, innermost first.</summary>
+		private static IEnumerable<IUIElement> Ancestors(IUIElement element)
+		{
+			for (IUIElement e = element; e != null; e = e.Parent)
+				yield return e;
+		}
+
 		public int Scroll()
 		{
 			int lists = 0;
@@ -140,8 +177,21 @@ namespace Device
 		/// <summary>A link opened outside the app: the system hands it to the activity as a VIEW intent; false when no filter of the activity takes it.</summary>
 		public bool OpenLink(string link) => NewIntent(new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
 
-		/// <summary>The voice assistant's search: a MEDIA_PLAY_FROM_SEARCH intent with the spoken words as SearchManager.QUERY.</summary>
-		public bool VoiceSearch(string query) => NewIntent(new Intent(Android.Provider.MediaStore.IntentActionMediaPlayFromSearch).PutExtra("query", query));
+		/// <summary>
+		/// The voice assistant's search: the spoken words go to the play-from-search of the app's active media session when
+		/// it takes transport controls, as the system's assistant does for a media app; with no such session, a
+		/// MEDIA_PLAY_FROM_SEARCH intent to the activity with the words as SearchManager.QUERY.
+		/// </summary>
+		public bool VoiceSearch(string query)
+		{
+			if (MediaSession.Sessions.LastOrDefault(s => s.Active) is MediaSession session && session.Flags.HasFlag(MediaSessionFlags.HandlesTransportControls))
+			{
+				var controls = new MediaController(Host, session.SessionToken).TransportControls;
+				OnUiThread(() => controls.PlayFromSearch(query, null));
+				return true;
+			}
+			return NewIntent(new Intent(Android.Provider.MediaStore.IntentActionMediaPlayFromSearch).PutExtra("query", query));
+		}
 
 		/// <summary>The system delivers an intent to the running activity only when one of its manifest filters takes it.</summary>
 		private bool NewIntent(Intent intent)
@@ -273,14 +323,35 @@ namespace Device
 			return true;
 		}
 
-		/// <summary>The user leaves the app: the activity pauses and stops.</summary>
+		/// <summary>Whether the user has left the app (Leave) and not come back (Return).</summary>
+		public bool Away { get; private set; }
+
+		/// <summary>The user leaves the app: the activity pauses and stops (nothing while away).</summary>
 		public void Leave()
 		{
+			if (Away)
+				return;
+			Away = true;
 			OnUiThread(() =>
 			{
 				Instrumentation.CallActivityOnPause(Activity);
 				Instrumentation.CallActivityOnStop(Activity);
 			});
+		}
+
+		/// <summary>The user comes back to the app left: the activity restarts, starts and resumes; false when not away.</summary>
+		public bool Return()
+		{
+			if (!Away)
+				return false;
+			Away = false;
+			OnUiThread(() =>
+			{
+				Instrumentation.CallActivityOnRestart(Activity);
+				Instrumentation.CallActivityOnStart(Activity);
+				Instrumentation.CallActivityOnResume(Activity);
+			});
+			return true;
 		}
 
 		/// <summary>Runs the action with the main looper as the synchronization context, so awaits in it return to the UI queue.</summary>

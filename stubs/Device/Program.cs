@@ -31,8 +31,8 @@ namespace Device
 			"logger-prod.example", "logger-stage.example", "media.musicservice.example", "radio.musicservice.example",
 		};
 
-		private const string Help = "commands: tap <text> | type <field> <text> | back | scroll | wait <seconds> | screen | quit"
-			+ " | link <url> | voice <words> | headset <play|pause|playpause|stop|next> | media <play|pause|stop|next> | media play <media id>"
+		private const string Help = "commands: tap <text> | type <field> <text> | back | swipe <text> <left|right> | scroll | wait <seconds> | screen | quit"
+			+ " | leave | return | link <url> | voice <words> | headset <play|pause|playpause|stop|next> | media <play|pause|stop|next> | media play <media id>"
 			+ " | notification <button> | car [media id] | car play <media id> | allow | deny | camera <text> | pick <h:mm>";
 
 		public static int Main(string[] args)
@@ -158,6 +158,18 @@ namespace Device
 							break;
 						case "back":
 							device.Back();
+							done = true;
+							break;
+						case "swipe":
+							done = device.Swipe(rest);
+							break;
+						case "leave":
+							device.Leave();
+							done = true;
+							break;
+						case "return":
+							if (!device.Return())
+								Console.WriteLine("(the app is on the screen: " + command + ")");
 							done = true;
 							break;
 						case "scroll":

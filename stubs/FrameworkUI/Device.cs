@@ -1,6 +1,8 @@
 // Stands in for the maker's device helpers (Stingray.UI.Device, Stingray.UI.Rotation, Stingray.UI.Gesture): the kind
 // of device and platform (set once by the host at start), screen configuration and rotation, touch gestures.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
 
@@ -148,9 +150,10 @@ namespace Stingray.UI.Gesture
 		void SetView(IUIElement view);
 	}
 
-	/// <summary>Turns touches the host feeds in (Touch, Fling) into events for its view.</summary>
+	/// <summary>Turns touches the host feeds in (Touch, Fling) into events for its view; the live ones (given a view, not disposed) are listed for the host.</summary>
 	public class GestureRecognizer : IGestureRecognizer
 	{
+		private static readonly List<GestureRecognizer> live = new List<GestureRecognizer>();
 		private Point last;
 
 		public bool Enabled { get; set; } = true;
@@ -158,7 +161,21 @@ namespace Stingray.UI.Gesture
 		public event Action<TouchEventArg> OnTouch;
 		public event Action<float, float> OnFling;
 
-		public void SetView(IUIElement view) => View = view;
+		/// <summary>The recognizers that have a view and were not disposed.</summary>
+		public static IReadOnlyList<GestureRecognizer> Live
+		{
+			get { lock (live) return live.ToList(); }
+		}
+
+		public void SetView(IUIElement view)
+		{
+			View = view;
+			lock (live)
+			{
+				if (!live.Contains(this))
+					live.Add(this);
+			}
+		}
 
 		public void Touch(TouchEventType type, Point position)
 		{
@@ -178,6 +195,8 @@ namespace Stingray.UI.Gesture
 
 		public void Dispose()
 		{
+			lock (live)
+				live.Remove(this);
 			OnTouch = null;
 			OnFling = null;
 			View = null;

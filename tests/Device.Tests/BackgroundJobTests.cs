@@ -3,7 +3,6 @@
 // screen and comes back. Each test starts and ends on the home page.
 using System;
 using System.Linq;
-using Android.App;
 using Com.Stingray.Musicnativebindingandroidlib;
 using Galaxie.Core.Account;
 using Galaxie.Core.Data.Model;
@@ -91,12 +90,7 @@ namespace Device.Tests
 			var away = DateTime.UtcNow.AddSeconds(125);
 			app.Device.RunUntil(() => DateTime.UtcNow > away, TimeSpan.FromSeconds(130));
 			Assert.False(session.Ended);
-			DeviceHost.OnUiThread(() =>
-			{
-				Instrumentation.CallActivityOnRestart(app.Device.Activity);
-				Instrumentation.CallActivityOnStart(app.Device.Activity);
-				Instrumentation.CallActivityOnResume(app.Device.Activity);
-			});
+			Assert.True(app.Device.Return());
 			Assert.True(app.Until(() => Renewed(session) && app.LiveSession.Account == session.Account), app.ScreenText);
 			Assert.False(ServiceLocator.GetService<IAccount>().IsSleeping);
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);

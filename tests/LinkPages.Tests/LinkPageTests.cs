@@ -1,7 +1,11 @@
 // Page jobs 38-41 on the running app (RunningApp): web-player pairing by QR code, the hidden developer pages, the
-// chatter survey page, deep links and the voice assistant's search (45) arriving as intents to the activity.
+// chatter survey page, deep links arriving as intents to the activity, and the voice assistant's search (45) through
+// the app's media session.
 using System.Linq;
+using Android.Media;
+using Android.Media.Session;
 using Device;
+using Galaxie.Core.Resources;
 using Stingray.UI.Widget;
 using Xunit;
 
@@ -111,18 +115,6 @@ namespace Device.Tests
 			BackHome();
 		}
 
-		// Job 45: the voice assistant's search reaches the activity (its manifest takes MEDIA_PLAY_FROM_SEARCH), which only
-		// logs it: the page stays and nothing is tuned.
-		[Fact]
-		public void AVoiceSearchIsTakenAndOnlyLogged()
-		{
-			int tunes = app.Store.TuneSessions.Count;
-			Assert.True(app.Device.VoiceSearch("jazz lounge"));
-			app.Settle();
-			Assert.Contains("[Settings]", app.Device.Screen());
-			Assert.Equal(tunes, app.Store.TuneSessions.Count);
-		}
-
 		[Fact]
 		public void AChannelLinkTunesTheChannel()
 		{
@@ -148,8 +140,37 @@ namespace Device.Tests
 			BackHome();
 		}
 
+		// Job 45: the voice assistant's search goes to the app's media session (play from search), which searches the
+		// channels by name and tunes the first one found; a search that finds none shows "No results found." on the
+		// session and tunes nothing. Last, as the channels it tunes change the recommendations a link opens above.
+		[Fact]
+		public void AVoiceSearchTunesTheChannelItNamesThroughTheMediaSession()
+		{
+			int synthwave = TuneCount("301"), jazz = TuneCount("201");
+			Assert.True(app.Device.VoiceSearch("synthwave"));
+			Assert.True(app.Until(() => TuneCount("301") == synthwave + 1), "no tune session for 301: " + app.ScreenText);
+			Assert.True(app.Shows("Synthwave 301"), app.ScreenText);
+			Assert.True(app.Device.VoiceSearch("smooth jazz"));
+			Assert.True(app.Until(() => TuneCount("201") == jazz + 1), "no tune session for 201: " + app.ScreenText);
+			Assert.True(app.Shows("Smooth Jazz 201"), app.ScreenText);
+			int tunes = TuneCount(null);
+			var session = MediaSession.Sessions.Last(s => s.Active);
+			Assert.True(app.Device.VoiceSearch("zzqx"));
+			Assert.True(app.Until(() => session.Metadata?.GetString(MediaMetadata.MetadataKeyTitle) == Strings.SearchNoResultsFound), session.Metadata?.ToString());
+			app.Settle();
+			Assert.Equal(tunes, TuneCount(null));
+			BackHome();
+		}
+
 		/// <summary>A link the user opens outside the app: the system hands it to the activity as a VIEW intent.</summary>
 		private void OpenLink(string link) => Assert.True(app.Device.OpenLink(link), link);
+
+		/// <summary>The tune sessions of the channel on the server (of every channel with null).</summary>
+		private int TuneCount(string channelId)
+		{
+			lock (app.Store.Sync)
+				return app.Store.TuneSessions.Values.Count(t => channelId == null || t.ChannelId == channelId);
+		}
 
 		/// <summary>Back to home with the back key; where back does nothing (the filters page opened by a link), as a link does.</summary>
 		private void BackHome()

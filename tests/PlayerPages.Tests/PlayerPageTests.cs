@@ -40,6 +40,17 @@ namespace PlayerPages.Tests
 				return app.Store.TuneSessions.Values.Count(t => t.ChannelId == channelId);
 		}
 
+		/// <summary>The channel the player shows (the line under "Player").</summary>
+		private string PlayerChannel
+		{
+			get
+			{
+				var screen = app.Device.Screen();
+				int player = screen.IndexOf("Player");
+				return player >= 0 && player + 1 < screen.Count ? screen[player + 1] : null;
+			}
+		}
+
 		/// <summary>Taps a text that is not a button itself (a row of a list).</summary>
 		private void TapText(string text)
 		{
@@ -204,7 +215,9 @@ namespace PlayerPages.Tests
 
 		// Job 18: tuning a channel as a premium account fetches its smart tuner channels (the seed is saved in the
 		// profile, UpdateProfile); the player's smart tune button tunes the next one, a channel of the same genre, and
-		// opens the tuner's dial (the setting "Show the smart tuner" is on), which its close button closes.
+		// opens the tuner's dial (the setting "Show the smart tuner" is on). Turning the dial (a swipe to the left on the
+		// channel's card) tunes the next channel of the tuner, a swipe to the right the previous one; the dial's close
+		// button closes it.
 		[Fact]
 		public void SmartTuneButtonOfAPremiumPlayerTunesTheNextSimilarChannel()
 		{
@@ -215,6 +228,15 @@ namespace PlayerPages.Tests
 			app.Tap("Smart tune");
 			Assert.True(app.Until(() => Tuned("202")), "no tune session for 202: " + app.ScreenText);
 			Assert.True(app.Shows("Jazz Lounge 202") && app.Shows("Related channels"), app.ScreenText);
+			app.Settle();
+			int rock = TuneCount("101"), lounge = TuneCount("202");
+			Assert.True(app.Device.Swipe("Jazz Lounge 202 left"), app.ScreenText);
+			Assert.True(app.Until(() => TuneCount("101") == rock + 1), "no tune session for 101: " + app.ScreenText);
+			Assert.True(app.Until(() => PlayerChannel == "Classic Rock 101"), app.ScreenText);
+			app.Settle();
+			Assert.True(app.Device.Swipe("Classic Rock 101 right"), app.ScreenText);
+			Assert.True(app.Until(() => TuneCount("202") == lounge + 1), "no tune session for 202 again: " + app.ScreenText);
+			Assert.True(app.Until(() => PlayerChannel == "Jazz Lounge 202"), app.ScreenText);
 			app.Tap("Close the channel tuner");
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("Related channels")), app.ScreenText);
 		}
