@@ -1,13 +1,15 @@
 // Stands in for the maker's framework HTTP client factory (Stingray.UI.Network: IHttpClientFactory,
 // IHttpClientReusableHolder, DefaultHttpClientSetup) and the device's network: one client setup per key, reusable
 // clients that can be replaced after a failure. Requests to host names listed in $FRAMEWORK_HOST_MAP
-// ("host=http://127.0.0.1:PORT;*=http://127.0.0.1:PORT") are sent to the given address instead.
+// ("host=http://127.0.0.1:PORT;*=http://127.0.0.1:PORT") are sent to the given address instead. Given the UI thread
+// queue, a client's answers come back through it, as a device's network answers after the UI work that asked.
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
+using Stingray.UI.Threading;
 
 namespace Stingray.UI.Network
 {
@@ -46,6 +48,17 @@ namespace Stingray.UI.Network
 		public const string HostMapVariable = "FRAMEWORK_HOST_MAP";
 
 		private readonly Dictionary<Type, DefaultHttpClientSetup> setups = new Dictionary<Type, DefaultHttpClientSetup>();
+		private readonly IUIThreadQueue uiThread;
+
+		public HttpClientFactory()
+		{
+		}
+
+		/// <summary>The clients' answers come back through <paramref name="uiThread"/> (see <see cref="HostMapHandler"/>).</summary>
+		public HttpClientFactory(IUIThreadQueue uiThread)
+		{
+			this.uiThread = uiThread;
+		}
 
 		public void SetupClient<TKey>(DefaultHttpClientSetup setup)
 		{
@@ -59,17 +72,17 @@ namespace Stingray.UI.Network
 			lock (setups)
 				if (!setups.TryGetValue(typeof(TKey), out setup))
 					throw new InvalidOperationException("SetupClient<" + typeof(TKey).Name + "> was not called.");
-			return new ReusableHolder(setup);
+			return new ReusableHolder(setup, uiThread);
 		}
 
 		public void Dispose()
 		{
 		}
 
-		/// <summary>A client with the device's network behind it (host map applied).</summary>
-		public static HttpClient CreateClient(DefaultHttpClientSetup setup)
+		/// <summary>A client with the device's network behind it (host map applied; answers through the UI thread queue when given).</summary>
+		public static HttpClient CreateClient(DefaultHttpClientSetup setup, IUIThreadQueue uiThread = null)
 		{
-			var client = new HttpClient(new HostMapHandler(new SocketsHttpHandler()), true);
+			var client = new HttpClient(new HostMapHandler(new SocketsHttpHandler()) { AnswerQueue = uiThread }, true);
 			if (setup != null)
 			{
 				client.Timeout = setup.Timeout;
@@ -85,18 +98,20 @@ namespace Stingray.UI.Network
 		private sealed class ReusableHolder : IHttpClientReusableHolder
 		{
 			private readonly DefaultHttpClientSetup setup;
+			private readonly IUIThreadQueue uiThread;
 			private readonly object sync = new object();
 			private HttpClient client;
 
-			public ReusableHolder(DefaultHttpClientSetup setup)
+			public ReusableHolder(DefaultHttpClientSetup setup, IUIThreadQueue uiThread)
 			{
 				this.setup = setup;
+				this.uiThread = uiThread;
 			}
 
 			public HttpClient GetHttpClient()
 			{
 				lock (sync)
-					return client ??= CreateClient(setup);
+					return client ??= CreateClient(setup, uiThread);
 			}
 
 			public void ReplaceClient(HttpClient brokenClient)
@@ -123,7 +138,8 @@ namespace Stingray.UI.Network
 
 	/// <summary>
 	/// Sends requests for mapped host names to the mapped address, keeping path and query; the name asked for goes in
-	/// the X-Original-Host header.
+	/// the X-Original-Host header. With an <see cref="AnswerQueue"/>, each answer (or failure) is handed over by an
+	/// action posted to it, so it never reaches the app within the UI work that sent the request.
 	/// </summary>
 	public class HostMapHandler : DelegatingHandler
 	{
@@ -139,6 +155,9 @@ namespace Stingray.UI.Network
 		{
 			map = Parse(hostMap);
 		}
+
+		/// <summary>The UI thread queue the answers come back through; null hands them over where they arrive.</summary>
+		public IUIThreadQueue AnswerQueue { get; set; }
 
 		public static IReadOnlyDictionary<string, Uri> Parse(string hostMap)
 		{
@@ -175,7 +194,12 @@ namespace Stingray.UI.Network
 				request.RequestUri = mapped;
 				request.Headers.TryAddWithoutValidation(OriginalHostHeader, original.IsDefaultPort ? original.Host : original.Host + ":" + original.Port);
 			}
-			return base.SendAsync(request, cancellationToken);
+			Task<HttpResponseMessage> sent = base.SendAsync(request, cancellationToken);
+			if (AnswerQueue == null)
+				return sent;
+			var answer = new TaskCompletionSource<HttpResponseMessage>(TaskCreationOptions.RunContinuationsAsynchronously);
+			sent.ContinueWith(done => AnswerQueue.Post(() => answer.TrySetFromTask(done)), TaskScheduler.Default);
+			return answer.Task;
 		}
 	}
 }
