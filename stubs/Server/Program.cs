@@ -1,7 +1,8 @@
 // Stands in for the backend hosts the app calls: the API (POST {ApiBase}{Path}, protobuf), the
 // error logger (POST /logs/{product}/error, JSON), the batch-log service
 // (POST /api/BatchLogDataLake, JSON) with the mobile API's app configuration (GET /api/ApplicationConfig,
-// JSON, from Data/app_config.json with the caller's address), and the songs' media (GET or HEAD /songs/{file}).
+// JSON, from Data/app_config.json with the caller's address), the songs' media (GET or HEAD /songs/{file}) and the
+// audio ad slots' message (GET or HEAD /messages/{file}).
 // Listens on 127.0.0.1 (setting "host"), port from the setting "port" (--port=N) or the environment variable
 // SERVER_PORT, default 5080.
 using System;
@@ -92,6 +93,12 @@ namespace Server
                     context.Response.Headers["X-Content-Duration"] = song.Duration.ToString();
                 }
 
+                return Task.CompletedTask;
+            });
+            // The audio ad slots' station message (TuneHandlers' MessageLink): a short one, no sound.
+            app.MapMethods("/messages/{file}", new[] { "GET", "HEAD" }, context =>
+            {
+                context.Response.Headers["X-Content-Duration"] = Handlers.MessageSeconds.ToString();
                 return Task.CompletedTask;
             });
             // The API path is the last segment: ApiBase may carry its own path (".../api/").

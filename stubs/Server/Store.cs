@@ -22,6 +22,7 @@ namespace Server
         public bool FreeMode { get; set; }
         public bool GracePeriodUsed { get; set; }
         public DateTime GracePeriodEnd { get; set; }
+        public string GracePeriodOperatorId { get; set; }
         public string PinCode { get; set; }
         public int NextProfileNumber { get; set; } = 1;
         public List<string> ContactMessages { get; } = new List<string>();

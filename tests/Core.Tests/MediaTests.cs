@@ -269,7 +269,8 @@ namespace Core.Tests
 			while (second.Count < 2)
 				second.AddRange(Next(received));
 
-			Assert.Equal(new[] { "1001", "1002", "1003" }, first.Select(t => t.Id));
+			// The guest's plan has audio ads: the ad slot the server puts before the third song comes before it.
+			Assert.Equal(new[] { "1001", "1002", "audio-ad", "1003" }, first.Select(t => t.Id));
 			Assert.Equal(new[] { "1004", "1005" }, second.Select(t => t.Id));
 			Assert.All(first.Concat(second), track => Assert.False(string.IsNullOrEmpty(track.TunedToken)));
 			await app.OnUi(() => { fetcher.Dispose(); return Task.FromResult(0); });

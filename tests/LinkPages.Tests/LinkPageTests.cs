@@ -20,7 +20,7 @@ namespace Device.Tests
 		}
 
 		[Fact]
-		public void ScanningAWebPlayerCodePairsItAndClosesThePage()
+		public void ScanningAWebPlayerCodePairsItAndClosesThePageAndTheSameCodeAgainIsRefused()
 		{
 			Assert.True(app.Device.Tap("Settings"));
 			Assert.True(app.Device.Tap("Web player"), app.ScreenText);
@@ -36,6 +36,16 @@ namespace Device.Tests
 			Assert.True(app.Until(() => DeviceHost.ShowCode("https://webplayer.streaming.example/en/qr?c=WEB-4711")), "no scanner");
 			Assert.True(app.Until(() => app.Store.UsedQrCodes.Contains("WEB-4711")), app.ScreenText);
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[button_webplayer_access_scan]")), app.ScreenText);
+			// The same code again: the server refuses it as used, the app says so and the page stays.
+			Assert.True(app.Device.Tap("Web player"), app.ScreenText);
+			Assert.True(app.Shows("[button_webplayer_access_scan]"), app.ScreenText);
+			app.Settle();
+			Assert.True(app.Device.Tap("button_webplayer_access_scan"));
+			Assert.True(app.Until(() => DeviceHost.ShowCode("https://webplayer.streaming.example/en/qr?c=WEB-4711")), "no scanner");
+			Assert.True(app.Shows("This code has already been used."), app.ScreenText);
+			Assert.True(app.Device.Tap("OK"));
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("This code has already been used.")), app.ScreenText);
+			Assert.Contains("[button_webplayer_access_scan]", app.Device.Screen());
 			BackHome();
 		}
 

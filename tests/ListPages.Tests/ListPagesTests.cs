@@ -143,16 +143,19 @@ namespace ListPages.Tests
 			int played = Profile.History.Count;
 			app.Tap("Classic Rock");
 			Assert.True(app.Until(() => Profile.History.Count > played), "no tune: " + app.ScreenText);
+			var tune = Profile.History.Last();
+			// The app reports the first song's start (LogPlayEvents), then the user stops it.
+			Assert.True(app.Until(() => tune.SongIds.Count > 0), "no play reported: " + app.ScreenText);
 			app.Device.Tap("Stop");
 			app.Device.Back();
 			app.Settle();
 			app.Navigate(c => c.NavigateToMyHistory());
 			See("My History");
 			See("Classic Rock 101");
-			var tune = Profile.History.Last();
-			Assert.True(app.Until(() => tune.SongIds.Count > 0));
+			// Its played tracks are the one played, not the next ones the tune handed out (Broken Amp, Stone Garden).
 			app.Navigate(c => c.NavigateToHistoryDetail("Classic Rock", tune.Id));
 			See("Highway Lights");
+			Assert.DoesNotContain("Broken Amp", app.Device.Screen());
 			Home();
 		}
 

@@ -1,13 +1,15 @@
 // Jobs 15-22 through the running app (RunningApp): the home page, tuning a channel from its tile, the player's
-// controls, likes, the channel options menu and share, the channel info pages and a free tune's preroll ad, each reached
-// by taps from home; with the account linked to a TV provider (premium), the smart tuner and skip; last, casting to the
-// receiver in reach.
+// controls, likes, the channel options menu and share, the channel info pages and a free tune's preroll and audio ads,
+// each reached by taps from home; with the account linked to a TV provider (premium), the smart tuner and skip; last,
+// casting to the receiver in reach.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Device;
 using Device.Tests;
 using Galaxie.Core.Ads;
+using Galaxie.Core.Data.Model;
+using Galaxie.Core.Service;
 using Stingray.UI.Core.API.Service;
 using Xunit;
 
@@ -186,10 +188,24 @@ namespace PlayerPages.Tests
 		// Jobs 16, 47, 48: a channel plays song after song by itself: the player reads each song's length from its media;
 		// at its end the app reports the time played (LogPlayEvents) and asks the next songs (GetNextSongs), and the
 		// player moves on. Piano Nights (tuned by the test before) starts with two short songs (8 s, 9 s).
+		// Job 50: the free plan's audio ad slot before the third song: the app asks its audio ad, finds none (the ad
+		// hosts reach nothing), plays the slot's message (reported as a message) and goes on with the song.
 		[Fact]
 		public void AChannelPlaysSongAfterSongByItself()
 		{
+			var ads = new List<TunableTrack>();
+			DeviceHost.OnUiThread(() =>
+			{
+				var lineup = ServiceLocator.GetService<ILineupManager>();
+				lineup.PropertyChanged += (sender, e) =>
+				{
+					if (e.PropertyName == nameof(ILineupManager.CurrentTrack) && lineup.CurrentTrack?.IsAds == true)
+						ads.Add(lineup.CurrentTrack);
+				};
+			});
 			Assert.True(app.Until(() => Played("1018") == 8 && Played("1019") == 9), "no end of 1018 and 1019: " + app.ScreenText);
+			Assert.True(app.Until(() => { lock (app.Store.Sync) return app.Store.PlayEvents.Any(e => e.is_messaging && e.song_id == "audio-ad"); }), "no message played: " + app.ScreenText);
+			Assert.True(ads.Count == 1 && ads[0].AudioAdErrorDetails?.StartsWith("AudioAdLoader") == true, "the ad slot: " + string.Join(", ", ads.Select(a => a.AudioAdErrorDetails)));
 			// Each end asked the songs from the next position on (TuneStation gave positions 1-3); the carousel shows them.
 			Assert.True(app.Until(() => { lock (app.Store.Sync) return app.Store.TuneSessions.Values.Last(t => t.ChannelId == "402").LastPosition == 5; }), "no next songs asked");
 			Assert.True(app.Shows("Open Fields"), app.ScreenText);

@@ -196,9 +196,10 @@ namespace Device.Tests
 		[Fact]
 		public void AGuestsAccountOffersLogOutWhichEndsTheSessionAndLogsTheDeviceInAgain()
 		{
-			// A guest's provider is the service's own (it lets its customers choose another), so the page offers log out.
+			// A guest's provider is the service's own, so it listens in free mode (FREE_MODE): the page offers to subscribe,
+			// to create an account and to log out.
 			OpenSettingsRow("Account management");
-			Assert.True(app.Shows("[Pair devices]"), app.ScreenText);
+			Assert.True(app.Shows("[Subscribe]") && app.Shows("[Create an account]"), app.ScreenText);
 			Assert.True(app.Shows("[Log out]"), app.ScreenText);
 			var session = app.LiveSession;
 			Assert.True(Tap("Log out"));
@@ -206,6 +207,25 @@ namespace Device.Tests
 			// The app goes back to its splash page, which logs the device in again as at start and continues home.
 			Assert.True(app.Until(() => app.Store.Sessions.Values.Any(s => !s.Ended && s.Started > session.Started)), app.ScreenText);
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Log out]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+			Home();
+		}
+
+		// Jobs 3 and 14: a guest in free mode chooses a provider from Settings' Provider access and postpones its
+		// authorization (Later): the grace period starts with that provider (a premium plan, whose onboarding runs
+		// once), and the account page offers to pair with it.
+		[Fact]
+		public void ProviderAccessThenLaterStartsAGracePeriodWithTheChosenProvider()
+		{
+			OpenSettingsRow("Provider access");
+			Assert.True(app.Shows("[See all providers]") && Tap("See all providers"), app.ScreenText);
+			Assert.True(app.Shows("River TV") && Tap("River TV"), app.ScreenText);
+			Assert.True(app.Shows("[Later]") && Tap("Later"), app.ScreenText);
+			Assert.True(app.Until(() => app.LiveSession.Account.GracePeriodOperatorId == "op-river"), app.ScreenText);
+			for (int page = 0; page < 4; page++)
+				Assert.True(app.Shows("[CONTINUE]") && Tap("CONTINUE"), app.ScreenText);
+			OpenSettingsRow("Account management");
+			Assert.True(app.Shows("[Pair devices]"), app.ScreenText);
+			Assert.Equal("River TV", ServiceLocator.GetService<Galaxie.Core.Data.Model.IAccount>().Provider?.Name);
 			Home();
 		}
 

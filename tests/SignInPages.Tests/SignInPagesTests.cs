@@ -202,15 +202,23 @@ namespace SignInPages.Tests
 		[Fact]
 		public void ANetworkTheServerDetectsOffersItsProviderWhoseYesLinksTheAccount()
 		{
-			// The device's SIM (the start command's --carrier): a network the server knows for North Cable. The log-out's
-			// splash page opens a new guest session, which asks the server for the network's provider.
+			// The device's SIM (the start command's --carrier): a network the server knows for North Cable. The device's
+			// guest account (upgraded earlier) leaves its provider for the service's own, so it listens in free mode: the
+			// log-out's splash page logs the device in again, asks the server for the network's provider and offers it.
 			System.Environment.SetEnvironmentVariable(Stingray.UI.Device.SimInfo.CarrierVariable, "NorthMobile");
+			lock (app.Store.Sync)
+				app.Store.Accounts.Single(a => a.GuestId != null).OperatorId = null;
 			var session = app.LiveSession;
 			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().LogOff().OnAlways += c.GoBackToSplashPage);
 			Assert.True(app.Until(() => session.Ended && app.LiveSession != session), app.ScreenText);
+			Assert.True(app.Shows("Provider detected"), app.ScreenText);
+			app.Tap("Continue");
+			Assert.True(app.Until(() => Current.OperatorId == "op-north"), app.ScreenText);
+			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
+			app.Tap("Continue");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
-			// The device's guest account (upgraded earlier) leaves its provider and the server's free mode is off, so
-			// that the landing page asks for one again.
+			// The account leaves its provider again and the server's free mode is off, so that the landing page asks for
+			// one.
 			app.Store.FreeModeAvailable = false;
 			app.LinkToProvider(null);
 			Assert.True(app.Until(() => ServiceLocator.GetService<IAccount>().SubscriptionType == SubscriptionType.Unassigned), app.ScreenText);

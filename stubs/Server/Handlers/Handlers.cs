@@ -1,7 +1,8 @@
 // Stands in for the backend's call handlers: each public method taking a {Path}Request answers
 // POST {ApiBase}{Path} (see Api.cs); this file holds what they share: the session and the
 // session/profile messages sent back after sign-in and profile changes; a session carries the
-// feature flags of its account's plan and the client's supported features the server implements (Data/features.json).
+// feature flags of its account's plan and the client's supported features the server implements (Data/features.json),
+// and FREE_MODE on the service's direct provider.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -130,6 +131,12 @@ namespace Server
             foreach (var feature in Catalog.FeaturesOf(plan.ToString()).Where(f => store.FreeModeAvailable || f.Name != "FREE_MODE_AVAILABLE"))
             {
                 gSession.features.Add(BuildFeature(feature));
+            }
+
+            // An account on the service's direct provider listens in free mode.
+            if (ProviderOf(account)?.Direct == true)
+            {
+                gSession.features.Add(new GFeature { name = "FREE_MODE" });
             }
 
             // The client's supported features this server implements (as GetFeatures grants them).

@@ -86,9 +86,14 @@ namespace Server
 
         public AuthenticateDeviceQrCodeResponse AuthenticateDeviceQrCode(AuthenticateDeviceQrCodeRequest request)
         {
-            if (string.IsNullOrWhiteSpace(request.qr_code) || store.UsedQrCodes.Contains(request.qr_code))
+            if (string.IsNullOrWhiteSpace(request.qr_code))
             {
-                return new AuthenticateDeviceQrCodeResponse { success = false };
+                throw Error(GError.Type.Enum.ERROR_INVALID_PAIRING_CODE, "Unknown web player code");
+            }
+
+            if (store.UsedQrCodes.Contains(request.qr_code))
+            {
+                throw Error(GError.Type.Enum.ERROR_ALREADY_REDEEMED_PAIRING_CODE, "Web player code already used");
             }
 
             store.UsedQrCodes.Add(request.qr_code);

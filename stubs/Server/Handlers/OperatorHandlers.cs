@@ -2,6 +2,7 @@
 // provider (the service's direct one for accounts no TV provider serves, while the free mode is on) and providers
 // detected from the mobile network name; a provider's splash screen and its offer to the devices on its network go
 // with it.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.cyrodor.galaxie.api.proto;
@@ -83,11 +84,11 @@ namespace Server
             BuildOperatorList(Catalog.Operators.Where(o => !o.Direct));
 
         /// <summary>
-        /// Providers whose mobile network carries the given name.
+        /// Providers whose mobile network carries the given name and that have an offer to show its devices.
         /// </summary>
         public GetOperatorListResponse GetAutoDetectedOperators(GetAutoDetectedOperatorsRequest request) =>
             BuildOperatorList(Catalog.Operators.Where(o => !string.IsNullOrEmpty(request.mobile_network_name)
-                && o.NetworkNames.Contains(request.mobile_network_name)));
+                && o.NetworkNames.Contains(request.mobile_network_name) && o.PreauthorizedOffer != null));
 
         public GetOperatorResponse GetOperator(GetOperatorRequest request)
         {
@@ -97,10 +98,12 @@ namespace Server
         }
 
         /// <summary>
-        /// The account's provider: its TV provider, else while the free mode is on the service's direct one.
+        /// The account's provider: its TV provider (during its grace period, the one it chose), else while the free mode
+        /// is on the service's direct one.
         /// </summary>
         private OperatorData ProviderOf(Account account) =>
-            Catalog.Operator(account.OperatorId) ?? (store.FreeModeAvailable ? Catalog.Operators.First(o => o.Direct) : null);
+            Catalog.Operator(account.OperatorId ?? (account.GracePeriodEnd > DateTime.UtcNow ? account.GracePeriodOperatorId : null))
+            ?? (store.FreeModeAvailable ? Catalog.Operators.First(o => o.Direct) : null);
 
         public GetOperatorResponse GetOperatorWithSession(GetOperatorWithSessionRequest request)
         {

@@ -178,6 +178,7 @@ namespace Server
             }
             else if (request.free_mode_login_parameters != null)
             {
+                account.OperatorId = null;
                 account.FreeMode = true;
             }
             else if (request.watermark_parameters != null)
@@ -200,11 +201,8 @@ namespace Server
                 throw Error(GError.Type.Enum.ERROR_MAX_GRACE_PERIOD_USED, "The grace period was already used");
             }
 
-            if (Catalog.Operator(request.operator_id) == null)
-            {
-                throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "Unknown provider");
-            }
-
+            account.GracePeriodOperatorId = Catalog.Operator(request.operator_id)?.Id
+                ?? throw Error(GError.Type.Enum.ERROR_BAD_PARAMETER, "Unknown provider");
             account.GracePeriodUsed = true;
             account.GracePeriodEnd = DateTime.UtcNow.AddDays(7);
             return new StartGracePeriodResponse { session = BuildSession(Session) };

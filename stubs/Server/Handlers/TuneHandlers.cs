@@ -1,6 +1,7 @@
 // Stands in for the backend's playback calls: tuning a channel (or a mix) gives its songs in
-// order, next-track calls continue from the position the client sends, skips are counted against
-// the free plan's limit, and every tune is written to the profile's history.
+// order (with the free plans' audio ad slots), next-track calls continue from the position the client sends, skips
+// are counted against the free plan's limit, and every tune is written to the profile's history with the songs the
+// app reports playing.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +12,13 @@ namespace Server
     public partial class Handlers
     {
         public const int DefaultNextCount = 3;
+        /// <summary>The free plans' audio ad slot comes before every third song (the app config gives no interval).</summary>
+        public const int AudioAdEverySongs = 3;
+        /// <summary>What a slot plays when no ad is found: a short station message (its media is served by Program).</summary>
+        public const int MessageSeconds = 5;
+        public const string MessageLink = "https://media.musicservice.example/messages/audio-ad.mp3";
         private const int RateSkip = 10;
+        private const int PlayoutPlay = 3;
 
         /// <summary>
         /// The songs played on a channel, in order, without those the profile blocked (song or
@@ -56,6 +63,12 @@ namespace Server
                 song_link = song.Link,
                 song_position = position.ToString()
             };
+            if (position % AudioAdEverySongs == 0 && Catalog.FeaturesOf(PlanOf(tune.Account).ToString()).Any(f => f.Name == "ADS_AUDIO"))
+            {
+                item.pre_messaging.Add(new GMessaging { id = "audio-ad", title = "Advertisement", duration_sec = MessageSeconds,
+                    mime_type_link = { new GMimeTypeLink { mime_type = "audio/mpeg", link = MessageLink } } });
+            }
+
             return item;
         }
 
@@ -74,11 +87,7 @@ namespace Server
             {
                 playlist.item.Add(BuildPlaylistItem(tune, position, start));
                 start = start.AddSeconds(Catalog.Song(tune.SongIds[(position - 1) % tune.SongIds.Count]).Duration);
-                if (position > tune.LastPosition)
-                {
-                    tune.LastPosition = position;
-                    tune.History.SongIds.Add(tune.SongIds[(position - 1) % tune.SongIds.Count]);
-                }
+                tune.LastPosition = Math.Max(tune.LastPosition, position);
             }
 
             tune.History.End = start;
@@ -204,6 +213,15 @@ namespace Server
                 if (store.TuneSessions.TryGetValue(played.tuned_token ?? "", out var tune) && tune.Account == Session.Account)
                 {
                     SkipsOf(tune.ChannelId).Add(DateTime.UtcNow);
+                }
+            }
+
+            // A song's start (playout action 3, the app's Play; not a message) puts it in its tune's history.
+            foreach (var played in request.song_play_event.Where(e => !e.is_messaging && (int)e.playout_action == PlayoutPlay))
+            {
+                if (store.TuneSessions.TryGetValue(played.tuned_token ?? "", out var tune) && tune.Account == Session.Account)
+                {
+                    tune.History.SongIds.Add(played.song_id);
                 }
             }
 
