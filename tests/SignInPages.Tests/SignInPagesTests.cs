@@ -80,6 +80,12 @@ namespace SignInPages.Tests
 			Assert.True(app.Shows("Select your TV provider"), app.ScreenText);
 			app.Tap("See all providers");
 			Assert.True(app.Shows("North Cable") && app.Shows("River TV") && app.Shows("Summit Fiber"), app.ScreenText);
+			// The search field narrows the list; emptied, it lists every provider again.
+			Type("Search for your provider riv");
+			Assert.True(app.Until(() => !app.Device.Screen().Contains("North Cable") && !app.Device.Screen().Contains("Summit Fiber")), app.ScreenText);
+			Assert.True(app.Shows("River TV"), app.ScreenText);
+			Type("Search for your provider");
+			Assert.True(app.Shows("North Cable") && app.Shows("Summit Fiber"), app.ScreenText);
 		}
 
 		[Fact]

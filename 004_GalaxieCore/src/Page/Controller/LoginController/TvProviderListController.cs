@@ -33,6 +33,12 @@ namespace Galaxie.Core.Page.Controller.LoginController
 
         public override string Title => Strings.TvProviderAllTitle;
 
+        protected override void SetupView()
+        {
+            base.SetupView();
+            ViewHolder.FilterField.SetAfterTextChanged(Model.UpdateFilteredList);
+        }
+
         protected override void OnCreateBehaviour()
         {
             base.OnCreateBehaviour();
