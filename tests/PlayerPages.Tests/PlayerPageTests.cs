@@ -200,14 +200,16 @@ namespace PlayerPages.Tests
 		// at its end the app reports the time played (LogPlayEvents) and asks the next songs (GetNextSongs), and the
 		// player moves on. Piano Nights (tuned by the test before) starts with two short songs (8 s, 9 s).
 		// Job 50: the free plan's audio ad slot before the third song: the app asks its audio ad, finds none (the ad
-		// hosts reach nothing), plays the slot's message (reported as a message) and goes on with the song.
+		// hosts reach nothing), plays the slot's message (reported as a message) and goes on with the song. Jobs 47, 50:
+		// played again, the channel's next ad slot is stopped by [Stop]; playback stops and the app goes on.
 		[Fact]
 		public void AChannelPlaysSongAfterSongByItself()
 		{
 			var ads = new List<TunableTrack>();
+			ILineupManager lineup = null;
 			DeviceHost.OnUiThread(() =>
 			{
-				var lineup = ServiceLocator.GetService<ILineupManager>();
+				lineup = ServiceLocator.GetService<ILineupManager>();
 				lineup.PropertyChanged += (sender, e) =>
 				{
 					if (e.PropertyName == nameof(ILineupManager.CurrentTrack) && lineup.CurrentTrack?.IsAds == true)
@@ -220,6 +222,11 @@ namespace PlayerPages.Tests
 			// Each end asked the songs from the next position on (TuneStation gave positions 1-3); the carousel shows them.
 			Assert.True(app.Until(() => { lock (app.Store.Sync) return app.Store.TuneSessions.Values.Last(t => t.ChannelId == "402").LastPosition == 5; }), "no next songs asked");
 			Assert.True(app.Shows("Open Fields"), app.ScreenText);
+			app.Tap("Stop");
+			app.Tap("Play");
+			Assert.True(app.Until(() => ads.Count == 2 && lineup.CurrentTrack?.IsAds == true), "no second ad slot: " + app.ScreenText);
+			app.Tap("Stop");
+			Assert.True(app.Shows("[Play]") && !lineup.IsPlaying, app.ScreenText);
 		}
 
 		/// <summary>The seconds played of the song that ended (the app's Stop event), as the app told the server.</summary>
@@ -269,10 +276,11 @@ namespace PlayerPages.Tests
 		}
 
 		// Job 35: a premium account picks the maximum audio quality while a channel plays; the app retunes the channel
-		// (its toast names the quality) and plays on.
+		// (its toast names the quality; a new TuneStation, whose songs it plays at the new quality) and plays on.
 		[Fact]
 		public void AudioQualityPickedWhileAChannelPlaysKeepsItPlaying()
 		{
+			int tunes = TuneCount("202");
 			app.Tap("Settings");
 			app.Tap("Audio quality");
 			app.Tap("Maximum");
@@ -280,6 +288,9 @@ namespace PlayerPages.Tests
 			app.Device.Back();
 			app.Device.Back();
 			Assert.True(app.Shows("Jazz Lounge 202") && app.Shows("[Stop]"), app.ScreenText);
+			Assert.True(app.Until(() => TuneCount("202") == tunes + 1), "no TuneStation after the quality change");
+			Assert.True(app.Until(() => { lock (app.Store.Sync) return app.Store.PlayEvents.Any(e => e.tuned_token == app.Store.TuneSessions.Values.Last(t => t.ChannelId == "202").Token
+				&& e.audio_quality == com.cyrodor.galaxie.api.proto.GAudioQuality.Enum.ULTRA); }), "no song played at the new quality");
 		}
 
 		// Job 44: the cast popup lists the receiver in reach; choosing it casts the playing channel, the player shows the

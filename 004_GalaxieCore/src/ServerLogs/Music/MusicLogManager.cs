@@ -224,15 +224,15 @@ namespace Galaxie.Core.ServerLogs.Music
                         case ContentCompleteReason.Completed:
                             completionReason = AudioAdCompletionReason.Completed;
                             break;
+                        case ContentCompleteReason.Stopped:
                         case ContentCompleteReason.Skipped:
-
                         case ContentCompleteReason.BannedArtist:
                         case ContentCompleteReason.Thumb:
                         case ContentCompleteReason.PoorConnection:
                             completionReason = AudioAdCompletionReason.Interrupted;
                             break;
                         default:
-                            // Any end reason other than those listed throws here, on the event
+                            // Any other end reason (a banned track, an error) throws here, on the event
                             // handler's call stack.
                             throw new ArgumentOutOfRangeException();
                     }

@@ -163,8 +163,10 @@ namespace Galaxie.Core.Page.Model.Player
 		public void ReTune()
 		{
 			var channel = Channel;
-			if (channel != null)
-				lineupManager.SetChannel(channel, TunedState.Tuning);
+			if (channel == null)
+				return;
+			lineupManager.SetState(TunedState.NotTuned);
+			lineupManager.SetChannel(channel, TunedState.Tuning);
 		}
 
 		/// <summary>
