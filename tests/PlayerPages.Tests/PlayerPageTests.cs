@@ -121,13 +121,14 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => Profile.Likes.Values.All(l => l.Id != "101")), "101 still liked");
 		}
 
-		// Job 19, a rule: a guest may not like a track; the app offers an account instead of sending SetLikeStatus.
+		// Job 19, a rule: a guest may not like a track; the app offers an account (a titled dialog) instead of sending SetLikeStatus.
 		[Fact]
 		public void AGuestLikingATrackIsOfferedAnAccount()
 		{
 			app.Tap("Like");
 			app.Tap("Add to My Tracks");
 			Assert.True(app.Shows("[Create a free account]"), app.ScreenText);
+			Assert.True(app.Shows("LIKE TRACK") && app.Shows("Upgrade to like tracks."), app.ScreenText);
 			Assert.DoesNotContain(Profile.Likes.Values, l => l.Id == "1001");
 			app.Device.Back();
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Create a free account]")), app.ScreenText);

@@ -185,6 +185,11 @@ namespace SignInPages.Tests
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
 			Assert.DoesNotContain("[Start listening with Summit Fiber]", app.Device.Screen());
+			// Summit Fiber lets its customers choose another provider: its account's page offers to log in.
+			app.Tap("Settings");
+			app.Tap("Account management");
+			Assert.True(app.Shows("[Log in]"), app.ScreenText);
+			Home();
 		}
 
 		[Fact]
@@ -232,6 +237,11 @@ namespace SignInPages.Tests
 			app.Store.FreeModeAvailable = true;
 			app.Tap("Continue");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			// North Cable does not let its customers choose another provider: its account's page offers no log-in.
+			app.Tap("Settings");
+			app.Tap("Account management");
+			Assert.True(app.Shows("[Pair devices]"), app.ScreenText);
+			Assert.DoesNotContain("[Log in]", app.Device.Screen());
 		}
 	}
 }

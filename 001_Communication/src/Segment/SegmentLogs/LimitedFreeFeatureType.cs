@@ -5,14 +5,11 @@ namespace Communication.Segment.SegmentLogs
     /// </summary>
     public enum LimitedFreeFeatureType
     {
-        Artist,
-        ArtistCaution,
         BlockArtist,
         BlockTrack,
         BlockedArtists,
         BlockedTracks,
         Channel,
-        ChannelFromOptions,
         LikeArtist,
         LikeChannel,
         LikeTrack,
@@ -23,8 +20,6 @@ namespace Communication.Segment.SegmentLogs
         SkipTrack,
         SkippedArtists,
         SkippedTracks,
-        Song,
-        SongCaution,
         ThumbsUpArtist,
         ThumbsUpTrack,
         ThumbsUpedArtists,
@@ -33,6 +28,11 @@ namespace Communication.Segment.SegmentLogs
         FREE_FEATURE_TYPE_BLOCKED_ARTIST = BlockedArtists,
         FREE_FEATURE_TYPE_BLOCKED_TRACK = BlockedTracks,
         FREE_FEATURE_TYPE_TRACKS_LIKED = LikedTracks,
-        SKIP_FEATURE = Skip
+        SKIP_FEATURE = Skip,
+        ChannelFromOptions = LikeChannel,
+        Artist = BlockArtist,
+        ArtistCaution = LikeArtist,
+        Song = BlockTrack,
+        SongCaution = LikeTrack
     }
 }
