@@ -680,8 +680,8 @@ namespace Stingray.Audio.Android.Player
                 isPlaying = false;
                 if (!(LoopEnabled && queue.Count == 1))
                     queue = queue.RemoveAt(0);
-                Ended?.Invoke(this, ended);
                 currentTime = TimeSpan.Zero;
+                Ended?.Invoke(this, ended);
                 Changed(nameof(CurrentTime));
                 Changed(nameof(CurrentDuration));
                 if (!queue.IsEmpty)

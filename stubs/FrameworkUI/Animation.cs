@@ -1,10 +1,11 @@
 // Stands in for the maker's animations (Stingray.UI.Animation, .Implementation): nothing is drawn, so an animation
 // completes at once when started: it sets the final value on its element and calls its end action (false: not
-// cancelled). A start delay is honoured through the UI thread queue when one is given.
+// cancelled). A start delay is honoured through the UI thread queue given, or else the app's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Stingray.UI.Animation;
+using Stingray.UI.Core.API.Service;
 using Stingray.UI.Graphic;
 using Stingray.UI.Threading;
 using Stingray.UI.Widget;
@@ -65,7 +66,7 @@ namespace Stingray.UI.Animation
 
 namespace Stingray.UI.Animation.Implementation
 {
-	/// <summary>Runs End at once, or after StartDelay through the queue given (or ThreadQueue).</summary>
+	/// <summary>Runs End at once, or after StartDelay through ThreadQueue (the app's UI queue when none is given).</summary>
 	public abstract class BaseAnimation : IAnimation
 	{
 		private Action delayed;
@@ -92,10 +93,12 @@ namespace Stingray.UI.Animation.Implementation
 			Cancel();
 			IsRunning = true;
 			OnAnimationStartAction?.Invoke();
-			if (StartDelay > 0 && ThreadQueue != null)
+			Begin();
+			ThreadQueue ??= ServiceLocator.Container?.GetService(typeof(IUIThreadQueue)) as IUIThreadQueue;
+			if (Wait > 0 && ThreadQueue != null)
 			{
 				delayed = Finish;
-				ThreadQueue.PostDelayed(delayed, StartDelay);
+				ThreadQueue.PostDelayed(delayed, Wait);
 			}
 			else
 				Finish();
@@ -113,6 +116,12 @@ namespace Stingray.UI.Animation.Implementation
 
 		/// <summary>Sets the final values.</summary>
 		protected abstract void Apply();
+
+		/// <summary>Done at the start (a set starts its animations).</summary>
+		protected virtual void Begin() { }
+
+		/// <summary>Time from the start to the end.</summary>
+		protected virtual int Wait => StartDelay;
 
 		/// <summary>Stops a running (delayed) animation; its end action gets true.</summary>
 		public void Cancel()
@@ -303,7 +312,7 @@ namespace Stingray.UI.Animation.Implementation
 		protected override void Apply() => ToConstraintSet?.ApplyTo(UIElement);
 	}
 
-	/// <summary>Several animations started together; the set ends when they have all ended.</summary>
+	/// <summary>Several animations started together; the set ends when they have all ended (after the longest start delay).</summary>
 	public class AnimationSet : BaseAnimation, IAnimationSet, IEnumerable<IAnimation>
 	{
 		private readonly List<IAnimation> animations = new List<IAnimation>();
@@ -317,11 +326,15 @@ namespace Stingray.UI.Animation.Implementation
 
 		public void Clear() => animations.Clear();
 
-		protected override void Apply()
+		protected override void Begin()
 		{
 			foreach (var animation in animations.ToList())
 				animation.Start();
 		}
+
+		protected override void Apply() { }
+
+		protected override int Wait => animations.Select(a => a.StartDelay).DefaultIfEmpty(0).Max();
 
 		public IEnumerator<IAnimation> GetEnumerator() => animations.GetEnumerator();
 

@@ -131,6 +131,20 @@ namespace SignInPages.Tests
 			for (int page = 0; page < 4; page++)
 				app.Tap("CONTINUE");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
+			// A log-out makes the app a guest again (a new guest account), whose account page shows no email; then the
+			// account logs in again with its password.
+			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().LogOff().OnAlways += c.GoBackToSplashPage);
+			Assert.True(app.Until(() => app.Store.Sessions.Values.Any(s => !s.Ended && s.Account != guest)), app.ScreenText);
+			app.Tap("Settings");
+			app.Tap("Account management");
+			Assert.True(app.Shows("[Create an account]"), app.ScreenText);
+			Assert.DoesNotContain("new.listener@example.com", app.Device.Screen());
+			app.Navigate(c => c.NavigateToLogOn());
+			Type("Email new.listener@example.com");
+			Type("Password secret123");
+			app.Tap("Continue");
+			Assert.True(app.Until(() => Current == guest), app.ScreenText);
+			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			app.Settle();
 		}
 
@@ -203,11 +217,10 @@ namespace SignInPages.Tests
 		public void ANetworkTheServerDetectsOffersItsProviderWhoseYesLinksTheAccount()
 		{
 			// The device's SIM (the start command's --carrier): a network the server knows for North Cable. The device's
-			// guest account (upgraded earlier) leaves its provider for the service's own, so it listens in free mode: the
-			// log-out's splash page logs the device in again, asks the server for the network's provider and offers it.
+			// guest account (the new one since the upgraded account's log-out) has the service's own provider, so it
+			// listens in free mode: the log-out's splash page logs the device in again, asks the server for the network's
+			// provider and offers it.
 			System.Environment.SetEnvironmentVariable(Stingray.UI.Device.SimInfo.CarrierVariable, "NorthMobile");
-			lock (app.Store.Sync)
-				app.Store.Accounts.Single(a => a.GuestId != null).OperatorId = null;
 			var session = app.LiveSession;
 			app.Navigate(c => ServiceLocator.GetService<IAccountManager>().LogOff().OnAlways += c.GoBackToSplashPage);
 			Assert.True(app.Until(() => session.Ended && app.LiveSession != session), app.ScreenText);
@@ -216,6 +229,8 @@ namespace SignInPages.Tests
 			Assert.True(app.Until(() => Current.OperatorId == "op-north"), app.ScreenText);
 			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
 			app.Tap("Continue");
+			app.Tap("Create a profile");
+			app.Tap("No thanks");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 			// The account leaves its provider again and the server's free mode is off, so that the landing page asks for
 			// one.
@@ -231,6 +246,7 @@ namespace SignInPages.Tests
 			Assert.True(app.Shows("Your access is provided by North Cable."), app.ScreenText);
 			app.Store.FreeModeAvailable = true;
 			app.Tap("Continue");
+			app.Tap("No thanks");
 			Assert.True(app.Shows("[Settings]"), app.ScreenText);
 		}
 	}

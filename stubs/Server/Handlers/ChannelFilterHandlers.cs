@@ -159,6 +159,7 @@ namespace Server
             CheckNewUser(request.user_name, request.password);
             account.Email = request.user_name;
             account.Password = request.password;
+            account.GuestId = null;
             account.AgreementsApproved |= request.accept_terms;
             return new GuestUpgradeToUserPassResponse { session = BuildSession(Session) };
         }
