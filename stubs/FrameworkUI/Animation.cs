@@ -94,11 +94,11 @@ namespace Stingray.UI.Animation.Implementation
 			IsRunning = true;
 			OnAnimationStartAction?.Invoke();
 			Begin();
-			ThreadQueue ??= ServiceLocator.Container?.GetService(typeof(IUIThreadQueue)) as IUIThreadQueue;
-			if (Wait > 0 && ThreadQueue != null)
+			int wait = Wait;
+			if (wait > 0 && (ThreadQueue ??= ServiceLocator.Container?.GetService(typeof(IUIThreadQueue)) as IUIThreadQueue) != null)
 			{
 				delayed = Finish;
-				ThreadQueue.PostDelayed(delayed, Wait);
+				ThreadQueue.PostDelayed(delayed, wait);
 			}
 			else
 				Finish();

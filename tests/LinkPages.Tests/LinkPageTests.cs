@@ -41,15 +41,7 @@ namespace Device.Tests
 			Assert.True(app.Until(() => app.Store.UsedQrCodes.Contains("WEB-4711")), app.ScreenText);
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[button_webplayer_access_scan]")), app.ScreenText);
 			// The same code again: the server refuses it as used, the app says so and the page stays.
-			Assert.True(app.Device.Tap("Web player"), app.ScreenText);
-			Assert.True(app.Shows("[button_webplayer_access_scan]"), app.ScreenText);
-			app.Settle();
-			Assert.True(app.Device.Tap("button_webplayer_access_scan"));
-			Assert.True(app.Until(() => DeviceHost.ShowCode("https://webplayer.streaming.example/en/qr?c=WEB-4711")), "no scanner");
-			Assert.True(app.Shows("This code has already been used."), app.ScreenText);
-			Assert.True(app.Device.Tap("OK"));
-			Assert.True(app.Until(() => !app.Device.Screen().Contains("This code has already been used.")), app.ScreenText);
-			Assert.Contains("[button_webplayer_access_scan]", app.Device.Screen());
+			ScanIsRefused("https://webplayer.streaming.example/en/qr?c=WEB-4711", "This code has already been used.");
 			BackHome();
 		}
 
@@ -57,17 +49,9 @@ namespace Device.Tests
 		public void ScanningAnotherLinkSaysTheCodeIsNotValidAndSendsNothing()
 		{
 			Assert.True(app.Device.Tap("Settings"));
-			Assert.True(app.Device.Tap("Web player"), app.ScreenText);
-			Assert.True(app.Shows("[button_webplayer_access_scan]"), app.ScreenText);
-			app.Settle();
-			Assert.True(app.Device.Tap("button_webplayer_access_scan"));
 			// A pairing-code link of a TV provider is a QR link too, but not one of the web player.
-			Assert.True(app.Until(() => DeviceHost.ShowCode("https://music.streaming.example/en/qrcode?c=WEB-4712")), "no scanner");
-			Assert.True(app.Shows("This code is not valid."), app.ScreenText);
+			ScanIsRefused("https://music.streaming.example/en/qrcode?c=WEB-4712", "This code is not valid.");
 			Assert.DoesNotContain("WEB-4712", app.Store.UsedQrCodes);
-			Assert.True(app.Device.Tap("OK"));
-			Assert.True(app.Until(() => !app.Device.Screen().Contains("This code is not valid.")), app.ScreenText);
-			Assert.Contains("[button_webplayer_access_scan]", app.Device.Screen());
 			BackHome();
 		}
 
@@ -173,6 +157,20 @@ namespace Device.Tests
 		}
 
 		/// <summary>A link the user opens outside the app: the system hands it to the activity as a VIEW intent.</summary>
+		/// <summary>From Settings, the web player page's scanner sees the link: the app says the message, OK closes it and the page stays.</summary>
+		private void ScanIsRefused(string link, string message)
+		{
+			Assert.True(app.Device.Tap("Web player"), app.ScreenText);
+			Assert.True(app.Shows("[button_webplayer_access_scan]"), app.ScreenText);
+			app.Settle();
+			Assert.True(app.Device.Tap("button_webplayer_access_scan"));
+			Assert.True(app.Until(() => DeviceHost.ShowCode(link)), "no scanner");
+			Assert.True(app.Shows(message), app.ScreenText);
+			Assert.True(app.Device.Tap("OK"));
+			Assert.True(app.Until(() => !app.Device.Screen().Contains(message)), app.ScreenText);
+			Assert.Contains("[button_webplayer_access_scan]", app.Device.Screen());
+		}
+
 		private void OpenLink(string link) => Assert.True(app.Device.OpenLink(link), link);
 
 		/// <summary>The tune sessions of the channel on the server (of every channel with null).</summary>
