@@ -212,7 +212,10 @@ namespace Device
 			return true;
 		}
 
-		/// <summary>The system's media controls on the active media session: play, pause, stop, next, or play MEDIAID.</summary>
+		/// <summary>
+		/// The system's media controls on the active media session: play, pause, stop, next, play MEDIAID, or action NAME (the
+		/// custom action its playback state shows under that name, as the notification and the car show it).
+		/// </summary>
 		public bool MediaControl(string command) => Transport(ActiveSession(), command);
 
 		private MediaController ActiveSession()
@@ -229,6 +232,8 @@ namespace Device
 				"pause" => controls.Pause,
 				"stop" => controls.Stop,
 				"next" => controls.SkipToNext,
+				"action" when words.Length > 1 => controller.PlaybackState?.CustomActions.FirstOrDefault(a => string.Equals(a.Name, words[1], StringComparison.OrdinalIgnoreCase)) is PlaybackState.CustomAction custom
+					? () => controls.SendCustomAction(custom.Action, null) : null,
 				_ => null,
 			};
 			if (action != null)

@@ -32,7 +32,7 @@ namespace Device
 		};
 
 		private const string Help = "commands: tap <text> | type <field> <text> | back | swipe <text> <left|right> | scroll | wait <seconds> | screen | quit"
-			+ " | leave | return | link <url> | voice <words> | headset <play|pause|playpause|stop|next> | media <play|pause|stop|next> | media play <media id>"
+			+ " | leave | return | link <url> | voice <words> | headset <play|pause|playpause|stop|next> | media <play|pause|stop|next> | media play <media id> | media action <name>"
 			+ " | notification <button> | car [media id] | car play <media id> | allow | deny | camera <text> | pick <h:mm>";
 
 		public static int Main(string[] args)
@@ -193,6 +193,11 @@ namespace Device
 							break;
 						case "media":
 							done = device.MediaControl(rest);
+							if (!done && rest.StartsWith("action ", StringComparison.OrdinalIgnoreCase))
+							{
+								Console.WriteLine("(the playback state shows no such action: " + command + ")");
+								done = true;
+							}
 							break;
 						case "notification":
 							done = device.TapNotification(rest);

@@ -1,9 +1,12 @@
 // The app on the device stand-in (RunningApp): a typed tap moves to the next page (each page change logged on the
 // server), the car host browses the app and plays a channel, another package is refused, and the media buttons play
-// and stop.
+// and stop (and the session's custom actions like and smart tune).
 using System.Linq;
 using Android.Content;
 using Android.Media.Browse;
+using com.cyrodor.galaxie.api.proto;
+using Galaxie.Core.Service;
+using Stingray.UI.Core.API.Service;
 using SylaTor.MediaService;
 using Xunit;
 
@@ -55,19 +58,28 @@ namespace Device.Tests
 		}
 
 		// Job 42: the system's media controls play a media id; the notification's Stop stops it, the headset's play
-		// key tunes it again, and the media controls' pause stops it.
+		// key tunes it again, and the media controls' pause stops it. Jobs 42, 43: for a premium account (linked to a
+		// provider) the session's custom actions, the notification's and the car's buttons, like the playing track and
+		// smart tune the next channel.
 		[Fact]
 		public void MediaButtonsPlayAndStopTheChannel()
 		{
-			int tuned = Tunes("201");
+			app.LinkToProvider("op-summit");
+			int tuned = Tunes("201"), lounge = Tunes("202");
 			Assert.True(app.Device.MediaControl("play MostPopular|201"));
 			Assert.True(app.Shows("Smooth Jazz 201") && app.Until(() => Tunes("201") == tuned + 1), app.ScreenText);
 			Assert.True(app.Until(() => app.Device.TapNotification("Stop")), "no Stop on the notification");
 			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
 			Assert.True(app.Device.PressMediaKey("play"));
 			Assert.True(app.Until(() => Tunes("201") == tuned + 2 && !app.Device.Screen().Contains("No channel is tuned.")), app.ScreenText);
+			string track = null;
+			Assert.True(app.Until(() => (track = ServiceLocator.GetService<ILineupManager>().CurrentTrack?.Id) != null && app.Device.MediaControl("action Like")), "no Like action");
+			Assert.True(app.Until(() => app.LiveSession.Profile.Likes.Values.Any(l => l.Id == track && l.Status == (int)GLikeStatus.Enum.LIKED)), "no like of " + track);
+			Assert.True(app.Until(() => app.Device.MediaControl("action SmartTune")), "no SmartTune action");
+			Assert.True(app.Until(() => Tunes("202") == lounge + 1), "no tune session for 202: " + app.ScreenText);
 			Assert.True(app.Device.MediaControl("pause"));
 			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);
+			app.LinkToProvider(null);
 		}
 
 		private bool Logged(string navigation)

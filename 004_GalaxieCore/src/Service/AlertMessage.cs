@@ -474,10 +474,8 @@ public class AlertMessage : IAlertMessage, IDisposable
         if (DisplayAllAlertMessage)
         {
             var index = error.Message.IndexOf("at ", StringComparison.Ordinal);
-            // The length is 0 when "at " is absent, which gives an empty message. Otherwise it
-            // takes the first 200 characters from the start, or fewer if the message is shorter,
-            // not the text up to "at ".
-            var message = error.Message.Substring(0, index == -1 ? 0 : Math.Min(200, error.Message.Length));
+            // The text up to "at " (the stack) where there is one, at most 200 characters.
+            var message = error.Message.Substring(0, Math.Min(200, index == -1 ? error.Message.Length : index));
             dialogBuilder = CreateDialogBuilder(DialogIconType.WarningGeneric, Strings.Error, message);
             dialogPresenter.Show(BuildFunction(dialogBuilder));
         }

@@ -61,9 +61,8 @@ namespace SylaTor.MediaSessionStingray
                     break;
                 case "CUSTOM_ACTION_SMART_TUNE":
                 {
-                    // Smart tune only starts from a stopped tuner; a request while a channel is
-                    // tuned is ignored.
-                    if (lineupManager.TunedState == TunedState.Stopped) remotePlayerManager.SmartTune();
+                    // Smart tune is offered, and acts, only while a channel is tuned.
+                    if (lineupManager.TunedState == TunedState.Tuned) remotePlayerManager.SmartTune();
 
                     break;
                 }

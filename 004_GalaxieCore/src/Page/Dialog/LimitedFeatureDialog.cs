@@ -75,16 +75,13 @@ namespace Galaxie.Core.Page.Dialog
                     builder.SetMessage(Strings.LimitedFeatureBlockTrackMessage);
                     backgroundImage = Images.BackgroundPopupTrack;
                     break;
-                // BlockedTracks uses the artist icon, artist strings and artist background, and
-                // BlockedArtists uses the track ones; the strings follow the case bodies, not the
-                // case labels.
-                case LimitedFreeFeatureType.BlockedTracks:
+                case LimitedFreeFeatureType.BlockedArtists:
                     DialogIconHelper.AddDialogIcon(builder, DialogIconType.BlockArtist);
                     builder.SetTitle(Strings.LimitedFeatureBlockedArtistsTitle.ToUpper());
                     builder.SetMessage(Strings.LimitedFeatureBlockedArtistsMessage);
                     backgroundImage = Images.BackgroundPopupArtist;
                     break;
-                case LimitedFreeFeatureType.BlockedArtists:
+                case LimitedFreeFeatureType.BlockedTracks:
                     DialogIconHelper.AddDialogIcon(builder, DialogIconType.BlockTrack);
                     builder.SetTitle(Strings.LimitedFeatureBlockedTracksTitle.ToUpper());
                     builder.SetMessage(Strings.LimitedFeatureBlockedTracksMessage);

@@ -103,12 +103,9 @@ namespace Galaxie.Core.ServerLogs.Music
                 LogAudioContentCompleted(currentTrack);
 
                 currentTrack = track;
+                currentTrackProgress = TimeSpan.Zero;
 
                 LogAudioContentStarted(currentTrack);
-
-                // Reset after the start event, so a start event reports zero progress unless
-                // progress was already set by a time update.
-                currentTrackProgress = TimeSpan.Zero;
             }
         }
 

@@ -115,7 +115,7 @@ namespace Galaxie.Core.Page.Controller.Player
                     } else {
                         // Display the provider name if there is no logo available
                         view.SetProviderName(model.SelectedProviderName);
-                        view.SetProviderVisibility(ProviderHeaderType.ProviderLogo, showReactivationNotice);
+                        view.SetProviderVisibility(ProviderHeaderType.ProviderName, showReactivationNotice);
                     }
                 } else {
                     view.SetProviderVisibility(ProviderHeaderType.Unknown, showReactivationNotice);

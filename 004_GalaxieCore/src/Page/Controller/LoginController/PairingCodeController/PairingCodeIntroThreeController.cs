@@ -46,9 +46,7 @@ namespace Galaxie.Core.Page.Controller.LoginController.PairingCodeController
                     Model.ContinueNavigation(SelectedProvider, Mode);
                 });
             
-            // This step logs under the key "operatorId:" with a colon, unlike the first intro
-            // step's "operatorId".
-            var operatorInfo = new LogEventStringItem("operatorId:", SelectedProvider != null ? SelectedProvider.Id : "");
+            var operatorInfo = new LogEventStringItem("operatorId", SelectedProvider != null ? SelectedProvider.Id : "");
             NavigationInfo = new List<ILogEventItem>
                              {
                                  operatorInfo

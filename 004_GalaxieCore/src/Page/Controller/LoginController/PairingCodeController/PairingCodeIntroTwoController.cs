@@ -46,9 +46,7 @@ namespace Galaxie.Core.Page.Controller.LoginController.PairingCodeController
                     Model.ContinueNavigation(SelectedProvider, Mode);
                 });
             
-            // Key includes a trailing colon, so it differs from the first step's "operatorId" key
-            // in the logs.
-            var operatorInfo = new LogEventStringItem("operatorId:", SelectedProvider != null ? SelectedProvider.Id : "");
+            var operatorInfo = new LogEventStringItem("operatorId", SelectedProvider != null ? SelectedProvider.Id : "");
             NavigationInfo = new List<ILogEventItem>
                              {
                                  operatorInfo
