@@ -115,6 +115,10 @@ namespace Device.Tests
 			OpenLink("https://music.streaming.example/app/channel/chill-electronic/302");
 			Assert.True(app.Until(() => app.Store.TuneSessions.Values.Any(t => t.ChannelId == "302")), app.ScreenText);
 			Assert.True(app.Shows("Chill Electronic 302"), app.ScreenText);
+			// A channel the server does not have: its ERROR_INVALID_CHANNEL_ID is said.
+			OpenLink("https://music.streaming.example/app/channel/gone/999");
+			Assert.True(app.Shows("This channel is not available."), app.ScreenText);
+			app.Tap("OK");
 		}
 
 		[Theory]

@@ -207,6 +207,11 @@ namespace ListPages.Tests
 			app.Tap("Clear");
 			app.Tap("Yes");
 			Assert.True(app.Until(() => mix.ChannelIds.Count == 0), "mix: " + string.Join(",", mix.ChannelIds));
+			// Played (a link to it), the emptied mix is refused by the server (ERROR_NOT_ENOUGH_CHANNELS) and the app says so.
+			Assert.True(app.Device.OpenLink("https://music.streaming.example/app/channel/my-mix/" + mix.Id));
+			See("This mix is empty");
+			See("Add channels to this mix to play it.");
+			app.Tap("OK");
 			Home();
 		}
 

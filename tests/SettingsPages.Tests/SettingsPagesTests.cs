@@ -161,6 +161,16 @@ namespace Device.Tests
 			Assert.True(Tap("Delete profile"));
 			Assert.True(Tap("Delete profile"), app.ScreenText);
 			Assert.True(app.Until(() => Guest.Profiles.Count == count), app.ScreenText);
+
+			// Another device of the account fills it up to the server's limit: this one's create is refused and said.
+			lock (app.Store.Sync)
+				while (Guest.Profiles.Count < global::Server.Store.MaxProfiles)
+					app.Store.NewProfile(Guest, "Elsewhere");
+			Assert.True(Tap("Create a profile"));
+			Assert.True(app.Shows("You have reached the maximum number of profiles."), app.ScreenText);
+			Assert.True(Tap("OK"));
+			lock (app.Store.Sync)
+				Guest.Profiles.RemoveAll(p => p.Name == "Elsewhere");
 			Home();
 		}
 

@@ -324,6 +324,10 @@ namespace Galaxie.Core.TrackFetcher
                     case ErrorType.PlayBlockedByRestrictions:
                     case ErrorType.TuneBlockByCountryCode:
                     case ErrorType.TuneBlockByProviderId:
+                    // A mix or channel without enough to play is refused again on every retry.
+                    case ErrorType.ChannelMixNotEnoughContent:
+                    case ErrorType.ChannelMixNoProgram:
+                    case ErrorType.ChannelNotEnoughContentToPlay:
                     {
                         OnTrackFetchError?.Invoke(this, e.Error);
                         return;

@@ -26,6 +26,7 @@ namespace Communication.Galaxie.Model.Parser
             { GError.Type.Enum.ERROR_INVALID_PAIRING_CODE, ErrorType.PairingCodeInvalidCode },
             { GError.Type.Enum.ERROR_ALREADY_REDEEMED_PAIRING_CODE, ErrorType.PairingCodeAlreadyRedeemedCode },
             { GError.Type.Enum.ERROR_EXPIRED_PAIRING_CODE, ErrorType.PairingCodeExpiredCode },
+            { GError.Type.Enum.ERROR_DUPLICATE_ID, ErrorType.ErrorDuplicateId },
         };
 
         public virtual Error Parse(GError proto)
