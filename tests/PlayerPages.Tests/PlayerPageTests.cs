@@ -96,7 +96,8 @@ namespace PlayerPages.Tests
 			Assert.True(app.Shows("[Stop]"), app.ScreenText);
 		}
 
-		// Job 17: opening another page minimizes the player; a tap on the tile of the playing channel expands it.
+		// Job 17: opening another page minimizes the player; a tap on the tile of the playing channel expands it, and Back
+		// minimizes it again on the home page.
 		[Fact]
 		public void AnotherPageMinimizesThePlayerAndThePlayingTileExpandsIt()
 		{
@@ -106,6 +107,8 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Account management]")), app.ScreenText);
 			app.Tap("Classic Rock");
 			Assert.True(app.Shows("Collapse the player"), app.ScreenText);
+			app.Device.Back();
+			Assert.True(app.Shows("Expand the player") && app.Shows("[Settings]"), app.ScreenText);
 		}
 
 		// Job 19: the player's like menu adds the channel to My Channels (SetLikeStatus: the profile's likes), then removes it.

@@ -19,7 +19,8 @@ namespace Communication.Galaxie
         PublicityBanner = 11,
         Specialized = 12,
         TUNER = 13,
-        UserMix = 14,
-        Video = 15
+        Video = 15,
+        // PlayerTuner's name for the user's own mix (MixManager's channels), which the server sends as MIX.
+        UserMix = Mix
     }
 }

@@ -10,8 +10,10 @@ namespace Communication.Galaxie
         GoBack,
         AppRatingFeedback = 3,
         FeedbackMenu = 4,
-        Menu = 5,
-        Private = 6,
-        Signup = 7
+        // Other names of the pages ContactUsModel goes back to after sending: the main page, the previous page, and
+        // the special offers agreement of the sign-up (which opens Contact us as Signup).
+        Menu = MainPage,
+        Private = GoBack,
+        Signup = SpecialOffersAgreement
     }
 }

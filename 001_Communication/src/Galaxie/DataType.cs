@@ -14,14 +14,16 @@ namespace Communication.Galaxie
         Related,
         Recommendation,
         CHANNEL = Channel,
-        CHANNELS = 8,
         Channel5Cell = 5,
         Class1Cell = 1,
         DataTypeArtist = Artist,
         DataTypeChannel = Channel,
         DataTypeVibeTag = ChannelFilterTag,
         RecommendationList = 14,
-        Song = 15,
-        Track2Cell = Track
+        Track2Cell = Track,
+        // The names the home page (a channel like reloads it) and the likes' toasts and lists read for what
+        // FavoriteManager and the paged lists give as Channel and Track.
+        CHANNELS = Channel,
+        Song = Track
     }
 }

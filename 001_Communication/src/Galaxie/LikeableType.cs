@@ -10,6 +10,7 @@ namespace Communication.Galaxie
         Track = 2,
         Concert = 3,
         Karaoke = 4,
-        Song = 5
+        // LikeableStatusStore's name for a track (it adds a Track to the liked list, as FavoriteManager does for Track).
+        Song = Track
     };
 }

@@ -10,23 +10,26 @@ namespace Communication.Galaxie
         Maximized,
         BottomBarView = 3,
         Calibration = 4,
-        Collapsed = 5,
         Destroyed = 6,
         DisplayedWithAudioPlayer = 7,
-        Expanded = 8,
-        FullScreen = 9,
+        // The phone's full-screen player is the maximized state (the header's maximized status, the banner ad).
+        FullScreen = Maximized,
         // The phone's full-screen audio player is the full-screen player state (what the player reads).
         FullScreenAudioPlayer = FullScreen,
         Hidden = 11,
         MAXIMIZED = Maximized,
         NoPlayer = 12,
-        None = 13,
         NormalMedia = 14,
-        Nothing = 15,
-        OpenDefault = 16,
-        OpenFullScreen = 17,
         PICTURE_IN_APP = 18,
         PlayerView = 19,
-        Unknown = 20
+        Unknown = 20,
+        // Other names of the states the player sets: Back and the view's maximize/minimize read the full-screen and
+        // minimized states (MainActivity, BasePlayerView), the keyboard and the player layer the state without a player.
+        Expanded = FullScreen,
+        Collapsed = Minimized,
+        OpenFullScreen = FullScreen,
+        OpenDefault = Minimized,
+        None = NoPlayer,
+        Nothing = NoPlayer
     }
 }

@@ -49,21 +49,23 @@ namespace Communication.Galaxie
         GalaxieDirect = 33,
         GalaxiePartner = 34,
         Google = 35,
-        Invalid = 36,
         // 004's name for an account the server assigned no subscription (None), as is Unassigned below.
         NoSubscription = None,
-        Oauth = 38,
         Onetrial = 39,
         Operator = OperatorAccount,
         PaidNonTVE = 41,
         PairingCode = 42,
         PermanentWithCode = 43,
         Promotional = 44,
-        Sso = 45,
         Ssoaffiliate = 46,
         Stingray = 47,
         Trial = 48,
         Unassigned = None,
-        WebSubscription = 50
+        WebSubscription = 50,
+        // 004's names for the provider's SSO and OAuth subscriptions (the provider log-in that expires, the OAuth log-off),
+        // and for an account with no subscription, whose page says it has no access (as AlertMessage says for None).
+        Sso = OperatorSso,
+        Oauth = OperatorOAuth,
+        Invalid = None
     }
 }
