@@ -887,8 +887,11 @@ namespace Stingray.Payment.Android
         public bool IsFamilyShareable { get; set; }
     }
 
-    /// <summary>Billing through the Play store stand-in; purchases go through the app's validation.</summary>
-    public class AndroidPaymentManager : Stingray.Payment.IPaymentManager
+    /// <summary>
+    /// Billing through the Play store stand-in; purchases go through the app's validation. Each page gets its own
+    /// manager, and a disposed one (its page left) reports to no one.
+    /// </summary>
+    public class AndroidPaymentManager : Stingray.Payment.IPaymentManager, IDisposable
     {
         public event Action PurchaseStartedEvent;
         public event Action<Stingray.Payment.PaymentArgs> PurchaseCompletedEvent;
@@ -968,13 +971,20 @@ namespace Stingray.Payment.Android
         public System.Threading.Tasks.Task<bool?> RefreshReceipt() => System.Threading.Tasks.Task.FromResult<bool?>(false);
 
         private static string PurchaseData(string productId) => "{\"productId\":\"" + productId + "\",\"purchaseState\":0}";
+
+        public void Dispose()
+        {
+            PurchaseStartedEvent = null;
+            PurchaseCompletedEvent = null;
+            RestorePurchaseCompletedEvent = null;
+        }
     }
 
     public static class PaymentFactorySetup
     {
         public static void Setup(IContainer container)
         {
-            container.Register<Stingray.Payment.IPaymentManager, AndroidPaymentManager>(Scope.Singleton);
+            container.Register<Stingray.Payment.IPaymentManager, AndroidPaymentManager>(Scope.Transient);
         }
     }
 }

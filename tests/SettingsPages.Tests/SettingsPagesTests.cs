@@ -66,6 +66,10 @@ namespace Device.Tests
 			Assert.True(app.Shows("[Upgrade]"), app.ScreenText);
 			Assert.True(Tap("Upgrade"));
 			Assert.True(app.Until(() => app.Device.Screen().Any(l => l.Contains("$9.99"))), app.ScreenText);
+			// Left without buying and opened again: only the open page answers the purchase.
+			app.Device.Back();
+			Assert.True(Tap("Upgrade"));
+			Assert.True(app.Until(() => app.Device.Screen().Any(l => l.Contains("$9.99"))), app.ScreenText);
 			Assert.True(Tap("Subscribe now"));
 			app.Settle();
 			Assert.True(app.Shows("[Subscribe now]"), app.ScreenText);
