@@ -1,7 +1,7 @@
 // Stands in for an Android device with the app installed (the start example): it does Android's part and no more
 // (DeviceHost), prints the screen as text after each change and takes the user's touches as typed lines. The device's
 // network sends the app's API host names to the backend stand-in: --server=URL, or --with-server to start the
-// server stand-in in this process on a free 127.0.0.1 port.
+// server stand-in in this process on a free 127.0.0.1 port. --tablet gives the device a tablet's screen.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -43,7 +43,7 @@ namespace Device
 			bool withServer = args.Contains("--with-server");
 			if (serverUrl == null && !withServer)
 			{
-				Console.Error.WriteLine("usage: Device --with-server | --server=http://127.0.0.1:PORT  [--preferences=FILE] [--wait=SECONDS] [--carrier=NETWORK]");
+				Console.Error.WriteLine("usage: Device --with-server | --server=http://127.0.0.1:PORT  [--preferences=FILE] [--wait=SECONDS] [--carrier=NETWORK] [--tablet]");
 				return 2;
 			}
 
@@ -70,6 +70,8 @@ namespace Device
 			string carrier = Setting(args, "carrier");
 			if (carrier != null)
 				Environment.SetEnvironmentVariable(Stingray.UI.Device.SimInfo.CarrierVariable, carrier);
+			if (args.Contains("--tablet"))
+				Tablet();
 
 			int result;
 			try
@@ -254,6 +256,16 @@ namespace Device
 			Environment.SetEnvironmentVariable(HttpClientFactory.HostMapVariable, string.IsNullOrEmpty(extraMap) ? hostMap : hostMap + ";" + extraMap);
 			if (preferencesFile != null || Environment.GetEnvironmentVariable(FileUserPreference.PathVariable) == null)
 				Environment.SetEnvironmentVariable(FileUserPreference.PathVariable, preferencesFile ?? Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"), "preferences.json"));
+		}
+
+		/// <summary>A tablet's screen: 800 dp at its smallest side (the app's sw600dp resources and layouts), 1280 dp at its longest.</summary>
+		public static void Tablet()
+		{
+			var screen = global::Android.Content.Res.Resources.System;
+			screen.Configuration.SmallestScreenWidthDp = screen.Configuration.ScreenWidthDp = 800;
+			screen.Configuration.ScreenHeightDp = 1280;
+			screen.DisplayMetrics.WidthPixels = (int)Math.Round(800 * screen.DisplayMetrics.Density);
+			screen.DisplayMetrics.HeightPixels = (int)Math.Round(1280 * screen.DisplayMetrics.Density);
 		}
 
 		/// <summary>A setting given as --name=value or --name value.</summary>

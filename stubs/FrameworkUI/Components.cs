@@ -213,10 +213,16 @@ namespace Stingray.UI.Controller
 		public Task<string> TryGetAuthorizationCode() => Task.FromCanceled<string>(new System.Threading.CancellationToken(true));
 	}
 
-	/// <summary>A page shown beside another on tablets.</summary>
+	/// <summary>
+	/// A page shown beside another on tablets: with UseSplitView, its NavigationController holds the page of its
+	/// SubControllers last opened, shown beside it (StingrayNavigationController).
+	/// </summary>
 	public interface ISplitController : IController
 	{
 		SplitControllerBehavior SplitControllerBehavior { get; set; }
+		List<Type> SubControllers { get; }
+		bool UseSplitView { get; }
+		void OnDetailViewChanged(IController detailView);
 	}
 
 	/// <summary>Keeps a split page's main view sized; says whether pages pushed from it are disposed on navigation.</summary>

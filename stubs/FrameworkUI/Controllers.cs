@@ -412,6 +412,9 @@ namespace Stingray.UI.Controller
 			(ViewHolder as IDisposable)?.Dispose();
 			(Model as IDisposable)?.Dispose();
 			InstanceHolder.Dispose();
+			// A split page's details go with it.
+			if (NavigationController is StingrayNavigationController details && details.Split == this)
+				details.Dispose();
 		}
 	}
 
@@ -452,18 +455,37 @@ namespace Stingray.UI.Controller
 
 	/// <summary>
 	/// A stack of pages; the top page's view is the only page view in the view container, and the header shows the top
-	/// page's header components. Pages given by type are made through the service locator.
+	/// page's header components. Pages given by type are made through the service locator. A split page (tablets) shows its
+	/// details beside its view: their stack is its NavigationController, which holds the page of its SubControllers last
+	/// pushed and hands every other navigation to the stack the split page is in.
 	/// </summary>
 	public class StingrayNavigationController : IStingrayNavigationController
 	{
 		private readonly List<IController> controllers = new List<IController>();
 		private readonly Func<Type, IController> create;
+		private readonly StingrayNavigationController parent;
 		private DateTime topShownAt = DateTime.UtcNow;
 
 		public StingrayNavigationController(Func<Type, IController> create = null)
 		{
 			this.create = create ?? (type => (IController)Stingray.UI.Core.API.Service.ServiceLocator.Container.GetService(type));
 		}
+
+		/// <summary>The details of a split page in the stack <paramref name="parent"/>, shown beside its view.</summary>
+		private StingrayNavigationController(StingrayNavigationController parent, ISplitController split)
+		{
+			this.parent = parent;
+			create = parent.create;
+			Split = split;
+			Header = parent.Header;
+			ViewContainer = new UIElementAbsoluteContainer { WidthMode = SizeMode.MatchParent, HeightMode = SizeMode.MatchParent, DebugName = "split detail" };
+		}
+
+		/// <summary>The split page whose details this stack holds (null for a page stack).</summary>
+		public ISplitController Split { get; }
+
+		/// <summary>A page that a split page's stack hands to the stack the split page is in.</summary>
+		private bool HandsOn(IController controller) => Split != null && !Split.SubControllers.Any(t => t.IsInstanceOfType(controller));
 
 		public IList<IController> Controllers => controllers;
 		public IController TopController => controllers.LastOrDefault();
@@ -477,11 +499,24 @@ namespace Stingray.UI.Controller
 
 		public void Push(IController controller, bool animated = true)
 		{
+			if (HandsOn(controller))
+			{
+				parent.Push(controller, animated);
+				return;
+			}
 			var from = TopController;
 			Prepare(controller);
 			Hide(from);
+			// A split page's new detail takes the place of the one shown.
+			if (Split != null && from != null)
+			{
+				controllers.Remove(from);
+				if (from != controller && Split.SplitControllerBehavior.DisposeControllerOnNavigation)
+					from.Dispose();
+			}
 			controllers.Add(controller);
 			Show(controller, from);
+			Split?.OnDetailViewChanged(controller);
 		}
 
 		public void PushUnique<T>(bool animated = true, bool replaceAnimated = false) where T : class, IController => PushUnique(Create<T>(), animated, replaceAnimated);
@@ -489,6 +524,11 @@ namespace Stingray.UI.Controller
 		/// <summary>Pushes the page after taking any page of the same type out of the stack.</summary>
 		public void PushUnique(IController controller, bool animated = true, bool replaceAnimated = false)
 		{
+			if (HandsOn(controller))
+			{
+				parent.PushUnique(controller, animated, replaceAnimated);
+				return;
+			}
 			RemoveFromStack(c => c.GetType() == controller.GetType() && c != controller, int.MaxValue);
 			Push(controller, animated);
 		}
@@ -499,6 +539,11 @@ namespace Stingray.UI.Controller
 		/// <summary>Pushes the page after taking out the oldest stacked pages of its type beyond the limit.</summary>
 		public void PushLimitInstances(IController controller, int numberOfAllowedInstancesInStack, bool animated = true)
 		{
+			if (HandsOn(controller))
+			{
+				parent.PushLimitInstances(controller, numberOfAllowedInstancesInStack, animated);
+				return;
+			}
 			int same = controllers.Count(c => c.GetType() == controller.GetType());
 			int excess = same - Math.Max(numberOfAllowedInstancesInStack, 1) + 1;
 			if (excess > 0)
@@ -525,6 +570,11 @@ namespace Stingray.UI.Controller
 		/// <summary>Puts the page under the top ones (0: on top).</summary>
 		public void Insert<T>(T controller, int insertIndexFromTopOfStack) where T : class, IController
 		{
+			if (HandsOn(controller))
+			{
+				parent.Insert(controller, insertIndexFromTopOfStack);
+				return;
+			}
 			int index = controllers.Count - Math.Max(insertIndexFromTopOfStack, 0);
 			if (index >= controllers.Count)
 			{
@@ -554,6 +604,11 @@ namespace Stingray.UI.Controller
 
 		public void Pop(bool animated = true)
 		{
+			if (Split != null)
+			{
+				parent.Pop(animated);
+				return;
+			}
 			if (controllers.Count == 0)
 				return;
 			var top = TopController;
@@ -566,6 +621,8 @@ namespace Stingray.UI.Controller
 
 		public bool NavigateBack()
 		{
+			if (Split != null)
+				return parent.NavigateBack();
 			if (controllers.Count < 2)
 				return false;
 			Pop();
@@ -589,6 +646,8 @@ namespace Stingray.UI.Controller
 		public bool PopTo(Type controllerType, bool animated = true, bool excludeDest = false)
 		{
 			int index = controllers.FindLastIndex(c => controllerType.IsInstanceOfType(c));
+			if (index < 0 && Split != null)
+				return parent.PopTo(controllerType, animated, excludeDest);
 			if (index < 0)
 			{
 				Pop(animated);
@@ -616,6 +675,8 @@ namespace Stingray.UI.Controller
 		public bool PopToSafe(Type controllerType, bool animated = true, bool excludeDest = false)
 		{
 			int index = controllers.FindLastIndex(c => controllerType.IsInstanceOfType(c));
+			if (index < 0 && Split != null)
+				return parent.PopToSafe(controllerType, animated, excludeDest);
 			if (index < 0 || (excludeDest && index == 0))
 				return false;
 			return PopTo(controllerType, animated, excludeDest);
@@ -631,12 +692,26 @@ namespace Stingray.UI.Controller
 
 		public bool IsAlreadyInStack<T>() where T : class, IController => IsAlreadyInStack(typeof(T));
 
+		/// <summary>A split page (tablets) gets its behaviour and its stack of details before its view is made.</summary>
 		private void Prepare(IController controller)
 		{
-			controller.NavigationController = this;
+			if (controller is ISplitController split && split.UseSplitView)
+			{
+				if (split.SplitControllerBehavior == null)
+				{
+					split.SplitControllerBehavior = new SplitControllerBehavior();
+					controller.NavigationController = new StingrayNavigationController(this, split);
+				}
+			}
+			else
+				controller.NavigationController = this;
 			if (controller.View == null)
 				controller.CreateView();
 		}
+
+		/// <summary>The stack of a split page's details, or null.</summary>
+		private static StingrayNavigationController Details(IController controller)
+			=> controller?.NavigationController is StingrayNavigationController details && details.Split == controller ? details : null;
 
 		private void Hide(IController controller)
 		{
@@ -646,12 +721,25 @@ namespace Stingray.UI.Controller
 			controller.PauseTransitionComplete();
 			if (controller.View != null && controller.View.Parent == ViewContainer)
 				ViewContainer?.RemoveChild(controller.View);
+			var details = Details(controller);
+			if (details != null)
+			{
+				details.Hide(details.TopController);
+				ViewContainer?.RemoveChild(details.ViewContainer);
+			}
 		}
 
 		private void Show(IController controller, IController from)
 		{
 			if (ViewContainer != null && controller.View != null)
 				ViewContainer.AddChild(controller.View);
+			var details = Details(controller);
+			if (ViewContainer != null && details != null)
+			{
+				ViewContainer.AddChild(details.ViewContainer);
+				if (details.TopController?.View != null && details.TopController.View.Parent != details.ViewContainer)
+					details.Show(details.TopController, null);
+			}
 			UpdateHeader(controller);
 			controller.Resume();
 			controller.ResumeTransitionComplete();
@@ -662,7 +750,8 @@ namespace Stingray.UI.Controller
 
 		private void UpdateHeader(IController controller)
 		{
-			if (Header == null)
+			// The header is the split page's, not its details'.
+			if (Header == null || Split != null)
 				return;
 			var components = (controller as IHasHeaderComponents)?.HeaderComponents;
 			Header.SetTitle(components?.Title ?? controller.Title);
@@ -671,10 +760,14 @@ namespace Stingray.UI.Controller
 			Header.SetRightElement(components?.RightNavigationItem);
 		}
 
+		/// <summary>Disposes the pages (a split page's details only when it does not keep them itself).</summary>
 		public void Dispose()
 		{
 			foreach (var c in controllers.ToList())
-				c.Dispose();
+			{
+				if (Split == null || Split.SplitControllerBehavior.DisposeControllerOnNavigation)
+					c.Dispose();
+			}
 			controllers.Clear();
 		}
 	}

@@ -22,8 +22,15 @@ namespace Device.Tests
 		public static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 		private readonly WebApplication server;
 
-		public RunningApp()
+		public RunningApp() : this(false)
 		{
+		}
+
+		/// <summary>The app on a tablet's screen (the start command's --tablet) when <paramref name="tablet"/>.</summary>
+		internal RunningApp(bool tablet)
+		{
+			if (tablet)
+				Program.Tablet();
 			server = global::Server.Program.Create(new[] { "--port=0" }, out var store);
 			server.Start();
 			Store = store;

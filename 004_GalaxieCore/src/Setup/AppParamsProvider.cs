@@ -58,13 +58,14 @@ namespace Galaxie.Core.Setup
 		public string Product { get; set; }
 
 		/// <summary>
-		/// Both Windows platform types share the Windows device platform.
+		/// Both Android and both Windows platform types share their device platform.
 		/// </summary>
 		private static Platform ToDevicePlatform(PlatformType platform)
 		{
 			switch (platform)
 			{
 				case PlatformType.Android:
+				case PlatformType.AndroidTablet:
 					return Stingray.UI.Device.Platform.Android;
 				case PlatformType.IOS:
 					return Stingray.UI.Device.Platform.Android;

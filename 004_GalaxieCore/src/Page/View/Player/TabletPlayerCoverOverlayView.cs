@@ -99,9 +99,8 @@ namespace Galaxie.Core.Page.View.Player
 
             centerContainer.AddChild(new UIElement { Height = SPACING_BETWEEN_ROWS });
 
-            // The clock button is added only for this brand; for other brands it is never
-            // attached, yet UpdateSleepTimer still writes its text.
-            if (AppInformation.Brand == Communication.Galaxie.AppBrand.Stingray)
+            // The clock button is added only for the brand that has one (see CreateButtons).
+            if (AppInformation.Brand == Communication.Galaxie.AppBrand.SomaFM)
             {
                 centerContainer.AddChild(ClockButton);
                 // Two lines with word breaks let the title and the time from UpdateSleepTimer sit
