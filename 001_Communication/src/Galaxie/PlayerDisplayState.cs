@@ -22,7 +22,6 @@ namespace Communication.Galaxie
         NormalMedia = 14,
         PICTURE_IN_APP = 18,
         PlayerView = 19,
-        Unknown = 20,
         // Other names of the states the player sets: Back and the view's maximize/minimize read the full-screen and
         // minimized states (MainActivity, BasePlayerView), the keyboard and the player layer the state without a player.
         Expanded = FullScreen,
@@ -30,6 +29,8 @@ namespace Communication.Galaxie
         OpenFullScreen = FullScreen,
         OpenDefault = Minimized,
         None = NoPlayer,
-        Nothing = NoPlayer
+        Nothing = NoPlayer,
+        // Nothing tuned yet (the player model's first show) is the state without a player that the navigation sets.
+        Unknown = NoPlayer
     }
 }

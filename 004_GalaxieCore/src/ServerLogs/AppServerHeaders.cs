@@ -53,12 +53,13 @@ namespace Galaxie.Core.ServerLogs
         {
             get
             {
-                // Any platform type outside these four throws, which makes the first HeaderInfo
-                // read fail.
+                // A phone and a tablet both send the Android platform. Any platform type outside these
+                // throws, which makes the first HeaderInfo read fail.
                 com.cyrodor.galaxie.api.proto.GPlatform.Enum ToProtoPlatform(PlatformType platformType)
                 {
                     switch (platformType)
                     {
+                        case PlatformType.AndroidTablet:
                         case PlatformType.Android:      return com.cyrodor.galaxie.api.proto.GPlatform.Enum.ANDROID;
                         case PlatformType.Ios:          return com.cyrodor.galaxie.api.proto.GPlatform.Enum.IOS;
                         case PlatformType.TvBox:        return com.cyrodor.galaxie.api.proto.GPlatform.Enum.ANDROID_BOX;

@@ -47,12 +47,20 @@ namespace Server
 
         /// <summary>
         /// The seed itself first (the app's tuner starts at position 0, the tuned channel), then the channels of
-        /// the seed's genre, then the others; blocked channels left out.
+        /// the seed's genre, then the others; blocked channels left out. A mix of the profile: the mix, then its channels.
         /// </summary>
         public SmartTunerChannelsResponse SmartTunerChannels(SmartTunerChannelsRequest request)
         {
-            var seed = FindChannel(request.seed_channel_id);
             var response = new SmartTunerChannelsResponse();
+            var mix = Profile.Mixes.FirstOrDefault(m => m.Id == request.seed_channel_id);
+            if (mix != null)
+            {
+                response.smart_tuner_channels.Add(BuildMixChannel(mix));
+                response.smart_tuner_channels.AddRange(mix.ChannelIds.Select(id => BuildChannel(Catalog.Channel(id))));
+                return response;
+            }
+
+            var seed = FindChannel(request.seed_channel_id);
             response.smart_tuner_channels.AddRange(Catalog.Channels
                 .Where(c => c.Id == seed.Id || !IsBanned(Profile, GLikeableType.Enum.CHANNEL, c.Id))
                 .OrderBy(c => c.Id == seed.Id ? 0 : c.GenreId == seed.GenreId ? 1 : 2).ThenBy(c => c.Number)
