@@ -11,11 +11,11 @@ namespace Server
 {
     public partial class Handlers
     {
+        // Each provider's one logo is its colour one; none has a white one, so none is sent under the white options.
         private static readonly GDataOption.Enum[] LogoImageOptions =
         {
             GDataOption.Enum.OPERATOR_LOGO_SMALL, GDataOption.Enum.OPERATOR_LOGO_MEDIUM, GDataOption.Enum.OPERATOR_LOGO_LARGE,
-            GDataOption.Enum.OPERATOR_LOGO_COLOR_SMALL, GDataOption.Enum.OPERATOR_LOGO_COLOR_MEDIUM, GDataOption.Enum.OPERATOR_LOGO_COLOR_LARGE,
-            GDataOption.Enum.OPERATOR_LOGO_WHITE_SMALL, GDataOption.Enum.OPERATOR_LOGO_WHITE_MEDIUM, GDataOption.Enum.OPERATOR_LOGO_WHITE_LARGE
+            GDataOption.Enum.OPERATOR_LOGO_COLOR_SMALL, GDataOption.Enum.OPERATOR_LOGO_COLOR_MEDIUM, GDataOption.Enum.OPERATOR_LOGO_COLOR_LARGE
         };
 
         private static readonly GDataOption.Enum[] BackgroundImageOptions =
