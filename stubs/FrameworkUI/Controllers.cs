@@ -413,8 +413,7 @@ namespace Stingray.UI.Controller
 			(Model as IDisposable)?.Dispose();
 			InstanceHolder.Dispose();
 			// A split page's details go with it.
-			if (NavigationController is StingrayNavigationController details && details.Split == this)
-				details.Dispose();
+			StingrayNavigationController.Details(this)?.Dispose();
 		}
 	}
 
@@ -710,7 +709,7 @@ namespace Stingray.UI.Controller
 		}
 
 		/// <summary>The stack of a split page's details, or null.</summary>
-		private static StingrayNavigationController Details(IController controller)
+		internal static StingrayNavigationController Details(IController controller)
 			=> controller?.NavigationController is StingrayNavigationController details && details.Split == controller ? details : null;
 
 		private void Hide(IController controller)

@@ -160,7 +160,6 @@ namespace Device.Tests
 			BackHome();
 		}
 
-		/// <summary>A link the user opens outside the app: the system hands it to the activity as a VIEW intent.</summary>
 		/// <summary>From Settings, the web player page's scanner sees the link: the app says the message, OK closes it and the page stays.</summary>
 		private void ScanIsRefused(string link, string message)
 		{
@@ -175,6 +174,7 @@ namespace Device.Tests
 			Assert.Contains("[button_webplayer_access_scan]", app.Device.Screen());
 		}
 
+		/// <summary>A link the user opens outside the app: the system hands it to the activity as a VIEW intent.</summary>
 		private void OpenLink(string link) => Assert.True(app.Device.OpenLink(link), link);
 
 		/// <summary>The tune sessions of the channel on the server (of every channel with null).</summary>

@@ -52,9 +52,9 @@ namespace Server
         public SmartTunerChannelsResponse SmartTunerChannels(SmartTunerChannelsRequest request)
         {
             var response = new SmartTunerChannelsResponse();
-            var mix = Profile.Mixes.FirstOrDefault(m => m.Id == request.seed_channel_id);
-            if (mix != null)
+            if (request.seed_channel_id.StartsWith(MixPrefix))
             {
+                var mix = FindMix(request.seed_channel_id);
                 response.smart_tuner_channels.Add(BuildMixChannel(mix));
                 response.smart_tuner_channels.AddRange(mix.ChannelIds.Select(id => BuildChannel(Catalog.Channel(id))));
                 return response;
