@@ -82,18 +82,22 @@ namespace PlayerPages.Tests
 			Assert.True(app.Shows("Blue Smoke"), app.ScreenText);
 		}
 
-		// Job 17: stop, then play tunes the channel again (a new tune session); the stop button comes back.
+		// Job 17: another channel opens the full player; stop, then play tunes the channel again (a new tune session);
+		// the stop button comes back, and Back minimizes the player.
 		[Fact]
 		public void StopThenPlayTunesTheChannelAgain()
 		{
 			app.Tap("Classic Rock");
 			Assert.True(app.Until(() => Tuned("101")), "no tune session for 101");
+			Assert.True(app.Shows("Collapse the player"), app.ScreenText);
 			int tunes = TuneCount("101");
 			app.Tap("Stop");
 			Assert.True(app.Shows("[Play]"), app.ScreenText);
 			app.Tap("Play");
 			Assert.True(app.Until(() => TuneCount("101") > tunes), "play sent no TuneStation");
 			Assert.True(app.Shows("[Stop]"), app.ScreenText);
+			app.Device.Back();
+			Assert.True(app.Shows("Expand the player"), app.ScreenText);
 		}
 
 		// Job 17: opening another page minimizes the player; a tap on the tile of the playing channel expands it, and Back

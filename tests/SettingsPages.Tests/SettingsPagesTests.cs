@@ -214,6 +214,10 @@ namespace Device.Tests
 			// to create an account and to log out.
 			OpenSettingsRow("Account management");
 			Assert.True(app.Shows("[Subscribe]") && app.Shows("[Create an account]"), app.ScreenText);
+			// Job 14: linked to Summit Fiber by pairing code, the guest logs out to a new guest with no provider.
+			app.Navigate(c => ServiceLocator.GetService<Galaxie.Core.Account.IAccountManager>().LinkWithPairingCode("333333"));
+			Assert.True(app.Until(() => app.LiveSession.Account.OperatorId == "op-summit"), app.ScreenText);
+			OpenSettingsRow("Account management");
 			Assert.True(app.Shows("[Log out]"), app.ScreenText);
 			var session = app.LiveSession;
 			Assert.True(Tap("Log out"));
@@ -221,6 +225,7 @@ namespace Device.Tests
 			// The app goes back to its splash page, which logs the device in again as at start and continues home.
 			Assert.True(app.Until(() => app.Store.Sessions.Values.Any(s => !s.Ended && s.Started > session.Started)), app.ScreenText);
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Log out]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
+			Assert.True(app.LiveSession.Account != session.Account && app.LiveSession.Account.OperatorId == null);
 			Home();
 		}
 

@@ -166,9 +166,14 @@ namespace SignInPages.Tests
 		[Fact]
 		public void WrongPasswordShowsTheLoginError()
 		{
+			// A malformed email is refused by the app itself, before any request.
 			app.Navigate(c => c.NavigateToLogOn());
-			Type("Email demo@example.com");
+			Type("Email demo");
 			Type("Password wrong-password");
+			app.Tap("Continue");
+			Assert.True(app.Shows("The email address is not valid."), app.ScreenText);
+			app.Tap("OK");
+			Type("Email demo@example.com");
 			app.Tap("Continue");
 			Assert.True(app.Shows("Unable to log in. Please try again."), app.ScreenText);
 			app.Tap("OK");

@@ -18,7 +18,7 @@ namespace Tablet.Tests
 			Assert.True(app.HomeShown && Stingray.UI.Device.DeviceUtils.IsTablet, app.ScreenText);
 			app.Tap("Smooth Jazz");
 			Assert.True(app.Until(() => { lock (app.Store.Sync) return app.Store.TuneSessions.Values.Any(t => t.ChannelId == "201"); }), "no tune session for 201");
-			Assert.True(app.Shows("Blue Smoke") && app.Shows("[Stop]") && ServiceLocator.GetService<ILineupManager>().IsPlaying, app.ScreenText);
+			Assert.True(app.Shows("Blue Smoke") && app.Shows("[Stop]") && app.Shows("[Collapse the player]") && ServiceLocator.GetService<ILineupManager>().IsPlaying, app.ScreenText);
 			// The player bar's channel menu opens the channel info: its pages' buttons beside the first page.
 			app.Tap("Smooth Jazz 201=");
 			app.Tap("Channel info");

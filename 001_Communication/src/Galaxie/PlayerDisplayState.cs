@@ -8,7 +8,6 @@ namespace Communication.Galaxie
         Invisible = 0,
         Minimized,
         Maximized,
-        BottomBarView = 3,
         Calibration = 4,
         Destroyed = 6,
         DisplayedWithAudioPlayer = 7,
@@ -21,9 +20,11 @@ namespace Communication.Galaxie
         NoPlayer = 12,
         NormalMedia = 14,
         PICTURE_IN_APP = 18,
-        PlayerView = 19,
         // Other names of the states the player sets: Back and the view's maximize/minimize read the full-screen and
         // minimized states (MainActivity, BasePlayerView), the keyboard and the player layer the state without a player.
+        // A tune opens the full player (PlayerView) or shows the mini player (BottomBarView, the now-playing cycle).
+        PlayerView = FullScreen,
+        BottomBarView = Minimized,
         Expanded = FullScreen,
         Collapsed = Minimized,
         OpenFullScreen = FullScreen,

@@ -169,12 +169,14 @@ namespace Server
 
                 store.UsedPairingCodes.Add(code);
                 account.OperatorId = op.Id;
+                account.GuestId = null;
             }
             else if (request.pre_authorized_login_parameters != null)
             {
                 var op = Catalog.Operator(request.pre_authorized_login_parameters.operator_id)
                     ?? throw Error(GError.Type.Enum.ERROR_CANNOT_VALIDATE_WITH_OPERATOR, "Unknown provider");
                 account.OperatorId = op.Id;
+                account.GuestId = null;
             }
             else if (request.free_mode_login_parameters != null)
             {
