@@ -2,7 +2,7 @@
 // activity by type, as the system does from the manifest, calls their lifecycle, and runs the main looper's UI thread
 // queue, with awaits coming back to that queue as on the device. The screen is read from the visible layers of the
 // framework (texts, [buttons], {fields}); a touch is a tap on an element found by its text, typing into a field, or
-// the back key, a swipe is a fling of the gesture recognizer that holds an element found by its text. The host's own
+// the back key, a swipe is a finger's touches and fling on the gesture recognizer that holds an element found by its text. The host's own
 // parts: intents from outside (links), the voice assistant, media keys, the system's media controls and the app's
 // notification buttons, the car host, permission answers, the camera and the time picker, leaving the app and coming back.
 using System;
@@ -19,6 +19,7 @@ using Android.OS;
 using Android.Views;
 using Stingray.UI.Core.API.Service;
 using Stingray.UI.Gesture;
+using Stingray.UI.Graphic;
 using Stingray.UI.Widget;
 
 namespace Device
@@ -32,6 +33,8 @@ namespace Device
 		public static readonly TimeSpan HostWait = TimeSpan.FromSeconds(30);
 		/// <summary>A swipe's speed across the screen, in pixels a second.</summary>
 		private const float SwipeSpeed = 3000;
+		/// <summary>How far a swipe's finger moves before it flings, in pixels.</summary>
+		private const float SwipeDistance = 100;
 		private MediaBrowser car;
 		private IList<MediaBrowser.MediaItem> carList;
 
@@ -135,27 +138,36 @@ namespace Device
 		public void Back() => OnUiThread(() => Activity.OnBackPressed());
 
 		/// <summary>
-		/// "text left|right": the user swipes on the element showing the text; the live, enabled gesture recognizer whose
-		/// view holds (or is) it gets a fling (a swipe to the right moves the finger with a positive speed). False when no
-		/// such element shows.
+		/// "text left|right|up|down": the user swipes on the element showing the text, as a finger does on Android: the
+		/// live, enabled gesture recognizer whose view holds (or is) it gets a touch down on the element, a move in the
+		/// swipe's direction, a fling (a swipe to the right or down moves the finger with a positive speed) and the touch
+		/// up. False when no such element shows.
 		/// </summary>
 		public bool Swipe(string textAndDirection)
 		{
 			int space = textAndDirection.LastIndexOf(' ');
 			string direction = textAndDirection.Substring(space + 1).ToLowerInvariant();
-			if (space < 0 || (direction != "left" && direction != "right"))
+			float dx = direction == "right" ? 1 : direction == "left" ? -1 : 0, dy = direction == "down" ? 1 : direction == "up" ? -1 : 0;
+			if (space < 0 || dx == 0 && dy == 0)
 				return false;
 			string text = textAndDirection.Substring(0, space).Trim();
 			bool done = false;
 			OnUiThread(() =>
 			{
 				var recognizers = GestureRecognizer.Live.Where(r => r.Enabled && r.View != null).ToList();
-				var recognizer = ScreenReader.VisibleLayers(Layers).Reverse().SelectMany(UIElementTree.Visible)
+				var (element, recognizer) = ScreenReader.VisibleLayers(Layers).Reverse().SelectMany(UIElementTree.Visible)
 					.Where(e => string.Equals(ScreenReader.Label(e), text, StringComparison.OrdinalIgnoreCase))
-					.Select(e => Ancestors(e).Select(v => recognizers.FirstOrDefault(r => r.View == v)).FirstOrDefault(r => r != null))
-					.FirstOrDefault(r => r != null);
-				recognizer?.Fling(direction == "right" ? SwipeSpeed : -SwipeSpeed, 0);
-				done = recognizer != null;
+					.Select(e => (e, Ancestors(e).Select(v => recognizers.FirstOrDefault(r => r.View == v)).FirstOrDefault(r => r != null)))
+					.FirstOrDefault(f => f.Item2 != null);
+				if (recognizer == null)
+					return;
+				var down = element.ConvertPointToView(new Point(element.Width / 2f, element.Height / 2f), recognizer.View);
+				var up = new Point(down.X + dx * SwipeDistance, down.Y + dy * SwipeDistance);
+				recognizer.Touch(TouchEventType.Down, down);
+				recognizer.Touch(TouchEventType.Move, up);
+				recognizer.Fling(dx * SwipeSpeed, dy * SwipeSpeed);
+				recognizer.Touch(TouchEventType.Up, up);
+				done = true;
 			});
 			return done;
 		}

@@ -31,7 +31,7 @@ namespace Device
 			"logger-prod.example", "logger-stage.example", "media.musicservice.example", "radio.musicservice.example",
 		};
 
-		private const string Help = "commands: tap <text> | type <field> <text> | back | swipe <text> <left|right> | scroll | wait <seconds> | screen | quit"
+		private const string Help = "commands: tap <text> | type <field> <text> | back | swipe <text> <left|right|up|down> | scroll | wait <seconds> | screen | quit"
 			+ " | leave | return | link <url> | voice <words> | headset <play|pause|playpause|stop|next> | media <play|pause|stop|next> | media play <media id> | media action <name>"
 			+ " | notification <button> | car [media id] | car play <media id> | allow | deny | camera <text> | pick <h:mm>";
 

@@ -183,13 +183,14 @@ namespace Stingray.UI.Widget
 		public IUIElement CenterNavigationItem { get; set; }
 	}
 
-	/// <summary>The header of the main layer: a back button on the left, a title, an element on the right.</summary>
+	/// <summary>The header of the main layer: a back button on the left, a title (or a page's centre element in its place), an element on the right.</summary>
 	public class HeaderElement : UIElementStackContainer
 	{
 		private static ImageButtonElement backButton;
 
 		private readonly TextElement titleElement = new TextElement { DebugName = "title" };
 		private readonly UIElementStackContainer leftContainer = new UIElementStackContainer();
+		private readonly UIElementStackContainer centerContainer = new UIElementStackContainer();
 		private readonly UIElementStackContainer rightContainer = new UIElementStackContainer();
 
 		/// <summary>The shared back button (created by the first header).</summary>
@@ -212,6 +213,7 @@ namespace Stingray.UI.Widget
 				return;
 			AddChild(leftContainer);
 			AddChild(titleElement);
+			AddChild(centerContainer);
 			AddChild(rightContainer);
 		}
 
@@ -226,6 +228,15 @@ namespace Stingray.UI.Widget
 			leftContainer.RemoveAllChild();
 			if (element != null)
 				leftContainer.AddChild(element);
+		}
+
+		/// <summary>Shows a page's centre element in the title's place (null shows the title again).</summary>
+		public void SetCenterElement(IUIElement element)
+		{
+			titleElement.Visibility = element == null ? Visibility.Visible : Visibility.Gone;
+			centerContainer.RemoveAllChild();
+			if (element != null)
+				centerContainer.AddChild(element);
 		}
 
 		public void SetRightElement(IUIElement element)
@@ -756,6 +767,7 @@ namespace Stingray.UI.Controller
 			Header.SetTitle(components?.Title ?? controller.Title);
 			HeaderElement.BackButton.SetClickAction(() => GoBack());
 			Header.SetLeftElement(components?.LeftNavigationItem ?? (controllers.Count > 1 ? HeaderElement.BackButton : null));
+			Header.SetCenterElement(components?.CenterNavigationItem);
 			Header.SetRightElement(components?.RightNavigationItem);
 		}
 

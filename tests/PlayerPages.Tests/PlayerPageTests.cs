@@ -83,7 +83,8 @@ namespace PlayerPages.Tests
 		}
 
 		// Job 17: another channel opens the full player; stop, then play tunes the channel again (a new tune session);
-		// the stop button comes back, and Back minimizes the player.
+		// the stop button comes back, and Back minimizes the player. A swipe up on the mini player opens it full, a
+		// swipe down minimizes it.
 		[Fact]
 		public void StopThenPlayTunesTheChannelAgain()
 		{
@@ -97,6 +98,10 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => TuneCount("101") > tunes), "play sent no TuneStation");
 			Assert.True(app.Shows("[Stop]"), app.ScreenText);
 			app.Device.Back();
+			Assert.True(app.Shows("Expand the player"), app.ScreenText);
+			Assert.True(app.Device.Swipe("Classic Rock 101 up"), app.ScreenText);
+			Assert.True(app.Shows("Collapse the player"), app.ScreenText);
+			Assert.True(app.Device.Swipe("Classic Rock 101 down"), app.ScreenText);
 			Assert.True(app.Shows("Expand the player"), app.ScreenText);
 		}
 
@@ -154,7 +159,8 @@ namespace PlayerPages.Tests
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Channel]")), app.ScreenText);
 		}
 
-		// Job 21: the channel menu opens the channel info: its description and top artists from the server; back returns.
+		// Job 21: the channel menu opens the channel info: the channel's name and number in the header, its description
+		// and top artists from the server; back returns.
 		[Fact]
 		public void ChannelMenuOpensTheChannelInfoWithDescriptionAndArtists()
 		{
@@ -162,6 +168,8 @@ namespace PlayerPages.Tests
 			app.Tap("Channel");
 			app.Tap("Channel info");
 			Assert.True(app.Shows("Guitar anthems from the long roads."), app.ScreenText);
+			var screen = app.Device.Screen();
+			Assert.Equal("Classic Rock 101", screen[screen.IndexOf("[Back]") + 1]);
 			Assert.True(app.Shows("[Velvet Foundry]"), app.ScreenText);
 			app.Device.Back();
 			Assert.True(app.Until(() => !app.Device.Screen().Contains("[Description]") && app.Device.Screen().Contains("[Settings]")), app.ScreenText);
