@@ -2,9 +2,10 @@
 // activity by type, as the system does from the manifest, calls their lifecycle, and runs the main looper's UI thread
 // queue, with awaits coming back to that queue as on the device. The screen is read from the visible layers of the
 // framework (texts, [buttons], {fields}); a touch is a tap on an element found by its text, typing into a field, or
-// the back key, a swipe is a finger's touches and fling on the gesture recognizer that holds an element found by its text. The host's own
-// parts: intents from outside (links), the voice assistant, media keys, the system's media controls and the app's
-// notification buttons, the car host, permission answers, the camera and the time picker, leaving the app and coming back.
+// the back key, a swipe is a finger's touches and fling on the gesture recognizer that holds an element found by its
+// text. The host's own parts: intents from outside (links), the voice assistant, media keys, the system's media
+// controls and the app's notification buttons, the car host, permission answers, the camera and the time picker,
+// leaving the app and coming back.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
