@@ -158,8 +158,8 @@ namespace Device
 				var recognizers = GestureRecognizer.Live.Where(r => r.Enabled && r.View != null).ToList();
 				var (element, recognizer) = ScreenReader.VisibleLayers(Layers).Reverse().SelectMany(UIElementTree.Visible)
 					.Where(e => string.Equals(ScreenReader.Label(e), text, StringComparison.OrdinalIgnoreCase))
-					.Select(e => (e, Ancestors(e).Select(v => recognizers.FirstOrDefault(r => r.View == v)).FirstOrDefault(r => r != null)))
-					.FirstOrDefault(f => f.Item2 != null);
+					.Select(e => (element: e, recognizer: Ancestors(e).Select(v => recognizers.FirstOrDefault(r => r.View == v)).FirstOrDefault(r => r != null)))
+					.FirstOrDefault(f => f.recognizer != null);
 				if (recognizer == null)
 					return;
 				var down = element.ConvertPointToView(new Point(element.Width / 2f, element.Height / 2f), recognizer.View);

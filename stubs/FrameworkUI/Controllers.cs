@@ -183,7 +183,10 @@ namespace Stingray.UI.Widget
 		public IUIElement CenterNavigationItem { get; set; }
 	}
 
-	/// <summary>The header of the main layer: a back button on the left, a title (or a page's centre element in its place), an element on the right.</summary>
+	/// <summary>
+	/// The header of the main layer: a back button on the left, a title (or a page's centre element in its place), an
+	/// element on the right.
+	/// </summary>
 	public class HeaderElement : UIElementStackContainer
 	{
 		private static ImageButtonElement backButton;
