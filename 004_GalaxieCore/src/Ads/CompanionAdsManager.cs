@@ -108,7 +108,8 @@ namespace Galaxie.Core.Ads
                     };
                     companionAdContainer.AddChild(imageElement);
 
-                    var image = GetImageFromUri(new Uri(currentCompanionAdInfo.StaticResource));
+                    Uri.TryCreate(currentCompanionAdInfo.StaticResource, UriKind.Absolute, out var staticResourceUri);
+                    var image = GetImageFromUri(staticResourceUri);
                     // The load result may arrive after another ad has replaced this one. The
                     // equality check drops stale loads so an old image never triggers an
                     // impression.
