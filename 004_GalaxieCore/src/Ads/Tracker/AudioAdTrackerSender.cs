@@ -106,14 +106,17 @@ public class AudioAdTrackerSender : IAudioAdTrackerSender
 
     private void SendImpressionEvent(VastAd currentAd)
     {
+        var impressionSent = false;
         foreach (var drTracking in currentAd.AdTrackingList)
             if (drTracking.Impression != null)
                 foreach (var impression in drTracking.Impression)
                 {
                     SendTrackingEvent(impression, "Impression");
-                    // Send event into Segment
-                    segmentLogger.Track(new SegmentLogs.LogAdImpressionRecorded(SegmentLogs.AdType.Audio, segmentLogger.AppsFlyerId));
+                    impressionSent = true;
                 }
+        // Send event into Segment
+        if (impressionSent)
+            segmentLogger.Track(new SegmentLogs.LogAdImpressionRecorded(SegmentLogs.AdType.Audio, segmentLogger.AppsFlyerId));
     }
 
     /// <summary>
