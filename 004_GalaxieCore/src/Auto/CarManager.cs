@@ -145,38 +145,30 @@ namespace Galaxie.Core.Auto
                 this.historyPromise = this.carRequestManager.GetMyHistory();
                 this.historyPromise.OnThen += (list) =>
                 {
-                    if (this.carModel.UpdateHistorySectionItems(list))
-                    {
-                        this.OnTabItemsReceived();
-                    }
+                    this.carModel.UpdateHistorySectionItems(list);
+                    this.OnTabItemsReceived();
                 };
                 // A failure is shown as a single error item, so the section is replaced and the
                 // tabs still refresh.
                 this.historyPromise.OnOtherwise += (error) =>
                 {
                     var list = new List<CarItem>() {CarDataConverter.ConvertErrorItem(error)};
-                    if (this.carModel.UpdateHistorySectionItems(list))
-                    {
-                        this.OnTabItemsReceived();
-                    }
+                    this.carModel.UpdateHistorySectionItems(list);
+                    this.OnTabItemsReceived();
                 };
 
                 this.filterPromise = this.carRequestManager.GetChannelFilterCategories();
                 this.filterPromise.OnThen += (list) =>
                 {
-                    if (this.carModel.UpdateFiltersSectionItems(list))
-                    {
-                        this.OnTabItemsReceived();
-                    }
+                    this.carModel.UpdateFiltersSectionItems(list);
+                    this.OnTabItemsReceived();
                 };
                 this.filterPromise.OnOtherwise += (error) =>
                 {
                     var list = new List<CarItem>();
                     list.Add(CarDataConverter.ConvertErrorItem(error));
-                    if (this.carModel.UpdateFiltersSectionItems(list))
-                    {
-                        this.OnTabItemsReceived();
-                    }
+                    this.carModel.UpdateFiltersSectionItems(list);
+                    this.OnTabItemsReceived();
                 };
             }
         }
