@@ -190,7 +190,7 @@ namespace Galaxie.Core.Auto
 
             List<SearchItemType> searchItemTypes = new List<SearchItemType>()
             {
-                SearchItemType.CATEGORIES
+                SearchItemType.Channel
             };
             
             List<SearchDataMatcherType> searchDataMatcherTypes = new List<SearchDataMatcherType>()
