@@ -231,8 +231,8 @@ namespace Galaxie.Core.Cast
         }
 
         /// <summary>
-        /// State becomes Connecting and the selection changes even for a null device, so a missing
-        /// id leaves the state at Connecting with nothing selected.
+        /// State becomes Connecting and the selection changes even for a null device; a missing
+        /// id then returns the state to NotConnected with nothing selected.
         /// </summary>
         private bool Connect(CastDeviceItem device)
         {
@@ -244,6 +244,7 @@ namespace Galaxie.Core.Cast
                 return true;
             }
 
+            CastState = CastState.NotConnected;
             return false;
         }
 
