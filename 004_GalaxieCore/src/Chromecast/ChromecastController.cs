@@ -616,6 +616,10 @@ namespace Galaxie.Core.Chromecast
                 {
                     this.lineupManager.SetChannel(channel, TunedState.Tuning);
                 }
+                else if (channel != null && channel.Id != this.lineupManager.TunedChannel?.Id)
+                {
+                    this.lineupManager.SetChannel(channel, this.lineupManager.TunedState);
+                }
             }
             else
             {
