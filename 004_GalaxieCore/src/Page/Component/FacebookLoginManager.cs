@@ -50,25 +50,25 @@ namespace Galaxie.Core.Page.Component
         {
             // Each result is delivered once, then the saved delegate is dropped so a later
             // callback cannot reach the same caller twice.
-            savedDelegate.OnFacebookAuthenticationError();
+            savedDelegate?.OnFacebookAuthenticationError();
             savedDelegate = null;
         }
 
         public void OnFacebookAuthenticationWithoutEmail()
         {
-            savedDelegate.OnFacebookAuthenticationWithoutEmail();
+            savedDelegate?.OnFacebookAuthenticationWithoutEmail();
             savedDelegate = null;
         }
 
         public void OnFacebookLoginCancel()
         {
-            savedDelegate.OnFacebookLoginCancel();
+            savedDelegate?.OnFacebookLoginCancel();
             savedDelegate = null;
         }
 
         public void OnFacebookLogOnComplete(string token)
         {
-            savedDelegate.OnFacebookLogOnComplete(token);
+            savedDelegate?.OnFacebookLogOnComplete(token);
             savedDelegate = null;
         }
     }
