@@ -257,8 +257,13 @@ namespace Galaxie.Core.Page.Component
         /// </summary>
         private void Dismiss()
         {
+            if (layer == null)
+            {
+                return;
+            }
             layer.RemoveChild(this);
             service.HideLayer("alert_layer");
+            layer = null;
         }
 
         private void OnCancelButtonClickAction()
