@@ -39,7 +39,7 @@ namespace Galaxie.Core.Page.Controller
 				{
 					// With no logo URI, the provider container stretches to match its container
 					// width.
-					if (Model.ProviderLogoColor?.Uri == null)
+					if (Model.ProviderLogoColor?.Uri == null && ViewHolder.ProviderContainer != null)
 					{
 						ViewHolder.ProviderContainer.WidthMode = Stingray.UI.Property.Interface.SizeMode.MatchContainer;
 					}
