@@ -199,7 +199,7 @@ namespace Galaxie.Core.Page.Controller.ChannelInfoController
 
             public IUIElement GetView(int itemViewType)
             {
-                if (controller == null)
+                if (this.controller == null)
                 {
                     throw new ObjectDisposedException(GetType().Name);
                 }
