@@ -66,7 +66,7 @@ namespace Galaxie.Core.Page.Controller.LoginController
                 {
                     // When there is no provider logo, the container is centered and made
                     // transparent instead of showing an empty area.
-                    if (Model.ProviderLogoColor?.Uri == null)
+                    if (Model.ProviderLogoColor?.Uri == null && ViewHolder.ProviderContainer != null)
                     {
                         ViewHolder.ProviderContainer.WidthMode = Stingray.UI.Property.Interface.SizeMode.CENTER;
                         ViewHolder.ProviderContainer.BackgroundColor = Color.TRANSPARENT;
@@ -138,11 +138,12 @@ namespace Galaxie.Core.Page.Controller.LoginController
             // A null flag hides both buttons here, matching SetupView.
             ViewHolder.ContinueButton.Visibility = Model.ShowContinueButton ?? false ? Visibility.Visible : Visibility.Gone;
             ViewHolder.CreateButton.Visibility = !Model.ShowContinueButton ?? false ? Visibility.Visible : Visibility.Gone;
-            // Value is read without a null check, so it throws if the binding fires while the flag
-            // is null.
-            title = Model.ShowContinueButton.Value
-                ? Strings.PermanentProfileSelectionNewUserPageTitle
-                : Strings.PermanentProfileSelectionOldUserPageTitle;
+            // A null flag leaves the title empty.
+            title = Model.ShowContinueButton == null
+                ? null
+                : Model.ShowContinueButton.Value
+                    ? Strings.PermanentProfileSelectionNewUserPageTitle
+                    : Strings.PermanentProfileSelectionOldUserPageTitle;
 
             UpdateTitle();
         }
