@@ -34,11 +34,16 @@ namespace Galaxie.Core.Page.Controller.Player
 		{
 			if (disposing)
 			{
-				// Only the current channel is unsubscribed here; earlier channels were already
-				// detached in UpdateChannel.
+				// Only the current channel and track are unsubscribed here; earlier ones were already
+				// detached in UpdateChannel and UpdateCurrentTrack.
 				if (model.Channel != null)
 				{
 					model.Channel.PropertyChanged -= OnChannelPropertyChanged;
+				}
+
+				if (model.CurrentTrack != null)
+				{
+					model.CurrentTrack.PropertyChanged -= OnTrackPropertyChanged;
 				}
 				
 				instanceHolder.Dispose();
