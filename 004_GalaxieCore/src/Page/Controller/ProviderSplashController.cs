@@ -40,6 +40,10 @@ namespace Galaxie.Core.Page.Controller
         {
             if (disposing)
             {
+                lock (continueLock)
+                {
+                    isLeaving = true;
+                }
                 ViewHolder.ContinueIntent -= OnContinueIntent;
             }
             base.Dispose(disposing);
