@@ -54,7 +54,7 @@ namespace Galaxie.Core.Page.DeepLink
 
             CommandManager.GoBackToMainPage();
             // filterIds stays null when the results link has no "filters" parameter.
-            CommandManager.NavigateToChannelFilterMixer(filterIds.ToImmutableList(), ChannelFilterType.Lineup);
+            CommandManager.NavigateToChannelFilterMixer((filterIds ?? new String[0]).ToImmutableList(), ChannelFilterType.Lineup);
         }
 
         /// <summary>
