@@ -61,7 +61,7 @@ namespace Galaxie.Core.Page.DeepLink
 				// The mixer is always opened with the Music filter type, whatever type segment the
 				// link carried.
 				CommandManager.NavigateToChannelFilterMixer(
-					ImmutableList.ToImmutableList(filterIds),
+					filterIds != null ? ImmutableList.ToImmutableList(filterIds) : ImmutableList<string>.Empty,
 					ChannelFilterType.Music);
 			}
 		}
