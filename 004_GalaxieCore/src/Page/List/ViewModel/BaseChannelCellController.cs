@@ -63,9 +63,13 @@ public abstract class BaseChannelCellController : CompactChannelCellController
     {
         if (value != null)
         {
-            // A null type leaves whatever badge is already there, so a recycled cell can keep the
-            // badge of an earlier channel.
+            // A null type clears the badge, so a recycled cell does not keep the badge of an
+            // earlier channel.
             channelCellView.BadgeIcon.Image = Image.FromResource(ModelUtils.GetChannelTypeImage(value.Value));
+        }
+        else
+        {
+            channelCellView.BadgeIcon.Image = null;
         }
     }
 
