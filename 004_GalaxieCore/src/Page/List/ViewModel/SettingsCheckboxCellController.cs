@@ -121,7 +121,10 @@ namespace Galaxie.Core.Page.List.ViewModel
             // the model already holds.
             if (value.HasValue && value.Value != settingsCheckboxCellView.ToggleView.Checked)
             {
+                Action<object> action = CheckBoxAction;
+                CheckBoxAction = null;
                 settingsCheckboxCellView.ToggleView.Checked = value.Value;
+                CheckBoxAction = action;
             }
         }
 
