@@ -170,12 +170,12 @@ namespace Galaxie.Core.Page.Model
                                                               .AddButton(new DialogButton(Strings.CancelLabel,
                                                                                           DialogButtonStyle.Neutral, () =>
                                                                                           {
-                                                                                              // Cancel writes the field directly, so no
-                                                                                              // notification is raised and the manager keeps its
-                                                                                              // previous quality.
-                                                                                              cellularDataAudioQuality =
-                                                                                                  AudioQuality
-                                                                                                     .M3u8Aac64Kbps;
+                                                                                              // Cancel restores the manager's quality through the
+                                                                                              // property, so a notification is raised and the manager
+                                                                                              // keeps its previous quality.
+                                                                                              CellularDataAudioQuality =
+                                                                                                  audioQualityManager
+                                                                                                     .CellularAudioQuality;
                                                                                               popupShowing = false;
                                                                                           }))
                                                               .Build());
