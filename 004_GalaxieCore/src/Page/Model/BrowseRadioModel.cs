@@ -55,14 +55,15 @@ namespace Galaxie.Core.Page.Model
         /// </summary>
         private void PopulateList()
         {
+            radioStationList.Clear();
             foreach (var item in radioSection.Collection)
                 if (HttpUtility.ParseQueryString(new Uri(item.LinkItem.UrlLink)).TryGetValue("link", out var result))
                 {
                     var myStation = new RadioChannel(item.LinkItem.UrlImage, WebUtility.UrlDecode(result),
                         item.LinkItem.Label, item.LinkItem.SectionItemID, item.LinkItem.SubLabel);
 
-                    // The station list is never cleared, so setting RadioSection again appends
-                    // duplicates of stations already present.
+                    // The station list is cleared before each rebuild, so setting RadioSection again
+                    // replaces the stations already present.
                     radioStationList.Add(myStation);
                 }
 
