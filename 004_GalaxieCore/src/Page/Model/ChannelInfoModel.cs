@@ -204,6 +204,12 @@ namespace Galaxie.Core.Page.Model {
             Channel = value;
 
             UIThread.Post(() => {
+                // Existing pages already received the new channel through the Channel setter.
+                if (Status == LoadingStatus.Loading && Pages != null) {
+                    Status = LoadingStatus.Done;
+                    return;
+                }
+
                 // Pages are built only while still Loading; after Dispose sets Done, or after an
                 // earlier build, the posted action adds nothing, so the page list is built once.
                 if (Status == LoadingStatus.Loading) {
