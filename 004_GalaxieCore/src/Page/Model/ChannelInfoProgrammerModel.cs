@@ -33,9 +33,8 @@ namespace Galaxie.Core.Page.Model
             get => programmerBiography;
             private set
             {
-                // The new value is the receiver of Equals, so a null biography from the binding
-                // throws here rather than being stored.
-                if (value.Equals(programmerBiography)) return;
+                // A null biography from the binding is compared and stored like any other value.
+                if (string.Equals(value, programmerBiography)) return;
                 programmerBiography = value;
                 NotifyPropertyChanged(nameof(ProgrammerBiography));
             }
@@ -61,7 +60,7 @@ namespace Galaxie.Core.Page.Model
             get => programmerPicture;
             private set
             {
-                if (value.Equals(programmerPicture)) return;
+                if (object.Equals(value, programmerPicture)) return;
                 programmerPicture = value;
                 NotifyPropertyChanged(nameof(ProgrammerPicture));
             }
