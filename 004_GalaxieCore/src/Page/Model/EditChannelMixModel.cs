@@ -28,7 +28,7 @@ namespace Galaxie.Core.Page.Model
         /// Entry i in channelCells is the cell for channelsInMix[i]; RemoveFromCellsList relies on
         /// the shared index, so both must change together under the lock.
         /// </summary>
-        private ImmutableList<ICellModel> channelCells;
+        private ImmutableList<ICellModel> channelCells = ImmutableList<ICellModel>.Empty;
         private IList<Channel> channelsInMix;
 
         public EditChannelMixModel(
@@ -165,9 +165,8 @@ namespace Galaxie.Core.Page.Model
 
         private void OnChannelMixChanged(object sender, MixEventArgs mixEventArgs)
         {
-            // Reads CurrentMix.Id with no null check, so an event arriving while CurrentMix is
-            // null throws.
-            if (mixEventArgs.ChannelMix.Mix.Id == CurrentMix.Id)
+            // Events arriving while CurrentMix is null (a new mix) are ignored.
+            if (CurrentMix != null && mixEventArgs.ChannelMix.Mix.Id == CurrentMix.Id)
             {
                 // Other action types are ignored.
                 switch (mixEventArgs.ActionType)
