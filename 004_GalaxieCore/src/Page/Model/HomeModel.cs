@@ -495,6 +495,10 @@ namespace Galaxie.Core.Page.Model
             if (deepLinkAction.ActionType == DeepLinkActionType.BrowseRadio)
                 commandManager.NavigateToBrowseRadio(section);
             deepLinkAction.Execute();
+
+            // Unknown actions stay on this page, so commands are enabled again.
+            if (deepLinkAction.ActionType == DeepLinkActionType.Unknown)
+                EnableCommand = true;
         }
 
         public override void PauseTransitionComplete()
