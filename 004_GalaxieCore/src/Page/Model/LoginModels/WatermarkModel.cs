@@ -186,7 +186,10 @@ namespace Galaxie.Core.Page.Model.LoginModels
             };
             watermark.OnError = delegate (WatermarkError obj)
             {
-                OnError(obj);
+                uiThread.Call(delegate
+                {
+                    OnError(obj);
+                });
             };
             State = WatermarkState.Initial;
         }
@@ -274,6 +277,10 @@ namespace Galaxie.Core.Page.Model.LoginModels
             uiThread.Call(delegate
                 {
                     Logs.Info($"Code Found: {code} with confidence: {confidence}", "galaxie_ui");
+                    if (!isRecording)
+                    {
+                        return;
+                    }
                     // Confidence is a 0-1 fraction: 0.93 becomes 93 and is sent at once. Between
                     // 50 and 89 the same code must be heard twice in a row. Below 50 it is ignored
                     // and the pending match is kept.
