@@ -101,6 +101,7 @@ namespace Galaxie.Core.Page.Model.Player
             {
                 playerState.OnStateChange -= OnPlayerStateChange;
                 lineupManager.TunedStateChanged -= OnTunedStateChanged;
+                CancelTimer();
                 TunedStateChanged = delegate {};
                 PlayerDisplayStateChanged = delegate {};
                 instanceHolder.Dispose();
