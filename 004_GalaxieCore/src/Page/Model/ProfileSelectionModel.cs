@@ -340,7 +340,10 @@ namespace Galaxie.Core.Page.Model
                     itemList.Remove(createProfileLabelItem);
                 }
 
-                ItemList = itemList.ToImmutableList();
+                // The reused cells stay alive, so the list is replaced without disposing them.
+                profilesListItems = itemList.ToImmutableList();
+                NotifyPropertyChanged(nameof(ItemList));
+                Status = LoadingStatus.Done;
             }
             else if ("Collection" == propertyChangedEventArgs.PropertyName)
             {
