@@ -25,9 +25,13 @@ namespace Galaxie.Core.Page.Toast
 
         public void AnimateToast(IUIForegroundWindow toastWindow, IUIElement toast)
         {
-            // With no window nothing is shown and no completion is reported.
+            // With no window nothing is shown, but completion is still reported.
             if (toastWindow == null)
+            {
+                OnToastAnimationCompleted?.Invoke(toast);
+                toast?.Dispose();
                 return;
+            }
 
             //make sure all animations are canceled.
             animset?.Cancel();
