@@ -27,7 +27,7 @@ namespace Galaxie.Core.Page.View
 
         /// <summary>
         /// Builds and wires the view for one section. Returns null for section types not listed
-        /// below; Reload adds that result unchanged.
+        /// below; Reload skips those sections.
         /// </summary>
         public IUIElement? CreateViewForSection(Section section)
         {
@@ -122,6 +122,11 @@ namespace Galaxie.Core.Page.View
                 foreach (var section in pageCollection.Collection)
                 {
                     var sectionView = CreateViewForSection(section);
+                    if (sectionView is null)
+                    {
+                        continue;
+                    }
+
                     Container.AddChild(sectionView);
                     sectionViews.Add(sectionView);
                 }
