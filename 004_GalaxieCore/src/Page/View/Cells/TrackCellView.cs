@@ -58,13 +58,17 @@ namespace Galaxie.Core.Page.View.Cells
             // newValue is dereferenced without a check, so a null album cannot be passed here.
             AlbumLabel.Text = newValue.Title;
 
-            // If no default cover is present the previous image stays, so a reused cell can keep
+            // If no default cover is present the image is cleared, so a reused cell does not keep
             // showing the old cover.
             newValue.Covers.TryGetValue(DataOption.DataOptionDefaultOption, out ImageData image);
 
             if (image?.Uri != null)
             {
                 Cover.Image = Image.FromUrl(image.Uri.AbsoluteUri);
+            }
+            else
+            {
+                Cover.Image = null;
             }
 
             UpdateAccessibilityLabel();
