@@ -113,7 +113,7 @@ namespace Galaxie.Core.Page.View.ChannelFilterViews
 
             if (secondDescription == null)
             {
-                ((UIElementContainer)secondDescriptionElement.Parent).RemoveChild(secondDescriptionElement);
+                ((UIElementContainer)secondDescriptionElement.Parent)?.RemoveChild(secondDescriptionElement);
             }
             else
             {
