@@ -122,10 +122,10 @@ namespace Galaxie.Core.Page.View
             // Passes -1 for the chain's height, instead of a fixed size.
             constraintSet.ConstrainHeight(view_ref: chain, size: -1 );
 
-            // Edges named Left and Right are attached to the two horizontal guidelines. The chain
+            // The Top and Bottom edges are attached to the two horizontal guidelines. The chain
             // therefore sits vertically between the 30% and 80% lines.
-            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Left, to: verticalGuidelineBeforeChainStart, toSide: ConstraintSide.Right, margin: 0 );
-            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Right, to: verticalGuidelineAfterLoginLink, toSide: ConstraintSide.Left, margin: 0 );
+            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Top, to: verticalGuidelineBeforeChainStart, toSide: ConstraintSide.Bottom, margin: 0 );
+            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Bottom, to: verticalGuidelineAfterLoginLink, toSide: ConstraintSide.Top, margin: 0 );
             
             // Members are listed top to bottom. Because the chain is packed, they stay together as
             // a group with no spread between them.
