@@ -103,7 +103,12 @@ public class HeroBannerView : UIElementAbsoluteContainer, ISectionView
 
         if (pageCount != 0)
         {
-            // IndicatorIndex may be beyond the new count; the null check covers that.
+            // IndicatorIndex may be beyond the new count; it then returns to the first page.
+            if (IndicatorIndex >= pageCount)
+            {
+                IndicatorIndex = 0;
+            }
+
             var selectedIndicator = PagerIndicator.GetChild(IndicatorIndex);
             if (selectedIndicator != null)
             {
