@@ -68,12 +68,12 @@ namespace Galaxie.Core.Page.View.LoginViews
 
         protected override void CreateViewContent()
         {
-            // The width percentage is applied twice, so the form takes its square of the shorter
+            // The width percentage is applied once, so the form takes that fraction of the shorter
             // screen side.
             ConstraintContainer certContainer = new ConstraintContainer(ContainerStyle.LoginMainContainer)
             {
                 HeightMode = SizeMode.WrapContent,
-                Width = (int)(DefaultStyles.ScreenShorterSide * Dimensions.LOGIN_WIDTH_PERCENTAGE * Dimensions.LOGIN_WIDTH_PERCENTAGE),
+                Width = (int)(DefaultStyles.ScreenShorterSide * Dimensions.LOGIN_WIDTH_PERCENTAGE),
                 PaddingBottom = 0,
                 PaddingTop = (int)(padding * 1.8f),
                 VerticalLayoutGravity = LayoutGravity.CenterVertical
