@@ -161,14 +161,15 @@ public class OnboardingCollectionDelegate : ICollectionDelegate, IDisposable
 
     private IOnboardingPageView GetOnboardingPageView(int index)
     {
-        // Indices beyond the created views return null, so the CurrentIndex setter can run before
-        // any view exists.
-        if (index >= pageViews.Count)
+        // Indices with no page, or whose page type has no created view yet, return null, so the
+        // CurrentIndex setter can run before any view exists.
+        if (OnboardingPages == null || index >= OnboardingPages.Count)
         {
             return null;
         }
 
-        return pageViews[index];
+        OnboardingPageType type = OnboardingPages[index].Type;
+        return pageViews.FirstOrDefault(view => view.OnboardingPage?.Type == type);
     }
 
     public void Dispose()
