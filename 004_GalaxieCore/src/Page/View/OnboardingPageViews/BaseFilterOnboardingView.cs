@@ -116,9 +116,6 @@ namespace Galaxie.Core.Page.View.OnboardingPageViews
             contentContainer.AddChild(lottieAnimation);
             lottieAnimation.LoadAnimation(Images.FilterAnimation + ".json");
             lottieAnimation.StartAnimation(true);
-            
-            // The animation element is added a second time.
-            contentContainer.AddChild(lottieAnimation);
 
             lineTextContainer = new UIElementStackContainer
             {
