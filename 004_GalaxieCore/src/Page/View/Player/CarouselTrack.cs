@@ -62,6 +62,7 @@ namespace Galaxie.Core.Page.View.Player
 		public void Reset()
 		{
 			CoverImage.Image = null;
+			CoverLoader.Visibility = Visibility.Invisible;
 
 			//Companion ad reset
 			companionAdsManager.Reset();
@@ -122,8 +123,7 @@ namespace Galaxie.Core.Page.View.Player
 					myCoverUri = coverUri;
 
 					// If we did not get a cover URI or the track is hidden, don't show the loader
-					if( coverUri != null && !myHideTrack )
-						CoverLoader.Visibility = Visibility.Visible;
+					CoverLoader.Visibility = coverUri != null && !myHideTrack ? Visibility.Visible : Visibility.Invisible;
 
 					// A null URI gives a null image, which clears the cover below without a load
 					// callback.
@@ -146,7 +146,11 @@ namespace Galaxie.Core.Page.View.Player
 									CoverImage.Visibility = Visibility.Visible;
 							}
 							else
+							{
+								if( myCoverUri == coverUri )
+									CoverLoader.Visibility = Visibility.Invisible;
 								myCoverUri = null; // in case image loading fails, allow reload
+							}
 						} ) );
 
 					// Assigned after registering the callback.
