@@ -769,8 +769,6 @@ namespace Galaxie.Core.Page.View.Player {
             topArrow.AddShapeLayer(new ShapeLayer(paint2, path2));
             tunerContainer.AddChild(topArrow);
 
-            tunerView.AddChild(tunerContainer);
-
             tunerSelectorAnimation = CreateTunerChangeAnimation(tunerSelector);
             tunerSelectorNeedleAnimation = CreateTunerChangeAnimation(tunerSelectorNeedleContainer);
 
@@ -882,7 +880,6 @@ namespace Galaxie.Core.Page.View.Player {
 
             optionsDropdownConstraintSet.ApplyTo(tunerOptionsDropdownContainer);
 
-            smartTunerContainer.AddChild(tunerOptionsDropdownContainer);
             return tunerOptionsDropdownContainer;
         }
 
