@@ -18,8 +18,8 @@ namespace Galaxie.Core.Page.View
         {
             this.ListResultView = new ListResultContainer
                                     {
-                                        HeightMode = SizeMode.Match,
-                                        WidthMode = SizeMode.Match,
+                                        HeightMode = SizeMode.MatchParent,
+                                        WidthMode = SizeMode.MatchParent,
                                         BackgroundColor = Color.TRANSPARENT,
                                     };
             // Rows do not bounce past the ends, and they have no separators between them.
