@@ -160,7 +160,9 @@ namespace Galaxie.Core.PlayerHelper
 				this.routeChangeDetector.MediaRouteChanged -= OnMediaRouteChanged;
 
 				this.routeChangeDetector.Enabled = false;
-				this.propertyChanged = null;
+				this.isMonitoring = false;
+				this.thread.Cancel(OnTimer);
+				this.propertyChanged = delegate { };
 				instanceHolder.Dispose();
 			}
 		}
