@@ -74,7 +74,7 @@ namespace Galaxie.Core.PlayerHelper
 
         public event Action OnStopMusic = () => { };
 
-        public InterruptionReason LastErrorReason { get; set; }
+        public InterruptionReason LastErrorReason { get => lastErrorReason; set => lastErrorReason = value; }
 
         public void CheckIfTuneStopNeeded(bool isMusicPlaying)
         {
@@ -255,6 +255,8 @@ namespace Galaxie.Core.PlayerHelper
                 case TunedState.NotTuned:
                     // A new tune or untune discards the last error reason; a change to Tuned keeps
                     // it.
+                    LogPlaybackInterruptionEnd();
+                    wasInterrupted = false;
                     lastErrorReason = InterruptionReason.None;
                     SetLogState(LogState.NotTuned);
                     stateStartedTime = timeProvider.Now();
