@@ -74,6 +74,17 @@ namespace Galaxie.Core.Service
         /// </summary>
         private void HideChildren(ChannelFilterTag channelFilterTag)
         {
+            for (int i = 0; i < channelFilterTag.Children.Count; i++)
+            {
+                ChannelFilterTag child = channelFilterTag.Children[i];
+                if (IsExpanded(child))
+                {
+                    tagExpanded[child.Id] = false;
+                    child.IsExpanded = false;
+                    HideChildren(child);
+                }
+            }
+            
             int startIndex = ChannelFilterTags.IndexOf(channelFilterTag) + 1;
             int childrenCount = channelFilterTag.Children.Count;
             
