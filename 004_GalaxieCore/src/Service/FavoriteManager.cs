@@ -108,7 +108,6 @@ namespace Galaxie.Core.Service
 				smartStatusChanged = (_, __) => { };
 
 				favoritesInfo?.Dispose();
-				favoritesInfo = null;
 			}
 		}
 		#endregion IDisposable
