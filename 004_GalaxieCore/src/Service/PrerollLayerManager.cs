@@ -13,6 +13,10 @@ namespace Galaxie.Core.Service
 
 		IUIElementContainer              adContainer;
 
+		UIElement                        background;
+
+		LoaderElement                    loader;
+
 		/// <summary>
 		/// Built on first read. The backdrop and loader go on the layer before the ad container,
 		/// which starts Gone, so only the dimmed backdrop and loader show until a caller makes the
@@ -27,7 +31,7 @@ namespace Galaxie.Core.Service
 					IUIForegroundWindow   layer      = layerService.GetLayer("preroll_layer");
 
 					// Create a translucent background
-					UIElement            background        = new UIElement
+					background        = new UIElement
 					{
 						HeightMode      = SizeMode.Fill,
 						WidthMode       = SizeMode.Fill,
@@ -36,7 +40,7 @@ namespace Galaxie.Core.Service
 
 					layer.AddChild(background);
 
-					LoaderElement        loader            = new LoaderElement
+					loader            = new LoaderElement
 					{
 						VerticalLayoutGravity   = LayoutGravity.Center,
 						HorizontalLayoutGravity = LayoutGravity.Center,
@@ -79,13 +83,17 @@ namespace Galaxie.Core.Service
 		}
 
 		/// <summary>
-		/// Only the ad container is disposed. The backdrop and loader stay on the layer, so the
-		/// next AdContainer read adds another backdrop and loader beside them.
+		/// The ad container, backdrop and loader are disposed, so the next AdContainer read
+		/// builds them again.
 		/// </summary>
 		public void Reset()
 		{
 			adContainer?.Dispose();
 			adContainer       = null;
+			background?.Dispose();
+			background        = null;
+			loader?.Dispose();
+			loader            = null;
 		}
 
 		public void Show()
