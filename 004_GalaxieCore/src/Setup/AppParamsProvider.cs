@@ -68,7 +68,7 @@ namespace Galaxie.Core.Setup
 				case PlatformType.AndroidTablet:
 					return Stingray.UI.Device.Platform.Android;
 				case PlatformType.IOS:
-					return Stingray.UI.Device.Platform.Android;
+					return Stingray.UI.Device.Platform.IOS;
 				case PlatformType.WindowsPhone:
 					return Stingray.UI.Device.Platform.Windows;
 				case PlatformType.WindowsTablet:
