@@ -145,6 +145,7 @@ namespace Galaxie.Core.TrackFetcher
                 BuildTrack(radioChannel)
             };
 
+            PendingFetchCount = 0;
             OnTrackReceived(this, tracks);
         }
     }
