@@ -467,7 +467,7 @@ namespace Galaxie.Core.Page.Model
             {
                 {nameof(DevSettingsEditText.UrlGx), DevSettingsApplyType.NeedRestart},
                 {nameof(DevSettingsEditText.UrlMma), DevSettingsApplyType.NeedLogOff},
-                {nameof(DevSettingsEditText.IpAddress), DevSettingsApplyType.None},
+                {nameof(DevSettingsEditText.IpAddress), DevSettingsApplyType.NeedReload},
                 {nameof(DevSettingsEditText.AutoSkipEditText), DevSettingsApplyType.None},
                 {nameof(DevSettingsEditText.ChromecastAppID), DevSettingsApplyType.NeedRestart},
                 {nameof(DevSettingsEditText.NumberOfSkipsAvailable), DevSettingsApplyType.None},
