@@ -182,6 +182,7 @@ namespace Galaxie.Core.Page.View
                 PaddingTop = PaddingDimensions.TOP_PADDING,
                 PaddingBottom = PaddingDimensions.BOTTOM_PADDING,
             };
+            toggleWifiOnly.Toggle.Checked = UseWifiOnly;
             toggleWifiOnly.Toggle.OnChange = (value) => OnChangeWifiOnlyIntent(value);
             containerStack.AddChild(toggleWifiOnly);
 
@@ -221,6 +222,7 @@ namespace Galaxie.Core.Page.View
             MakeAudioQualitySelector(Strings.WiFiLabel, descriptionAudioQualityWifi, audioQualityContainer, buttonGroupWifi);
             // The returned button row is kept so UpdateUseWifiOnly can recolour it.
             cellularContainer = MakeAudioQualitySelector(Strings.CellularDataLabel, descriptionAudioQualityCellularData, audioQualityContainer, buttonGroupCellularData);
+            cellularContainer.BackgroundColor = UseWifiOnly ? Colors.GrayColor30 : Colors.StingrayBlue;
 
             containerStack.AddChild(audioQualityContainer);
 
