@@ -153,9 +153,11 @@ namespace Galaxie.Core.Page.View.Player
                     continue;
                 }
 
-                // Sides[i - 1] is the size of the slot the track moves into. This swaps small and
-                // big between the current and next covers.
-                var newSide = CurrentValues.Sides[i - 1];
+                // On advance, Sides[i - 1] is the size of the slot the track moves into, which swaps
+                // small and big between the current and next covers. Otherwise it keeps Sides[i].
+                var newSide = animationType == PlayerCarouselAnimationType.Advance
+                    ? CurrentValues.Sides[i - 1]
+                    : CurrentValues.Sides[i];
 
                 AnimationSet.Add(CreateAnimationOnWidth(track.CoverContainer, newSide));
                 AnimationSet.Add(CreateAnimationOnWidth(track.CoverImage, newSide));
