@@ -187,6 +187,12 @@ namespace Android.Gms.Ads.DoubleClick
         public void Pause() => IsPaused = true;
 
         public void Resume() => IsPaused = false;
+
+        /// <summary>A destroyed view reports nothing more to its listener.</summary>
+        public void Destroy() => AdListener = null;
+
+        /// <summary>The ad server here never fills, so there is no shown ad to count.</summary>
+        public void RecordManualImpression() { }
     }
 }
 

@@ -48,6 +48,7 @@ namespace SylaTor.Ads
                 // Detached from the host view before disposal so the layout never keeps a disposed
                 // view.
                 NativeView?.RemoveView(adView);
+                adView.Destroy();
                 adView.Dispose();
                 adView = null;
             }
@@ -105,6 +106,7 @@ namespace SylaTor.Ads
             // Resume before showing so refresh and playback restart together with visibility.
             adView.Resume();
             adView.Visibility = AndroidViewStates.Visible;
+            adView.RecordManualImpression();
         }
 
         private AndroidViewGroup NativeView => (AndroidViewGroup)Element.NativeElement;
