@@ -473,6 +473,7 @@ namespace SylaTor.Ads
         {
             playRequested = false;
             started = false;
+            uiThread.Cancel(OnLoadTimeout);
             prerollLayerManager?.Reset();
 
             adUiContainer = null;
@@ -536,8 +537,8 @@ namespace SylaTor.Ads
                 if (autoHelper.ConnectedToAuto)
                 {
                     // Connected to a car head unit, resuming a paused ad destroys the ads manager
-                    // instead of resuming it.
-                    adsManager.Destroy();
+                    // and ends the ad flow instead of resuming it.
+                    SetFinished(true);
                 }
                 else
                 {
