@@ -25,6 +25,8 @@ namespace SylaTor.Behaviour
         public void Destroy()
         {
             behaviorInstance = null;
+            if (collectionElementInstance != null)
+                collectionElementInstance.OnScrolled = null;
             collectionElementInstance = null;
         }
 
