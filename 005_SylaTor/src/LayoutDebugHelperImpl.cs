@@ -41,6 +41,7 @@ namespace SylaTor
 			sb.AppendLine();
 			PrintLayoutStructureInternal(sb, nativeElement as View, showAdvancedDebugInfo);
 			sb.AppendLine();
+			Console.WriteLine(sb.ToString());
 		}
 
 		private static string GetLayoutInfo(View nativeElement)
