@@ -164,8 +164,12 @@ namespace SylaTor.Legacy
 
 			// Add clipping rect to clip DrawPath - Fix for cases of fullAnimation which produce menu overlapping.
 
-			canvas.ClipRect(AnimationRect.Top < 0 ? new Rect(0, AnimationRect.Top, canvas.Width, canvas.Height)
-			 : new Rect(0, 0, canvas.Width, canvas.Height + AnimationRect.Bottom), Region.Op.Replace);
+			var clipRect = AnimationRect.Top < 0 ? new Rect(0, AnimationRect.Top, canvas.Width, canvas.Height)
+			 : new Rect(0, 0, canvas.Width, canvas.Height + AnimationRect.Bottom);
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.P)
+				canvas.ClipRect(clipRect);
+			else
+				canvas.ClipRect(clipRect, Region.Op.Replace);
 
 			canvas.DrawPath(path, paint);
 			path.Dispose();
