@@ -36,7 +36,7 @@ namespace SylaTor.Legacy
 			// Verify this view is a view group; stop the recursive call
 			if (view is ViewGroup viewGroup)
 			{
-				for (var i = 0; i < viewGroup.ChildCount; i++)
+				for (var i = viewGroup.ChildCount - 1; i >= 0; i--)
 				{
 					var child = viewGroup.GetChildAt(i);
 					RemoveAllStingrayDisposableFromView(child);
