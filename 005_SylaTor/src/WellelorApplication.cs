@@ -109,7 +109,7 @@ namespace SylaTor
 				isInAndroidAutoMode = true;
 				LogCarSessionStarted();
 			}
-			else if (isInAndroidAutoMode && newConfig.UiMode.HasFlag(UiMode.TypeNormal))
+			else if (isInAndroidAutoMode && (newConfig.UiMode & UiMode.TypeMask) == UiMode.TypeNormal)
 			{
 				isInAndroidAutoMode = false;
 				SegmentUtils.TrackIfAnalyticsDataIsValid(SegmentLogger, new LogCarSessionEnded());
