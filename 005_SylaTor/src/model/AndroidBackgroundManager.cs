@@ -276,7 +276,7 @@ namespace SylaTor.model
                 {
                     videoPlayer.Pause();
                 }
-                else
+                else if (videoElement.Visibility == Visibility.Visible)
                 {
                     videoPlayer.Play();
                 }
