@@ -67,6 +67,8 @@ namespace SylaTor.utilities
                 return true;
             }
 
+            var endBottom = marginBottom ?? (view.LayoutParameters as ViewGroup.MarginLayoutParams)?.BottomMargin;
+
             // FillAfter keeps the last frame's scale until AnimationEnd resets scale and writes
             // the real size.
             var animation = new LayoutSizeAnimation(view, size, useScaleAnimation, marginTop, marginBottom)
@@ -85,7 +87,7 @@ namespace SylaTor.utilities
                 {
                     view.ScaleX = 1;
                     view.ScaleY = 1;
-                    ApplyValues(view, size, marginTop, marginBottom);
+                    ApplyValues(view, size, marginTop, endBottom);
                 }
 
                 view.RequestLayout();
@@ -227,7 +229,7 @@ namespace SylaTor.utilities
                         // that round to the same pixel skip the layout pass.
                         if (newHeight != previousFrameSize.Height)
                         {
-                            previousFrameSize = new Size(newWidth, newHeight);
+                            previousFrameSize = new Size(previousFrameSize.Width, newHeight);
                             view.LayoutParameters.Height = newHeight;
                             shouldRequestLayout = true;
                         }
