@@ -145,7 +145,7 @@ namespace SylaTor.viewcomponents
                     {
                         if (currentLoaderTask == taskToHandle)
                         {
-                            UpdateBackground(bitmapDrawable.Bitmap);
+                            UpdateBackground(bitmapDrawable.Bitmap?.Copy(Bitmap.Config.Argb8888, false));
                         }
                     }
 
@@ -231,6 +231,8 @@ namespace SylaTor.viewcomponents
                 }
                 else
                 {
+                    Load(null);
+                    ++currentBgToken;
                     SetDefaultBg();
                 }
             }
