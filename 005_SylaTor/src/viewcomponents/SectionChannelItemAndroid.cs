@@ -306,7 +306,7 @@ namespace SylaTor.viewcomponents
             {
                 int viewMoreHeightOffset = (Height - viewMoreHeigth + PaddingTop) / 2;
 
-                int viewMoreSpacingOffset = -PaddingRight - (ARROW_ICON.Bounds.Right - ARROW_ICON.Bounds.Left);
+                int viewMoreSpacingOffset = -PaddingRight + (ARROW_ICON.Bounds.Right - ARROW_ICON.Bounds.Left);
                 // Moves from the title origin to the "view more" origin. The layout is
                 // right-aligned within the width, so shifting it left by the arrow width and the
                 // spacing leaves room for the arrow.
@@ -547,10 +547,10 @@ namespace SylaTor.viewcomponents
 
         protected virtual void AddBadgeImage(Canvas canvas)
         {
-            if (!string.IsNullOrWhiteSpace(BadgeImage))
+            if (!string.IsNullOrWhiteSpace(BadgeImage) && GetChannelTypeImage(BadgeImage) != 0)
             {
-                // An unknown badge name maps to resource 0. This is drawn at its intrinsic size at
-                // the view origin, over the artwork.
+                // An unknown badge name maps to resource 0 and is not drawn. A known badge is drawn
+                // at its intrinsic size at the view origin, over the artwork.
                 var backgroundChannelTypeDrawable = RES.GetDrawable(GetChannelTypeImage(BadgeImage), null)!;
                 backgroundChannelTypeDrawable.SetBounds(0, 0, backgroundChannelTypeDrawable.IntrinsicWidth, backgroundChannelTypeDrawable.IntrinsicHeight);
                 backgroundChannelTypeDrawable.Draw(canvas);
