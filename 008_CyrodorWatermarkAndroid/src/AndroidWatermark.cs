@@ -90,6 +90,12 @@ namespace Cyrodor.Watermark.Android
                 quitThread = true;
                 autoResetEvent.Set();
 
+                // Wait for the recording thread to finish before its event and recorder are disposed.
+                if (recordThread != null && recordThread != System.Threading.Thread.CurrentThread)
+                {
+                    recordThread.Join();
+                }
+
                 if (autoResetEvent != null)
                 {
                     autoResetEvent.Dispose();
