@@ -47,7 +47,7 @@ namespace Galaxie.Core.Page.Model
             get => programmerName;
             private set
             {
-                if (value.Equals(programmerName)) return;
+                if (string.Equals(value, programmerName)) return;
                 programmerName = value;
                 NotifyPropertyChanged(nameof(ProgrammerName));
             }
