@@ -86,7 +86,7 @@ namespace Galaxie.Core.Page.Controller.LoginController
             {
                 ProviderChanged = () =>
                 {
-                    if (Model.ProviderLogoColor?.Uri == null)
+                    if (Model.ProviderLogoColor?.Uri == null && ViewHolder.ProviderContainer != null)
                     {
                         ViewHolder.ProviderContainer.WidthMode = SizeMode.WrapContent;
                         ViewHolder.ProviderContainer.BackgroundColor = Stingray.UI.Graphic.Color.TRANSPARENT;
