@@ -131,6 +131,9 @@ namespace Device.Tests
 		[InlineData("https://music.streaming.example/app/my-music/my-channels", "Like a channel to find it here.")]
 		[InlineData("https://music.streaming.example/app/search", "{Search channels, artists or tracks: }")]
 		[InlineData("https://music.streaming.example/app/account-settings", "Account")]
+		[InlineData("https://music.streaming.example/app/vibes/results", "Vibe mixer")]
+		[InlineData("https://music.streaming.example/app/channel-filter/music/results", "Vibe mixer")]
+		[InlineData("https://music.streaming.example/app/search?al_applink_data=%7B%7D", "{Search channels, artists or tracks: }")]
 		public void ALinkOpensItsPage(string link, string shown)
 		{
 			OpenLink(link);
