@@ -177,6 +177,12 @@ namespace Core.Tests
 
 			Assert.Null(manager.SelectedDevice);
 			Assert.Equal(CastState.NotConnected, manager.CastState);
+
+			// A device no longer listed leaves the manager idle, so the next pick connects at once.
+			manager.Connect("gone");
+			Assert.Equal(CastState.NotConnected, manager.CastState);
+			manager.Connect("tv");
+			Assert.Equal(new[] { "tv", "tv" }, router.Connected);
 		}
 
 		[Fact]
