@@ -68,7 +68,7 @@ namespace Device.Tests
 			int tuned = Tunes("201"), lounge = Tunes("202");
 			Assert.True(app.Device.MediaControl("play MostPopular|201"));
 			Assert.True(app.Shows("Smooth Jazz 201") && app.Until(() => Tunes("201") == tuned + 1), app.ScreenText);
-			// Issue 30: the provider has no white logo, so the player's header shows its name.
+			// The provider has no white logo, so the player's header shows its name.
 			Assert.True(app.Until(() => app.Device.Screen().SkipWhile(l => l != "Player").Contains("Summit Fiber")), app.ScreenText);
 			Assert.True(app.Until(() => app.Device.TapNotification("Stop")), "no Stop on the notification");
 			Assert.True(app.Shows("No channel is tuned."), app.ScreenText);

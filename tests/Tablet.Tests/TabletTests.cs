@@ -1,4 +1,4 @@
-// The app on a tablet (issue 30 item 7, issue 31 item 2): the device's --tablet screen, one app in this process
+// The app on a tablet: the device's --tablet screen, one app in this process
 // (RunningApp): home, a channel tile that tunes and plays, the player bar and the expanded player, channel info and
 // the channel filter mixer.
 using System.Linq;
