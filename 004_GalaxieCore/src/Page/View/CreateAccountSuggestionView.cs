@@ -31,21 +31,21 @@ namespace Galaxie.Core.Page.View
                 WidthMode = SizeMode.Fill
             };
 
-            // Despite the names, both guidelines are horizontal lines at 30% and 80% of the
-            // container height. They bound the vertical chain from top and bottom.
-            var verticalGuidelineBeforeChainStart = new GuidelineElement
+            // Both guidelines are horizontal lines at 30% and 80% of the container height. They
+            // bound the vertical chain from top and bottom.
+            var horizontalGuidelineBeforeChainStart = new GuidelineElement
             {
                 Orientation = Orientation.Horizontal,
                 PercentMargin = 0.3F
             };
-            mainContainer.AddChild(verticalGuidelineBeforeChainStart);
+            mainContainer.AddChild(horizontalGuidelineBeforeChainStart);
 
-            var verticalGuidelineAfterLoginLink = new GuidelineElement
+            var horizontalGuidelineAfterLoginLink = new GuidelineElement
             {
                 Orientation = Orientation.Horizontal,
                 PercentMargin = 0.8F
             };
-            mainContainer.AddChild(verticalGuidelineAfterLoginLink);
+            mainContainer.AddChild(horizontalGuidelineAfterLoginLink);
 
             var chain = new ChainElement
             {
@@ -124,8 +124,8 @@ namespace Galaxie.Core.Page.View
 
             // The Top and Bottom edges are attached to the two horizontal guidelines. The chain
             // therefore sits vertically between the 30% and 80% lines.
-            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Top, to: verticalGuidelineBeforeChainStart, toSide: ConstraintSide.Bottom, margin: 0 );
-            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Bottom, to: verticalGuidelineAfterLoginLink, toSide: ConstraintSide.Top, margin: 0 );
+            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Top, to: horizontalGuidelineBeforeChainStart, toSide: ConstraintSide.Bottom, margin: 0 );
+            constraintSet.Connect(@from: chain, fromSide: ConstraintSide.Bottom, to: horizontalGuidelineAfterLoginLink, toSide: ConstraintSide.Top, margin: 0 );
             
             // Members are listed top to bottom. Because the chain is packed, they stay together as
             // a group with no spread between them.

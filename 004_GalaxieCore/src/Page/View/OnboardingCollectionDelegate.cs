@@ -84,14 +84,14 @@ public class OnboardingCollectionDelegate : ICollectionDelegate, IDisposable
             // TuneIn uses the same slideshow view as Welcome.
             case OnboardingPageType.TuneIn:
             {
-                SlideshowOnboardingView welcomeOnboardingView = new SlideshowOnboardingView
+                SlideshowOnboardingView tuneInOnboardingView = new SlideshowOnboardingView
                 {
                     WidthMode = SizeMode.Fill,
                     HeightMode = SizeMode.Fill,
                 };
-                welcomeOnboardingView.CreateView();
-                pageViews.Add(welcomeOnboardingView);
-                return welcomeOnboardingView;
+                tuneInOnboardingView.CreateView();
+                pageViews.Add(tuneInOnboardingView);
+                return tuneInOnboardingView;
             }
             case OnboardingPageType.Programmers:
             {
@@ -106,25 +106,25 @@ public class OnboardingCollectionDelegate : ICollectionDelegate, IDisposable
             }
             case OnboardingPageType.FilterTags:
             {
-                FilterTagsOnboardingView programmersOnboardingView = new FilterTagsOnboardingView
+                FilterTagsOnboardingView filterTagsOnboardingView = new FilterTagsOnboardingView
                 {
                     WidthMode = SizeMode.Fill,
                     HeightMode = SizeMode.Fill,
                 };
-                programmersOnboardingView.CreateView();
-                pageViews.Add(programmersOnboardingView);
-                return programmersOnboardingView;
+                filterTagsOnboardingView.CreateView();
+                pageViews.Add(filterTagsOnboardingView);
+                return filterTagsOnboardingView;
             }
             case OnboardingPageType.FilterCategories:
             {
-                FilterCategoriesOnboardingView programmersOnboardingView = new FilterCategoriesOnboardingView
+                FilterCategoriesOnboardingView filterCategoriesOnboardingView = new FilterCategoriesOnboardingView
                 {
                     WidthMode = SizeMode.Fill,
                     HeightMode = SizeMode.Fill,
                 };
-                programmersOnboardingView.CreateView();
-                pageViews.Add(programmersOnboardingView);
-                return programmersOnboardingView;
+                filterCategoriesOnboardingView.CreateView();
+                pageViews.Add(filterCategoriesOnboardingView);
+                return filterCategoriesOnboardingView;
             }
             default:
                 // An unknown type yields no view.
