@@ -90,7 +90,8 @@ namespace Cyrodor.Watermark.Android
                 quitThread = true;
                 autoResetEvent.Set();
 
-                // Wait for the recording thread to finish before its event and recorder are disposed.
+                // Waits for the recording thread to finish before its event and recorder are
+                // disposed.
                 if (recordThread != null && recordThread != System.Threading.Thread.CurrentThread)
                 {
                     recordThread.Join();

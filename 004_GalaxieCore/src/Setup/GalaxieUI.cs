@@ -252,7 +252,8 @@ namespace Galaxie.Core.Setup
 
             appSettings.PropertyChanged += ((object sender, PropertyChangedEventArgs args) =>
             {
-                // Skips the changes made by checkUserSettings itself, and any change while no profile is current.
+                // Skips the changes made by checkUserSettings itself, and any change while no
+                // profile is current.
                 if (avoidReentrancy || currentProfile == null) return;
                 // Only a change to true is written back. Turning it off locally leaves the
                 // profile's "audioQuality" value as it is.
