@@ -83,10 +83,10 @@ namespace Galaxie.Core.Page.DeepLink
 			// throws out of this method.
 			if (paramDict.TryGetValue("al_applink_data", out string value))
 			{
-				string value2 = JObject.Parse(System.Net.WebUtility.UrlDecode(value)).GetValue("target_url")?.Value<string>();
-				if (!string.IsNullOrEmpty(value2))
+				string targetUrl = JObject.Parse(System.Net.WebUtility.UrlDecode(value)).GetValue("target_url")?.Value<string>();
+				if (!string.IsNullOrEmpty(targetUrl))
 				{
-					paramDict = HttpUtility.ParseQueryString(new Uri(value2));
+					paramDict = HttpUtility.ParseQueryString(new Uri(targetUrl));
 				}
 			}
 			if (string.IsNullOrEmpty(absolutePath))

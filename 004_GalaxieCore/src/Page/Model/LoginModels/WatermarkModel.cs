@@ -176,19 +176,19 @@ namespace Galaxie.Core.Page.Model.LoginModels
             ProviderLoaderMode = ProviderLoaderMode.ForceProvider;
             // The recognizer's callbacks are wired here, so recording should only start after
             // OnCreate.
-            watermark.OnCodeFound = delegate (string obj, float obj1)
+            watermark.OnCodeFound = delegate (string code, float confidence)
             {
-                OnCodeFound(obj, obj1);
+                OnCodeFound(code, confidence);
             };
-            watermark.OnVolumeChange = delegate (double obj)
+            watermark.OnVolumeChange = delegate (double volume)
             {
-                OnVolumeChange(obj);
+                OnVolumeChange(volume);
             };
-            watermark.OnError = delegate (WatermarkError obj)
+            watermark.OnError = delegate (WatermarkError error)
             {
                 uiThread.Call(delegate
                 {
-                    OnError(obj);
+                    OnError(error);
                 });
             };
             State = WatermarkState.Initial;
