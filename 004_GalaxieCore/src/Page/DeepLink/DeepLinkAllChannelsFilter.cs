@@ -20,7 +20,7 @@ namespace Galaxie.Core.Page.DeepLink
         /// the top level.
         /// </summary>
         String categoryId = null;
-        String[] filterIds = null;
+        String[] filterIds = Array.Empty<String>();
 
         public DeepLinkAllChannelsFilter(ICommandManager commandManager) : base(commandManager)
         {
@@ -53,8 +53,8 @@ namespace Galaxie.Core.Page.DeepLink
             }
 
             CommandManager.GoBackToMainPage();
-            // filterIds stays null when the results link has no "filters" parameter.
-            CommandManager.NavigateToChannelFilterMixer((filterIds ?? new String[0]).ToImmutableList(), ChannelFilterType.Lineup);
+            // filterIds stays empty when the results link has no "filters" parameter.
+            CommandManager.NavigateToChannelFilterMixer(filterIds.ToImmutableList(), ChannelFilterType.Lineup);
         }
 
         /// <summary>

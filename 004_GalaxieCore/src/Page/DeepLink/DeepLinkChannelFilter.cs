@@ -19,7 +19,7 @@ namespace Galaxie.Core.Page.DeepLink
 
 		private string categoryId;
 		private ChannelFilterType channelFilterType;
-		private string[] filterIds;
+		private string[] filterIds = System.Array.Empty<string>();
 
 		public DeepLinkChannelFilter(ICommandManager commandManager) : base(commandManager)
 		{
@@ -61,7 +61,7 @@ namespace Galaxie.Core.Page.DeepLink
 				// The mixer is always opened with the Music filter type, whatever type segment the
 				// link carried.
 				CommandManager.NavigateToChannelFilterMixer(
-					filterIds != null ? ImmutableList.ToImmutableList(filterIds) : ImmutableList<string>.Empty,
+					ImmutableList.ToImmutableList(filterIds),
 					ChannelFilterType.Music);
 			}
 		}
@@ -106,7 +106,7 @@ namespace Galaxie.Core.Page.DeepLink
 									channelFilterId = channelFilterId.ToUpperInvariant();
 									// The filters value is upper-cased and split on "+", dropping
 									// empty parts, e.g. "a++b" gives ["A","B"]. Without a filters
-									// value, filterIds stays unset.
+									// value, filterIds stays empty.
 									filterIds = channelFilterId.Split(new string[] { "+" }, System.StringSplitOptions.RemoveEmptyEntries);
 								}
 								break;
