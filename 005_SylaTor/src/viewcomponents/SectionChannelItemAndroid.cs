@@ -547,11 +547,12 @@ namespace SylaTor.viewcomponents
 
         protected virtual void AddBadgeImage(Canvas canvas)
         {
-            if (!string.IsNullOrWhiteSpace(BadgeImage) && GetChannelTypeImage(BadgeImage) != 0)
+            // An unknown badge name maps to resource 0 and is not drawn. A known badge is drawn at
+            // its intrinsic size at the view origin, over the artwork.
+            int badgeImage = string.IsNullOrWhiteSpace(BadgeImage) ? 0 : GetChannelTypeImage(BadgeImage);
+            if (badgeImage != 0)
             {
-                // An unknown badge name maps to resource 0 and is not drawn. A known badge is drawn
-                // at its intrinsic size at the view origin, over the artwork.
-                var backgroundChannelTypeDrawable = RES.GetDrawable(GetChannelTypeImage(BadgeImage), null)!;
+                var backgroundChannelTypeDrawable = RES.GetDrawable(badgeImage, null)!;
                 backgroundChannelTypeDrawable.SetBounds(0, 0, backgroundChannelTypeDrawable.IntrinsicWidth, backgroundChannelTypeDrawable.IntrinsicHeight);
                 backgroundChannelTypeDrawable.Draw(canvas);
             }
