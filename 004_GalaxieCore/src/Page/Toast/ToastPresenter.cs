@@ -29,7 +29,7 @@ namespace Galaxie.Core.Page.Toast
             if (toastWindow == null)
             {
                 OnToastAnimationCompleted?.Invoke(toast);
-                toast?.Dispose();
+                toast.Dispose();
                 return;
             }
 
