@@ -143,6 +143,7 @@ namespace Communication.Tests
 
             api.QueueLog(new LogAppOpened(true, false, "music://channel/101"));
             await ((BatchLogDataLakeApi)api).CallQueuer.SendPendingAsync();
+            Assert.Equal(backend.Config.OsVersion, ((BatchLogDataLakeApi)api).Configuration.DefaultHeaders["app-osVersion"]);
 
             lock (backend.Store.Sync)
             {

@@ -62,7 +62,7 @@ namespace Communication.AppServer
             config.DefaultHeaders.Add("app-client", serverConfig.ClientApp);
             config.DefaultHeaders.Add("app-version", serverConfig.ClientVersion);
             config.DefaultHeaders.Add("app-os", serverConfig.OsType);
-            config.DefaultHeaders.Add("app-osVersion", serverConfig.OsType);
+            config.DefaultHeaders.Add("app-osVersion", serverConfig.OsVersion);
 
             // These assignments are static and process-wide, so every accessor, including ones not
             // made by this factory, gets this retry policy and base path.

@@ -185,11 +185,12 @@ namespace SylaTor.utilities
                     deltaSize = new Size(size.Value.Width - originalSize.Width,
                         size.Value.Height - originalSize.Height);
 
-                    // Scale deltas are relative to the starting size: going from 200 to 300 wide
-                    // gives 0.5, so scale runs from 1 to 1.5. A starting width or height of 0
-                    // makes this divide by zero.
-                    deltaScaleX = deltaSize.Value.Width * 1f / originalSize.Width;
-                    deltaScaleY = deltaSize.Value.Height * 1f / originalSize.Height;
+                    // Scale deltas are relative to the drawn size, which layout params holding
+                    // match-parent or wrap-content don't give: going from 200 to 300 wide gives
+                    // 0.5, so scale runs from 1 to 1.5. A drawn width or height of 0 makes this
+                    // divide by zero.
+                    deltaScaleX = (size.Value.Width - view.Width) * 1f / view.Width;
+                    deltaScaleY = (size.Value.Height - view.Height) * 1f / view.Height;
                 }
 
                 // Views without margin params keep no top or bottom delta, so margin targets are

@@ -418,10 +418,10 @@ namespace Galaxie.Core.Page.View.Player
 			{
 				SwapCarouselTracks();
 				ResetElements();
-
-				if (queuedTrackLineups.Count > 0)
-					DequeueAndUseQueuedTrackLineup();
 			}
+
+			if (queuedTrackLineups.Count > 0)
+				DequeueAndUseQueuedTrackLineup();
 		}
 
 		private void SetTrack(QueuedTracks queuedTracks,
